@@ -1,0 +1,190 @@
+using System;
+using System.Data;
+using FirebirdSql.Data.FirebirdClient;
+
+namespace prisanex
+{
+    /// <summary>
+    /// Lista Cennika
+    /// </summary>
+    public partial class cendb
+    {
+        private static string EscapeSql(string value)
+        {
+            if (value == null) return null;
+            return value.Replace("\'", "\'\'");
+        }
+
+        /// <summary>
+        /// Lista z cenami wg. Marek
+        /// </summary>
+        /// <param name="kodmarka">Kod marki</param>
+        /// <returns>Zwraca liste cen dla wskazanej Marki</returns>
+        public DataView CennikMarkaGet(string kodmarka)
+        {
+            DataView Temp = null;
+
+            prisanex Query = new prisanex(in2EQwGX2);
+            if (r1j2GOaEn.Tables["DCPP_CENNIKMARKAGET"] != null) r1j2GOaEn.Tables["DCPP_CENNIKMARKAGET"].Clear();
+            string Zapytanie = "EXECUTE PROCEDURE DC.PP_CENNIKMARKAGET ";
+
+            if (kodmarka.Length > 0)
+                Zapytanie = Zapytanie + ("\'" + EscapeSql(kodmarka) + "\'");
+            else
+                Zapytanie = Zapytanie + "NULL";
+
+            Query.ExecuteQuery(Zapytanie, "DCPP_CENNIKMARKAGET", r1j2GOaEn, uHmsnJWMS);
+
+            if (r1j2GOaEn.Tables["DCPP_CENNIKMARKAGET"] != null)
+            {
+                Temp = (DataView)(r1j2GOaEn.Tables["DCPP_CENNIKMARKAGET"].DefaultView);
+                Temp.Sort = "LP";
+            }
+            return Temp;
+        }
+
+        /// <summary>
+        /// Lista z cenami wg. Grup
+        /// </summary>
+        /// <param name="kodgrupa">Kod grupy</param>
+        /// <returns>Zwraca liste cen dla wskazanej Grupy</returns>
+        public DataView CennikGrupaGet(string kodgrupa)
+        {
+            DataView Temp = null;
+            prisanex Query = new prisanex(in2EQwGX2);
+            if (r1j2GOaEn.Tables["DCPP_CENNIKGRUPAGET"] != null)
+            {
+                r1j2GOaEn.Tables["DCPP_CENNIKGRUPAGET"].Clear();
+                r1j2GOaEn.Tables["DCPP_CENNIKGRUPAGET"].DefaultView.Sort = "";
+            }
+            string Zapytanie = "EXECUTE PROCEDURE DC.PP_CENNIKGRUPAGET ";
+
+            Zapytanie = Zapytanie + "\'" + EscapeSql(RIAwOjXxw) + "\'";
+
+            if (kodgrupa.Length > 0)
+                Zapytanie = Zapytanie + ",\'" + EscapeSql(kodgrupa) + "\'";
+            else
+                Zapytanie = Zapytanie + ",NULL";
+
+            Query.ExecuteQuery(Zapytanie, "DCPP_CENNIKGRUPAGET", r1j2GOaEn, uHmsnJWMS);
+
+            if (r1j2GOaEn.Tables["DCPP_CENNIKGRUPAGET"] != null)
+            {
+                Temp = (DataView)(r1j2GOaEn.Tables["DCPP_CENNIKGRUPAGET"].DefaultView);
+
+                if (wNR8lnxIV != 0)
+                {
+                    int I;
+                    for (I = 0; I < Temp.Count; I++)
+                        Temp[I]["LP"] = uLlNCDRki(Temp[I]["LP"].ToString());
+
+                    Temp.Sort = "LP";
+                }
+                else
+                    Temp.Sort = "NAZWA";
+            }
+            return Temp;
+        }
+
+        /// <summary>
+        /// Lista producentow. Wykorzystywana w zamiennikach zeby nie pokazac sobie samemu
+        /// </summary>
+        /// <returns>Lista producentow</returns>
+        public DataView CennikProducentGet()
+        {
+            DataView Temp = null;
+            prisanex Query = new prisanex(in2EQwGX2);
+            if (r1j2GOaEn.Tables["DCPP_CENNIKPRODUCENTGET"] != null)
+            {
+                r1j2GOaEn.Tables["DCPP_CENNIKPRODUCENTGET"].Clear();
+                r1j2GOaEn.Tables["DCPP_CENNIKPRODUCENTGET"].DefaultView.RowFilter = "";
+            }
+            string Zapytanie = "EXECUTE PROCEDURE DC.PP_CENNIKPRODUCENTGET ";
+            Query.ExecuteQuery(Zapytanie, "DCPP_CENNIKPRODUCENTGET", r1j2GOaEn, uHmsnJWMS);
+
+            if (r1j2GOaEn.Tables["DCPP_CENNIKPRODUCENTGET"] != null)
+            {
+                Temp = (DataView)(r1j2GOaEn.Tables["DCPP_CENNIKPRODUCENTGET"].DefaultView);
+                Temp.Sort = "NAZWA";
+            }
+            return Temp;
+        }
+
+        /// <summary>
+        /// Lista Zamiennikow
+        /// </summary>
+        /// <param name="kodtow">Tow_ID odszukiwanej pozycji</param>
+        /// <param name="firkod">firmakod -- wymagany do cenbylo</param>
+        /// <returns>Zwraca liste zamiennikow</returns>
+        public DataView CennikZamiennikiGet(string kodtow, string firkod)
+        {
+            DataView Temp = null;
+            prisanex Query = new prisanex(in2EQwGX2);
+            if (r1j2GOaEn.Tables["DCPP_CENNIKZAMIENNIKIGET"] != null)
+            {
+                r1j2GOaEn.Tables["DCPP_CENNIKZAMIENNIKIGET"].Clear();
+                r1j2GOaEn.Tables["DCPP_CENNIKZAMIENNIKIGET"].Columns.Clear();
+            }
+            string Zapytanie = "EXECUTE PROCEDURE DC.PP_CENNIKZAMIENNIKIGET ";
+
+            Zapytanie = Zapytanie + ("\'" + EscapeSql(kodtow) + "\'");
+            if (!hVJb93MEY()) Zapytanie = Zapytanie + (",\'" + EscapeSql(Nb7flqxCv) + "\'");
+            Zapytanie = Zapytanie + (",\'" + EscapeSql(firkod) + "\'");
+
+            Query.ExecuteQuery(Zapytanie, "DCPP_CENNIKZAMIENNIKIGET", r1j2GOaEn, uHmsnJWMS);
+
+            if (r1j2GOaEn.Tables["DCPP_CENNIKZAMIENNIKIGET"] != null)
+            {
+                Temp = (DataView)(r1j2GOaEn.Tables["DCPP_CENNIKZAMIENNIKIGET"].DefaultView);
+
+                if (!hVJb93MEY())
+                {
+                    int I;
+                    for (I = 0; I < Temp.Count; I++)
+                    {
+                        Temp[I]["LP"] = uLlNCDRki(Temp[I]["LP"].ToString());
+                        Temp[I]["LPZAM"] = uLlNCDRki(Temp[I]["LPZAM"].ToString());
+                    }
+                }
+            }
+            return Temp;
+        }
+
+        /// <summary>
+        /// Lista Zamiennikow
+        /// </summary>
+        /// <returns>Zwraca liste zamiennikow</returns>
+        public DataView CennikZamiennikiGetTable()
+        {
+            DataView Temp = null;
+            if (r1j2GOaEn.Tables["DCPP_CENNIKZAMIENNIKIGET"] != null)
+            {
+                Temp = (DataView)(r1j2GOaEn.Tables["DCPP_CENNIKZAMIENNIKIGET"].DefaultView);
+            }
+            return Temp;
+        }
+
+        /// <summary>
+        /// Odpowiada za liste innych numerow katalogowych niz ten wybrany
+        /// </summary>
+        /// <param name="kodtow">tow_id wlasciwy</param>
+        /// <param name="excludenr">numer wlasciwy ktory nalezy pominąc zeby go nie zwrocil na odwrot</param>
+        /// <returns>lista innych numerow katalogowych niz ten wybrany</returns>
+        public DataView CennikInneNrGet(string kodtow, string excludenr)
+        {
+            DataView Temp = null;
+            prisanex Query = new prisanex(in2EQwGX2);
+            if (r1j2GOaEn.Tables["DCPP_CENNIKINNENRGET"] != null) r1j2GOaEn.Tables["DCPP_CENNIKINNENRGET"].Clear();
+            string Zapytanie = "EXECUTE PROCEDURE DC.PP_CENNIKINNENRGET ";
+
+            Zapytanie = Zapytanie + ("\'" + EscapeSql(kodtow) + "\'");
+            if (excludenr.Length > 0) Zapytanie = Zapytanie + (",\'" + EscapeSql(excludenr) + "\'");
+
+            Query.ExecuteQuery(Zapytanie, "DCPP_CENNIKINNENRGET", r1j2GOaEn, uHmsnJWMS);
+
+            if (r1j2GOaEn.Tables["DCPP_CENNIKINNENRGET"] != null)
+                Temp = (DataView)(r1j2GOaEn.Tables["DCPP_CENNIKINNENRGET"].DefaultView);
+            return Temp;
+        }
+    }
+}

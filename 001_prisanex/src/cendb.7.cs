@@ -1,0 +1,271 @@
+using System;
+using System.Data;
+using System.Runtime.CompilerServices;
+using Microsoft.Win32;
+using System.Windows.Forms;
+using FirebirdSql.Data.FirebirdClient;
+#pragma warning disable 3021
+#pragma warning disable 1591
+#pragma warning disable 0168
+#pragma warning disable 0458
+#pragma warning disable 0219
+
+
+
+namespace prisanex
+{
+    using sellarex;
+
+    #region dbo.ceceny
+    public partial class cendb
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DataView CennikStatusGet()
+        {
+            DataView dt = null;
+
+            loger msg = new loger(this.in2EQwGX2);
+
+            string sql = "";
+            int i = 0;
+
+            if (this.r1j2GOaEn.Tables["CENNIK_STATUS"] != null)
+                this.r1j2GOaEn.Tables["CENNIK_STATUS"].Clear();
+
+            sql = @"SELECT ''  AS J" +
+                  @" UNION" +
+                  @" SELECT TRIM(CN_STATUS) AS J" +
+                  @" FROM CENNIK";
+            sql = sql + " WHERE CN_STATUS IS NOT NULL";
+            sql = sql + " AND CN_FIRKOD='" + EscapeSql(this.RIAwOjXxw) + "'";
+
+            msg.DrDataAdapterFill(sql, "CENNIK_STATUS", this.r1j2GOaEn, this.uHmsnJWMS);
+
+            if (this.r1j2GOaEn.Tables["CENNIK_STATUS"] == null)
+                return dt;
+
+            dt = this.r1j2GOaEn.Tables["CENNIK_STATUS"].DefaultView;
+
+            if (this.wNR8lnxIV == 0)
+                return dt;
+
+            for (i = 0; i < dt.Count; i++)
+            {
+                dt[i]["J"] = uLlNCDRki(dt[i]["J"].ToString());
+            }
+
+            return dt;
+        }
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DataView CennikAsortymentGet()
+        {
+            DataView dt = null;
+
+            loger msg = new loger(this.in2EQwGX2);
+
+            string sql = "";
+            int i = 0;
+
+            if (this.r1j2GOaEn.Tables["CENNIK"] != null)
+                this.r1j2GOaEn.Tables["CENNIK"].Clear();
+
+            sql = "         SELECT ''  AS J" + " UNION" + " SELECT TRIM(CN_KOD3) AS J" + " FROM cennik";
+            sql = sql + " WHERE CN_KOD3 IS NOT NULL";
+            sql = sql + " AND CN_FIRKOD='" + EscapeSql(this.RIAwOjXxw) + "'";
+
+            msg.DrDataAdapterFill(sql, "CENNIK", this.r1j2GOaEn, this.uHmsnJWMS);
+
+            if (this.r1j2GOaEn.Tables["CENNIK"] == null)
+                return dt;
+
+            dt = this.r1j2GOaEn.Tables["CENNIK"].DefaultView;
+
+            if (this.wNR8lnxIV == 0)
+                return dt;
+
+            for (i = 0; i < dt.Count; i++)
+            {
+                dt[i]["J"] = uLlNCDRki(dt[i]["J"].ToString());
+            }
+
+            return dt;
+        }
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DataView CennikStanyLokalizacjeGet()
+        {
+            DataView dt = null;
+
+            loger msg = new loger(this.in2EQwGX2);
+
+            string sql = "";
+
+            if (this.r1j2GOaEn.Tables["CENNIK_STLOKCO"] != null)
+                this.r1j2GOaEn.Tables["CENNIK_STLOKCO"].Clear();
+
+            sql = @"         SELECT ''  AS J" +
+                  " UNION" +
+                  " SELECT DISTINCT TRIM(CN_STLOKCO) AS J" +
+                  " FROM cennik" +
+                  " UNION" +
+                  " SELECT ''  AS J" +
+                  " ORDER BY J" +
+                  " COLLATE PXW_POLSK";
+
+            msg.DrDataAdapterFill(sql, "CENNIK_STLOKCO", this.r1j2GOaEn, this.uHmsnJWMS);
+
+            if (this.r1j2GOaEn.Tables["CENNIK_STLOKCO"] == null)
+                return dt;
+
+            dt = this.r1j2GOaEn.Tables["CENNIK_STLOKCO"].DefaultView;
+
+            return dt;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private DataView KatalogArtGet(DataView katart, string firkod, string tableName)
+        {
+            DataView dt = null;
+
+            string kategorie = "";
+            string kody = "";
+            string sort;
+            string filter;
+            string kod;
+            int kat, lastKat, i, j;
+
+            string sql = "";
+
+            loger msg = new loger(this.in2EQwGX2);
+
+            if (this.r1j2GOaEn.Tables[tableName] != null)
+            {
+                this.r1j2GOaEn.Tables[tableName].Clear();
+                this.r1j2GOaEn.Tables[tableName].DefaultView.RowFilter = "";
+                this.r1j2GOaEn.Tables[tableName].DefaultView.Sort = "";
+                this.r1j2GOaEn.Tables[tableName].Columns.Clear();
+            }
+
+            if (katart.Count <= 0)
+                return null;
+
+            filter = katart.RowFilter;
+            katart.RowFilter = "";
+            sort = katart.Sort;
+            katart.Sort = "PXZLNOTGKAT";
+
+            lastKat = -1;
+            kategorie = "";
+            kody = "";
+
+            for (i = 0; i < katart.Count; i++)
+            {
+                if (katart[i]["PXZLNOTGKAT"] != DBNull.Value)
+                {
+                    kat = (short)katart[i]["PXZLNOTGKAT"];
+
+                    if (kat != lastKat)
+                    {
+                        kategorie = kategorie + kat.ToString() + ",";
+                        lastKat = kat;
+                    }
+                }
+
+                if (katart[i]["KA_KOD"] != DBNull.Value)
+                {
+                    kod = (string)katart[i]["KA_KOD"];
+                    kody = kody + "'" + EscapeSql(kod) + "',";
+                }
+            }
+
+            if (kategorie.Length > 0)
+                kategorie = kategorie.Remove(kategorie.Length - 1, 1);
+
+            if (kody.Length > 2)
+                kody = kody.Remove(kody.Length - 1, 1);
+
+            katart.Sort = sort;
+            katart.RowFilter = filter;
+
+            if (kategorie.Length == 0)
+                return null;
+
+            if (kody.Length <= 2)
+                return null;
+
+            sql = "SELECT CN_KOD3";
+            sql = sql + ", CN_WARTIND";
+            sql = sql + ", CN_INDIWGR";
+            sql = sql + ", PXZLNOTGKAT";
+
+            if (!hVJb93MEY())
+                sql = sql + ", CN_STLOKCO";
+
+            sql = sql + " FROM cennik";
+            sql = sql + " WHERE 1=1";
+            sql = sql + " AND PXZLNOTGKAT IN (" + kategorie + ")";
+            sql = sql + " AND CN_KOD3 IN (" + kody + ")";
+            sql = sql + " AND CN_WARTIND IS NOT NULL";
+            sql = sql + " AND CN_INDIWGR IS NOT NULL";
+            sql = sql + " AND CN_FIRKOD='" + EscapeSql(firkod) + "'";
+
+            if (!hVJb93MEY())
+                sql = sql + " AND CN_STLOKCO='" + EscapeSql(this.Nb7flqxCv) + "'";
+
+            msg.DrDataAdapterFill(sql, tableName, this.r1j2GOaEn, this.uHmsnJWMS);
+
+            if (this.r1j2GOaEn.Tables[tableName] == null)
+                return dt;
+
+            dt = this.r1j2GOaEn.Tables[tableName].DefaultView;
+
+            if (hVJb93MEY())
+                return dt;
+
+            for (j = 0; j < dt.Count; j++)
+            {
+                dt[j]["CN_KOD3"] = uLlNCDRki(dt[j]["CN_KOD3"].ToString());
+                dt[j]["CN_WARTIND"] = uLlNCDRki(dt[j]["CN_WARTIND"].ToString());
+            }
+
+            return dt;
+        }
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DataView CennikKatalogArtGet(DataView katart, string firkod)
+        {
+            return KatalogArtGet(katart, firkod, "CCENYM");
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DataView CennikKatalogArtSkladGet(DataView katartsklad, string firkod)
+        {
+            return KatalogArtGet(katartsklad, firkod, "CCENYM1");
+        }
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DataView CennikKatalogArtGetTable()
+        {
+            DataView dt = null;
+
+            if (this.r1j2GOaEn.Tables["CCENYM"] == null)
+                return dt;
+
+            dt = this.r1j2GOaEn.Tables["CCENYM"].DefaultView;
+            dt.RowFilter = "";
+
+            return dt;
+        }
+
+        private static string EscapeSql(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
+        }
+    }
+    #endregion
+}

@@ -1,0 +1,268 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using FirebirdSql.Data.FirebirdClient;
+
+namespace prisanex
+{
+  public partial class cendb
+  {
+    ///CENNIK Z KATALOGIEM ART SKLADNIKA - wsad dla dostawcy
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      public DataView CennikKatalogArtSkladGetTable()
+      {
+          DataView o = null;
+
+          if (r1j2GOaEn.Tables["CENNIK_KAT_ART"] != null)
+          {
+              o = (DataView)COMMON1.DBcommon.tableView(r1j2GOaEn.Tables["CENNIK_KAT_ART"]);
+              o.RowFilter = "";
+          }
+
+          return o;
+      }
+
+
+      ///POBRANIE CENNIKA z katalogami ART SKLADNIKOW ORAZ CEN WYLICZONYCH
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      public DataView CennikArtFromKatalog(string towkod)
+      {
+          DataView o = null;
+
+          ZAPYTANIE.zapyt qry = new ZAPYTANIE.zapyt(in2EQwGX2);
+          
+          string strsql;
+
+          if (r1j2GOaEn.Tables["CENNIK_KAT_ART"] != null)
+              r1j2GOaEn.Tables["CENNIK_KAT_ART"].Clear();
+
+          strsql = "" + (towkod ?? "").Replace("'", "''") + "";
+
+          qry.SQLexecCom(strsql, "CENNIK_KAT_ART", r1j2GOaEn, uHmsnJWMS);
+
+          o = null;
+
+          if (r1j2GOaEn.Tables["CENNIK_KAT_ART"] != null)
+              o = (DataView)COMMON1.DBcommon.tableView(r1j2GOaEn.Tables["CENNIK_KAT_ART"]);
+
+          return o;
+      }
+
+
+      ///POBRANIE INFORMACJI O CENNIKU - STO ORAZ JEGO KONTRAHENT I WARUNKI HANDLOWE
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      public DataView CennikInfoGet(string kodtow)
+      {
+          DataView o = null;
+
+          ZAPYTANIE.zapyt qry = new ZAPYTANIE.zapyt(in2EQwGX2);
+
+          string strsql;
+
+          if (r1j2GOaEn.Tables["CENNIK_INFO"] != null)
+          {
+              r1j2GOaEn.Tables["CENNIK_INFO"].Clear();
+              r1j2GOaEn.Tables["CENNIK_INFO"].Columns.Clear();
+          }
+
+          strsql = "SELECT t.nazwa AS MAGKOD, t.cenas, t.prg_min, t.prg_max, c.ren_kod , c.nazwa AS RENNAZWA";
+          if (!IsFbird())
+              strsql = strsql + " ,c.cond_hurt";
+          strsql = strsql + ", c.MAG_REN_KOD";
+          if (!IsFbird())
+              strsql = strsql + "" + Nb7flqxCv + "";
+          strsql = strsql + " FROM  mr_tw_new t";
+          strsql = strsql + " INNER JOIN mr_magcennikinfo c ON (t.cennikref = c.id_cennik and ((t.nieaktywna IS NULL) or (t.nieaktywna = 0)) )";
+          strsql = strsql + " INNER JOIN mr_tow x ON (t.towref=x.id_towary)";
+          strsql = strsql + "" + RIAwOjXxw + "'";
+          strsql = strsql + " WHERE x.kod='" + (kodtow ?? "").Replace("'", "''") + "'";
+
+          qry.SQLexecCom(strsql, "CENNIK_INFO", r1j2GOaEn, uHmsnJWMS);
+
+          o = null;
+
+          if (r1j2GOaEn.Tables["CENNIK_INFO"] != null)
+          {
+              o = (DataView)COMMON1.DBcommon.tableView(r1j2GOaEn.Tables["CENNIK_INFO"]);
+
+              if (!IsFbird())
+              {
+                  int max = o.Count;
+                  for (int i = 0; i < max; i++)
+                  {
+                      o[i]["MAGKOD"] = StrToUniCode((o[i]["MAGKOD"]).ToString());
+                  }
+              }
+          }
+
+          return o;
+           
+      }
+
+
+      ///POBRANE CENNIKI KONTRAHENTA do ewentualnych przeszukań - przy zakupach i fakturowaniu
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      public DataView CennikKontrahGet(int ilosc)
+      {
+          DataView o = null;
+
+          ZAPYTANIE.zapyt qry = new ZAPYTANIE.zapyt(in2EQwGX2);
+
+          string strsql;
+
+          if (r1j2GOaEn.Tables["CENNIK_KONTRAH"] != null)
+              r1j2GOaEn.Tables["CENNIK_KONTRAH"].Clear();
+
+          strsql = "" + ilosc + "";
+
+          qry.SQLexecCom(strsql, "CENNIK_KONTRAH", r1j2GOaEn, uHmsnJWMS);
+
+          o = null;
+
+          if (r1j2GOaEn.Tables["CENNIK_KONTRAH"] != null)
+              o = (DataView)COMMON1.DBcommon.tableView(r1j2GOaEn.Tables["CENNIK_KONTRAH"]);
+
+          return o;
+      }
+
+
+
+      ///POBIERA PODSTAWOWE INFORMACJE DLA SEKCJI CENOTWORZY
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      public DataView CennikDBDataUtw()
+      {
+          DataView o = null;
+
+
+          ZAPYTANIE.zapyt qry = new ZAPYTANIE.zapyt(in2EQwGX2);
+
+          string strsql;
+
+          if (r1j2GOaEn.Tables["CENNIK_DATA_UTW"] != null)
+              r1j2GOaEn.Tables["CENNIK_DATA_UTW"].Clear();
+
+          strsql = "";
+
+          qry.SQLexecCom(strsql, "CENNIK_DATA_UTW", r1j2GOaEn, uHmsnJWMS);
+
+          o = null;
+
+          if (r1j2GOaEn.Tables["CENNIK_DATA_UTW"] != null)
+              o = (DataView)COMMON1.DBcommon.tableView(r1j2GOaEn.Tables["CENNIK_DATA_UTW"]);
+
+          return o;
+      }
+
+      ///lista stanow danych aktualny stan + lista stanow archiwalnych - z datami
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      public DataView CennikStanyDataAkt()
+      {
+          DataView o = null;
+
+
+          ZAPYTANIE.zapyt qry = new ZAPYTANIE.zapyt(in2EQwGX2);
+
+          string strsql;
+
+          if (r1j2GOaEn.Tables["CENNIK_DATA_UTW"] != null)
+              r1j2GOaEn.Tables["CENNIK_DATA_UTW"].Clear();
+
+          strsql = "";
+
+          qry.SQLexecCom(strsql, "CENNIK_DATA_UTW", r1j2GOaEn, uHmsnJWMS);
+
+          o = null;
+
+          if (r1j2GOaEn.Tables["CENNIK_DATA_UTW"] != null)
+              o = (DataView)COMMON1.DBcommon.tableView(r1j2GOaEn.Tables["CENNIK_DATA_UTW"]);
+
+          return o;
+      }
+
+
+
+      ///LISTA WALUT UZYWANYCH BIEZACO W MAGAZYNIE / EWENTUALNIE NA ZAPAS W REZERWIE
+      ///PRZY UTWORZENIU REZERWY LUB AKTYWACJI STANU
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      public DataView CennikWalutyLista()
+      {
+          DataView o = null;
+
+          ZAPYTANIE.zapyt qry = new ZAPYTANIE.zapyt(in2EQwGX2);
+
+          string strsql;
+
+          if (r1j2GOaEn.Tables["CENNIK_DATA_UTW"] != null)
+              r1j2GOaEn.Tables["CENNIK_DATA_UTW"].Clear();
+
+          strsql = "";
+
+          qry.SQLexecCom(strsql, "CENNIK_DATA_UTW", r1j2GOaEn, uHmsnJWMS);
+
+          o = null;
+
+          if (r1j2GOaEn.Tables["CENNIK_DATA_UTW"] != null)
+              o = (DataView)COMMON1.DBcommon.tableView(r1j2GOaEn.Tables["CENNIK_DATA_UTW"]);
+
+          return o;
+      }
+
+
+      ///CENNIK - METODY SPECJALNE!!!!
+      //tworzenie pliku BACKUP danych
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      public bool CennikKoszBackupWrite(string file)
+      {
+          DataSet ds = new DataSet();
+
+
+          ZAPYTANIE.zapyt qry = new ZAPYTANIE.zapyt(in2EQwGX2);
+
+          string strsql;
+
+          //backup min BAZA z CENNIK_BRUT BAZOWE PRODUKTU
+
+          if (ds.Tables["CENNIK_BRUT"] != null)
+              ds.Tables["CENNIK_BRUT"].Clear();
+
+          strsql = " ";
+          qry.SQLexecCom(strsql, "CENNIK_BRUT", ds, uHmsnJWMS);
+
+          //backup CENNIKINSTRUKCJA max!
+
+          if (ds.Tables["CENNIK_INSTRUKCJA"] != null)
+              ds.Tables["CENNIK_INSTRUKCJA"].Clear();
+
+          strsql = " ";
+
+          qry.SQLexecCom(strsql, "CENNIK_INSTRUKCJA", ds, uHmsnJWMS);
+
+          //DODANIE TABELI PRZEWAL
+
+          if (ds.Tables["CENNIK_PRZEWAL"] != null)
+              ds.Tables["CENNIK_PRZEWAL"].Clear();
+
+          strsql = " ";
+
+          qry.SQLexecCom(strsql, "CENNIK_PRZEWAL", ds, uHmsnJWMS);
+
+          try
+          {
+              DirFileDelete(file); //kasuj plik backup
+              ds.WriteXml(file, XmlWriteMode.WriteSchema);
+              logger.Info("Utworzono backup " + file);
+
+          }
+          catch (Exception e)
+          {
+              logger.Error("BACKUP: " + MessageErrFinall(e) + " Tworzenie pliku " + e.StackTrace);//save log
+              MessageBox.Show(MessageErrFinall(e));
+              return false;
+          }
+
+          ds.Clear();
+          return true;
+      }
+    }
+}

@@ -1,0 +1,242 @@
+namespace sellarex.WebCennik {
+    using System;
+    using System.Web.Services;
+    using System.Web.Services.Protocols;
+    using System.Xml.Serialization;
+    using System.ComponentModel;
+    using System.Data;
+    
+    
+    public partial class ServCennik : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void OnUsrOpenDataOperationCompleted(object arg) {
+            if ((this.J5iBwt8upW != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.J5iBwt8upW(this, new UsrOpenDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://fenletor.pl/webservices/OpenStany", RequestNamespace="http://fenletor.pl/webservices/", ResponseNamespace="http://fenletor.pl/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool OpenStany(ref System.Data.DataSet refDataSet, ref string refErrStr, string pTowKod, string pFirKod) {
+            object[] results = this.Invoke("OpenStany", new object[] {
+                        refDataSet,
+                        refErrStr,
+                        pTowKod,
+                        pFirKod});
+            refDataSet = ((System.Data.DataSet)(results[1]));
+            refErrStr = ((string)(results[2]));
+            return ((bool)(results[0]));
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public System.IAsyncResult BeginOpenStany(System.Data.DataSet refDataSet, string refErrStr, string pTowKod, string pFirKod, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("OpenStany", new object[] {
+                        refDataSet,
+                        refErrStr,
+                        pTowKod,
+                        pFirKod}, callback, asyncState);
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool EndOpenStany(System.IAsyncResult asyncResult, out System.Data.DataSet refDataSet, out string refErrStr) {
+            object[] results = this.EndInvoke(asyncResult);
+            refDataSet = ((System.Data.DataSet)(results[1]));
+            refErrStr = ((string)(results[2]));
+            return ((bool)(results[0]));
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void OpenStanyAsync(System.Data.DataSet refDataSet, string refErrStr, string pTowKod, string pFirKod) {
+            this.OpenStanyAsync(refDataSet, refErrStr, pTowKod, pFirKod, null);
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void OpenStanyAsync(System.Data.DataSet refDataSet, string refErrStr, string pTowKod, string pFirKod, object userState) {
+            if ((this.agHfJBCLDI == null)) {
+                this.agHfJBCLDI = new System.Threading.SendOrPostCallback(this.OnOpenStanyOperationCompleted);
+            }
+            this.InvokeAsync("OpenStany", new object[] {
+                        refDataSet,
+                        refErrStr,
+                        pTowKod,
+                        pFirKod}, this.agHfJBCLDI, userState);
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void OnOpenStanyOperationCompleted(object arg) {
+            if ((this.c0LBtsB7mr != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.c0LBtsB7mr(this, new OpenStanyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://fenletor.pl/webservices/OpenStanyDostawy", RequestNamespace="http://fenletor.pl/webservices/", ResponseNamespace="http://fenletor.pl/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool OpenStanyDostawy(ref System.Data.DataSet refDataSet, ref string refErrStr, string pTowKod, string pFirKod, string pUsrKod, string pUsrSid) {
+            object[] results = this.Invoke("OpenStanyDostawy", new object[] {
+                        refDataSet,
+                        refErrStr,
+                        pTowKod,
+                        pFirKod,
+                        pUsrKod,
+                        pUsrSid});
+            refDataSet = ((System.Data.DataSet)(results[1]));
+            refErrStr = ((string)(results[2]));
+            return ((bool)(results[0]));
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public System.IAsyncResult BeginOpenStanyDostawy(System.Data.DataSet refDataSet, string refErrStr, string pTowKod, string pFirKod, string pUsrKod, string pUsrSid, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("OpenStanyDostawy", new object[] {
+                        refDataSet,
+                        refErrStr,
+                        pTowKod,
+                        pFirKod,
+                        pUsrKod,
+                        pUsrSid}, callback, asyncState);
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool EndOpenStanyDostawy(System.IAsyncResult asyncResult, out System.Data.DataSet refDataSet, out string refErrStr) {
+            object[] results = this.EndInvoke(asyncResult);
+            refDataSet = ((System.Data.DataSet)(results[1]));
+            refErrStr = ((string)(results[2]));
+            return ((bool)(results[0]));
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void OpenStanyDostawyAsync(System.Data.DataSet refDataSet, string refErrStr, string pTowKod, string pFirKod, string pUsrKod, string pUsrSid) {
+            this.OpenStanyDostawyAsync(refDataSet, refErrStr, pTowKod, pFirKod, pUsrKod, pUsrSid, null);
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void OpenStanyDostawyAsync(System.Data.DataSet refDataSet, string refErrStr, string pTowKod, string pFirKod, string pUsrKod, string pUsrSid, object userState) {
+            if ((this.VqVf9PM9wH == null)) {
+                this.VqVf9PM9wH = new System.Threading.SendOrPostCallback(this.OnOpenStanyDostawyOperationCompleted);
+            }
+            this.InvokeAsync("OpenStanyDostawy", new object[] {
+                        refDataSet,
+                        refErrStr,
+                        pTowKod,
+                        pFirKod,
+                        pUsrKod,
+                        pUsrSid}, this.VqVf9PM9wH, userState);
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void OnOpenStanyDostawyOperationCompleted(object arg) {
+            if ((this.YeuBL9HmdB != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.YeuBL9HmdB(this, new OpenStanyDostawyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://fenletor.pl/webservices/OpenStanyTab", RequestNamespace="http://fenletor.pl/webservices/", ResponseNamespace="http://fenletor.pl/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool OpenStanyTab(ref System.Data.DataSet refDataSet, ref string refErrStr, string pFirKod) {
+            object[] results = this.Invoke("OpenStanyTab", new object[] {
+                        refDataSet,
+                        refErrStr,
+                        pFirKod});
+            refDataSet = ((System.Data.DataSet)(results[1]));
+            refErrStr = ((string)(results[2]));
+            return ((bool)(results[0]));
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public System.IAsyncResult BeginOpenStanyTab(System.Data.DataSet refDataSet, string refErrStr, string pFirKod, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("OpenStanyTab", new object[] {
+                        refDataSet,
+                        refErrStr,
+                        pFirKod}, callback, asyncState);
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool EndOpenStanyTab(System.IAsyncResult asyncResult, out System.Data.DataSet refDataSet, out string refErrStr) {
+            object[] results = this.EndInvoke(asyncResult);
+            refDataSet = ((System.Data.DataSet)(results[1]));
+            refErrStr = ((string)(results[2]));
+            return ((bool)(results[0]));
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void OpenStanyTabAsync(System.Data.DataSet refDataSet, string refErrStr, string pFirKod) {
+            this.OpenStanyTabAsync(refDataSet, refErrStr, pFirKod, null);
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void OpenStanyTabAsync(System.Data.DataSet refDataSet, string refErrStr, string pFirKod, object userState) {
+            if ((this.BFCfNHWwpj == null)) {
+                this.BFCfNHWwpj = new System.Threading.SendOrPostCallback(this.OnOpenStanyTabOperationCompleted);
+            }
+            this.InvokeAsync("OpenStanyTab", new object[] {
+                        refDataSet,
+                        refErrStr,
+                        pFirKod}, this.BFCfNHWwpj, userState);
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void OnOpenStanyTabOperationCompleted(object arg) {
+            if ((this.KNNBI6Dk7S != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.KNNBI6Dk7S(this, new OpenStanyTabCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://fenletor.pl/webservices/GenOfeKh", RequestNamespace="http://fenletor.pl/webservices/", ResponseNamespace="http://fenletor.pl/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool GenOfeKh(ref System.Data.DataSet dsOdbWar, ref string refErrStr, string pUsrKod, string pSesionId) {
+            object[] results = this.Invoke("GenOfeKh", new object[] {
+                        dsOdbWar,
+                        refErrStr,
+                        pUsrKod,
+                        pSesionId});
+            dsOdbWar = ((System.Data.DataSet)(results[1]));
+            refErrStr = ((string)(results[2]));
+            return ((bool)(results[0]));
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public System.IAsyncResult BeginGenOfeKh(System.Data.DataSet dsOdbWar, string refErrStr, string pUsrKod, string pSesionId, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("GenOfeKh", new object[] {
+                        dsOdbWar,
+                        refErrStr,
+                        pUsrKod,
+                        pSesionId}, callback, asyncState);
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool EndGenOfeKh(System.IAsyncResult asyncResult, out System.Data.DataSet dsOdbWar, out string refErrStr) {
+            object[] results = this.EndInvoke(asyncResult);
+            dsOdbWar = ((System.Data.DataSet)(results[1]));
+            refErrStr = ((string)(results[2]));
+            return ((bool)(results[0]));
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void GenOfeKhAsync(System.Data.DataSet dsOdbWar, string refErrStr, string pUsrKod, string pSesionId) {
+            this.GenOfeKhAsync(dsOdbWar, refErrStr, pUsrKod, pSesionId, null);
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void GenOfeKhAsync(System.Data.DataSet dsOdbWar, string refErrStr, string pUsrKod, string pSesionId, object userState) {
+            if ((this.hPIfii3ARf == null)) {
+                this.hPIfii3ARf = new System.Threading.SendOrPostCallback(this.OnGenOfeKhOperationCompleted);
+            }
+            this.InvokeAsync("GenOfeKh", new object[] {
+                        dsOdbWar,
+                        refErrStr,
+                        pUsrKod,
+                        pSesionId}, this.hPIfii3ARf, userState);
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void OnGenOfeKhOperationCompleted(object arg) {
+            if ((this.Vi8BTyIyYg != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.Vi8BTyIyYg(this, new GenOfeKhCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+    }
+}

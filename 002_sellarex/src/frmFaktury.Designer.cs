@@ -1,0 +1,138 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace sellarex
+{
+    public partial class frmFaktury : Form
+    {
+        void InitGrid()
+        {
+            Y30HYmR1Um.SuspendLayout();
+            Y30HYmR1Um.ReadOnly = true;
+            Y30HYmR1Um.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            Y30HYmR1Um.AllowUserToAddRows = false;
+            Y30HYmR1Um.AllowUserToDeleteRows = false;
+            if (Smo1Sx0CGx != null)
+            {
+                Y30HYmR1Um.DefaultCellStyle.Font = Smo1Sx0CGx.CellFont;
+                Y30HYmR1Um.ColumnHeadersDefaultCellStyle.Font = Smo1Sx0CGx.HeaderFont;
+                Y30HYmR1Um.BackgroundColor = Smo1Sx0CGx.BackColor;
+                Y30HYmR1Um.GridColor = Smo1Sx0CGx.GridColor;
+            }
+            Y30HYmR1Um.RowHeadersVisible = false;
+            Y30HYmR1Um.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            Y30HYmR1Um.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            Y30HYmR1Um.AllowUserToResizeRows = false;
+            Y30HYmR1Um.RowsDefaultCellStyle.WrapMode = DataGridViewTriState.False;
+            CreateColumns();
+            SetColumnHeaders();
+            rgq1BEPrbr();
+            Y30HYmR1Um.ResumeLayout();
+        }
+
+        void CreateColumns()
+        {
+            var column1 = new DataGridViewTextBoxColumn();
+            var column2 = new DataGridViewTextBoxColumn();
+            var column3 = new DataGridViewTextBoxColumn();
+            var column4 = new DataGridViewTextBoxColumn();
+            var column5 = new DataGridViewTextBoxColumn();
+            var column6 = new DataGridViewTextBoxColumn();
+            var column7 = new DataGridViewTextBoxColumn();
+
+            column1.HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3998);
+            column1.DataPropertyName = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4006);
+            column1.Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4006);
+            column1.DefaultCellStyle.Format = "";
+            column1.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            column1.Width = 50;
+
+            column2.HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4014);
+            column2.DataPropertyName = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4030);
+            column2.Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4030);
+            column2.DefaultCellStyle.Format = "";
+            column2.Width = 75;
+
+            column3.HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4044);
+            column3.DataPropertyName = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4058);
+            column3.Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4058);
+            column3.DefaultCellStyle.Format = "";
+            column3.Width = 100;
+
+            column4.HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4076);
+            column4.DataPropertyName = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4090);
+            column4.Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4090);
+            column4.DefaultCellStyle.Format = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4100);
+            column4.Width = 50;
+            column4.DefaultCellStyle.NullValue = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4100);
+            column4.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+
+            column5.HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4106);
+            column5.DataPropertyName = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4130);
+            column5.Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4130);
+            column5.DefaultCellStyle.Format = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(1634);
+            column5.Width = 50;
+            column5.DefaultCellStyle.NullValue = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(1646);
+            column5.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+
+            column6.HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4148);
+            column6.DataPropertyName = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4174);
+            column6.Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4174);
+            column6.DefaultCellStyle.Format = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(1634);
+            column6.Width = 50;
+            column6.DefaultCellStyle.NullValue = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(1646);
+            column6.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+
+            column7.HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4194);
+            column7.DataPropertyName = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4226);
+            column7.Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4226);
+            column7.DefaultCellStyle.Format = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(1634);
+            column7.Width = 100;
+            column7.DefaultCellStyle.NullValue = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(1646);
+            column7.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+
+            Y30HYmR1Um.Columns.AddRange(new DataGridViewColumn[] { column1, column2, column3, column4, column5, column6, column7 });
+        }
+
+        void SetColumnHeaders()
+        {
+            if (Smo1Sx0CGx != null)
+                Y30HYmR1Um.Font = Smo1Sx0CGx.Font;
+
+            if (Smo1Sx0CGx != null)
+                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4006)].HeaderText = Smo1Sx0CGx.GetText(Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4246), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3998));
+            else
+                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4006)].HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3998);
+
+            if (Smo1Sx0CGx != null)
+                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4030)].HeaderText = Smo1Sx0CGx.GetText(Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4294), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4014));
+            else
+                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4030)].HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4014);
+
+            if (Smo1Sx0CGx != null)
+                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4058)].HeaderText = Smo1Sx0CGx.GetText(Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4342), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4044));
+            else
+                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4058)].HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4044);
+
+            if (Smo1Sx0CGx != null)
+                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4090)].HeaderText = Smo1Sx0CGx.GetText(Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4390), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4076));
+            else
+                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4090)].HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4076);
+
+            if (Smo1Sx0CGx != null)
+                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4130)].HeaderText = Smo1Sx0CGx.GetText(Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4466), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4438));
+            else
+                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4130)].HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4438);
+
+            if (Smo1Sx0CGx != null)
+                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4174)].HeaderText = Smo1Sx0CGx.GetText(Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4544), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4514));
+            else
+                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4174)].HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4514);
+
+            if (Smo1Sx0CGx != null)
+                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4226)].HeaderText = Smo1Sx0CGx.GetText(Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4592), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3948));
+            else
+                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4226)].HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3948);
+        }
+    }
+}

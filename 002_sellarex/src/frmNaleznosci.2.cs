@@ -1,0 +1,140 @@
+using System.Drawing;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+
+namespace sellarex
+{
+	public partial class frmNaleznosci : Form
+	{
+		private void InitializeGrid()
+		{
+			((System.ComponentModel.ISupportInitialize)ql1eJLX5V).BeginInit();
+			ql1eJLX5V.AllowUserToAddRows = false;
+			ql1eJLX5V.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+			ql1eJLX5V.MultiSelect = false;
+			ql1eJLX5V.AllowUserToDeleteRows = false;
+			if (Ft8x7cPHS != null)
+			{
+				ql1eJLX5V.DefaultCellStyle.BackColor = Ft8x7cPHS.GridBackColor;
+				ql1eJLX5V.AlternatingRowsDefaultCellStyle.BackColor = Ft8x7cPHS.GridAlternateBackColor;
+				ql1eJLX5V.Font = Ft8x7cPHS.GridFont;
+				ql1eJLX5V.GridColor = Ft8x7cPHS.GridLineColor;
+			}
+			ql1eJLX5V.AllowUserToResizeRows = false;
+			ql1eJLX5V.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+			ql1eJLX5V.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+			ql1eJLX5V.RowHeadersVisible = false;
+			ql1eJLX5V.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.False;
+			CreateGridColumns();
+			u5rn5rO6l();
+			z6v7qbfSv();
+			((System.ComponentModel.ISupportInitialize)ql1eJLX5V).EndInit();
+		}
+
+		private void CreateGridColumns()
+		{
+			DataGridViewCheckBoxColumn colCheck = new DataGridViewCheckBoxColumn();
+			DataGridViewTextBoxColumn colText1 = new DataGridViewTextBoxColumn();
+			DataGridViewTextBoxColumn colText2 = new DataGridViewTextBoxColumn();
+			DataGridViewTextBoxColumn colText3 = new DataGridViewTextBoxColumn();
+			DataGridViewTextBoxColumn colText4 = new DataGridViewTextBoxColumn();
+			DataGridViewTextBoxColumn colText5 = new DataGridViewTextBoxColumn();
+			DataGridViewTextBoxColumn colText6 = new DataGridViewTextBoxColumn();
+			DataGridViewTextBoxColumn colText7 = new DataGridViewTextBoxColumn();
+			DataGridViewTextBoxColumn colText8 = new DataGridViewTextBoxColumn();
+			DataGridViewTextBoxColumn colText9 = new DataGridViewTextBoxColumn();
+
+			colCheck.HeaderText = "";
+			colCheck.DataPropertyName = "Column0";
+			colCheck.Width = 25;
+			colCheck.ThreeState = false;
+
+			colText1.HeaderText = "Header1";
+			colText1.Name = "Column1";
+			colText1.DataPropertyName = "Column1";
+			colText1.DefaultCellStyle.Format = "";
+			colText1.Width = 75;
+			colText1.ReadOnly = true;
+
+			colText2.HeaderText = "Header2";
+			colText2.Name = "Column2";
+			colText2.DataPropertyName = "Column2";
+			colText2.DefaultCellStyle.Format = "";
+			colText2.Width = 75;
+			colText2.ReadOnly = true;
+
+			colText3.HeaderText = "Header3";
+			colText3.Name = "Column3";
+			colText3.DataPropertyName = "Column3";
+			colText3.DefaultCellStyle.Format = "";
+			colText3.Width = 75;
+			colText2.DefaultCellStyle.Format = "";
+			colText3.ReadOnly = true;
+
+			colText4.HeaderText = "Header4";
+			colText4.Name = "Column4";
+			colText4.DataPropertyName = "Column4";
+			colText4.DefaultCellStyle.Format = "";
+			colText4.Width = 75;
+			colText4.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+			colText4.ReadOnly = true;
+
+			colText5.HeaderText = "Header5";
+			colText5.Name = "Column5";
+			colText5.DataPropertyName = "Column5";
+			colText5.DefaultCellStyle.Format = "Format1";
+			colText5.Width = 100;
+			colText5.DefaultCellStyle.NullValue = "NullValue1";
+			colText5.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+			colText5.ReadOnly = true;
+
+			colText6.HeaderText = "Header6";
+			colText6.Name = "Column6";
+			colText6.DataPropertyName = "Column6";
+			colText6.DefaultCellStyle.Format = "Format1";
+			colText6.Width = 100;
+			colText6.DefaultCellStyle.NullValue = "NullValue1";
+			colText6.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+			colText6.ReadOnly = true;
+
+			colText7.HeaderText = "Header7";
+			colText7.Name = "Column7";
+			colText7.DataPropertyName = "Column7";
+			colText7.DefaultCellStyle.Format = "Format1";
+			colText7.Width = 100;
+			colText7.DefaultCellStyle.NullValue = "NullValue1";
+			colText7.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+			colText7.ReadOnly = true;
+
+			colText8.HeaderText = "Header8";
+			colText8.Name = "Column8";
+			colText8.DataPropertyName = "Column8";
+			colText8.DefaultCellStyle.Format = "Format1";
+			colText8.Width = 75;
+			colText8.DefaultCellStyle.NullValue = "NullValue1";
+			colText8.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+			colText8.ReadOnly = true;
+
+			colText9.HeaderText = "Header5";
+			colText9.Name = "Column9";
+			colText9.DataPropertyName = "Column9";
+			colText9.DefaultCellStyle.Format = "Format1";
+			colText9.Width = 100;
+			colText9.DefaultCellStyle.NullValue = "NullValue1";
+			colText9.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+			colText9.ReadOnly = true;
+
+			ql1eJLX5V.Columns.AddRange(new DataGridViewColumn[]
+			{
+				colText1,
+				colText2,
+				colText3,
+				colText4,
+				colText5,
+				colText6,
+				colText7,
+				colText8
+			});
+		}
+	}
+}

@@ -1,0 +1,118 @@
+using System.Drawing;
+using System.Windows.Forms;
+using FenleTor;
+
+namespace sellarex
+{
+    public partial class frmNaleznosci : Form
+    {
+        public string pNaleznosciSaldo
+        {
+            get
+            {
+                return HIotUiqSY.Text;
+            }
+            set
+            {
+                HIotUiqSY.Text = value;
+            }
+        }
+        // -------------------- Ustawia zasoby językowe -------------------------
+        public void UstLng()
+        {
+            if (Ft8x7cPHS == null)
+                return;
+
+            uJjMgVMYx.Image = Ft8x7cPHS.Obraz(11);
+
+            xWnXwPdsn.Font = Ft8x7cPHS.Czcionka1;
+            i7hbjajiC.Font = Ft8x7cPHS.Czcionka1;
+            hVj2oP273.Font = Ft8x7cPHS.Czcionka1;
+            TVWmwDHFD.Font = Ft8x7cPHS.Czcionka1;
+            fiF82NpSm.Font = Ft8x7cPHS.Czcionka1;
+            SZdl23HbO.Font = Ft8x7cPHS.Czcionka2;
+            Cd9qiENF4.Font = Ft8x7cPHS.Czcionka2;
+            LXqE2iwHr.Font = Ft8x7cPHS.Czcionka1;
+
+            Dt0FcmTgC.Font = Ft8x7cPHS.Czcionka2;
+            T6MweYVRl.Font = Ft8x7cPHS.Czcionka2;
+            HIotUiqSY.Font = Ft8x7cPHS.Czcionka1;
+            OWrQIGbkA.Font = Ft8x7cPHS.Czcionka1;
+
+            PnCIbACRc.Font = Ft8x7cPHS.Czcionka1;
+            jc9T8JFGx.Font = Ft8x7cPHS.Czcionka1;
+
+            z4n40tRMM.Font = Ft8x7cPHS.Czcionka2;
+            z4dVLFC3g.Font = Ft8x7cPHS.Czcionka2;
+
+            QKQ52CwSA.Font = Ft8x7cPHS.Czcionka2;
+            mXpO4WjjW.Font = Ft8x7cPHS.Czcionka2;
+
+            hITP7jAVC.Font = Ft8x7cPHS.Czcionka2;
+
+            this.Text                = Ft8x7cPHS.Tekst(this.Name, this.Text);
+            xWnXwPdsn.Text           = Ft8x7cPHS.Tekst(this.Name + Napisy.Pobierz(2058), xWnXwPdsn.Text) + Napisy.Pobierz(2082);
+            fiF82NpSm.Text           = Ft8x7cPHS.Tekst(this.Name + fiF82NpSm.Name, fiF82NpSm.Text);
+            SZdl23HbO.Text           = Ft8x7cPHS.Tekst(this.Name + Napisy.Pobierz(1032), SZdl23HbO.Text);
+            TVWmwDHFD.Text           = Ft8x7cPHS.Tekst(this.Name + TVWmwDHFD.Name, TVWmwDHFD.Text);
+            hVj2oP273.Text           = Ft8x7cPHS.Tekst(this.Name + hVj2oP273.Name, hVj2oP273.Text);
+            i7hbjajiC.Text           = Ft8x7cPHS.Tekst(this.Name + i7hbjajiC.Name, i7hbjajiC.Text);
+            Cd9qiENF4.Text           = Ft8x7cPHS.Tekst(this.Name + Napisy.Pobierz(852), Cd9qiENF4.Text);
+            LXqE2iwHr.Text           = Ft8x7cPHS.Tekst(this.Name + LXqE2iwHr.Name, LXqE2iwHr.Text);
+            Dt0FcmTgC.Text           = Ft8x7cPHS.Tekst(this.Name + Dt0FcmTgC.Name, Dt0FcmTgC.Text);
+            T6MweYVRl.Text           = Ft8x7cPHS.Tekst(this.Name + T6MweYVRl.Name, T6MweYVRl.Text);
+
+            RaXLf505C.SetToolTip(PnCIbACRc, Ft8x7cPHS.TekstPodpowiedzi(this.Name + PnCIbACRc.Name, RaXLf505C.GetToolTip(PnCIbACRc)));
+            RaXLf505C.SetToolTip(jc9T8JFGx, Ft8x7cPHS.TekstPodpowiedzi(this.Name + jc9T8JFGx.Name, RaXLf505C.GetToolTip(jc9T8JFGx)));
+            RaXLf505C.SetToolTip(OWrQIGbkA, Ft8x7cPHS.TekstPodpowiedzi(this.Name + OWrQIGbkA.Name, RaXLf505C.GetToolTip(OWrQIGbkA)));
+
+            RaXLf505C.SetToolTip(T6MweYVRl, Ft8x7cPHS.TekstPodpowiedzi(this.Name + T6MweYVRl.Name, RaXLf505C.GetToolTip(T6MweYVRl)));
+            RaXLf505C.SetToolTip(HIotUiqSY, Ft8x7cPHS.TekstPodpowiedzi(this.Name + HIotUiqSY.Name, RaXLf505C.GetToolTip(HIotUiqSY)));
+            RaXLf505C.SetToolTip(Dt0FcmTgC, Ft8x7cPHS.TekstPodpowiedzi(this.Name + Dt0FcmTgC.Name, RaXLf505C.GetToolTip(Dt0FcmTgC)));
+
+            UstLngDodatkowe();
+        }
+
+        void UstLngDodatkowe()
+        {
+        }
+
+        private void UstNaglowki()
+        {
+            if (Ft8x7cPHS != null)
+                ql1eJLX5V.Font = Ft8x7cPHS.CzcionkaSiatki;
+
+            UstNaglowek(Napisy.Pobierz(1416), Napisy.Pobierz(1770), Napisy.Pobierz(1386));
+            UstNaglowek(Napisy.Pobierz(1468), Napisy.Pobierz(1806), Napisy.Pobierz(1432));
+            UstNaglowek(Napisy.Pobierz(1516), Napisy.Pobierz(1842), Napisy.Pobierz(1484));
+            UstNaglowek(Napisy.Pobierz(1566), Napisy.Pobierz(1878), Napisy.Pobierz(1534));
+            UstNaglowek(Napisy.Pobierz(1616), Napisy.Pobierz(1914), Napisy.Pobierz(1586));
+            UstNaglowek(Napisy.Pobierz(1688), Napisy.Pobierz(1950), Napisy.Pobierz(1658));
+            UstNaglowek(Napisy.Pobierz(1706), Napisy.Pobierz(1986), Napisy.Pobierz(364));
+            UstNaglowek(Napisy.Pobierz(1738), Napisy.Pobierz(2022), Napisy.Pobierz(1720));
+        }
+
+        private void UstNaglowek(string kolumna, string klucz, string domyslny)
+        {
+            ql1eJLX5V.Columns[kolumna].HeaderText = Ft8x7cPHS != null
+                ? Ft8x7cPHS.Tekst(this.Name + klucz, domyslny)
+                : domyslny;
+        }
+
+        private void UstSzerokosci()
+        {
+            ql1eJLX5V.Columns[Napisy.Pobierz(1416)].FillWeight = 200f;
+            ql1eJLX5V.Columns[Napisy.Pobierz(1468)].FillWeight = 125f;
+            ql1eJLX5V.Columns[Napisy.Pobierz(1516)].FillWeight = 125f;
+            ql1eJLX5V.Columns[Napisy.Pobierz(1566)].FillWeight = 75f;
+            ql1eJLX5V.Columns[Napisy.Pobierz(1616)].FillWeight = 100f;
+            ql1eJLX5V.Columns[Napisy.Pobierz(1688)].FillWeight = 100f;
+            ql1eJLX5V.Columns[Napisy.Pobierz(1706)].FillWeight = 100f;
+            ql1eJLX5V.Columns[Napisy.Pobierz(1738)].FillWeight = 100f;
+        }
+        void CzyscSiatke()
+        {
+            ql1eJLX5V.DataSource = null;
+        }
+    }
+}

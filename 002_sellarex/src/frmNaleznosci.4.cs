@@ -1,0 +1,208 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace sellarex
+{
+    public partial class frmNaleznosci : Form
+    {
+        public string pNaleznosciPrzet
+        {
+            get
+            {
+                return this.OWrQIGbkA.Text;
+            }
+            set
+            {
+                this.OWrQIGbkA.Text = value;
+            }
+        }
+
+        public string pNaleznosciPrzet07
+        {
+            get
+            {
+                return this.jc9T8JFGx.Text;
+            }
+            set
+            {
+                this.jc9T8JFGx.Text = value;
+            }
+        }
+
+        public string pNaleznosciPrzet30
+        {
+            get
+            {
+                return this.PnCIbACRc.Text;
+            }
+            set
+            {
+                this.PnCIbACRc.Text = value;
+            }
+        }
+
+        public DataSet pUzytkownikData
+        {
+            get
+            {
+                return this.RLDAOyOO7;
+            }
+            set
+            {
+                this.RLDAOyOO7 = value;
+                this.formLoadData();
+            }
+        }
+
+        public string[] pOdbiorca
+        {
+            get
+            {
+                return this.yA6Uos1pt;
+            }
+            set
+            {
+                this.yA6Uos1pt = value;
+            }
+        }
+
+        public void formLoadData()
+        {
+            DataRow dataRow = null;
+            string kod;
+            int num;
+            frmNaleznosci.slcV6aEUlFc2bPCgRB odbiorca;
+            string kodOdbiorcy;
+            string opisOdbiorcy;
+
+            this.QKQ52CwSA.Text = "";
+            this.mXpO4WjjW.Text = "";
+            this.z4dVLFC3g.Text = "";
+            this.z4n40tRMM.Text = "";
+            kod = "";
+            if (this.pUzytkownikData != null && this.pUzytkownikData.Tables.Count > 0 && this.pUzytkownikData.Tables[0] != null && this.pUzytkownikData.Tables[0].Rows.Count > 0)
+            {
+                dataRow = this.pUzytkownikData.Tables[0].Rows[0];
+                if (dataRow != null)
+                {
+                    if (dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2092)] != DBNull.Value)
+                    {
+                        kod = dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2092)].ToString();
+                    }
+                    else
+                    {
+                        kod = "";
+                    }
+                    if (dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2112)] != DBNull.Value)
+                    {
+                        this.QKQ52CwSA.Text = dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2112)].ToString();
+                    }
+                    else
+                    {
+                        this.QKQ52CwSA.Text = "";
+                    }
+                    if (dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2130)] != DBNull.Value)
+                    {
+                        this.mXpO4WjjW.Text = dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2130)].ToString();
+                    }
+                    else
+                    {
+                        this.mXpO4WjjW.Text = "";
+                    }
+                    if (dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2152)] != DBNull.Value)
+                    {
+                        this.z4dVLFC3g.Text = dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2152)].ToString();
+                    }
+                    else
+                    {
+                        this.z4dVLFC3g.Text = "";
+                    }
+                    if (dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2170)] != DBNull.Value)
+                    {
+                        this.z4n40tRMM.Text = dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2170)].ToString() + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2188);
+                    }
+                    else
+                    {
+                        this.z4n40tRMM.Text = "";
+                    }
+                    if (dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2194)] != DBNull.Value)
+                    {
+                        this.z4n40tRMM.Text = this.z4n40tRMM.Text + dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2194)].ToString();
+                    }
+                }
+            }
+            if (this.pUzytkownikData != null && this.pUzytkownikData.Tables.IndexOf(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2212)) != -1 && this.pUzytkownikData.Tables[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2212)] != null)
+            {
+                this.hITP7jAVC.BindingContext[this.RygCfT5o0, ""].SuspendBinding();
+                if (this.RygCfT5o0 == null)
+                {
+                    return;
+                }
+                if (this.RygCfT5o0.Count > 0)
+                {
+                    this.RygCfT5o0.Clear();
+                }
+                kodOdbiorcy = "";
+                opisOdbiorcy = "";
+                this.RygCfT5o0.Add(new frmNaleznosci.slcV6aEUlFc2bPCgRB(kodOdbiorcy, opisOdbiorcy));
+                foreach (DataRow row in this.pUzytkownikData.Tables[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2212)].Rows)
+                {
+                    if (row[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2230)] != DBNull.Value)
+                    {
+                        kodOdbiorcy = row[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2230)].ToString();
+                    }
+                    if (row[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2240)] != DBNull.Value)
+                    {
+                        opisOdbiorcy = row[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2240)].ToString();
+                    }
+                    this.RygCfT5o0.Add(new frmNaleznosci.slcV6aEUlFc2bPCgRB(kodOdbiorcy, opisOdbiorcy));
+                }
+                this.hITP7jAVC.BindingContext[this.RygCfT5o0, ""].ResumeBinding();
+            }
+            if (kod == this.QKQ52CwSA.Text)
+            {
+                for (num = 0; num < this.hITP7jAVC.Items.Count; num++)
+                {
+                    odbiorca = (frmNaleznosci.slcV6aEUlFc2bPCgRB)this.hITP7jAVC.Items[num];
+                    if (odbiorca.OdbiorcaKod == kod)
+                    {
+                        this.hITP7jAVC.SelectedIndex = num;
+                        break;
+                    }
+                }
+                this.hITP7jAVC.Enabled = false;
+            }
+        }
+
+        public string pTerminPlatnosci
+        {
+            get
+            {
+                return this.RUjZ2jSNZ.Text;
+            }
+            set
+            {
+                this.RUjZ2jSNZ.Text = value;
+            }
+        }
+
+        public void FakturyLoadData(DataView table)
+        {
+            if (this.hITP7jAVC.SelectedIndex != -1 && this.hITP7jAVC.SelectedValue != DBNull.Value && !this.hITP7jAVC.SelectedValue.Equals(""))
+            {
+                table.RowFilter = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2250) + this.hITP7jAVC.SelectedValue.ToString() + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2278);
+            }
+            else
+            {
+                table.RowFilter = "";
+            }
+            this.ql1eJLX5V.DataSource = table;
+        }
+
+        private void iHP3jjKKM(object sender, EventArgs e)
+        {
+            this.KvTctgTvA();
+        }
+    }
+}

@@ -1,0 +1,254 @@
+using System;
+using System.Data;
+using System.Runtime.CompilerServices;
+using SevenZip;
+using NLog;
+using csUtility;
+
+namespace sellarex
+{
+    public sealed partial class sellarex
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void WarAkp(string code, string ost, string grupa)
+        {
+            string sqlStr = "";
+            DataSet ds;
+            DataView dv;
+            int jj;
+            int idx;
+            object wart;
+            object[] args;
+
+            args = new object[6];
+            args[0] = sqlStr;
+            args[1] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29672);
+            args[2] = citRdj22TY;
+            args[3] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29920);
+            args[4] = j8ORMBbKm2;
+            args[5] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(27246);
+            sqlStr = (string)PenWlDB6KCHmjtBZP86(args);
+            sqlStr = (string)kCYZHWBqqPZnPJW9ujj(sqlStr, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29010));
+
+            args = new object[8];
+            args[0] = sqlStr;
+            args[1] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29956);
+            args[2] = citRdj22TY;
+            args[3] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28622);
+            args[4] = code;
+            args[5] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28622);
+            args[6] = grupa;
+            args[7] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(30332);
+            sqlStr = (string)PenWlDB6KCHmjtBZP86(args);
+            sqlStr = (string)kCYZHWBqqPZnPJW9ujj(sqlStr, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29010));
+
+            args = new object[6];
+            args[0] = sqlStr;
+            args[1] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(30424);
+            args[2] = citRdj22TY;
+            args[3] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(30716);
+            args[4] = grupa;
+            args[5] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28636);
+            sqlStr = (string)PenWlDB6KCHmjtBZP86(args);
+            sqlStr = (string)kCYZHWBqqPZnPJW9ujj(sqlStr, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29010));
+
+            args = new object[6];
+            args[0] = sqlStr;
+            args[1] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(30770);
+            args[2] = citRdj22TY;
+            args[3] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28622);
+            args[4] = code;
+            args[5] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(31146);
+            sqlStr = (string)PenWlDB6KCHmjtBZP86(args);
+            sqlStr = (string)kCYZHWBqqPZnPJW9ujj(sqlStr, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29010));
+
+            args = new object[8];
+            args[0] = sqlStr;
+            args[1] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(31278);
+            args[2] = citRdj22TY;
+            args[3] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28622);
+            args[4] = code;
+            args[5] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(31654);
+            args[6] = ost;
+            args[7] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(31708);
+            sqlStr = (string)PenWlDB6KCHmjtBZP86(args);
+            sqlStr = (string)kCYZHWBqqPZnPJW9ujj(sqlStr, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29010));
+
+            args = new object[6];
+            args[0] = sqlStr;
+            args[1] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(31760);
+            args[2] = citRdj22TY;
+            args[3] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28622);
+            args[4] = ost;
+            args[5] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(13610);
+            sqlStr = (string)PenWlDB6KCHmjtBZP86(args);
+
+            ds = new DataSet();
+            cnms5xBKmI2Df6yY5no(YHQRt2oPtS, sqlStr, ds);
+            dv = (DataView)jPtxplBcrUygWC0Gb4F(aEbNDYBxqZLcso7v9i1(mhPpiaBEBmy7Ovd4sa9(ds), 0));
+
+            for (jj = 0; jj < tmgLN0Bl1MVjhoTD2RZ(dv); jj++)
+            {
+                idx = pLEc2Xori8hG9aAL95c(tChiyIoubhP4KvR4mHu(YHQRt2oPtS, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29628))));
+                qWERuMGJf1[idx] = tChiyIoubhP4KvR4mHu(YHQRt2oPtS, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32052)));
+                jHURzJEP3X[idx] = tChiyIoubhP4KvR4mHu(YHQRt2oPtS, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32062)));
+
+                wart = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32080));
+                if (wart != (object)System.DBNull.Value && dabsusBM6GRJA3cJmoy(wart.ToString(), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4100)))
+                {
+                    G2ug0I7HZs[idx] = D05QJcojVNaOIN2XAgd(DWxo17oGKkoXuQhN2rV(H2PgfgZBpn, wart.ToString())) * 0.001d;
+                }
+                else
+                {
+                    G2ug0I7HZs[idx] = 0d;
+                }
+
+                yqJg1SD9ca[idx] = tChiyIoubhP4KvR4mHu(YHQRt2oPtS, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29604)));
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private int NvlZero(object e)
+        {
+            if (e == (object)System.DBNull.Value)
+            {
+                return 0;
+            }
+            return (int)e;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private int Nvl999(object e)
+        {
+            if (e == (object)System.DBNull.Value)
+            {
+                return 999;
+            }
+            return (int)e;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private string NvlStr(object e)
+        {
+            if (e == (object)System.DBNull.Value)
+            {
+                return I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23702);
+            }
+            return e.ToString();
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private string NvlStrDomyslny(object e)
+        {
+            if (e == (object)System.DBNull.Value)
+            {
+                return aBXROdq4Ya;
+            }
+            return e.ToString();
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private string NazwaInst(string e)
+        {
+            string res = default;
+
+            if (ah2Rx1ng0q != (object)System.DBNull.Value)
+            {
+                res = (string)kCYZHWBqqPZnPJW9ujj(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32090), ah2Rx1ng0q.ToString());
+            }
+            else
+            {
+                res = e;
+            }
+
+            return res;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private object WykonajZapytanie(string e)
+        {
+            string sql = default;
+            DataSet ds;
+
+            if (SqCaysBudQiiDDhCH9C(e) != 0)
+            {
+                sql = (string)kyKBKaBmuRb73UO5H8Q(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32096), e, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(13610));
+                ds = new DataSet();
+                cnms5xBKmI2Df6yY5no(YHQRt2oPtS, sql, ds);
+                jPtxplBcrUygWC0Gb4F(aEbNDYBxqZLcso7v9i1(mhPpiaBEBmy7Ovd4sa9(ds), 0));
+            }
+
+            return System.DBNull.Value;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void UpdWarFile(string pFilePath)
+        {
+            DataSet ds;
+            string msg;
+
+            lBmarWBWPsVF7Rb6JV2(logger, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32164));
+            ds = new DataSet();
+
+            try
+            {
+                YHigDsoLurRGL2m7ESv(ds, pFilePath, System.Data.XmlReadMode.ReadSchema);
+            }
+            catch (System.Exception ex)
+            {
+                YFj9T6BGwsv5Q7Afe6D(logger, kCYZHWBqqPZnPJW9ujj(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32234), Lopq4wBaVaKdWE3p57p(ex)));
+                aie5B2B0Ri8aPd9ICQp(Lopq4wBaVaKdWE3p57p(ex), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                return;
+            }
+
+            aYbR1s5qve(ds);
+
+            msg = (string)TDuDaTBnG1aMZyDxjJh(ugdRL6Vsp3, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32264), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32296));
+            lBmarWBWPsVF7Rb6JV2(logger, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32372));
+            aie5B2B0Ri8aPd9ICQp(msg, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void UpdWarWww(System.Windows.Forms.Control parent)
+        {
+            DataSet ds;
+            string snt;
+            string msg;
+
+            lBmarWBWPsVF7Rb6JV2(logger, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32476));
+            if (!UserZalogowany(parent))
+            {
+                return;
+            }
+
+            lBmarWBWPsVF7Rb6JV2(logger, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32552));
+            ds = new DataSet();
+            snt = "";
+
+            try
+            {
+                global::sellarex.WebCennik.ServCennik serwCen = new global::sellarex.WebCennik.ServCennik();
+                if (!ujLaXm1Xa8(serwCen, c4XRRvF0nd, ref snt))
+                {
+                    YFj9T6BGwsv5Q7Afe6D(logger, kCYZHWBqqPZnPJW9ujj(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32630), snt));
+                    aie5B2B0Ri8aPd9ICQp(snt, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    return;
+                }
+
+                Qucj4IoW7uY0qQZ6JKV(logger, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32658), IFr0JyB9n113v6ofhZm(serwCen));
+
+                if (!serwCen.GenOfeKh(ref ds, ref snt, K3AgBvB6oe, oUugnfDY8s))
+                {
+                    YFj9T6BGwsv5Q7Afe6D(logger, kCYZHWBqqPZnPJW9ujj(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32630), snt));
+                    CpD9LBod79IR7PDJhuQ(parent, snt, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    return;
+                }
+            }
+            catch (Exception e)
+            {
+                YFj9T6BGwsv5Q7Afe6D(logger, kCYZHWBqqPZnPJW9ujj(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32630), Lopq4wBaVaKdWE3p57p(e)));
+                CpD9LBod79IR7PDJhuQ(parent, Lopq4wBaVaKdWE3p57p(e), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                return;
+            }
+
+            aYbR1s5qve(ds);
+
+            msg = (string)TDuDaTBnG1aMZyDxjJh(ugdRL6Vsp3, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32264), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32296));
+            lBmarWBWPsVF7Rb6JV2(logger, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32720));
+            CpD9LBod79IR7PDJhuQ(parent, msg, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+        }
+    }
+}

@@ -1,0 +1,148 @@
+using csUtility;
+using System;
+using System.Data;
+using System.Windows.Forms;
+namespace sellarex
+{
+	public sealed partial class sellarex
+	{
+		private void InsertMapRows(DataSet e)
+		{
+			string j = "";
+			DataView vDV = e.Tables["Map"].DefaultView;
+			for (int I = 0; I < vDV.Count; I++)
+			{
+				j = "INSERT INTO MAP VALUES";
+				j = j + "(" + this.YHQRt2oPtS.SqlNum(vDV[I]["VARMEKOD"]) + ",";
+				j = j + this.YHQRt2oPtS.SqlNum(vDV[I]["VARMEADI"]) + ",";
+				j = j + this.YHQRt2oPtS.SqlStr(vDV[I]["CINS"]) + ",";
+				j = j + this.YHQRt2oPtS.SqlStr(vDV[I]["BARKOD01"]) + ",";
+				j = j + this.YHQRt2oPtS.SqlStr(vDV[I]["STOK_KODU"]) + ",";
+				j = j + this.YHQRt2oPtS.SqlNum(vDV[I]["FIAT1"]) + ",";
+				j = j + this.YHQRt2oPtS.SqlStr(vDV[I]["KOD_4"]) + ")";
+				this.YHQRt2oPtS.ExecuteSql(j);
+			}
+		}
+
+		private void InsertPartRows(DataSet e)
+		{
+			string j = "";
+			DataView vDV = e.Tables["Parts"].DefaultView;
+			for (int I = 0; I < vDV.Count; I++)
+			{
+				j = "INSERT INTO PARTS VALUES";
+				j = j + "(" + this.YHQRt2oPtS.SqlNum(vDV[I]["VARMEKOD"]) + ",";
+				j = j + this.YHQRt2oPtS.SqlNum(vDV[I]["VARMEADI"]) + ",";
+				j = j + this.YHQRt2oPtS.SqlStr(vDV[I]["CINS"]) + ",";
+				j = j + this.YHQRt2oPtS.SqlNum(vDV[I]["FIAT1"]) + ",";
+				j = j + this.YHQRt2oPtS.SqlStr(vDV[I]["KOD_4"]) + ",";
+				j = j + this.YHQRt2oPtS.SqlNum(vDV[I]["ISKFIAT1"]) + ")";
+				this.YHQRt2oPtS.ExecuteSql(j);
+			}
+		}
+
+		private void ReplaceRootRows(DataSet e)
+		{
+			DataView vDV = e.Tables["Root"].DefaultView;
+			string strParaList = "";
+			if (vDV.Count == 0)
+				return;
+			strParaList = "DELETE FROM ROOT";
+			this.YHQRt2oPtS.ExecuteSql(strParaList);
+			for (int I = 0; I < vDV.Count; I++)
+			{
+				strParaList = "INSERT INTO ROOT VALUES";
+				strParaList = strParaList + "(" + this.YHQRt2oPtS.SqlStr(vDV[I]["VARMEKOD"]) + ",";
+				strParaList = strParaList + this.YHQRt2oPtS.SqlStr(vDV[I]["VARMEADI"]) + ",";
+				strParaList = strParaList + this.YHQRt2oPtS.SqlStr(vDV[I]["CINS"]) + ",";
+				strParaList = strParaList + this.YHQRt2oPtS.SqlNum(vDV[I]["BARKOD01"]) + ",";
+				strParaList = strParaList + this.YHQRt2oPtS.SqlDate(vDV[I]["STOK_KODU"]) + ",";
+				strParaList = strParaList + this.YHQRt2oPtS.SqlNum(vDV[I]["FIAT1"]) + ")";
+				this.YHQRt2oPtS.ExecuteSql(strParaList);
+			}
+		}
+
+		public void DelWarOdb(string pKhKod)
+		{
+			this.DelWarOdb(pKhKod, false);
+		}
+
+		public void DelWarOdb(string pKhKod, bool pDelOfeOg)
+		{
+			string xSqlStr = "SELECT IT,VARMEKOD,VARMEADI,CINS,BARKOD01,STOK_KODU,KOD_4,KOD_5,AD_4,AD_5,GC,FIAT1,ISKFIAT1,FIYATNO1 FROM STOK_OZEL WHERE VARMEKOD='" + EscapeSql(pKhKod) + "'";
+			DataSet pWarehouse = new DataSet();
+			this.YHQRt2oPtS.FillDataSet(xSqlStr, pWarehouse);
+			DataView pView = pWarehouse.Tables[0].DefaultView;
+			string xV1;
+			string xV2;
+			string xOffSql = "SELECT VARMEKOD,OZEL4 FROM GCHSOFF";
+			if (pView.Count != 0)
+			{
+				xV1 = pView[0]["VARMEKOD"].ToString();
+				xV2 = pView[0]["VARMEADI"].ToString();
+				string[] xV4 = new string[6];
+				xV4[0] = xOffSql;
+				xV4[1] = " WHERE VARMEKOD='";
+				xV4[2] = EscapeSql(xV1);
+				xV4[3] = "' AND VARMEADI='";
+				xV4[4] = EscapeSql(xV2);
+				xV4[5] = "'";
+				xOffSql = string.Concat(xV4);
+				string[] xV5 = new string[6];
+				xV5[0] = xOffSql;
+				xV5[1] = " UNION SELECT VARMEKOD,OZEL4 FROM FKHSOFF WHERE VARMEKOD='";
+				xV5[2] = EscapeSql(xV1);
+				xV5[3] = "' AND VARMEADI='";
+				xV5[4] = EscapeSql(xV2);
+				xV5[5] = "'";
+				xOffSql = string.Concat(xV5);
+				if (pDelOfeOg)
+					xOffSql = xOffSql + " ORDER BY 1";
+			}
+			else
+			{
+				xV1 = "";
+				xV2 = "";
+				if (pDelOfeOg)
+					xOffSql = xOffSql + " ORDER BY 1";
+			}
+			DataSet pRecord = new DataSet();
+			this.YHQRt2oPtS.FillDataSet(xOffSql, pRecord);
+			if (pRecord.Tables.Count != 0)
+			{
+				DataView pOffView = pRecord.Tables[0].DefaultView;
+				this.DeleteOffers(pOffView);
+			}
+			string[] xVl = new string[5];
+			xVl[0] = "DELETE FROM GCHSOFF WHERE VARMEKOD='";
+			xVl[1] = EscapeSql(xV1);
+			xVl[2] = "' AND VARMEADI='";
+			xVl[3] = EscapeSql(xV2);
+			xVl[4] = "'";
+			this.YHQRt2oPtS.ExecuteSql(string.Concat(xVl));
+			this.YHQRt2oPtS.ExecuteSql("DELETE FROM STOK_OZEL WHERE VARMEKOD='" + EscapeSql(xV1) + "'");
+		}
+
+		private void DeleteOffers(DataView e)
+		{
+			string xIds = "0";
+			for (int I = 0; I < e.Count; I++)
+			{
+				xIds = xIds + "," + e[I]["VARMEKOD"].ToString();
+			}
+			this.YHQRt2oPtS.ExecuteSql("UPDATE GCHSOFF SET OZEL4=NULL WHERE OZEL4 IN (" + xIds + ")");
+			this.YHQRt2oPtS.ExecuteSql("DELETE FROM GCHSOFF WHERE VARMEKOD IN (" + xIds + ")");
+			this.YHQRt2oPtS.ExecuteSql("DELETE FROM FKHSOFF WHERE VARMEKOD IN (" + xIds + ")");
+		}
+
+		private static string EscapeSql(string value)
+		{
+			return value == null ? null : value.Replace("'", "''");
+		}
+
+		public void UserLogin(Control parent)
+		{
+			this.UserLogin(parent, sellarex.ugdRL6Vsp3.GetText("Vaild User", "세금계산서(KPICK)"));
+		}
+	}
+}

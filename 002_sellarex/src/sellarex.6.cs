@@ -1,0 +1,244 @@
+using System;
+using System.Data;
+
+namespace sellarex
+{
+public sealed partial class sellarex
+{
+    #region Private functions
+
+    private void LoadCennik(string pKhKod)
+	{
+		string SqlStr;
+		DataSet dsCennik;
+		DataTable dtCennik;
+		DataRow drCennik;
+
+		SqlStr = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26340) + (pKhKod ?? "").Replace("'", "''") + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2278);
+		dsCennik = new DataSet();
+		YHQRt2oPtS.IJqgjeyd8m(SqlStr, dsCennik);
+
+		dtCennik = dsCennik.Tables[0];
+
+		FVWRZOBOLp = pKhKod;
+		nMYREOHnSa = pKhKod;
+		QFoRF9Hqbi = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16984);
+		VSER6sDWb7 = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26406);
+		aBXROdq4Ya = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(13034);
+		MyhR5iFL9H = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(13034);
+		m4sR4Prwkr = 0;
+		ONgRleLyNd = 0;
+
+		if (dtCennik.Rows.Count > 0)
+		{
+			drCennik = dtCennik.Rows[0];
+
+			if (!drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26412)].Equals(DBNull.Value)) FVWRZOBOLp = drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26412)].ToString();
+			if (!drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26422)].Equals(DBNull.Value)) nMYREOHnSa = drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26422)].ToString(); else nMYREOHnSa = FVWRZOBOLp;
+			if (!drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26432)].Equals(DBNull.Value)) QFoRF9Hqbi = drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26432)].ToString();
+			if (!drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16872)].Equals(DBNull.Value)) aBXROdq4Ya = drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16872)].ToString();
+			if (!drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26442)].Equals(DBNull.Value)) VSER6sDWb7 = drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26442)].ToString();
+			if (!drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16918)].Equals(DBNull.Value)) MyhR5iFL9H = drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16918)].ToString();
+			if (!drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16928)].Equals(DBNull.Value)) m4sR4Prwkr = nNRaMKUDGn(drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16928)]);
+			if (!drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16938)].Equals(DBNull.Value)) ONgRleLyNd = Convert.ToInt32(drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16938)]);
+		}
+
+		QuPaPheRiQ(VSER6sDWb7);
+	}
+
+	private void UstawZTablicy(System.Array pArrOdb, int pArrNr)
+	{
+		FVWRZOBOLp = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26150);
+		nMYREOHnSa = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26150);
+		QFoRF9Hqbi = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16984);
+		VSER6sDWb7 = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26406);
+		aBXROdq4Ya = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(13034);
+		MyhR5iFL9H = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(13034);
+		m4sR4Prwkr = 0;
+		ONgRleLyNd = 0;
+
+		if (pArrOdb != null && pArrOdb.Length > 0 && pArrNr >= 0)
+		{
+			if (pArrOdb.GetValue(pArrNr, 0) != null) FVWRZOBOLp = pArrOdb.GetValue(pArrNr, 0).ToString();
+			if (pArrOdb.GetValue(pArrNr, 1) != null) nMYREOHnSa = pArrOdb.GetValue(pArrNr, 1).ToString(); else nMYREOHnSa = FVWRZOBOLp;
+			if (pArrOdb.GetValue(pArrNr, 2) != null) QFoRF9Hqbi = pArrOdb.GetValue(pArrNr, 2).ToString();
+			if (pArrOdb.GetValue(pArrNr, 3) != null) aBXROdq4Ya = pArrOdb.GetValue(pArrNr, 3).ToString();
+			if (pArrOdb.GetValue(pArrNr, 4) != null) VSER6sDWb7 = pArrOdb.GetValue(pArrNr, 4).ToString();
+			if (pArrOdb.GetValue(pArrNr, 7) != null) MyhR5iFL9H = pArrOdb.GetValue(pArrNr, 7).ToString();
+			if (pArrOdb.GetValue(pArrNr, 8) != null) m4sR4Prwkr = nNRaMKUDGn(pArrOdb.GetValue(pArrNr, 8));
+			if (pArrOdb.GetValue(pArrNr, 9) != null) ONgRleLyNd = Convert.ToInt32(pArrOdb.GetValue(pArrNr, 9));
+		}
+
+		QuPaPheRiQ(VSER6sDWb7);
+	}
+
+	private string PobierzListeKodow(string pKod)
+	{
+		string lista = "";
+		string SqlStr;
+		DataSet dsKody;
+		DataView dvKody;
+
+		SqlStr = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26452) + (j8ORMBbKm2 ?? "").Replace("'", "''") + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26522);
+		dsKody = new DataSet();
+		YHQRt2oPtS.IJqgjeyd8m(SqlStr, dsKody);
+		dvKody = dsKody.Tables[0].DefaultView;
+
+		for (int i = 0; i < dvKody.Count; i++)
+		{
+			if (lista.Length > 0)
+			{
+				lista += I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(13566);
+			}
+
+			if (!dvKody[i][I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26422)].Equals(DBNull.Value))
+			{
+				lista += I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2278) + dvKody[i][I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26422)].ToString() + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2278);
+			}
+		}
+
+		if (lista.Length == 0)
+		{
+			lista = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26564);
+		}
+
+		return lista;
+	}
+	#endregion Private functions
+	#region Public functions
+	// Odczyt cen
+
+	public void GetTabCen(ref DataView dvTow, string pWalKod, string pKhKod)
+	{
+
+		double cenaNetto;
+		double cenaBrutto;
+
+		if (dvTow == null) return;
+
+		if (pKhKod != FVWRZOBOLp)
+		{
+LoadCennik(pKhKod);
+		}
+
+		for (int i = 0; i < dvTow.Count; i++)
+		{
+			cenaNetto = Ar6aUAFr2U(YHQRt2oPtS.tYUH7QLZI9(dvTow[i]["idcennik"]), dvTow[i]["ZMODYF"].ToString(), pWalKod, "", "", VSER6sDWb7);
+
+			cenaNetto *= Nljg3qkdwM;
+			cenaNetto *= DlgRU8Oe96;
+			cenaBrutto = cenaNetto * (1 + YHQRt2oPtS.tYUH7QLZI9(dvTow[i]["MARZA"]) / 100);
+
+			dvTow[i]["CENANETTO"] = Math.Round(cenaNetto, 2);
+			dvTow[i][I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26580)] = Math.Round(cenaBrutto, 2);
+
+		}
+
+	}
+
+	/// <summary>
+	/// Funkcja odczytuje ustawienia cennika podanego w parametrze, jesli jest inny niz biezacy
+	///
+	/// </summary>
+	/// <param name="pKhKod">Kod cennika z ktorego brana jest cena</param>
+	public void GetCenInit(string pKhKod)
+	{
+		if (pKhKod != FVWRZOBOLp)
+		{
+LoadCennik(pKhKod);
+		}
+
+	}
+
+	/// <summary>
+	/// Funkcja dla towaru podanego w parametrze odczytuje jego cene z cennika
+	///
+	/// </summary>
+	/// <param name="row">Wiersz cennika</param>
+	/// <param name="pWalKod">Kod waluty</param>
+	public void GetCenRow(ref DatasetCennik.CENNIKRow row, string pWalKod)
+	{
+
+		double cenaNetto;
+		double cenaBrutto;
+
+		cenaNetto = Ar6aUAFr2U(YHQRt2oPtS.tYUH7QLZI9(row.idcennik), row.ZMODYF, pWalKod, "", "", VSER6sDWb7);
+		cenaNetto *= Nljg3qkdwM;
+		cenaBrutto = cenaNetto * (1 + YHQRt2oPtS.tYUH7QLZI9(row.MARZA) / 100);
+
+row.CENANETTO =
+
+(float)Math.Round(cenaNetto, 2);
+		row.CENABRUTTO =
+
+(float)Math.Round(cenaBrutto, 2);
+
+	}
+
+	/// <summary>
+	///
+	/// Funkcja odpowiedzialna za przeliczanie cen i zapis ceny za ilosc
+	///
+	/// </summary>
+	/// <param name="cenaNetto"> cena z cennika</param>
+	/// <param name="cenaBrutto"> cena brutto</param>
+	/// <param name="pIlosc"> ilosc</param>
+	private void PrzeliczCene(ref double cenaNetto, ref double cenaBrutto, double pIlosc)
+	{
+
+cenaNetto = cenaNetto / pIlosc;
+
+		cenaBrutto = Math.Round(cenaNetto * (1 + GUZRmc08nJ / 100), 2);
+		cenaNetto = Math.Round(cenaNetto, 2);
+
+	}
+
+	/// <summary>
+	///
+	/// Funkcja odpowiedzialna za przeliczanie cen
+	///
+	/// </summary>
+	/// <param name="cena"> cena do przeliczenia</param>
+	public double GetCenSprzUzytkownik(double cena, string producentKod)
+	{
+		double prod_kurs = 1.0;
+
+		return Math.Round(cena * prod_kurs, 2);
+	}
+
+	/// <summary>
+	///
+	/// Funkcja odczytuje ceny uaktualnione z cennika i przelicza jak kurs uzytkownika
+	///
+	/// </summary>
+	/// <param name="TowKod">Kod towaru</param>
+	/// <param name="pWalKod"></param>
+	public void GetCenSprz(string TowKod, DataView dvTow, int pArrNr, System.Array pArrOdb, string pWalKod, ref double nCenNetto, ref double nCenBrut, double kursUzytkownika)
+	{
+		if (TowKod != j8ORMBbKm2)
+		{
+lU1a6JQgv3(TowKod, dvTow);
+		}
+UstawZTablicy(pArrOdb, pArrNr);
+
+		if (FVWRZOBOLp != I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26150))
+		{
+			nCenNetto =
+
+X3Faybt3aK(FVWRZOBOLp, nMYREOHnSa, QFoRF9Hqbi, aBXROdq4Ya, pWalKod, VSER6sDWb7);
+
+			nCenBrut =
+
+Math.Round(nCenNetto * (1 + GUZRmc08nJ / 100), 2);
+			nCenNetto =
+
+Math.Round(nCenNetto, 2);
+		}
+		else
+		{
+			GetCenDetal(TowKod, FVWRZOBOLp, pWalKod, ref nCenNetto, ref nCenBrut, kursUzytkownika);
+		}
+	}
+	#endregion Public functions
+}
+}

@@ -1,0 +1,210 @@
+using csUtility;
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using System.Drawing.Drawing2D;
+using System.Runtime.CompilerServices;
+using NLog;
+
+namespace sellarex
+{
+    public sealed partial class sellarex
+    {
+		#region Other methods
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		int LoadItemValue(int itemId)
+		{
+			string firstPart = (string)kyKBKaBmuRb73UO5H8Q(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28150), okNRWH9aWj, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2278));
+			string secondPart = (string)kyKBKaBmuRb73UO5H8Q(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28176), DDNRek4Bot, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(13610));
+
+			string query = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29032);
+			query = (string)jyHiYCBfxQSChaAUtpb(query, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29240), itemId.ToString(), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29290));
+			query = (string)jyHiYCBfxQSChaAUtpb(query, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28762), firstPart, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28768));
+			query = (string)jyHiYCBfxQSChaAUtpb(query, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28856), secondPart, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28868));
+
+			string[] parts = new string[6];
+			parts[0] = query;
+			parts[1] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28856);
+			parts[2] = secondPart;
+			parts[3] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28622);
+			parts[4] = firstPart;
+			parts[5] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29308);
+			query = (string)I5qKQXoCJNHSijC6Bgl(parts);
+
+			DataSet dsPrice = new DataSet();
+			cnms5xBKmI2Df6yY5no(YHQRt2oPtS, query, dsPrice);
+			if (xRgZDOB4FlhFVZpMR1N(mhPpiaBEBmy7Ovd4sa9(dsPrice)) == 0)
+			{
+				return 0;
+			}
+			if (xRgZDOB4FlhFVZpMR1N(Jic482Bp8iF9DWeANjv(aEbNDYBxqZLcso7v9i1(mhPpiaBEBmy7Ovd4sa9(dsPrice), 0))) == 0)
+			{
+				return 0;
+			}
+			DataView dv = (DataView)jPtxplBcrUygWC0Gb4F(aEbNDYBxqZLcso7v9i1(mhPpiaBEBmy7Ovd4sa9(dsPrice), 0));
+			if (tiIN2UowC6Ts72A5r4U(SyidIIBTbSipIVJXEtP(dv, 0), 0) == (object)System.DBNull.Value)
+			{
+				return 0;
+			}
+			return 6 - M8nLkeo2OCAG2nyL7Hx(tiIN2UowC6Ts72A5r4U(SyidIIBTbSipIVJXEtP(dv, 0), 0));
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		void ApplyPrices(string code, string otherCode, string group)
+		{
+			if (dvOfe != null && tmgLN0Bl1MVjhoTD2RZ(dvOfe) == 0 && dvOfeOg != null && tmgLN0Bl1MVjhoTD2RZ(dvOfeOg) == 0)
+			{
+				return;
+			}
+
+			UpdateFilteredRows(code, group, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29356));
+			FindOriginalRow(code, group, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29356));
+			if (dabsusBM6GRJA3cJmoy(code, otherCode))
+			{
+				UpdateFilteredRows(otherCode, group, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29356));
+				FindOriginalRow(otherCode, group, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29356));
+			}
+
+			UpdateFilteredRows(code, group, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29362));
+			FindOriginalRow(code, group, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29362));
+			if (dabsusBM6GRJA3cJmoy(code, otherCode))
+			{
+				UpdateFilteredRows(otherCode, group, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29362));
+				FindOriginalRow(otherCode, group, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29362));
+			}
+
+			UpdateFilteredRows("", group, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29368));
+			FindOriginalRow("", group, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29368));
+
+			if (PiuRG6j3UE == (object)System.DBNull.Value && citRdj22TY == 0 && dabsusBM6GRJA3cJmoy(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16984), group))
+			{
+				ApplyPrices(code, otherCode, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16984));
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		void LoadView(string query, bool original)
+		{
+			DataSet ds = new DataSet();
+			cnms5xBKmI2Df6yY5no(YHQRt2oPtS, query, ds);
+			if (xRgZDOB4FlhFVZpMR1N(mhPpiaBEBmy7Ovd4sa9(ds)) == 0)
+			{
+				return;
+			}
+			if (original)
+			{
+				dvOfeOg = (DataView)jPtxplBcrUygWC0Gb4F(aEbNDYBxqZLcso7v9i1(mhPpiaBEBmy7Ovd4sa9(ds), 0));
+				Q0ASjCBRkauuqtX3sif(dvOfeOg, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29374));
+			}
+			else
+			{
+				dvOfe = (DataView)jPtxplBcrUygWC0Gb4F(aEbNDYBxqZLcso7v9i1(mhPpiaBEBmy7Ovd4sa9(ds), 0));
+				Q0ASjCBRkauuqtX3sif(dvOfe, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29404));
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		void UpdateFilteredRows(string code, string group, string type)
+		{
+			if (dvOfe == null)
+			{
+				return;
+			}
+
+			DataView view = dvOfe;
+			string[] filter = new string[8];
+			filter[0] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29454);
+			filter[1] = type;
+			filter[2] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29472);
+			filter[3] = code;
+			filter[4] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29502);
+			filter[5] = group;
+			filter[6] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29532);
+			filter[7] = rijRKFTDZV.ToString();
+			JyFUPJoHW5WFifMH2E0(view, I5qKQXoCJNHSijC6Bgl(filter));
+
+			string sort = (string)aIJlY9oqLKeCFTjZvIF(dvOfe);
+			Q0ASjCBRkauuqtX3sif(dvOfe, "");
+
+			if (tmgLN0Bl1MVjhoTD2RZ(dvOfe) > 1)
+			{
+				for (int i = 0; i < tmgLN0Bl1MVjhoTD2RZ(dvOfe); i++)
+				{
+					object current = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29560));
+					if (current == (object)System.DBNull.Value || current.Equals((object)0))
+					{
+						mnj5nXBQ9F19aSxCe5U(SyidIIBTbSipIVJXEtP(dvOfe, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29560), (object)LoadItemValue(j2BasDbJli(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29570)))));
+					}
+					else
+					{
+						mnj5nXBQ9F19aSxCe5U(SyidIIBTbSipIVJXEtP(dvOfe, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29560), (object)(M8nLkeo2OCAG2nyL7Hx(current) + LoadItemValue(j2BasDbJli(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29570))))));
+					}
+				}
+			}
+
+			Q0ASjCBRkauuqtX3sif(dvOfe, sort);
+
+			if (tmgLN0Bl1MVjhoTD2RZ(dvOfe) > 0 && clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29570)) != (object)System.DBNull.Value)
+			{
+				citRdj22TY = j2BasDbJli(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29570)));
+				rijRKFTDZV = FDKahZOc5D(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29584)));
+				ocjRjsyFep = IvVapIULS0(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29594)));
+				nM5Ry5ICml = KHOaulyxk5(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29604)));
+				mCwRNXOeCN = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29614));
+			}
+
+			JyFUPJoHW5WFifMH2E0(dvOfe, "");
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		void FindOriginalRow(string code, string group, string type)
+		{
+			if (PiuRG6j3UE != (object)System.DBNull.Value)
+			{
+				return;
+			}
+			if (dvOfeOg == null)
+			{
+				return;
+			}
+
+			for (int i = 0; i < tmgLN0Bl1MVjhoTD2RZ(dvOfeOg); i++)
+			{
+				if (!mVCQK9Ben8cWqF0UHTV(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29628)).ToString(), type))
+				{
+					continue;
+				}
+				if (!mVCQK9Ben8cWqF0UHTV(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29638)).ToString(), code))
+				{
+					continue;
+				}
+				if (!mVCQK9Ben8cWqF0UHTV(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29648)).ToString(), group))
+				{
+					continue;
+				}
+
+				PiuRG6j3UE = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29570));
+				niOR9IZSgp = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29614));
+
+				if (clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29658)) == (object)System.DBNull.Value)
+				{
+					mnYRJ8p78r = 0d;
+					return;
+				}
+				try
+				{
+					mnYRJ8p78r = xrLchmNzG0MbT6ZmnYT(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29658)));
+				}
+				catch
+				{
+					mnYRJ8p78r = 0d;
+				}
+				return;
+			}
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Drawing;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+
+namespace FenleTor.Forms
+{
+    [ToolboxItemFilter("System.Windows.Forms")]
+    [global::System.Drawing.ToolboxBitmap(typeof(FenleTor.Forms.CSDataGrid), "CSDataGrid")]
+    [ToolboxItem(true)]
+    public class CSDataGrid : DataGrid
+    {
+        /// <summary>
+        /// collection editor for CSDataGridTableStyle
+        /// </summary>
+        class TableStyleCollectionEditor : CollectionEditor
+        {
+            public TableStyleCollectionEditor(Type type) : base(type)
+            {
+            }
+
+            // override the method to restrict the created item types
+            protected override Type[] CreateNewItemTypes() {
+                return new Type[] { typeof(global::FenleTor.Forms.CSDataGridTableStyle) };
+            }
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using System.ComponentModel.Design;
+using System.Drawing.Design;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+
+using FenleTor;
+
+namespace FenleTor.Forms {
+	/// <summary>
+	/// Flags changing formatting of a column in a DataGrid.
+	/// </summary>
+	public enum CSDataGridColumnFlags {
+		None = 0,
+        FontBold = 1,
+		RowColor2 = 2,
+        RowColor3 = 3
+	}
+
+	/// <summary>
+	/// CSDataGridTableStyle component
+	/// </summary>
+	public class CSDataGridTableStyle : DataGridTableStyle {
+		/// <summary>
+		/// Collection editor offering the available column types.
+		/// </summary>
+		private class ItemTypeEditor  :  CollectionEditor {
+			
+			public ItemTypeEditor(Type type) : base(type) {
+			}
+			
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			protected override Type[] CreateNewItemTypes() {
+				Type[] e; 
+				e = new Type[ 4 ];
+				e[ 0 ] = typeof( CSDataGridIconColumn );
+				e[ 1 ] = typeof( CSDataGridLabelColumn );
+				e[ 2 ] = typeof( System.Windows.Forms.DataGridTextBoxColumn );
+				e[ 3 ] = typeof( System.Windows.Forms.DataGridBoolColumn );
+				return e;
+			}
+		}
+
+	}
+}

@@ -1,0 +1,347 @@
+using System;
+using System.Windows.Forms;
+
+namespace FenleTor
+{
+	public class NumSlownie
+	{
+		private string result;
+
+		public string GetNumStr(double ValNum)
+		{
+			if(ValNum < 0)
+			{
+				ValNum = ValNum * -1;
+			}
+
+			double grosze = ValNum * 100;
+
+			if(grosze == 0)
+			{
+				result = Resources.StringTable.rmPoF3af4y(8390);
+				return result;
+			}
+
+			int t = grosze.ToString().Length - 2;
+			int zloty = 0;
+
+			if(t != 0)
+				zloty = Convert.ToInt32(ValNum.ToString().Substring(0, t));
+
+			//Pennies
+			result = "zł " + grosze.ToString().Substring(grosze.ToString().Length - 2, 2) + "/100";
+
+			//Jednosci
+			PrependHundreds(ValNum);
+
+			if(zloty / 1000 < 1)
+				return result;
+
+			//Tysiace
+			ValNum = zloty / 1000;
+
+			switch(Convert.ToInt32(ValNum))
+			{
+				case 1:
+					result = Resources.StringTable.rmPoF3af4y(8446) + result;
+					break;
+				case 2: case 3: case 4:
+					result = Resources.StringTable.rmPoF3af4y(8464) + result;
+					break;
+				default:
+					result = Resources.StringTable.rmPoF3af4y(8484) + result;
+					break;
+			}
+
+			PrependHundreds(ValNum);
+
+			if(zloty / 1000000 < 1)
+				return result;
+
+			//Miliony
+			ValNum = zloty / 1000000;
+
+			switch(Convert.ToInt32(ValNum))
+			{
+				case 1:
+					result = Resources.StringTable.rmPoF3af4y(8504) + result;
+					break;
+				case 2: case 3: case 4:
+					result = Resources.StringTable.rmPoF3af4y(8522) + result;
+					break;
+				default:
+					result = Resources.StringTable.rmPoF3af4y(8542) + result;
+					break;
+			}
+
+			PrependHundreds(ValNum);
+
+			return result;
+		}
+
+		
+		private void PrependHundreds(double value)
+		{
+			int len;
+			int whole;
+			double cents;
+			int val;
+			string separator = Resources.StringTable.rmPoF3af4y(640);
+
+			cents = value * 100;
+			value = Math.Round(value, 2);
+
+			len = cents.ToString().Length - 2;
+
+			if(len == 0)
+				whole = 0;
+			else
+				whole = Convert.ToInt32(value.ToString().Substring(0, len));
+
+			if(len == 0)
+			{
+				val = Convert.ToInt32(whole.ToString());
+
+				result = StrNum(val) + separator + result;
+			}
+			else if(len == 1)
+			{
+				val = Convert.ToInt32(whole.ToString().Substring(len - 1, 1));
+
+				result = StrNum(val) + separator + result;
+			}
+			else if(Convert.ToInt32(whole.ToString().Substring(len - 2, 2)) > 20)
+			{
+				val = Convert.ToInt32(whole.ToString().Substring(len - 1, 1));
+
+				result = StrNum(val) + separator + result;
+
+				val = Convert.ToInt32(whole.ToString().Substring(len - 2, 1));
+
+				val = val * 10;
+
+				result = StrNum(val) + separator + result;
+			}
+			else
+			{
+				val = Convert.ToInt32(whole.ToString().Substring(len - 2, 2));
+
+				result = StrNum(val) + separator + result;
+			}
+
+			if(whole / 100 >= 1)
+			{
+				val = Convert.ToInt32(whole.ToString().Substring(len - 3, 1));
+
+				val = val * 100;
+
+				result = StrNum(val) + separator + result;
+			}
+		}
+
+        private string StrNum(int Jednostki)
+		{
+			string Liczba = string.Empty;
+
+            switch (Jednostki)
+            {
+                case 5:
+			Liczba = "pięć ";
+			return(Liczba);
+			break;
+
+		case 4:
+			Liczba = "cztery ";
+			return(Liczba);
+			break;
+
+		case 19:
+			Liczba = "dziewiętnaście ";
+			return(Liczba);
+			break;
+
+		case 12:
+			Liczba = "dwanaście ";
+			return(Liczba);
+			break;
+
+		case 700:
+			Liczba = "siedemset ";
+			return(Liczba);
+			break;
+
+		case 900:
+			Liczba = "dziewięćset ";
+			return(Liczba);
+			break;
+
+		case 18:
+			Liczba = "osiemnaście ";
+			return(Liczba);
+			break;
+
+		case 200:
+			Liczba = "dwieście ";
+			return(Liczba);
+			break;
+
+		case 70:
+			Liczba = "siedemdziesiąt ";
+			return(Liczba);
+			break;
+
+		case 400:
+			Liczba = "czterysta ";
+			return(Liczba);
+			break;
+
+		case 10:
+			Liczba = "dziesięć ";
+			return(Liczba);
+			break;
+
+		case 7:
+			Liczba = "siedem ";
+			return(Liczba);
+			break;
+
+		case 2:
+			Liczba = "dwa ";
+			return(Liczba);
+			break;
+
+		case 15:
+			Liczba = "piętnaście ";
+			return(Liczba);
+			break;
+
+		case 500:
+			Liczba = "pięćset ";
+			return(Liczba);
+			break;
+
+		case 100:
+			Liczba = "sto ";
+			return(Liczba);
+			break;
+
+		case 11:
+			Liczba = "jedenaście ";
+			return(Liczba);
+			break;
+
+		case 1:
+			Liczba = "jeden ";
+			return(Liczba);
+			break;
+
+		case 60:
+			Liczba = "sześćdziesiąt ";
+			return(Liczba);
+			break;
+
+		case 20:
+			Liczba = "dwadzieścia ";
+			return(Liczba);
+			break;
+
+		case 14:
+			Liczba = "czternaście ";
+			return(Liczba);
+			break;
+
+		case 3:
+			Liczba = "trzy ";
+			return(Liczba);
+			break;
+
+		case 17:
+			Liczba = "siedemnaście ";
+			return(Liczba);
+			break;
+
+		case 13:
+			Liczba = "trzynaście ";
+			return(Liczba);
+			break;
+
+		case 800:
+			Liczba = "osiemset ";
+			return(Liczba);
+			break;
+
+		case 8:
+			Liczba = "osiem ";
+			return(Liczba);
+			break;
+
+		case 16:
+			Liczba = "szesnaście ";
+			return(Liczba);
+			break;
+
+		case 600:
+			Liczba = "sześćset ";
+			return(Liczba);
+			break;
+
+		case 30:
+			Liczba = "trzydzieści ";
+			return(Liczba);
+			break;
+
+		case 9:
+			Liczba = "dziewięć ";
+			return(Liczba);
+			break;
+
+		case 6:
+			Liczba = "sześć ";
+			return(Liczba);
+			break;
+
+		case 50:
+			Liczba = "pięćdziesiąt ";
+			return(Liczba);
+			break;
+
+		case 40:
+			Liczba = "czdzieścia ";
+			return(Liczba);
+			break;
+
+		case 80:
+			Liczba = "osiemdziesiąt ";
+			return(Liczba);
+			break;
+
+		case 90:
+			Liczba = "dziewięćdziesiąt ";
+			return(Liczba);
+			break;
+
+		case 300:
+			Liczba = "trzysta ";
+			return(Liczba);
+			break;
+
+		case 0:
+			Liczba = "";
+			return(Liczba);
+			break;
+
+        default:
+			return(Liczba);
+			break;
+
+            }
+		}
+        
+	
+				
+		public NumSlownie()
+		{
+			result = string.Empty;
+		}
+	}
+}

@@ -1,0 +1,172 @@
+using System;
+using System.Windows.Forms;
+
+
+namespace OrderReports
+{
+    public sealed partial class BasketForm : System.Windows.Forms.Form
+    {
+        private void BuildColumnStyle()
+        {
+            DataGridTextBoxColumn col;
+
+            SummaryTableStyle.MappingName = Resources2.StringTable.Myu82pVkmE(6550);
+
+            // kol 1
+            col = new DataGridTextBoxColumn();
+            col.MappingName = Resources2.StringTable.Myu82pVkmE(3274);
+            col.HeaderText = "";
+            col.Width = 0;
+            col.Format = Resources2.StringTable.Myu82pVkmE(650);
+            col.NullText = "";
+            SummaryTableStyle.GridColumnStyles.Add(col);
+            // kol 2
+            col = new DataGridTextBoxColumn();
+            col.MappingName = Resources2.StringTable.Myu82pVkmE(6134);
+            col.HeaderText = Resources2.StringTable.Myu82pVkmE(6154);
+            col.Width = 0;
+            col.Format = Resources2.StringTable.Myu82pVkmE(5930);
+            SummaryTableStyle.GridColumnStyles.Add(col);
+            // kol 3
+            col = new DataGridTextBoxColumn();
+            col.MappingName = Resources2.StringTable.Myu82pVkmE(6566);
+            col.HeaderText = "";
+            col.Width = 0;
+            SummaryTableStyle.GridColumnStyles.Add(col);
+            // kol 4
+            col = new DataGridTextBoxColumn();
+            col.MappingName = Resources2.StringTable.Myu82pVkmE(6588);
+            col.HeaderText = Resources2.StringTable.Myu82pVkmE(6604);
+            col.Width = DetailGrid.Width / 6;
+            SummaryTableStyle.GridColumnStyles.Add(col);
+            // kol 5
+            col = new DataGridTextBoxColumn();
+            col.MappingName = Resources2.StringTable.Myu82pVkmE(6628);
+            col.HeaderText = Resources2.StringTable.Myu82pVkmE(6646);
+            col.Width = DetailGrid.Width / 7;
+            col.NullText = "";
+            SummaryTableStyle.GridColumnStyles.Add(col);
+            // kol 6
+            col = new DataGridTextBoxColumn();
+            col.MappingName = Resources2.StringTable.Myu82pVkmE(6668);
+            col.HeaderText = Resources2.StringTable.Myu82pVkmE(6684);
+            col.Width = DetailGrid.Width / 8;
+            col.NullText = "";
+            SummaryTableStyle.GridColumnStyles.Add(col);
+            // kol 7
+            col = new DataGridTextBoxColumn();
+            col.MappingName = Resources2.StringTable.Myu82pVkmE(6704);
+            col.HeaderText = Resources2.StringTable.Myu82pVkmE(6722);
+            col.Width = DetailGrid.Width / 8;
+            col.NullText = "";
+            SummaryTableStyle.GridColumnStyles.Add(col);
+            // kol 8
+            col = new DataGridTextBoxColumn();
+            col.MappingName = Resources2.StringTable.Myu82pVkmE(6742);
+            col.HeaderText = Resources2.StringTable.Myu82pVkmE(6756);
+            col.Width = DetailGrid.Width / 10;
+            col.NullText = "";
+            SummaryTableStyle.GridColumnStyles.Add(col);
+            // kol 9
+            col = new DataGridTextBoxColumn();
+            col.MappingName = Resources2.StringTable.Myu82pVkmE(6774);
+            col.HeaderText = Resources2.StringTable.Myu82pVkmE(6784);
+            col.Width = 0;
+            col.NullText = "";
+            SummaryTableStyle.GridColumnStyles.Add(col);
+            // kol 10
+            col = new DataGridTextBoxColumn();
+            col.MappingName = Resources2.StringTable.Myu82pVkmE(6802);
+            col.HeaderText = Resources2.StringTable.Myu82pVkmE(6818);
+            col.Width = DetailGrid.Width / 8;
+            col.NullText = "";
+            SummaryTableStyle.GridColumnStyles.Add(col);
+            // kol 11
+            col = new DataGridTextBoxColumn();
+            col.MappingName = Resources2.StringTable.Myu82pVkmE(6846);
+            col.HeaderText = Resources2.StringTable.Myu82pVkmE(6860);
+            col.Width = DetailGrid.Width / 6;
+            col.NullText = "";
+            SummaryTableStyle.GridColumnStyles.Add(col);
+
+            secondaryGrid.TableStyles.Add(SummaryTableStyle);
+        }
+
+        private void FillRowValues(int rownum)
+        {
+            int cena = 0;
+            double bip_brtto = 0, bip_netto = 0;
+
+            GetKoszWart(Convert.ToString(BasketGrid[rownum, 1]), FilterText2, FallbackText, ref cena, ref bip_brtto, ref bip_netto);
+            DetailGrid.DataSource = CachedView;
+            PriceTableStyle.RowHeaderWidth = DetailGrid.Width / 100;
+            if (CachedView.Count > 0)
+            {
+                ApplyItemSelection(0);
+            }
+            BasketGrid[rownum, 7] = bip_brtto.ToString();
+            BasketGrid[rownum, 8] = bip_netto.ToString();
+            BasketGrid[rownum, 9] = cena.ToString();
+        }
+
+        private void OnTrashRowSelected(object sender, System.EventArgs e)
+        {
+            SelectRow(BasketGrid.CurrentCell.RowNumber);
+        }
+
+        private void OnGridResized(object sender, System.EventArgs e)
+        {
+            PriceTableStyle.RowHeaderWidth = DetailGrid.Width / 100;
+        }
+
+        private void OnMainGridNavigated(object sender, System.EventArgs e)
+        {
+            ApplyItemSelection(DetailGrid.CurrentCell.RowNumber);
+        }
+
+        private void SelectTrashFolder(string tryb)
+        {
+            string katalog;
+            string komunikat1;
+            string komunikat2;
+            bool wykonano;
+            string tekst;
+            string tytul;
+
+            if (BasketGrid.CurrentRowIndex == -1)
+            {
+                return;
+            }
+            FolderPicker.ShowDialog();
+            katalog = FolderPicker.SelectedPath;
+            komunikat1 = "";
+            komunikat2 = "";
+            wykonano = false;
+            if (katalog == "")
+            {
+                return;
+            }
+            if (tryb.Length <= 0)
+            {
+                return;
+            }
+
+            if (tryb == Resources2.StringTable.Myu82pVkmE(6876))
+            {
+                wykonano = ExecuteOdbcBatch(BasketGrid[BasketGrid.CurrentRowIndex, 1].ToString(), katalog, ref komunikat1, ref komunikat2);
+            }
+            else if (tryb == Resources2.StringTable.Myu82pVkmE(6886))
+            {
+                wykonano = ExportRows(BasketGrid[BasketGrid.CurrentRowIndex, 1].ToString(), katalog, ref komunikat1, ref komunikat2);
+            }
+
+            if (!wykonano)
+            {
+                return;
+            }
+            tekst = Convert.ToString(LanguageForm.GetText(this.Name + Resources2.StringTable.Myu82pVkmE(6896), Resources2.StringTable.Myu82pVkmE(6932)));
+            tytul = Convert.ToString(LanguageForm.GetCaption(this.Name + Resources2.StringTable.Myu82pVkmE(6896), ""));
+            MessageBox.Show(tekst, tytul, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        }
+    }
+}

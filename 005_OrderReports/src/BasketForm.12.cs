@@ -1,0 +1,156 @@
+using System;
+using System.Data;
+using System.Data.Odbc;
+using System.Linq;
+using System.Windows.Forms;
+using FenleTor;
+using System.Security.Cryptography;
+using CrystalDecisions.Shared;
+using CrystalDecisions.CrystalReports.Engine;
+using NLog;
+using NLog.Config;
+using NLog.Targets;
+using FirebirdSql.Data.FirebirdClient;
+using prisanex;
+using sellarex;
+using Resources2;
+
+namespace OrderReports
+{
+    public sealed partial class BasketForm
+    {
+        //funkcje i procedury
+
+        private bool Procesuj(string idKlienta, string katalog, ref string tabela1, ref string tabela2)
+        {
+            string plik1, plik2, komunikat, tytul, polaczenie;
+
+            string SQL;
+
+            int ilosc1, ilosc2, il;
+
+            OdbcConnection cn = null;
+
+            plik1 = StringTable.Myu82pVkmE(7006) + idKlienta.PadLeft(6, '0') + StringTable.Myu82pVkmE(7012);
+
+            plik2 = StringTable.Myu82pVkmE(7006) + idKlienta.PadLeft(6, '0') + StringTable.Myu82pVkmE(7018);
+
+            tabela1 = "";
+
+            tabela2 = "";
+
+            if (X2YOS6jbhI.Count == 0)
+            {
+                komunikat = LanguageForm.GetText(this.Name + StringTable.Myu82pVkmE(7024), StringTable.Myu82pVkmE(7064));
+
+                tytul = LanguageForm.GetCaption(this.Name + StringTable.Myu82pVkmE(7024), StringTable.Myu82pVkmE(762));
+
+                MessageBox.Show(komunikat, tytul, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+
+                return false;
+            }
+
+            DeleteTempFile(plik1 + StringTable.Myu82pVkmE(7118), katalog);
+
+            DeleteTempFile(plik2 + StringTable.Myu82pVkmE(7118), katalog);
+
+            polaczenie = StringTable.Myu82pVkmE(7130) + katalog + StringTable.Myu82pVkmE(7312);
+
+            cn = new OdbcConnection(polaczenie);
+
+            try
+            {
+                cn.Open();
+            }
+            catch (OdbcException ex)
+            {
+                string opis = ex.Message;
+
+                string naglowek = LanguageForm.GetCaption(this.Name + StringTable.Myu82pVkmE(5432), StringTable.Myu82pVkmE(850));
+
+                MessageBox.Show(opis, naglowek, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+
+                return false;
+            }
+
+            il = 0;
+
+            while (il < X2YOS6jbhI.Count)
+            {
+                DataRowView wiersz = X2YOS6jbhI[il];
+
+                if (wiersz[StringTable.Myu82pVkmE(2988)] != DBNull.Value)
+                    ilosc1 = Convert.ToInt32(wiersz[StringTable.Myu82pVkmE(2988)]);
+                else
+                    ilosc1 = 0;
+
+                if (wiersz[StringTable.Myu82pVkmE(2974)] != DBNull.Value)
+                    ilosc2 = Convert.ToInt32(wiersz[StringTable.Myu82pVkmE(2974)]);
+                else
+                    ilosc2 = 0;
+
+                if (ilosc1 > 0)
+                {
+                    if (tabela1 == "")
+                        tabela1 = ExecuteQuery(plik1, katalog, ref cn);
+
+                    if (tabela1 != "")
+                    {
+                        SQL = StringTable.Myu82pVkmE(7458) + plik1 + StringTable.Myu82pVkmE(3386);
+
+                        SQL += StringTable.Myu82pVkmE(7486) + wiersz[StringTable.Myu82pVkmE(6230)].ToString() + StringTable.Myu82pVkmE(7506);
+
+                        SQL += ilosc1.ToString() + StringTable.Myu82pVkmE(7516);
+
+                        SQL += StringTable.Myu82pVkmE(5138) + wiersz[StringTable.Myu82pVkmE(7524)].ToString() + StringTable.Myu82pVkmE(7532);
+
+                        SQL += wiersz[StringTable.Myu82pVkmE(2998)].ToString().Replace(StringTable.Myu82pVkmE(4758), StringTable.Myu82pVkmE(4764)) + StringTable.Myu82pVkmE(7516);
+
+                        SQL += wiersz[StringTable.Myu82pVkmE(3020)].ToString().Replace(StringTable.Myu82pVkmE(4758), StringTable.Myu82pVkmE(4764)) + StringTable.Myu82pVkmE(7516);
+
+                        SQL += StringTable.Myu82pVkmE(5138) + w3dODk60VW + StringTable.Myu82pVkmE(5138);
+
+                        SQL += StringTable.Myu82pVkmE(7540);
+
+                        ExecuteNonQuery(SQL, ref cn);
+                    }
+                }
+
+                if (ilosc2 > 0)
+                {
+                    if (tabela2 == "")
+                        tabela2 = ExecuteQuery(plik2, katalog, ref cn);
+
+                    if (tabela2 != "")
+                    {
+                        SQL = StringTable.Myu82pVkmE(7458) + plik2 + StringTable.Myu82pVkmE(3386);
+
+                        SQL += StringTable.Myu82pVkmE(7486) + wiersz[StringTable.Myu82pVkmE(6230)].ToString() + StringTable.Myu82pVkmE(7506);
+
+                        SQL += ilosc2.ToString() + StringTable.Myu82pVkmE(7516);
+
+                        SQL += StringTable.Myu82pVkmE(5138) + wiersz[StringTable.Myu82pVkmE(7524)].ToString() + StringTable.Myu82pVkmE(7532);
+
+                        SQL += wiersz[StringTable.Myu82pVkmE(2998)].ToString().Replace(StringTable.Myu82pVkmE(4758), StringTable.Myu82pVkmE(4764)) + StringTable.Myu82pVkmE(7516);
+
+                        SQL += wiersz[StringTable.Myu82pVkmE(3020)].ToString().Replace(StringTable.Myu82pVkmE(4758), StringTable.Myu82pVkmE(4764)) + StringTable.Myu82pVkmE(7516);
+
+                        SQL += StringTable.Myu82pVkmE(5138) + w3dODk60VW + StringTable.Myu82pVkmE(5138);
+
+                        SQL += StringTable.Myu82pVkmE(7540);
+
+                        ExecuteNonQuery(SQL, ref cn);
+                    }
+                }
+
+                ++il;
+            }
+
+            cn.Close();
+
+            cn.Dispose();
+
+            return true;
+        }
+    }
+}

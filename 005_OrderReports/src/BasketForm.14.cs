@@ -1,0 +1,96 @@
+using System;
+using System.Data;
+using System.Data.Odbc;
+using System.IO;
+using System.Windows.Forms;
+using Resources2;
+
+namespace OrderReports
+{
+	public sealed partial class BasketForm : Form
+	{
+
+		private bool ProcessRecords()
+		{
+			Cursor = Cursors.WaitCursor;
+			if (CachedView.Count == 0)
+			{
+				string message = LanguageForm.GetMessage(Name + StringTable.Get(7024), StringTable.Get(7064));
+				string caption = LanguageForm.GetCaption(Name + StringTable.Get(7024), StringTable.Get(762));
+				MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return false;
+			}
+
+			CachedView.RowFilter = StringTable.Get(7694);
+			string text = StringTable.Get(7566);
+			if (CachedView.Count > 0)
+			{
+				string separator = StringTable.Get(7670);
+				for (Int32 i = 0; i < CachedView.Count; i++)
+				{
+					DataRowView row = CachedView[i];
+					int amount = 0;
+					if (row[StringTable.Get(2988)] != DBNull.Value)
+					{
+						amount = Convert.ToInt32(row[StringTable.Get(2988)]);
+					}
+
+					string line = row[StringTable.Get(6230)].ToString() + separator + amount.ToString();
+					line += separator + (row[StringTable.Get(7524)] == DBNull.Value ? "" : row[StringTable.Get(7524)].ToString());
+					line += separator + (row[StringTable.Get(2998)] == DBNull.Value ? "" : row[StringTable.Get(2998)].ToString());
+					line += separator + (row[StringTable.Get(3020)] == DBNull.Value ? "" : row[StringTable.Get(3020)].ToString());
+					line += separator + FallbackText;
+					line += separator + (row[StringTable.Get(7676)] == DBNull.Value ? "" : row[StringTable.Get(7676)].ToString());
+					line += separator + (row[StringTable.Get(6262)] == DBNull.Value ? "" : row[StringTable.Get(6262)].ToString());
+
+					if (text.Length > 0)
+					{
+						text += StringTable.Get(7712);
+					}
+					text += line;
+				}
+				Clipboard.SetText(text);
+			}
+
+			CachedView.RowFilter = "";
+			Cursor = Cursors.Default;
+			return true;
+		}
+
+		private string ExecuteQuery(string fileName, string folder, ref OdbcConnection connDataSH)
+		{
+			try {
+				OdbcCommand cmdDataSH = new OdbcCommand(StringTable.Get(7720) + fileName + StringTable.Get(7750), connDataSH);
+				cmdDataSH.ExecuteNonQuery();
+			} catch (OdbcException exDataSH) {
+				string errorMessageDataSH = exDataSH.Message;
+				string technicalMessageDataSH = LanguageForm.GetCaption(Name + StringTable.Get(5432), StringTable.Get(850));
+				MessageBox.Show(errorMessageDataSH, technicalMessageDataSH, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return string.Empty;
+			}
+			return folder + StringTable.Get(7560) + fileName + StringTable.Get(7118);
+		}
+
+		private void DeleteTempFile(string fileName, string folder)
+		{
+			string path = folder + StringTable.Get(7560) + fileName;
+			if (File.Exists(path))
+			{
+				File.Delete(path);
+			}
+		}
+
+		private void ExecuteNonQuery(string sql, ref OdbcConnection connection)
+		{
+			try {
+				OdbcCommand command = new OdbcCommand(sql, connection);
+				command.ExecuteNonQuery();
+			} catch (OdbcException ex) {
+				string errorMessage = ex.Message;
+				string caption = LanguageForm.GetCaption(Name + StringTable.Get(5432), StringTable.Get(850));
+				MessageBox.Show(errorMessage, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
+	}
+}

@@ -1,0 +1,203 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using NLog;
+using csUtility;
+using prisanex;
+using sellarex;
+using CrystalDecisions.Shared;
+using Crypto;
+using SellarexForms;
+
+namespace OrderReports
+{
+	public sealed partial class BasketForm : System.Windows.Forms.Form
+	{
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private bool SendOrderMail(string firstRecipient, string secondRecipient, string subject, string orderText)
+		{
+			bool result = true;
+			SmtpDotNet.SmtpServer server = new SmtpDotNet.SmtpServer();
+			MailMessageBuilder message = new MailMessageBuilder();
+			SetMessageSender(message, SearchText);
+			SetMessageSenderName(message, FilterText);
+			SetMessageSubject(message, subject);
+			SetMessageText(message, "");
+			ShowMessageDialog(message);
+			if (GetDialogResult(message) != System.Windows.Forms.DialogResult.OK)
+			{
+				return false;
+			}
+			StringCipher cipher = new StringCipher();
+			if (GetTextLength(SortText) == 0)
+			{
+				string hostText = (string)GetLngMessage(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(7958)), Resources2.StringTable.GetString(7996));
+				string hostCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(8076)), Resources2.StringTable.GetString(850));
+				ShowMessage(hostText, hostCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+				return false;
+			}
+			if (GetTextLength(SelectedCode) > 0 && TextEquals(SelectedCode, Resources2.StringTable.GetString(8106)))
+			{
+				if (GetTextLength(FileName) == 0)
+				{
+					string passwordText = (string)GetLngMessage(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(8112)), Resources2.StringTable.GetString(8140));
+					string passwordCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(8112)), Resources2.StringTable.GetString(850));
+					ShowMessage(passwordText, passwordCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+					return false;
+				}
+				if (GetTextLength(StatusText) == 0)
+				{
+					string userText = (string)GetLngMessage(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(8194)), Resources2.StringTable.GetString(8220));
+					string userCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(8194)), Resources2.StringTable.GetString(850));
+					ShowMessage(userText, userCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+					return false;
+				}
+				SetServerUser(server, StatusText);
+				SetServerPassword(server, DecryptText(cipher, FileName));
+			}
+			SetServerHost(server, SortText);
+			SetMailFrom(server, GetMessageSender(message));
+			SetMailSubject(server, GetMessageSubject(message));
+			SetBodyFormat(server, (SmtpDotNet.BodyFormatTypes)1);
+			SetMailBody(server, Resources2.StringTable.GetString(8284));
+			SetMailBody(server, ConcatText(GetMailBody(server), orderText, Resources2.StringTable.GetString(8490)));
+			SetMailFromName(server, GetMessageSenderName(message));
+			int recipientCount = 0;
+			if (TextDiffers(firstRecipient, ""))
+			{
+				AddRecipient(server, firstRecipient);
+				recipientCount++;
+			}
+			if (TextDiffers(secondRecipient, ""))
+			{
+				AddRecipient(server, secondRecipient);
+				recipientCount++;
+			}
+			SetMailBody(server, ConcatText(GetMailBody(server), Resources2.StringTable.GetString(8502), recipientCount.ToString(), Resources2.StringTable.GetString(8532)));
+			SetMailBody(server, ConcatText(GetMailBody(server), Resources2.StringTable.GetString(8552)));
+			SetMailBody(server, ConcatText(GetMailBody(server), GetMessageText(message)));
+			SetMailBody(server, ConcatText(GetMailBody(server), Resources2.StringTable.GetString(8594)));
+			SetMailEncoding(server, (SmtpDotNet.EncodingTypes)2);
+			string details = "";
+			try
+			{
+				SendMail(server);
+			}
+			catch (Exception ex)
+			{
+				string errorText = (string)GetExceptionMessage(ex);
+				string errorCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(5432)), Resources2.StringTable.GetString(850));
+				ShowMessage(errorText, errorCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+				result = false;
+			}
+			if (!result)
+			{
+				string failText = (string)GetLngMessage(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(8706)), Resources2.StringTable.GetString(8738));
+				failText = (string)ConcatText(failText, Resources2.StringTable.GetString(8800), details);
+				string failCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(8706)), Resources2.StringTable.GetString(850));
+				ShowMessage(failText, failCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+			}
+			else
+			{
+				string doneText = (string)GetLngMessage(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(8626)), Resources2.StringTable.GetString(8652));
+				string doneCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(8626)), "");
+				ShowMessage(doneText, doneCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+			}
+			return result;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void LoadOrders(long orderId, int mode)
+		{
+			WriteLog(Log, Resources2.StringTable.GetString(8808));
+			FiliaSelectForm filiaForm = new FiliaSelectForm(this, LanguageForm, Log);
+			WriteLog(Log, Resources2.StringTable.GetString(8896));
+			System.Data.DataSet data = new System.Data.DataSet();
+			Database.ZamowienieDanePobierz((System.Windows.Forms.Control)this, ref data, orderId.ToString());
+			WriteLog(Log, Resources2.StringTable.GetString(9020));
+			if (GetRowCount(GetRows(GetTable(GetTables(data), Resources2.StringTable.GetString(6066)))) == 0)
+			{
+				WriteLog(Log, Resources2.StringTable.GetString(9098));
+				string emptyText = (string)GetLngMessage(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(7024)), Resources2.StringTable.GetString(9230));
+				string emptyCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(7024)), Resources2.StringTable.GetString(762));
+				ShowMessage(emptyText, emptyCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+				return;
+			}
+			if ((object)priceCalculator != null)
+			{
+				WriteLog(Log, Resources2.StringTable.GetString(9294));
+				if (!filiaForm.TryLoadFilias(ref data, ref priceCalculator))
+				{
+					return;
+				}
+			}
+			long previousId = LastRowId;
+			LastRowId = orderId;
+			WriteLog(Log, Resources2.StringTable.GetString(9422));
+			System.Data.DataView headerView = (System.Data.DataView)GetDefaultView(GetTable(GetTables(data), Resources2.StringTable.GetString(9558)));
+			System.Data.DataView itemsView = (System.Data.DataView)GetDefaultView(GetTable(GetTables(data), Resources2.StringTable.GetString(6066)));
+			FillOrderHeader(orderId, GetCellValue(GetRowView(headerView, 0), Resources2.StringTable.GetString(9570)), GetCellValue(GetRowView(headerView, 0), Resources2.StringTable.GetString(6566)));
+			FillOrderItems(orderId, itemsView);
+			RelayToHandler(orderId, GetCellValue(GetRowView(headerView, 0), Resources2.StringTable.GetString(6566)), GetCellValue(GetRowView(headerView, 0), Resources2.StringTable.GetString(6108)), mode);
+			WriteLog(Log, Resources2.StringTable.GetString(9586));
+			spMOpN5doc = -1;
+			LoadBasketData();
+			WriteLog(Log, Resources2.StringTable.GetString(9700));
+			if (GetViewCount(ItemsView) > 0)
+			{
+				int rowIndex = 0;
+				if (LastRowId > 0L)
+				{
+					rowIndex = FindRowIndex(ItemsView, (object)LastRowId);
+				}
+				if (rowIndex == -1)
+				{
+					SetGridCurrentRow(BasketGrid, 0);
+					SelectRow(0);
+				}
+				else
+				{
+					SetGridCurrentRow(BasketGrid, rowIndex);
+					SelectRow(rowIndex);
+				}
+			}
+			if (orderId != previousId)
+			{
+				LastRowId = previousId;
+			}
+			else
+			{
+				LastRowId = 0L;
+			}
+			WriteLog(Log, Resources2.StringTable.GetString(9820));
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private bool FillOrderRow(long orderId, object confirmationNumber, object orderNumber, int mode)
+		{
+			System.Data.DataSet rows = new System.Data.DataSet();
+			int rowCount = 0;
+			string info = "";
+			string confirmationText = "";
+			string orderText = "";
+			if (orderNumber != (object)System.DBNull.Value)
+			{
+				orderText = orderNumber.ToString();
+			}
+			else if (confirmationNumber != (object)System.DBNull.Value)
+			{
+				confirmationText = confirmationNumber.ToString();
+			}
+			else
+			{
+				return false;
+			}
+			if (!priceCalculator.SprPotwZam((System.Windows.Forms.Control)this, ref rows, ref rowCount, ref info, confirmationText, orderText))
+			{
+				return false;
+			}
+			SaveRows(rows, orderId, mode);
+			return true;
+		}
+	}
+}

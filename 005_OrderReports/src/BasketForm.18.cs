@@ -1,0 +1,241 @@
+using System;
+using System.Data;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using FirebirdSql.Data.FirebirdClient;
+
+namespace OrderReports
+{
+    public sealed partial class BasketForm : Form
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool SaveTableRows(string tableName, DataTable table, FbTransaction transaction)
+        {
+            if (table == null)
+            {
+                return false;
+            }
+
+            FbCommand command = new FbCommand();
+            command.Connection = Connection;
+            command.Transaction = transaction;
+
+            string columns = Resources2.StringTable.GetString(7458) + tableName + Resources2.StringTable.GetString(11484);
+            string values = Resources2.StringTable.GetString(11492);
+
+            for (int column = 0; column < table.Columns.Count; column++)
+            {
+                string columnName = table.Columns[column].ColumnName;
+                columns = columns + columnName + Resources2.StringTable.GetString(4758);
+                values = string.Concat(values, Resources2.StringTable.GetString(11498), columnName, Resources2.StringTable.GetString(4758));
+
+                Type dataType = table.Columns[column].DataType;
+                FbDbType dbType;
+                if (dataType == Type.GetType(Resources2.StringTable.GetString(11504)))
+                {
+                    dbType = FbDbType.VarChar;
+                }
+                else if (dataType == Type.GetType(Resources2.StringTable.GetString(11534)))
+                {
+                    dbType = FbDbType.Date;
+                }
+                else if (dataType == Type.GetType(Resources2.StringTable.GetString(11568)))
+                {
+                    dbType = FbDbType.Integer;
+                }
+                else if (dataType == Type.GetType(Resources2.StringTable.GetString(11596)))
+                {
+                    dbType = FbDbType.SmallInt;
+                }
+                else if (dataType == Type.GetType(Resources2.StringTable.GetString(11622)))
+                {
+                    dbType = FbDbType.BigInt;
+                }
+                else if (dataType == Type.GetType(Resources2.StringTable.GetString(11650)))
+                {
+                    dbType = FbDbType.Double;
+                }
+                else
+                {
+                    dbType = FbDbType.VarChar;
+                }
+
+                command.Parameters.Add(Resources2.StringTable.GetString(11498) + columnName, dbType);
+            }
+
+            columns = columns.Remove(columns.Length - 1, 1);
+            values = values.Remove(values.Length - 1, 1);
+            columns = columns + Resources2.StringTable.GetString(11680);
+            values = values + Resources2.StringTable.GetString(11702);
+            command.CommandText = columns + values;
+
+            for (int row = 0; row < table.Rows.Count; row++)
+            {
+                for (int column = 0; column < table.Columns.Count; column++)
+                {
+                    command.Parameters[Resources2.StringTable.GetString(11498) + table.Columns[column].ColumnName].Value = table.Rows[row][column];
+                }
+
+                if (!DataAccess.ExecuteCommand(command))
+                {
+                    return false;
+                }
+            }
+
+            command.Dispose();
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void LoadRecords(long id)
+        {
+            this.Cursor = Cursors.WaitCursor;
+            crepZam report = new crepZam();
+            DataSet dataSet = new DataSet();
+            DataAccess.FillDataSet(Resources2.StringTable.GetString(11708), dataSet, Resources2.StringTable.GetString(11762));
+
+            DataView view = new DataView(ItemsView.ToTable(), Resources2.StringTable.GetString(11772) + id.ToString(), Resources2.StringTable.GetString(3274), DataViewRowState.CurrentRows);
+            dataSet.Tables.Add(view.ToTable().Copy());
+            dataSet.Tables.Add(CachedView.ToTable().Copy());
+
+            report.SetDataSource(dataSet);
+            ReportViewing.ReportViewerForm viewer = new ReportViewing.ReportViewerForm();
+            this.Cursor = Cursors.Default;
+
+            try
+            {
+                viewer.ShowReport(report);
+            }
+            catch (Exception ex)
+            {
+                string message = ex.Message;
+                string caption = LanguageForm.GetString(this.Name + Resources2.StringTable.GetString(5432), Resources2.StringTable.GetString(850));
+                MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool ValidateSelection()
+        {
+            if (BasketGrid.CurrentRowIndex == -1)
+            {
+                return false;
+            }
+
+            if (BasketGrid[BasketGrid.CurrentRowIndex, 6] == (object)DBNull.Value)
+            {
+                return true;
+            }
+
+            string message = LanguageForm.GetMessage(this.Name + Resources2.StringTable.GetString(11794), Resources2.StringTable.GetString(11830));
+            string caption = LanguageForm.GetString(this.Name + Resources2.StringTable.GetString(11794), Resources2.StringTable.GetString(762));
+            MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            return false;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void HandleBasketMouseDown(object sender, MouseEventArgs e)
+        {
+            DataGrid.HitTestInfo hit = BasketGrid.HitTest(e.X, e.Y);
+
+            if (hit.Type != DataGrid.HitTestType.ColumnHeader && HintTip != null && HintTip.Active)
+            {
+                HintTip.Active = false;
+                SortColumn = -1;
+            }
+
+            if (hit.Type != DataGrid.HitTestType.ColumnHeader)
+            {
+                return;
+            }
+
+            if (SortColumn == hit.Column)
+            {
+                return;
+            }
+
+            string text = ItemTableStyle.GridColumnStyles[hit.Column].HeaderText;
+            if (text == null || text.Length <= 0)
+            {
+                SortColumn = -1;
+                return;
+            }
+
+            SortColumn = hit.Column;
+            HintTip.SetToolTip(BasketGrid, text);
+            HintTip.Active = true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void HandleTertiaryMouseDown(object sender, MouseEventArgs e)
+        {
+            DataGrid.HitTestInfo hit = secondaryGrid.HitTest(e.X, e.Y);
+
+            if (hit.Type != DataGrid.HitTestType.ColumnHeader && HintTip != null && HintTip.Active)
+            {
+                HintTip.Active = false;
+                EditingRow = -1;
+            }
+
+            if (hit.Type != DataGrid.HitTestType.ColumnHeader)
+            {
+                return;
+            }
+
+            if (EditingRow == hit.Column)
+            {
+                return;
+            }
+
+            string text = SummaryTableStyle.GridColumnStyles[hit.Column].HeaderText;
+            if (text == null || text.Length <= 0)
+            {
+                EditingRow = -1;
+                return;
+            }
+
+            EditingRow = hit.Column;
+            HintTip.SetToolTip(secondaryGrid, text);
+            HintTip.Active = true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void HandleSecondaryMouseDown(object sender, MouseEventArgs e)
+        {
+            DataGrid.HitTestInfo hit = DetailGrid.HitTest(e.X, e.Y);
+
+            if (hit.Type != DataGrid.HitTestType.ColumnHeader && HintTip != null && HintTip.Active)
+            {
+                HintTip.Active = false;
+                SortDirection = -1;
+            }
+
+            if (hit.Type != DataGrid.HitTestType.ColumnHeader)
+            {
+                return;
+            }
+
+            if (SortDirection == hit.Column)
+            {
+                return;
+            }
+
+            string text = PriceTableStyle.GridColumnStyles[hit.Column].HeaderText;
+            if (text == null || text.Length <= 0)
+            {
+                SortDirection = -1;
+                return;
+            }
+
+            SortDirection = hit.Column;
+            HintTip.SetToolTip(DetailGrid, text);
+            HintTip.Active = true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void RelayToHandler(long id, object first, object second, int index)
+        {
+            FillOrderRow(id, first, second, index);
+        }
+    }
+}

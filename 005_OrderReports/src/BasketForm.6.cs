@@ -1,0 +1,90 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using FirebirdSql.Data.FirebirdClient;
+using Resources2;
+
+namespace OrderReports
+{
+    public sealed partial class BasketForm : Form
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ConfirmAndDelete(long id)
+        {
+            string[] commands = new string[2];
+            int row;
+
+            DialogResult answer = MessageBox.Show(
+                string.Format(
+                    LanguageForm.GetText(Name + StringTable.Myu82pVkmE(3290), StringTable.Myu82pVkmE(3320)),
+                    StringTable.Myu82pVkmE(3386),
+                    id.ToString()),
+                LanguageForm.GetCaption(Name + StringTable.Myu82pVkmE(3290), StringTable.Myu82pVkmE(3392)),
+                MessageBoxButtons.YesNo,
+                MessageBoxIcon.Question);
+            if (answer != DialogResult.Yes)
+            {
+                return;
+            }
+
+            commands[0] = string.Format(StringTable.Myu82pVkmE(3410), id.ToString(), "");
+            commands[1] = string.Format(StringTable.Myu82pVkmE(3484), id.ToString(), "");
+            if (!DataAccess.ExecuteBatch(this, commands))
+            {
+                return;
+            }
+
+            LastRowId = 0L;
+            LoadBasketData();
+            if (ItemsView.Count > 0)
+            {
+                row = 0;
+                if (LastRowId > 0L)
+                {
+                    row = ItemsView.Find(LastRowId);
+                }
+                spMOpN5doc = -1;
+                SelectRow(row);
+            }
+            else
+            {
+                CachedView.Table.Clear();
+                DetailGrid.Refresh();
+                FilterView.Table.Clear();
+                secondaryGrid.Refresh();
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void AddKosz(string pWalKod, string KhOdb)
+        {
+            DateTime now = DateTime.Now;
+            string dateText = now.ToString(StringTable.Myu82pVkmE(3550));
+            long basketId = DataAccess.ToLong(DataAccess.GetScalar(StringTable.Myu82pVkmE(3274)));
+            object input = dateText;
+            if (!Texts.TryGetInput(ref input))
+            {
+                return;
+            }
+            dateText = input.ToString();
+
+            string sql = StringTable.Myu82pVkmE(3570);
+            sql = string.Concat(sql, StringTable.Myu82pVkmE(3708));
+            FbCommand command = new FbCommand(sql, Connection);
+            command.Parameters.Add(StringTable.Myu82pVkmE(3838), FbDbType.Integer).Value = basketId;
+            command.Parameters.Add(StringTable.Myu82pVkmE(3856), FbDbType.VarChar, 6).Value = ExportFolder;
+            command.Parameters.Add(StringTable.Myu82pVkmE(3876), FbDbType.VarChar, 30).Value = dateText;
+            command.Parameters.Add(StringTable.Myu82pVkmE(3894), FbDbType.Date).Value = DateTime.Now;
+            command.Parameters.Add(StringTable.Myu82pVkmE(3914), FbDbType.VarChar, 6).Value = KhOdb;
+            command.Parameters.Add(StringTable.Myu82pVkmE(3934), FbDbType.VarChar, 50).Value = Environment.UserName;
+            if (!DataAccess.Execute(command))
+            {
+                return;
+            }
+
+            LastRowId = basketId;
+            FallbackText = pWalKod;
+            ConfigFile = KhOdb;
+        }
+    }
+}

@@ -1,0 +1,158 @@
+using System;
+using System.Windows.Forms;
+using Resources2;
+namespace OrderReports
+{
+	public sealed partial class BasketForm : System.Windows.Forms.Form
+	{
+		
+		#region "Metody dodawania pozycji do zamówienia"
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public void AddPoz(string TowKod, int IleFak, int IlePar, string TowInd, string TowNaz, double pCenSpBr, double pCenSpNet, double pCenDetBr, double pCenDetNet, string pJm, bool WskPyt, string pWalKod, string pVatKod, int iloscMinimalna, int iloscKrotnosc)
+		{
+			double PSPBr = 0;
+			double PSPNt = 0;
+			double PDEBr = 0;
+			double PDENt = 0;
+			
+			long PozId = 0;
+			int mIleFak = 0;
+			int mIlePar = 0;
+			int nIleFak = 1;
+			int nIlePar = 0;
+			
+			bool Add = false;
+			System.Windows.Forms.DialogResult odp = default(System.Windows.Forms.DialogResult);
+			
+			long NumerDok = GetDocumentNumber(LastRowId);
+			if (NumerDok == 0) {
+				return;
+			}
+			
+			if (pWalKod != ExportFolder) {
+				PSPBr = priceCalculator.ConvertPrice(pCenSpBr, pWalKod, ExportFolder, ConfigFile);
+				PSPNt = priceCalculator.ConvertPrice(pCenSpNet, pWalKod, ExportFolder, ConfigFile);
+				PDEBr = priceCalculator.ConvertPrice(pCenDetBr, pWalKod, ExportFolder, ConfigFile);
+				PDENt = priceCalculator.ConvertPrice(pCenDetNet, pWalKod, ExportFolder, ConfigFile);
+			} else {
+				PSPBr = pCenSpBr;
+				PSPNt = pCenSpNet;
+				PDEBr = pCenDetBr;
+				PDENt = pCenDetNet;
+			}
+			
+			if (CachedView == null || CachedView.Count == 0 || (int)CachedView[0][StringTable.Get(3274)] != NumerDok) {
+				LoadDocument(NumerDok);
+			}
+			CachedView.Sort = StringTable.Get(2924);
+			int Wiersz = CachedView.Find(TowKod);
+			
+			if (Wiersz != -1) {
+				PozId = DataAccess.ToLong(CachedView[Wiersz][StringTable.Get(3960)]);
+				nIleFak = Convert.ToInt32(DataAccess.ToLong(CachedView[Wiersz][StringTable.Get(2988)]));
+				nIlePar = Convert.ToInt32(DataAccess.ToLong(CachedView[Wiersz][StringTable.Get(2974)]));
+				
+				if (WskPyt) {
+					string m1 = LanguageForm.GetMessage(Name + StringTable.Get(3968), StringTable.Get(4000));
+					m1 = m1.Replace(StringTable.Get(4152), TowInd);
+					string tp = LanguageForm.GetCaption(Name + StringTable.Get(3968), StringTable.Get(3392));
+					odp = MessageBox.Show(m1, tp, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+					
+					if (System.Windows.Forms.DialogResult.Yes != odp) {
+						return;
+					}
+				}
+			}
+			
+			if (IlePar != 0 || IleFak != 0) {
+				mIleFak = IleFak;
+				mIlePar = IlePar;
+			} else {
+				if (iloscMinimalna > 1) {
+					nIleFak = iloscMinimalna;
+				}
+				
+				do {
+					Add = ColumnLabels.ShowRangeDialog(TowInd, ref nIleFak, ref nIlePar);
+					if (! Add) {
+						return;
+					}
+					
+					try {
+						mIleFak = ValidateQuantity(nIleFak);
+					} catch {
+						string text = LanguageForm.GetMessage(Name + StringTable.Get(4172), StringTable.Get(4204));
+						text = text.Replace(StringTable.Get(4312), nIleFak.ToString());
+						string ate = LanguageForm.GetCaption(Name + StringTable.Get(4172), StringTable.Get(850));
+						MessageBox.Show(text, ate, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						Add = false;
+						nIleFak = 1;
+					}
+					
+					try {
+						mIlePar = ValidateQuantity(nIlePar);
+					} catch {
+						string text = LanguageForm.GetMessage(Name + StringTable.Get(4172), StringTable.Get(4204));
+						text = text.Replace(StringTable.Get(4312), nIlePar.ToString());
+						string ate = LanguageForm.GetCaption(Name + StringTable.Get(4172), StringTable.Get(850));
+						MessageBox.Show(text, ate, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						Add = false;
+						nIlePar = 1;
+					}
+					
+					if (! Add) {
+						continue;
+					}
+					
+					if (mIleFak > 0) {
+						if (iloscMinimalna > 1 && mIleFak < iloscMinimalna) {
+							string text = LanguageForm.GetMessage(Name + StringTable.Get(4330), StringTable.Get(4374));
+							text = text.Replace(StringTable.Get(4312), mIleFak.ToString());
+							text = text.Replace(StringTable.Get(4554), iloscMinimalna.ToString());
+							string ate = LanguageForm.GetCaption(Name + StringTable.Get(4330), StringTable.Get(850));
+							MessageBox.Show(text, ate, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							Add = false;
+							nIleFak = iloscMinimalna;
+						}
+						
+						if (iloscKrotnosc > 1 && mIleFak % iloscKrotnosc != 0) {
+							string text = LanguageForm.GetMessage(Name + StringTable.Get(4568), StringTable.Get(4610));
+							text = text.Replace(StringTable.Get(4312), mIleFak.ToString());
+							text = text.Replace(StringTable.Get(4744), iloscKrotnosc.ToString());
+							string ate = LanguageForm.GetCaption(Name + StringTable.Get(4568), StringTable.Get(850));
+							MessageBox.Show(text, ate, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							Add = false;
+							nIleFak = Convert.ToInt32(Convert.ToDouble(iloscKrotnosc) * Math.Ceiling(Convert.ToDouble(mIleFak) / Convert.ToDouble(iloscKrotnosc)));
+						}
+					}
+					
+					if (mIlePar > 0) {
+						if (iloscMinimalna > 1 && mIlePar < iloscMinimalna) {
+							string text = LanguageForm.GetMessage(Name + StringTable.Get(4330), StringTable.Get(4374));
+							text = text.Replace(StringTable.Get(4312), mIlePar.ToString());
+							text = text.Replace(StringTable.Get(4554), iloscMinimalna.ToString());
+							string ate = LanguageForm.GetCaption(Name + StringTable.Get(4330), StringTable.Get(850));
+							MessageBox.Show(text, ate, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							Add = false;
+							nIlePar = iloscMinimalna;
+						}
+						
+						if (iloscKrotnosc > 1 && mIlePar % iloscKrotnosc != 0) {
+							string text = LanguageForm.GetMessage(Name + StringTable.Get(4568), StringTable.Get(4610));
+							text = text.Replace(StringTable.Get(4312), mIlePar.ToString());
+							text = text.Replace(StringTable.Get(4744), iloscKrotnosc.ToString());
+							string ate = LanguageForm.GetCaption(Name + StringTable.Get(4568), StringTable.Get(850));
+							MessageBox.Show(text, ate, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							Add = false;
+							nIlePar = Convert.ToInt32(Convert.ToDouble(iloscKrotnosc) * Math.Ceiling(Convert.ToDouble(mIlePar) / Convert.ToDouble(iloscKrotnosc)));
+						}
+					}
+				} while (! Add);
+			}
+			
+			AddPosition(NumerDok, PozId, TowKod, TowInd, TowNaz, mIleFak, mIlePar, PSPBr, PSPNt, PDEBr, PDENt, pJm, pVatKod);
+		}
+
+		#endregion
+	}
+}
