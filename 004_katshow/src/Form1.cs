@@ -116,11 +116,11 @@ namespace katshow
 				new NLog.Targets.FileTarget { 
 					FileName = "${basedir}/logfile.log", 
 					ArchiveFileName = "${basedir}/logfile{##}.log",
-					ArchiveEvery = FileTarget.ArchiveEveryMode.Day, 
-					ArchiveNumbering = FileTarget.ArchiveNumberingMode.Rolling, 
+					ArchiveEvery = FileArchivePeriod.Day, 
+					ArchiveNumbering = ArchiveNumberingMode.Rolling, 
 					MaxArchiveFiles = 5, 
 					Layout = "${longdate} ${logger} ${message}", 
-					Encoding="windows-1250"}
+					Encoding=System.Text.Encoding.GetEncoding(1250)}
 				, NLog.LogLevel.Debug);
 			try {
 				// Sprawdzanie czy aplikacja jest już uruchomiona.
@@ -166,7 +166,7 @@ namespace katshow
 						// Zwolnienie obiektu aplikacji.
 						k.Dispose();
 						// Uruchomienie aplikacji AutoUpdate.exe do aktualizacji aplikacji EVLEVIAKatalog.
-						Process.Start(workdir+@"\autoupdate\AutoUpdate.exe", QuoteArg(workdir)+" "+QuoteArg(exefile)+" "+QuoteArg(updateapp_adres)+" "+QuoteArg(updateapp_plik)+" "+QuoteArg(updateapp_version));
+						Process.Start(Path.Combine(workdir, "autoupdate", "AutoUpdate.exe"), QuoteArg(workdir)+" "+QuoteArg(exefile)+" "+QuoteArg(updateapp_adres)+" "+QuoteArg(updateapp_plik)+" "+QuoteArg(updateapp_version));
 					}
 				}
 			} catch (Exception e) {
@@ -199,13 +199,13 @@ namespace katshow
 		private static Boolean UnZipFile(Object pathName, Object pathRozpakuj) {
 			try {
 				// Sprawdzam czy mam w katalogu pliki z rozszerzeniem *.DLL.
-				if (File.Exists(workdir+@"\\7z.dll")) {
-					SevenZipBase.SetLibraryPath(@workdir+@"\\7z.dll");
-					SevenZipBase.SetLibraryPath(@workdir+@"\\7z.dll");
+				if (File.Exists(Path.Combine(workdir, "7z.dll"))) {
+					SevenZipBase.SetLibraryPath(Path.Combine(workdir, "7z.dll"));
+					SevenZipBase.SetLibraryPath(Path.Combine(workdir, "7z.dll"));
 				} else {
 				// Informuje, że nie ma pliku *.DLL.
-					logger.Error("UnZipFile - brak pliku:"+workdir+@"\\7z.dll");
-					throw new System.Exception("Brakuje pliku:"+workdir+@"\\7z.dll");
+					logger.Error("UnZipFile - brak pliku:"+Path.Combine(workdir, "7z.dll"));
+					throw new System.Exception("Brakuje pliku:"+Path.Combine(workdir, "7z.dll"));
 				}
 				
 				// Rozpoczyna otwieranie pliku do rozpakowania.
@@ -236,11 +236,11 @@ namespace katshow
 		/// </summary>
 		private static void ExtractFile(Object typ_aktualizacji) {
 			// Katalog aplikacji.
-			string app_path=Environment.CurrentDirectory+@"\";
+			string app_path=Environment.CurrentDirectory+Path.DirectorySeparatorChar;
 			// Katalog z plikami aktualizacji.
-			string update_dir=app_path+@"update\";
+			string update_dir=Path.Combine(app_path, "update")+Path.DirectorySeparatorChar;
 			// Katalog do rozpakowania.
-			string app_dir=app_path+@"autoupdate\";
+			string app_dir=Path.Combine(app_path, "autoupdate")+Path.DirectorySeparatorChar;
 			string app_file=(string)typ_aktualizacji;
 			// Rozpakowuję tylko, jeżeli plik istnieje.
 			if (!File.Exists(update_dir+app_file)) return;

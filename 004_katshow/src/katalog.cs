@@ -1,0 +1,200 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using FirebirdSql.Data.FirebirdClient;
+using NLog;
+using csUtility;
+
+namespace katsam
+{
+	/// <summary>
+	/// Główne okno programu EVLEVIAKatalog: cennik, filtry i menu z pracami programu.
+	/// </summary>
+	public class katalog : System.Windows.Forms.Form
+	{
+		/// <summary>Ścieżka programu (ustawia Form1).</summary>
+		public string exefile;
+		/// <summary>Katalog programu.</summary>
+		public string workdir;
+		/// <summary>Czy okno ma zostać uruchomione.</summary>
+		public bool appstart;
+		/// <summary>Czy po zamknięciu uruchomić aktualizację.</summary>
+		public bool updateapp;
+		/// <summary>Adres, plik i wersja aktualizacji.</summary>
+		public string updateapp_adres;
+		public string updateapp_plik;
+		public string updateapp_version;
+
+		/// <summary>Start w trybie testowym (argument T): bez pytania o aktualizację.</summary>
+		public bool trybTestowy;
+		public FbConnection conn;
+		public clsConf conf;
+		public FenleTor.Lng jezyk = FenleTor.Lng.Polish;
+		public FenleTor.clsLngForm cLng;
+		public sellarex.sellarex cp;
+		public prisanex.cendb cdb;
+		public OrderReports.BasketForm kosz;
+
+		private static Logger logger = LogManager.GetLogger("katalog");
+		private MainMenu menu;
+		private MenuItem mCennik, mCeny, mSerwis, mOkna, mImport, mKoszyk, mPomoc;
+		private FenleTor.CSPanel panelFiltr;
+		private FenleTor.Forms.CSDataGrid grid;
+
+		public katalog()
+		{
+			this.Text = "EVLEVIAKatalog";
+			this.Name = "katalog";
+			this.ClientSize = new Size(1000, 650);
+			this.StartPosition = FormStartPosition.CenterScreen;
+			menu = new MainMenu();
+			mCennik = menu.MenuItems.Add("&Cennik");
+			mCeny = menu.MenuItems.Add("C&eny");
+			mSerwis = menu.MenuItems.Add("&Serwis");
+			mOkna = menu.MenuItems.Add("&Okna");
+			mImport = menu.MenuItems.Add("&Import");
+			mKoszyk = menu.MenuItems.Add("&Koszyk");
+			mPomoc = menu.MenuItems.Add("&Pomoc");
+			this.Menu = menu;
+			grid = new FenleTor.Forms.CSDataGrid();
+			grid.Dock = DockStyle.Fill;
+			grid.ReadOnly = true;
+			grid.CaptionText = "Cennik";
+			panelFiltr = new FenleTor.CSPanel();
+			panelFiltr.Dock = DockStyle.Left;
+			panelFiltr.Width = 230;
+			panelFiltr.HeaderText = "Filtr";
+			this.Controls.Add(grid);
+			this.Controls.Add(panelFiltr);
+		}
+
+		/// <summary>
+		/// Czyta konfigurację programu, otwiera bazę Firebird i tworzy klasy programu.
+		/// </summary>
+		public void katalogInit(bool test)
+		{
+			trybTestowy = test;
+			workdir = Path.GetDirectoryName(Path.GetFullPath(exefile ?? Application.ExecutablePath));
+			conf = new clsConf(workdir, "Katalog");
+			updateapp_adres = (string)conf["UPDATE_ADRES"];
+			updateapp_plik = (string)conf["UPDATE_PLIK"];
+			updateapp_version = (string)conf["UPDATE_WERSJA"];
+			if (conf["JEZYK"] != null) jezyk = (FenleTor.Lng)Enum.Parse(typeof(FenleTor.Lng), (string)conf["JEZYK"], true);
+			FbConnectionStringBuilder csb = new FbConnectionStringBuilder();
+			csb.DataSource = (string)conf["DB_SERWER"] ?? "localhost";
+			csb.Database = (string)conf["DB_PLIK"];
+			csb.UserID = (string)conf["DB_UZYTKOWNIK"];
+			csb.Password = (string)conf["DB_HASLO"];
+			csb.Charset = "WIN1250";
+			csb.Dialect = 3;
+			try {
+				conn = new FbConnection(csb.ToString());
+				conn.Open();
+			} catch (Exception e) {
+				logger.Error("katalogInit - " + e.Message);
+				MessageBox.Show("Nie można otworzyć bazy danych " + csb.Database + ":\n" + e.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				appstart = false;
+				return;
+			}
+			cLng = new FenleTor.clsLngForm(jezyk, workdir);
+			cp = new sellarex.sellarex(conn, cLng, "EVLEVIAKatalog", workdir);
+			cdb = new prisanex.cendb(this, conn);
+			cdb.Init((int)jezyk);
+			if (test) this.Text += " [TEST]";
+			BudujMenu();
+			appstart = true;
+		}
+
+		/// <summary>Czy konfiguracja podaje wersję nowszą od uruchomionej.</summary>
+		public bool JestNowszaWersja()
+		{
+			Version v;
+			return !string.IsNullOrEmpty(updateapp_plik) && Version.TryParse(updateapp_version, out v) && v > Assembly.GetExecutingAssembly().GetName().Version;
+		}
+
+		protected override void OnShown(EventArgs e)
+		{
+			base.OnShown(e);
+			if (!trybTestowy && JestNowszaWersja() && MessageBox.Show("Dostępna jest nowa wersja programu: " + updateapp_version + ".\nZaktualizować teraz?", "Aktualizacja", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
+				updateapp = true;
+				Close();
+			}
+		}
+
+		/// <summary>Dodaje pozycję menu.</summary>
+		private MenuItem Dodaj(MenuItem m, string tekst, EventHandler akcja)
+		{
+			return m.MenuItems.Add(tekst, (s, e) => {
+				try { akcja(s, e); } catch (Exception ex) {
+					logger.Error(tekst + " - " + ex.Message + "\n" + ex.StackTrace);
+					MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				}
+			});
+		}
+
+		/// <summary>Wartość kolumny zaznaczonego wiersza cennika.</summary>
+		public object Wybrany(string kolumna)
+		{
+			BindingManagerBase bm = grid.DataSource == null ? null : BindingContext[grid.DataSource, grid.DataMember];
+			if (bm == null || bm.Position < 0 || bm.Count == 0) return null;
+			DataRowView r = bm.Current as DataRowView;
+			return r != null && r.Row.Table.Columns.Contains(kolumna) ? r[kolumna] : null;
+		}
+
+		/// <summary>Pokazuje wynik (DataView, DataTable, DataSet, tekst) w prostym oknie.</summary>
+		public void Pokaz(string tytul, object dane)
+		{
+			Form f = new Form();
+			f.Text = tytul;
+			f.Size = new Size(700, 400);
+			f.StartPosition = FormStartPosition.CenterParent;
+			if (dane is DataView || dane is DataTable || dane is DataSet) {
+				DataGrid g = new DataGrid();
+				g.Dock = DockStyle.Fill;
+				g.ReadOnly = true;
+				g.DataSource = dane;
+				f.Controls.Add(g);
+			} else {
+				TextBox t = new TextBox();
+				t.Multiline = true;
+				t.ReadOnly = true;
+				t.ScrollBars = ScrollBars.Both;
+				t.Dock = DockStyle.Fill;
+				t.Text = Convert.ToString(dane);
+				f.Controls.Add(t);
+			}
+			f.ShowDialog(this);
+		}
+
+		/// <summary>Pyta o plik (otwarcie albo zapis); null gdy anulowano.</summary>
+		public string Plik(bool zapis, string filtr)
+		{
+			FileDialog d = zapis ? (FileDialog)new SaveFileDialog() : new OpenFileDialog();
+			d.Filter = filtr;
+			return d.ShowDialog(this) == DialogResult.OK ? d.FileName : null;
+		}
+
+		/// <summary>Pozycje menu: po jednej na pracę programu.</summary>
+		private void BudujMenu()
+		{
+			// --- h001 ---
+			// --- h002core ---
+			// --- h002web ---
+			// --- h002nal ---
+			// --- h002fak ---
+			// --- h002imp ---
+			// --- h005 ---
+			// --- h003 ---
+			Dodaj(mPomoc, "Zamknij", (s, e) => Close());
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && conn != null) conn.Dispose();
+			base.Dispose(disposing);
+		}
+	}
+}
