@@ -51,6 +51,7 @@ namespace katshow
 		/// Flaga informująca czy aplikacja jest uruchomiona.
 		/// </summary>
 		public static System.Threading.Mutex mut = new System.Threading.Mutex(timeout,"EVLEVIAKatalog",out timeout2);
+		private static Boolean blokada = katsam.katalog.JednaInstancja(ref timeout2);
 		/// <summary>
 		/// Obsługa do zapisu zdarzeń w aplikacji.
 		/// </summary>

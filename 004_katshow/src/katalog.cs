@@ -108,6 +108,21 @@ namespace katsam
 			appstart = true;
 		}
 
+		[System.Runtime.InteropServices.DllImport("libc", EntryPoint = "open")] private static extern int open(string path, int flags, int mode);
+		[System.Runtime.InteropServices.DllImport("libc", EntryPoint = "flock")] private static extern int flock(int fd, int operation);
+
+		/// <summary>
+		/// Pod Mono nazwany Mutex nie jest wspólny dla procesów: blokada pliku (flock) w katalogu tymczasowym
+		/// mówi, czy program już działa; wtedy zeruje flagę przejęcia Mutexa.
+		/// </summary>
+		public static bool JednaInstancja(ref bool przejety)
+		{
+			if (Type.GetType("Mono.Runtime") == null || Environment.OSVersion.Platform != PlatformID.Unix) return przejety;
+			int fd = open(Path.Combine(Path.GetTempPath(), "EVLEVIAKatalog.lock"), 0x42, 438); // O_RDWR|O_CREAT, 0666
+			if (fd >= 0 && flock(fd, 6) != 0) przejety = false; // LOCK_EX|LOCK_NB
+			return przejety;
+		}
+
 		/// <summary>Czy konfiguracja podaje wersję nowszą od uruchomionej.</summary>
 		public bool JestNowszaWersja()
 		{
