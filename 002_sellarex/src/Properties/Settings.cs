@@ -1,0 +1,28 @@
+// Ustawienia aplikacji sellarex: adres usługi ServCennik (domyślny; właściwy adres wybiera
+// sellarex.SelectServiceUrl z listy adresów w Katalog.conf).
+namespace sellarex.Properties {
+    
+    
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "9.0.0.0")]
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
+        
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+        
+        public static Settings Default {
+            get {
+                return defaultInstance;
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost/ServCennik/ServCennik.asmx")]
+        public string sellarex_WebCennik_ServCennik {
+            get {
+                return ((string)(this["sellarex_WebCennik_ServCennik"]));
+            }
+        }
+    }
+}
