@@ -66,7 +66,7 @@ namespace sellarex
             rep.SetParameterValue("KOD2", yA6Uos1pt[2]);
             rep.SetParameterValue("KOD3", yA6Uos1pt[3]);
             var n = new NumSlownie();
-            rep.SetParameterValue("SLOWNIE", n.Slownie((double)nal));
+            rep.SetParameterValue("SLOWNIE", n.GetNumStr((double)nal));
             #endregion
 
             var podglad = new FenleTor.frmRepPreview(Ft8x7cPHS);

@@ -14,7 +14,7 @@ namespace FenleTor
 				ValNum = ValNum * -1;
 			}
 
-			double grosze = ValNum * 100;
+			double grosze = Math.Round(ValNum * 100);
 
 			if(grosze == 0)
 			{
@@ -22,28 +22,33 @@ namespace FenleTor
 				return result;
 			}
 
-			int t = grosze.ToString().Length - 2;
+			int t = grosze.ToString("000").Length - 2;
 			int zloty = 0;
 
 			if(t != 0)
 				zloty = Convert.ToInt32(ValNum.ToString().Substring(0, t));
 
 			//Pennies
-			result = "zł " + grosze.ToString().Substring(grosze.ToString().Length - 2, 2) + "/100";
+			result = "zł " + grosze.ToString("000").Substring(grosze.ToString("000").Length - 2, 2) + "/100";
 
 			//Jednosci
 			PrependHundreds(ValNum);
+			if(zloty == 0)
+				result = "zero " + result;
 
 			if(zloty / 1000 < 1)
 				return result;
 
 			//Tysiace
-			ValNum = zloty / 1000;
+			ValNum = zloty / 1000 % 1000;
 
-			switch(Convert.ToInt32(ValNum))
+			switch(Odmiana(Convert.ToInt32(ValNum)))
 			{
+				case 0:
+					break;
 				case 1:
 					result = Resources.StringTable.rmPoF3af4y(8446) + result;
+					ValNum = 0;
 					break;
 				case 2: case 3: case 4:
 					result = Resources.StringTable.rmPoF3af4y(8464) + result;
@@ -61,10 +66,11 @@ namespace FenleTor
 			//Miliony
 			ValNum = zloty / 1000000;
 
-			switch(Convert.ToInt32(ValNum))
+			switch(Odmiana(Convert.ToInt32(ValNum)))
 			{
 				case 1:
 					result = Resources.StringTable.rmPoF3af4y(8504) + result;
+					ValNum = 0;
 					break;
 				case 2: case 3: case 4:
 					result = Resources.StringTable.rmPoF3af4y(8522) + result;
@@ -80,6 +86,16 @@ namespace FenleTor
 		}
 
 		
+		/// <summary>Forma liczebnika po liczbie n: 0 - brak, 1 - tysiąc, 2 - tysiące (2-4, 22-24...), 5 - tysięcy.</summary>
+		private static int Odmiana(int n)
+		{
+			if(n == 0 || n == 1)
+				return n;
+			if(n % 10 >= 2 && n % 10 <= 4 && (n % 100 < 12 || n % 100 > 14))
+				return 2;
+			return 5;
+		}
+
 		private void PrependHundreds(double value)
 		{
 			int len;
@@ -88,10 +104,10 @@ namespace FenleTor
 			int val;
 			string separator = Resources.StringTable.rmPoF3af4y(640);
 
-			cents = value * 100;
+			cents = Math.Round(value * 100);
 			value = Math.Round(value, 2);
 
-			len = cents.ToString().Length - 2;
+			len = cents.ToString("000").Length - 2;
 
 			if(len == 0)
 				whole = 0;
@@ -306,7 +322,7 @@ namespace FenleTor
 			break;
 
 		case 40:
-			Liczba = "czdzieścia ";
+			Liczba = "czterdzieści ";
 			return(Liczba);
 			break;
 
