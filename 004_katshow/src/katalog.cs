@@ -203,6 +203,7 @@ namespace katsam
 			// --- h002imp ---
 			// --- h005 ---
 			// --- h003 ---
+			Dodaj(mPomoc, "Pomoc", (s, e) => new FenleTor.frmShowRtf(cLng, cLng.GetText(Name + "Pomoc", "Pomoc")).ShowDialog(this));
 			Dodaj(mPomoc, "Zamknij", (s, e) => Close());
 		}
 
