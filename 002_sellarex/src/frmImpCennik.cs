@@ -415,7 +415,7 @@ namespace sellarex
                 if (OK)
                     this.DialogResult = DialogResult.OK;
                 else
-                    this.DialogResult = DialogResult.Cancel;
+                    this.DialogResult = DialogResult.Abort;
             }
         }
 
@@ -437,7 +437,7 @@ namespace sellarex
                 if (WaitHandle.WaitAll(events, 1000, true)) break;
             }
             this.timer1.Dispose();
-            this.DialogResult = DialogResult.Abort;
+            this.DialogResult = DialogResult.Cancel;
         }
 
         private System.Windows.Forms.DialogResult ShowMessage(string msg, string title, MessageBoxButtons buttons, MessageBoxIcon icon)

@@ -197,8 +197,8 @@ namespace sellarex
                 return;
             }
 
-            frmM.FilePath = sFilePath;
-            System.Windows.Forms.DialogResult res = frmM.ShowDialog();
+            frmM.CennikImport(sFilePath);
+            System.Windows.Forms.DialogResult res = frmM.DialogResult;
             if (res == System.Windows.Forms.DialogResult.Abort)
             {
                 MessageBox.Show(parent,

@@ -30,7 +30,7 @@ namespace sellarex
                 {
                     return;
                 }
-                o = str + Path.GetFileName(sevenZipExtractor.ArchiveFileNames[0]);
+                o = Path.Combine(str, Path.GetFileName(sevenZipExtractor.ArchiveFileNames[0]));
                 if (!Directory.Exists(str))
                 {
                     Directory.CreateDirectory(str);

@@ -33,6 +33,40 @@ namespace I2r0dN93DJO8htB6qA
 			// --- invoices ---
 			// --- invoices end ---
 			// --- imports ---
+			// frmImpStany (PC75). 654, 6930, 7366, 11408, 11546: następne użyte id daleko (między nimi
+			// nieużyte wpisy), długość nieznana.
+			D(654, "pbImage");
+			D(6930, "Błąd");
+			D(7360, "/");
+			D(7366, "Tahoma");
+			D(11370, "btnCancel");
+			D(11392, "Anuluj");
+			D(11408, "pbImage.Image");
+			D(11546, "lbLiczTytul");
+			D(21988, "INSERT INTO IMP (LINIA_STANU_MAG) ");
+			D(22060, "VALUES('");
+			D(22080, "EXECUTE PROCEDURE PP_STANY_Z_IMPORTU");
+			D(22156, "INSERT INTO STANY_ARCHIW SELECT * FROM IMPN");
+			D(22246, "DROP TABLE IMP");
+			D(22278, "CREATE TABLE IMP (");
+			D(22318, "LINIA_STANU_MAG ");
+			D(22354, "VARCHAR(1000), D");
+			D(22390, "ATA_IMPORTU TIME");
+			D(22426, "STAMP DEFAULT CU");
+			D(22462, "RRENT_TIMESTAMP)");
+			D(22498, "labelTitle");
+			D(22522, "labelItem");
+			D(22544, "lbLicz");
+			D(22560, "lbGrupa");
+			D(22578, "lbGrupaTytul");
+			D(22606, "UPDATE IMPN SET GRUPA='");
+			D(22656, "', DATA_AKT=CURRENT_DATE");
+			D(22708, "progressBarImport");
+			D(22746, "Importowanie stanów...");
+			D(22794, "Grupa stanów:");
+			D(22824, "Przetworzone linie");
+			D(22864, "frmImport");
+			D(22886, "Import stanów");
 			// --- imports end ---
 		}
 	}

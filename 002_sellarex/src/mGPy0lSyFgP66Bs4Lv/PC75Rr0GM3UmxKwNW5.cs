@@ -31,6 +31,9 @@ namespace mGPy0lSyFgP66Bs4Lv
         private string currentGroup;
         private string currentItem;
 
+        // Wywołanie konstruktora bazowego Form przez obfuskator; konstruktor bazowy już się wykonał.
+        private static void c69HfTIQ1uTLvLL0k8Y(Form form) { }
+
         private static string EscapeSql(string value)
         {
             return value == null ? null : value.Replace("'", "''");
@@ -188,11 +191,10 @@ namespace mGPy0lSyFgP66Bs4Lv
             }
         }
 
-        internal void zcLcsWiuXi(string importFileName)
+        internal void LoadFile(string importFileName)
         {
             fileName = importFileName;
             backgroundWorker.RunWorkerAsync();
-            ShowDialog();
         }
 
         protected override void Dispose(bool disposing)
