@@ -15,7 +15,7 @@ namespace prisanex
             DataView dwResult = null;
             string SQL;
             DataSet ds = new DataSet();
-            sellarex.startp dp = new sellarex.startp(parent);
+            DataAccess.DatabaseHelper dp = new DataAccess.DatabaseHelper(parent);
 
             if (kodtowList == null || TekstDlugosc(kodtowList) == 0)
             {
@@ -56,7 +56,7 @@ namespace prisanex
             DataView dwResult = null;
             string SQL;
             DataSet ds = new DataSet();
-            sellarex.startp dp = new sellarex.startp(parent);
+            DataAccess.DatabaseHelper dp = new DataAccess.DatabaseHelper(parent);
             string rodzaj = (rodzajceny ?? "").Replace("'", "''");
 
             SQL = "select NUMERZAMOWIENIALISTY ,KODWWW ,SUMACENNAZAMOWIENIU ,DATAWPROWADZENIALISTY ,DATAWYSLANIA ,LITERWYSLANIA from SLDZIENNIKZAMOWIENIA_LC2 ";
@@ -89,7 +89,7 @@ namespace prisanex
             DataView dwResult = null;
             string SQL;
             DataSet ds = new DataSet();
-            sellarex.startp dp = new sellarex.startp(parent);
+            DataAccess.DatabaseHelper dp = new DataAccess.DatabaseHelper(parent);
             string rodzaj = (rodzajceny ?? "").Replace("'", "''");
 
             SQL = "select CENA, ILOSC, KODTOW ";
@@ -117,7 +117,7 @@ namespace prisanex
         {
             DataView dwResult = null;
             DataSet ds = new DataSet();
-            sellarex.startp dp = new sellarex.startp(parent);
+            DataAccess.DatabaseHelper dp = new DataAccess.DatabaseHelper(parent);
 
             string SQL = "select * from SLDZIENNIKZAMOWIENIA_LC2_RLZ WHERE NUMERZAMOWIENIALISTY = " + zamowienieid;
 
@@ -134,7 +134,7 @@ namespace prisanex
         {
             string e;
             string SQL;
-            sellarex.startp dp = new sellarex.startp(parent);
+            DataAccess.DatabaseHelper dp = new DataAccess.DatabaseHelper(parent);
             string id = (zamowienieListaId ?? "").Replace("'", "''");
 
             SQL = "select * from SLDZIENNIKZAMOWIENIA_LC2 WHERE ";

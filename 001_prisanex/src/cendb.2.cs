@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using NLog;
+using cendbclass = DataAccess.DatabaseHelper;
 
 using sellarex;
 

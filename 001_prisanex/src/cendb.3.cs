@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.Odbc;
 using sellarex;
+using FBSqlToSet = DataAccess.DatabaseHelper;
 
 namespace prisanex
 {

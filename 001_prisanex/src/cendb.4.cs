@@ -1,5 +1,5 @@
 using sellarex;
-using zeg7O9XpDLItyVLlCD;
+using xukyaaa1g1OlPRk9tm = DataAccess.DatabaseHelper;
 using FirebirdSql.Data.FirebirdClient;
 using System;
 using System.Data;

@@ -4,6 +4,7 @@ using FirebirdSql.Data.FirebirdClient;
 
 namespace prisanex
 {
+    using prisanex = DataAccess.DatabaseHelper;
     /// <summary>
     /// Lista Cennika
     /// </summary>

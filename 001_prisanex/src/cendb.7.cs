@@ -15,6 +15,7 @@ using FirebirdSql.Data.FirebirdClient;
 namespace prisanex
 {
     using sellarex;
+    using loger = DataAccess.DatabaseHelper;
 
     #region dbo.ceceny
     public partial class cendb
@@ -260,11 +261,6 @@ namespace prisanex
             dt.RowFilter = "";
 
             return dt;
-        }
-
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
         }
     }
     #endregion

@@ -16,7 +16,7 @@ namespace prisanex
 
           if (r1j2GOaEn.Tables["CENNIK_KAT_ART"] != null)
           {
-              o = (DataView)COMMON1.DBcommon.tableView(r1j2GOaEn.Tables["CENNIK_KAT_ART"]);
+              o = (DataView)DataAccess.DatabaseHelper.tableView(r1j2GOaEn.Tables["CENNIK_KAT_ART"]);
               o.RowFilter = "";
           }
 
@@ -30,7 +30,7 @@ namespace prisanex
       {
           DataView o = null;
 
-          ZAPYTANIE.zapyt qry = new ZAPYTANIE.zapyt(in2EQwGX2);
+          DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(in2EQwGX2);
           
           string strsql;
 
@@ -44,7 +44,7 @@ namespace prisanex
           o = null;
 
           if (r1j2GOaEn.Tables["CENNIK_KAT_ART"] != null)
-              o = (DataView)COMMON1.DBcommon.tableView(r1j2GOaEn.Tables["CENNIK_KAT_ART"]);
+              o = (DataView)DataAccess.DatabaseHelper.tableView(r1j2GOaEn.Tables["CENNIK_KAT_ART"]);
 
           return o;
       }
@@ -56,7 +56,7 @@ namespace prisanex
       {
           DataView o = null;
 
-          ZAPYTANIE.zapyt qry = new ZAPYTANIE.zapyt(in2EQwGX2);
+          DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(in2EQwGX2);
 
           string strsql;
 
@@ -84,7 +84,7 @@ namespace prisanex
 
           if (r1j2GOaEn.Tables["CENNIK_INFO"] != null)
           {
-              o = (DataView)COMMON1.DBcommon.tableView(r1j2GOaEn.Tables["CENNIK_INFO"]);
+              o = (DataView)DataAccess.DatabaseHelper.tableView(r1j2GOaEn.Tables["CENNIK_INFO"]);
 
               if (!IsFbird())
               {
@@ -107,7 +107,7 @@ namespace prisanex
       {
           DataView o = null;
 
-          ZAPYTANIE.zapyt qry = new ZAPYTANIE.zapyt(in2EQwGX2);
+          DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(in2EQwGX2);
 
           string strsql;
 
@@ -121,7 +121,7 @@ namespace prisanex
           o = null;
 
           if (r1j2GOaEn.Tables["CENNIK_KONTRAH"] != null)
-              o = (DataView)COMMON1.DBcommon.tableView(r1j2GOaEn.Tables["CENNIK_KONTRAH"]);
+              o = (DataView)DataAccess.DatabaseHelper.tableView(r1j2GOaEn.Tables["CENNIK_KONTRAH"]);
 
           return o;
       }
@@ -135,7 +135,7 @@ namespace prisanex
           DataView o = null;
 
 
-          ZAPYTANIE.zapyt qry = new ZAPYTANIE.zapyt(in2EQwGX2);
+          DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(in2EQwGX2);
 
           string strsql;
 
@@ -149,7 +149,7 @@ namespace prisanex
           o = null;
 
           if (r1j2GOaEn.Tables["CENNIK_DATA_UTW"] != null)
-              o = (DataView)COMMON1.DBcommon.tableView(r1j2GOaEn.Tables["CENNIK_DATA_UTW"]);
+              o = (DataView)DataAccess.DatabaseHelper.tableView(r1j2GOaEn.Tables["CENNIK_DATA_UTW"]);
 
           return o;
       }
@@ -161,7 +161,7 @@ namespace prisanex
           DataView o = null;
 
 
-          ZAPYTANIE.zapyt qry = new ZAPYTANIE.zapyt(in2EQwGX2);
+          DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(in2EQwGX2);
 
           string strsql;
 
@@ -175,7 +175,7 @@ namespace prisanex
           o = null;
 
           if (r1j2GOaEn.Tables["CENNIK_DATA_UTW"] != null)
-              o = (DataView)COMMON1.DBcommon.tableView(r1j2GOaEn.Tables["CENNIK_DATA_UTW"]);
+              o = (DataView)DataAccess.DatabaseHelper.tableView(r1j2GOaEn.Tables["CENNIK_DATA_UTW"]);
 
           return o;
       }
@@ -189,7 +189,7 @@ namespace prisanex
       {
           DataView o = null;
 
-          ZAPYTANIE.zapyt qry = new ZAPYTANIE.zapyt(in2EQwGX2);
+          DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(in2EQwGX2);
 
           string strsql;
 
@@ -203,7 +203,7 @@ namespace prisanex
           o = null;
 
           if (r1j2GOaEn.Tables["CENNIK_DATA_UTW"] != null)
-              o = (DataView)COMMON1.DBcommon.tableView(r1j2GOaEn.Tables["CENNIK_DATA_UTW"]);
+              o = (DataView)DataAccess.DatabaseHelper.tableView(r1j2GOaEn.Tables["CENNIK_DATA_UTW"]);
 
           return o;
       }
@@ -217,7 +217,7 @@ namespace prisanex
           DataSet ds = new DataSet();
 
 
-          ZAPYTANIE.zapyt qry = new ZAPYTANIE.zapyt(in2EQwGX2);
+          DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(in2EQwGX2);
 
           string strsql;
 

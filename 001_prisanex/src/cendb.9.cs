@@ -7,6 +7,7 @@ using FirebirdSql.Data.FirebirdClient;
 //
 using sellarex;
 using NLog;//biblioteka do logowania Nlog
+using SqlTableUpdate = DataAccess.DatabaseHelper;
 using rr = r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2;
 namespace prisanex {
   public partial class cendb {

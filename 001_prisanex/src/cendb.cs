@@ -5,19 +5,20 @@ using System.Text;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using NLog;
+using TSqlClientData = DataAccess.DatabaseHelper;
 
 namespace prisanex
 {
     public partial class cendb
     {
         public Logger logger;
-        private FbConnection fbConnection;
-        private Control parentControl;
-        private DataSet dataSet;
-        private bool uxAttDooab;
-        private int wAttLang;
+        private FbConnection uHmsnJWMS;
+        private Control in2EQwGX2;
+        private DataSet r1j2GOaEn;
+        private bool OhRLDIYNy;
+        private int wNR8lnxIV;
         private string pAttPolTxt;
-        private string pAttCennikKod;
+        private string Nb7flqxCv;
         private string pAttIDMarka;
         private string pAttIDGrupa;
         private string pAttIDProducent;
@@ -32,15 +33,16 @@ namespace prisanex
         private string pAttTowarPublikujInternet;
         private Encoding TegiEnc = Encoding.GetEncoding(1250); //default
         private Encoding PrzekazujaceEnc = Encoding.Default;
-        private FbDataReader fbReader;
-        private sellarex.DatasetCennik datasetCennik = new sellarex.DatasetCennik();
-        private int pAttIDCennik;
+        private FbDataReader lJuITGhw6;
+        private sellarex.DatasetCennik Jr39oDaad = new sellarex.DatasetCennik();
+        private int sU0kqcHAI;
+        private string RIAwOjXxw = ""; // kod firmy ostatnio czytanego cennika
 
         private bool pCennikTowOszacuj
         {
             get
             {
-                if (pAttCennikKod.Length > 0 && pAttPolTxt == "pol")
+                if (Nb7flqxCv.Length > 0 && pAttPolTxt == "pol")
                 {
                     return false;
                 }
@@ -52,10 +54,10 @@ namespace prisanex
         public cendb(Control parent, FbConnection conn)
         {
             logger = LogManager.GetLogger("db");
-            parentControl = parent;
-            fbConnection = conn;
-            uxAttDooab = false;
-            dataSet = new DataSet();
+            in2EQwGX2 = parent;
+            uHmsnJWMS = conn;
+            OhRLDIYNy = false;
+            r1j2GOaEn = new DataSet();
             pAttIDMarka = "";
             pAttIDGrupa = "";
             pAttIDGrupaParent = -1;
@@ -69,13 +71,13 @@ namespace prisanex
             pAttKodStatus = "";
             pAttKodAsort = "";
             pAttPolTxt = "";
-            pAttCennikKod = "";
+            Nb7flqxCv = "";
         }
 
         public void Init(int lang)
         {
-            wAttLang = lang;
-            SetLang(wAttLang);
+            wNR8lnxIV = lang;
+            SetLang(wNR8lnxIV);
         }
 
         private void SetLang(int o)
@@ -132,28 +134,28 @@ namespace prisanex
 
         private void CennikTextSet()
         {
-            TSqlClientData query = new TSqlClientData(parentControl);
+            TSqlClientData query = new TSqlClientData(in2EQwGX2);
             DataView view;
 
-            if (dataSet.Tables["Cennik"] != null)
+            if (r1j2GOaEn.Tables["Cennik"] != null)
             {
-                dataSet.Tables["Cennik"].Clear();
+                r1j2GOaEn.Tables["Cennik"].Clear();
             }
 
             string sql = String.Format(
                 "SELECT FIRST(1) B.ID FROM CEN_CENNIK B WHERE (RIGHT(UPPER(B.KOD), 3) = UPPER('{0}'))", pAttPolTxt);
 
-            query.Select(sql, "Cennik", dataSet, fbConnection);
+            query.Select(sql, "Cennik", r1j2GOaEn, uHmsnJWMS);
             view = null;
 
-            if (dataSet.Tables["Cennik"] != null && dataSet.Tables["Cennik"].DefaultView.Count > 0)
+            if (r1j2GOaEn.Tables["Cennik"] != null && r1j2GOaEn.Tables["Cennik"].DefaultView.Count > 0)
             {
-                view = dataSet.Tables["Cennik"].DefaultView;
-                pAttCennikKod = view[0][0].ToString();
+                view = r1j2GOaEn.Tables["Cennik"].DefaultView;
+                Nb7flqxCv = view[0][0].ToString();
                 return;
             }
 
-            pAttCennikKod = "";
+            Nb7flqxCv = "";
         }
 
         private string KonwertujTekst(string o)
