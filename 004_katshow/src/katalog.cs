@@ -201,6 +201,10 @@ namespace katsam
 			// --- h002nal ---
 			// --- h002fak ---
 			// --- h002imp ---
+			Dodaj(mImport, "Import cennika z pliku...", (s, e) => { string f = Plik(false, "Cennik (*.txt;*.csv)|*.txt;*.csv|Wszystkie pliki|*.*"); if (f != null) cp.ImportCennikFromFile(this, f); });
+			Dodaj(mImport, "Import stanów z archiwum 7z...", (s, e) => { string f = Plik(false, "Stany (*.7z)|*.7z|Wszystkie pliki|*.*"); if (f != null) cp.ImpStany(f); });
+			Dodaj(mImport, "Import stanów z serwera", (s, e) => cp.ImpStanyFtp((string)conf["STANY_ADRES"], (string)conf["STANY_PLIK"]));
+			Dodaj(mOkna, "Umowy bonusowe", (s, e) => cp.UmowyBonusoweShow(this));
 			// --- h005 ---
 			// --- h003 ---
 			Dodaj(mPomoc, "Pomoc", (s, e) => new FenleTor.frmShowRtf(cLng, cLng.GetText(Name + "Pomoc", "Pomoc")).ShowDialog(this));
