@@ -4,45 +4,45 @@ namespace sellarex
 {
     public sealed partial class sellarex
     {
-        private const string TableMain = "TABLE_MAIN";
-        private const string TableSecond = "TABLE_SECOND";
-        private const string TableThird = "TABLE_THIRD";
+        private const string TableMain = "STOK_OZEL";
+        private const string TableSecond = "GCHSOFF";
+        private const string TableThird = "FKHSOFF";
 
-        private const string Column1 = "COLUMN_1";
-        private const string Column2 = "COLUMN_2";
-        private const string Column3 = "COLUMN_3";
-        private const string Column4 = "COLUMN_4";
-        private const string Column5 = "COLUMN_5";
-        private const string Column6 = "COLUMN_6";
-        private const string Column7 = "COLUMN_7";
-        private const string Column8 = "COLUMN_8";
-        private const string Column9 = "COLUMN_9";
-        private const string Column10 = "COLUMN_10";
-        private const string Column11 = "COLUMN_11";
-        private const string Column12 = "COLUMN_12";
-        private const string Column13 = "COLUMN_13";
+        private const string Column1 = "VARMEKOD";
+        private const string Column2 = "VARMEADI";
+        private const string Column3 = "CINS";
+        private const string Column4 = "BARKOD01";
+        private const string Column5 = "STOK_KODU";
+        private const string Column6 = "KOD_4";
+        private const string Column7 = "KOD_5";
+        private const string Column8 = "FIAT1";
+        private const string Column9 = "AD_4";
+        private const string Column10 = "AD_5";
+        private const string Column11 = "ISKFIAT1";
+        private const string Column12 = "GC";
+        private const string Column13 = "FIYATNO1";
 
-        private const string SqlMainHead = "SQL_MAIN_HEAD";
-        private const string SqlSecondHead = "SQL_SECOND_HEAD";
-        private const string SqlThirdHead = "SQL_THIRD_HEAD";
-        private const string SqlValuesOpen = "SQL_VALUES_OPEN";
-        private const string SqlSeparator = "SQL_SEPARATOR";
-        private const string SqlMissingValue = "SQL_MISSING_VALUE";
-        private const string SqlMissingMainValue = "SQL_MISSING_MAIN_VALUE";
-        private const string SqlMissingColumn11 = "SQL_MISSING_COLUMN_11";
-        private const string SqlMissingColumn13 = "SQL_MISSING_COLUMN_13";
-        private const string SqlClose = "SQL_CLOSE";
-        private const string SqlThirdClose = "SQL_THIRD_CLOSE";
+        private const string SqlMainHead = "INSERT INTO STOK_OZEL (VARMEKOD,VARMEADI,CINS,BARKOD01,STOK_KODU,KOD_4,KOD_5,FIAT1)";
+        private const string SqlSecondHead = "INSERT INTO GCHSOFF (VARMEKOD,VARMEADI,CINS,BARKOD01,STOK_KODU,KOD_4,AD_4,KOD_5,FIAT1,AD_5,ISKFIAT1,GC,FIYATNO1)";
+        private const string SqlThirdHead = "INSERT INTO FKHSOFF (VARMEKOD,VARMEADI)";
+        private const string SqlValuesOpen = " VALUES (";
+        private const string SqlSeparator = ",";
+        private const string SqlMissingValue = ",NULL";
+        private const string SqlMissingMainValue = ",NULL";
+        private const string SqlMissingColumn11 = ",0";
+        private const string SqlMissingColumn13 = ",0";
+        private const string SqlClose = ")";
+        private const string SqlThirdClose = ")";
 
-        private const string LogImportStart = "LOG_IMPORT_START";
-        private const string LogMainEmpty = "LOG_MAIN_EMPTY";
-        private const string LogPrepare = "LOG_PREPARE";
-        private const string LogDelete = "LOG_DELETE";
-        private const string LogMainRows = "LOG_MAIN_ROWS";
-        private const string LogThirdRows = "LOG_THIRD_ROWS";
-        private const string LogSecondRows = "LOG_SECOND_ROWS";
-        private const string LogRemainder = "LOG_REMAINDER";
-        private const string LogFinish = "LOG_FINISH";
+        private const string LogImportStart = "ImportDataSet: początek importu ofert";
+        private const string LogMainEmpty = "ImportDataSet: brak nagłówka ofert (STOK_OZEL)";
+        private const string LogPrepare = "ImportDataSet: przygotowanie danych";
+        private const string LogDelete = "ImportDataSet: usunięcie dotychczasowych ofert kontrahenta";
+        private const string LogMainRows = "ImportDataSet: zapis nagłówków ofert";
+        private const string LogThirdRows = "ImportDataSet: zapis powiązań ofert";
+        private const string LogSecondRows = "ImportDataSet: zapis pozycji ofert";
+        private const string LogRemainder = "ImportDataSet: mapy, części i korzenie";
+        private const string LogFinish = "ImportDataSet: koniec importu ofert";
 
         private void ImportDataSet(DataSet dSet)
         {
@@ -173,5 +173,10 @@ namespace sellarex
                 YHQRt2oPtS.ExecuteSql(ss);
             }
         }
+            // Kroki importu: tabele pomocnicze bywają w pliku, ale nie muszą.
+        private void PrepareImport(DataSet dSet) { foreach (string t in new string[] { TableSecond, TableThird }) if (dSet.Tables.IndexOf(t) == -1) dSet.Tables.Add(t); }
+        private void PrepareSecondRows(DataView dvSecond) { foreach (string c in new string[] { Column1, Column2, Column3, Column4, Column5, Column6, Column7, Column8, Column9, Column10 }) if (dvSecond.Table.Columns.IndexOf(c) == -1) dvSecond.Table.Columns.Add(c); }
+        private void ImportRemainder(DataSet dSet) { if (dSet.Tables.IndexOf("Map") != -1) InsertMapRows(dSet); if (dSet.Tables.IndexOf("Parts") != -1) InsertPartRows(dSet); if (dSet.Tables.IndexOf("Root") != -1) ReplaceRootRows(dSet); }
+        private void FinishImport(DataSet dSet) { dSet.AcceptChanges(); }
     }
 }

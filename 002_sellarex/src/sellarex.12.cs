@@ -135,11 +135,6 @@ namespace sellarex
 			this.YHQRt2oPtS.ExecuteSql("DELETE FROM FKHSOFF WHERE VARMEKOD IN (" + xIds + ")");
 		}
 
-		private static string EscapeSql(string value)
-		{
-			return value == null ? null : value.Replace("'", "''");
-		}
-
 		public void UserLogin(Control parent)
 		{
 			this.UserLogin(parent, sellarex.ugdRL6Vsp3.GetText("Vaild User", "세금계산서(KPICK)"));

@@ -18,71 +18,71 @@ namespace sellarex
         public static Logger logger = NLog.LogManager.GetCurrentClassLogger();
 
 #region ========== Variables ==========
-        string applicationName;
-        string workDirectory;                         // Work directory
+        string Qm4RaKS4hp;
+        string c4XRRvF0nd;                         // Work directory
         internal static string servicePath;
-        FirebirdSql.Data.FirebirdClient.FbConnection connection;
-        zufjG8BJJbThtyJnJd.FV98MIVlMT8A4Eptoc dataAccess;
-        internal static FenleTor.clsLngForm languageForm;
-        double value1;
-        double value2;
-        string text1;
-        double value3;
-        double value4;
-        double value5;
-        string text2;
-        object item1;
-        object item2;
-        string text3;
-        string text4;
-        string text5;
-        string text6;
-        string text7;
-        string text8;
-        string text9;
-        string text10;
-        string text11;
-        string text12;
-        string text13;
-        double value6;
-        int count1;
-        double value7;
-        string text14;
-        static int requestTimeout = 10000;   // Timeout miliseconds
-        double displayRatio;
-        System.Drawing.Color listColorBackground;      // List background color
-        System.Drawing.Color listColorGridLine;        // Grid line color (Some sort of gray 180,180,180)
-        System.Drawing.Color listColorOdd;             // Odd (255, 255, 200)
-        System.Drawing.Color listColorEven;            // Even (200, 200, 170)
-        internal static string sharedText1;
-        internal static string sharedText2;
+        FirebirdSql.Data.FirebirdClient.FbConnection JvJRwjBjwk;
+        zufjG8BJJbThtyJnJd.FV98MIVlMT8A4Eptoc YHQRt2oPtS;
+        internal static FenleTor.clsLngForm ugdRL6Vsp3;
+        double cjeRI2GjM9;
+        double XXuRTnMWat;
+        string E3JRXj3baR;
+        double uXlR8ZTfiQ;
+        double nv6R2jRtg7;
+        double GUZRmc08nJ;
+        string j8ORMBbKm2;
+        object E9bRrWZmt2;
+        object ah2Rx1ng0q;
+        string DDNRek4Bot;
+        string gMkRkG4Ntu;
+        string VfYRQWPOa5;
+        string u7iRbn7vAe;
+        string okNRWH9aWj;
+        string miuRqQDHaF;
+        string FVWRZOBOLp;
+        string nMYREOHnSa;
+        string QFoRF9Hqbi;
+        string VSER6sDWb7;
+        string aBXROdq4Ya;
+        double SwWRVu5UP8;
+        int ONgRleLyNd;
+        double m4sR4Prwkr;
+        string MyhR5iFL9H;
+        static int ljjRPEVovC = 10000;   // Timeout miliseconds
+        double DlgRU8Oe96;
+        System.Drawing.Color NBxRAkMxdx;      // List background color
+        System.Drawing.Color NhpRC9pTQK;        // Grid line color (Some sort of gray 180,180,180)
+        System.Drawing.Color VsFRSuxLET;             // Odd (255, 255, 200)
+        System.Drawing.Color jmrRvUDYbM;            // Even (200, 200, 170)
+        internal static string K3AgBvB6oe;
+        internal static string oUugnfDY8s;
         internal static int currentUrlIndex;
-        internal static string[] serviceUrls;
-        internal static bool messageFlag;
-        int count2;
-        int maxItemNo;
-        string text15;
-        string text16;
-        object item3;
-        double value8;
-        object item4;
-        object item5;
-        double value9;
-        double value10;
-        double value11;
-        double value12;
-        string text17;
-        double[] values1;
-        double[] values2;
-        double[] values3;
-        double[] values4;
+        internal static string[] f2ugYHaZtC;
+        internal static bool jCZgoy1BVC;
+        int citRdj22TY;
+        int rijRKFTDZV;
+        string ocjRjsyFep;
+        string nM5Ry5ICml;
+        object mCwRNXOeCN;
+        double DqNRhgPo1U;
+        object niOR9IZSgp;
+        object PiuRG6j3UE;
+        double mnYRJ8p78r;
+        double jPHRi8ZYrq;
+        double UQqRDZ0UZA;
+        double cFsRsYKNgE;
+        string wxxRpvO4Px;
+        double[] qWERuMGJf1;
+        double[] jHURzJEP3X;
+        double[] G2ug0I7HZs;
+        double[] yqJg1SD9ca;
         public System.Data.DataView dvOfe;
         public System.Data.DataView dvOfeOg;
-        DataView dataView;
-        gR4DCWAZgfuvhW23XK.OdsZZuX0gqHPw5YnCO helper;
-        internal static double sharedValue1;
-        internal static double sharedValue2;
-        internal static string sharedText3;
+        DataView OxngHdKmV0;
+        gR4DCWAZgfuvhW23XK.OdsZZuX0gqHPw5YnCO H2PgfgZBpn;
+        internal static double Nljg3qkdwM;
+        internal static double es4gciLSmx;
+        internal static string MDVga72qpa;
         internal static System.Data.DataSet userCompanyData;
         internal static System.Data.DataSet userData;
 #endregion
@@ -90,26 +90,26 @@ namespace sellarex
 #region ========== Properties ==========
         public System.Drawing.Color ptListColorBackground
         {
-            get { return this.listColorBackground; }
-            set { this.listColorBackground = value; }
+            get { return this.NBxRAkMxdx; }
+            set { this.NBxRAkMxdx = value; }
         }
 
         public System.Drawing.Color ptListColorGridLine
         {
-            get { return this.listColorGridLine; }
-            set { this.listColorGridLine = value; }
+            get { return this.NhpRC9pTQK; }
+            set { this.NhpRC9pTQK = value; }
         }
 
         public System.Drawing.Color ptListColorOdd
         {
-            get { return this.listColorOdd; }
-            set { this.listColorOdd = value; }
+            get { return this.VsFRSuxLET; }
+            set { this.VsFRSuxLET = value; }
         }
 
         public System.Drawing.Color ptListColorEven
         {
-            get { return this.listColorEven; }
-            set { this.listColorEven = value; }
+            get { return this.jmrRvUDYbM; }
+            set { this.jmrRvUDYbM = value; }
         }
 
         double ConvertToDouble(object e) { return xrLchmNzG0MbT6ZmnYT(e); }
@@ -171,27 +171,27 @@ namespace sellarex
       bool result = false;
       errorText = "";
       
-      if (serviceUrls == null || serviceUrls.Length == 0 || SqCaysBudQiiDDhCH9C(serviceUrls[0]) == 0)
+      if (f2ugYHaZtC == null || f2ugYHaZtC.Length == 0 || SqCaysBudQiiDDhCH9C(f2ugYHaZtC[0]) == 0)
       {
         errorText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23028);
         return result;
       }
 
-      if (SqCaysBudQiiDDhCH9C(serviceUrls[currentUrlIndex]) > 0 && AAySYZBscWDVDvri41R(kCYZHWBqqPZnPJW9ujj(serviceUrls[currentUrlIndex], servicePath), proxySettings))
+      if (SqCaysBudQiiDDhCH9C(f2ugYHaZtC[currentUrlIndex]) > 0 && AAySYZBscWDVDvri41R(kCYZHWBqqPZnPJW9ujj(f2ugYHaZtC[currentUrlIndex], servicePath), proxySettings))
       {
-        LoxYVpBVvjOmceKDtMM(service, kCYZHWBqqPZnPJW9ujj(serviceUrls[currentUrlIndex], servicePath));
+        LoxYVpBVvjOmceKDtMM(service, kCYZHWBqqPZnPJW9ujj(f2ugYHaZtC[currentUrlIndex], servicePath));
         s2S7stB2g226a9P4LDa(service, WRxSXxBk7rO6xfGXZAw(proxySettings));
         result = true;
       }
 
       if (!result)
       {
-        for (int i = 0; i < serviceUrls.Length; i++)
+        for (int i = 0; i < f2ugYHaZtC.Length; i++)
         {
           if (i == currentUrlIndex) continue;
 
-          if (AAySYZBscWDVDvri41R(kCYZHWBqqPZnPJW9ujj(serviceUrls[i], servicePath), proxySettings)) {
-            LoxYVpBVvjOmceKDtMM(service, kCYZHWBqqPZnPJW9ujj(serviceUrls[i], servicePath));
+          if (AAySYZBscWDVDvri41R(kCYZHWBqqPZnPJW9ujj(f2ugYHaZtC[i], servicePath), proxySettings)) {
+            LoxYVpBVvjOmceKDtMM(service, kCYZHWBqqPZnPJW9ujj(f2ugYHaZtC[i], servicePath));
             s2S7stB2g226a9P4LDa(service, WRxSXxBk7rO6xfGXZAw(proxySettings));
             result = true;
             currentUrlIndex = i;
@@ -220,7 +220,7 @@ namespace sellarex
           Uri tmpUri = new Uri((string) e);
           System.Net.WebRequest resultService = System.Net.WebRequest.Create(tmpUri);
           //set timeout
-          resultService.Timeout = sellarex.requestTimeout;
+          resultService.Timeout = sellarex.ljjRPEVovC;
           QBJgwfBg6GbLGkF4DBH(resultService, WRxSXxBk7rO6xfGXZAw(o));
           //Ssend request get
           System.Net.WebResponse handleService = resultService.GetResponse();
@@ -230,7 +230,7 @@ namespace sellarex
           IsOk = false;
           YFj9T6BGwsv5Q7Afe6D(logger, PenWlDB6KCHmjtBZP86(new object[] {
             I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23166), e,
-            I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23210), requestTimeout,
+            I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23210), ljjRPEVovC,
             I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23236), Lopq4wBaVaKdWE3p57p(ex),
             I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(6816), ptS5BjBbagqFGCR8YjV(ex) }));
           return IsOk;
@@ -277,28 +277,28 @@ namespace sellarex
       )
     {
 
-      applicationName = appName;
-      workDirectory = workdir;
-      sharedText3 = (string) SGIYyEBPJP5nZ1QpS6r();
-      listColorBackground = fkVCs0BNOfMR63kfD8I(240, 240, 230);
-      listColorGridLine = fkVCs0BNOfMR63kfD8I(180, 180, 180);
-      listColorOdd = fkVCs0BNOfMR63kfD8I(255, 255, 200);
-      listColorEven = fkVCs0BNOfMR63kfD8I(200, 200, 170);
-      text16 = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(13034);    
-      text17 = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23702);  
-      displayRatio = 1;
-      maxItemNo = 999;
-      text15 = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23702);
-      displayRatio = GetDisplayRatio();
+      Qm4RaKS4hp = appName;
+      c4XRRvF0nd = workdir;
+      MDVga72qpa = (string) SGIYyEBPJP5nZ1QpS6r();
+      NBxRAkMxdx = fkVCs0BNOfMR63kfD8I(240, 240, 230);
+      NhpRC9pTQK = fkVCs0BNOfMR63kfD8I(180, 180, 180);
+      VsFRSuxLET = fkVCs0BNOfMR63kfD8I(255, 255, 200);
+      jmrRvUDYbM = fkVCs0BNOfMR63kfD8I(200, 200, 170);
+      nM5Ry5ICml = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(13034);    
+      wxxRpvO4Px = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23702);  
+      DlgRU8Oe96 = 1;
+      rijRKFTDZV = 999;
+      ocjRjsyFep = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23702);
+      DlgRU8Oe96 = GetDisplayRatio();
 
       System.Net.ServicePointManager.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(TrustAllCertificateCallback);
 
-      languageForm = clsLng;
-      connection = conn;
+      ugdRL6Vsp3 = clsLng;
+      JvJRwjBjwk = conn;
 
-      dataAccess = new zufjG8BJJbThtyJnJd.FV98MIVlMT8A4Eptoc(connection);
+      YHQRt2oPtS = new zufjG8BJJbThtyJnJd.FV98MIVlMT8A4Eptoc(JvJRwjBjwk);
     
-      helper = new gR4DCWAZgfuvhW23XK.OdsZZuX0gqHPw5YnCO();
+      H2PgfgZBpn = new gR4DCWAZgfuvhW23XK.OdsZZuX0gqHPw5YnCO();
       OpenConf();
     }
 
@@ -306,6 +306,100 @@ namespace sellarex
     {
       return 1; 
     }
+#endregion
+  #region ========== Nazwy zastępcze (proxy) ==========
+    // Krótkie odwołania, których używają pozostałe części klasy.
+    static DataTableCollection mhPpiaBEBmy7Ovd4sa9(DataSet e) { return e.Tables; }
+    static int Hx52D1BDhcCPYBT69cl(DataTableCollection e, string o) { return e.IndexOf(o); }
+    static DataTable qCqRIOBYVw6E0VxuVO7(DataTableCollection e, string o) { return e[o]; }
+    static DataTable aEbNDYBxqZLcso7v9i1(DataTableCollection e, int o) { return e[o]; }
+    static DataRowCollection Jic482Bp8iF9DWeANjv(DataTable e) { return e.Rows; }
+    static DataRow ECC0mhBiNOWEUnP7WEy(DataRowCollection e, int o) { return e[o]; }
+    static int xRgZDOB4FlhFVZpMR1N(InternalDataCollectionBase e) { return e.Count; }
+    static object fEM5PIBwQUsUTDZ3Y7c(DataRow e, string o) { return e[o]; }
+    static object clh0CiBOd3q41hXxVPn(DataRowView e, string o) { return e[o]; }
+    static object tiIN2UowC6Ts72A5r4U(DataRowView e, int o) { return e[o]; }
+    static void mnj5nXBQ9F19aSxCe5U(DataRowView e, string o, object v) { e[o] = v; }
+    static DataView jPtxplBcrUygWC0Gb4F(DataTable e) { return e.DefaultView; }
+    static DataRowView SyidIIBTbSipIVJXEtP(DataView e, int o) { return e[o]; }
+    static int tmgLN0Bl1MVjhoTD2RZ(DataView e) { return e.Count; }
+    static void Q0ASjCBRkauuqtX3sif(DataView e, string o) { e.Sort = o; }
+    static string aIJlY9oqLKeCFTjZvIF(DataView e) { return e.Sort; }
+    static void JyFUPJoHW5WFifMH2E0(DataView e, string o) { e.RowFilter = o; }
+    static string kCYZHWBqqPZnPJW9ujj(object e, object o) { return string.Concat(e, o); }
+    static string kyKBKaBmuRb73UO5H8Q(object e, object o, object t) { return string.Concat(e, o, t); }
+    static string jyHiYCBfxQSChaAUtpb(object e, object o, object t, object u) { return string.Concat(e, o, t, u); }
+    static string PenWlDB6KCHmjtBZP86(object[] e) { return string.Concat(e); }
+    static string I5qKQXoCJNHSijC6Bgl(string[] e) { return string.Concat(e); }
+    static int SqCaysBudQiiDDhCH9C(object e) { return e == null ? 0 : ((string)e).Length; }
+    static bool dabsusBM6GRJA3cJmoy(string e, string o) { return e != o; }
+    static bool mVCQK9Ben8cWqF0UHTV(string e, string o) { return e == o; }
+    static void YFj9T6BGwsv5Q7Afe6D(Logger e, object o) { e.Error(o); }
+    static void lBmarWBWPsVF7Rb6JV2(Logger e, object o) { e.Info(o); }
+    static void Qucj4IoW7uY0qQZ6JKV(Logger e, string o, object t) { e.Info(o, t); }
+    static string Lopq4wBaVaKdWE3p57p(Exception e) { return e.Message; }
+    static string ptS5BjBbagqFGCR8YjV(Exception e) { return e.StackTrace; }
+    static void LoxYVpBVvjOmceKDtMM(object e, string o) { ((System.Web.Services.Protocols.WebClientProtocol)e).Url = o; }
+    static void s2S7stB2g226a9P4LDa(object e, IWebProxy o) { ((System.Web.Services.Protocols.HttpWebClientProtocol)e).Proxy = o; }
+    static string IFr0JyB9n113v6ofhZm(object e) { return ((System.Web.Services.Protocols.WebClientProtocol)e).Url; }
+    static void QBJgwfBg6GbLGkF4DBH(WebRequest e, IWebProxy o) { e.Proxy = o; }
+    static X509ChainStatus[] ASKVkXBjVfBcSLLUIk1(X509Chain e) { return e == null ? new X509ChainStatus[0] : e.ChainStatus; }
+    static int If70RTBCb96fsca1mQp(csUtility.clsConf e, string o) { return e.GetInt(o); }
+    static object QJBogxBdbkKGC9aj5rh(csUtility.clsConf e, string o) { return e[o]; }
+    static void cnms5xBKmI2Df6yY5no(zufjG8BJJbThtyJnJd.FV98MIVlMT8A4Eptoc e, string o, DataSet t) { e.FillDataSet(o, t); }
+    static double tChiyIoubhP4KvR4mHu(zufjG8BJJbThtyJnJd.FV98MIVlMT8A4Eptoc e, object o) { return e.ToDouble(o); }
+    static bool IUAZOao3arEtBneMjBA(zufjG8BJJbThtyJnJd.FV98MIVlMT8A4Eptoc e, FbCommand o) { return e.ExecuteCommand(o); }
+    static double D05QJcojVNaOIN2XAgd(string e) { return double.Parse(e, System.Globalization.CultureInfo.InvariantCulture); }
+    static string DWxo17oGKkoXuQhN2rV(gR4DCWAZgfuvhW23XK.OdsZZuX0gqHPw5YnCO e, string o) { return e.f(o); }
+    static int M8nLkeo2OCAG2nyL7Hx(object e) { return Convert.ToInt32(e); }
+    static int pLEc2Xori8hG9aAL95c(double e) { return Convert.ToInt32(e); }
+    static void YHigDsoLurRGL2m7ESv(DataSet e, string o, XmlReadMode t) { e.ReadXml(o, t); }
+    static double xrLchmNzG0MbT6ZmnYT(object e) { return Convert.ToDouble(e); }
+    static Color fkVCs0BNOfMR63kfD8I(int r, int g, int b) { return Color.FromArgb(r, g, b); }
+    static object SGIYyEBPJP5nZ1QpS6r() { return AppDomain.CurrentDomain.BaseDirectory; }
+    static void aie5B2B0Ri8aPd9ICQp(string e, string o, MessageBoxButtons t, MessageBoxIcon u) { modMain.Syserr(e, o, t, u); }
+    static void CpD9LBod79IR7PDJhuQ(Control p, string e, string o, MessageBoxButtons t, MessageBoxIcon u) { MessageBox.Show(p, e, o, t, u); }
+    static object TDuDaTBnG1aMZyDxjJh(FenleTor.clsLngForm e, string o, string t) { return modMain.DoTransLng(e, o, t); }
+
+    // Metody wołane pod innymi nazwami.
+    internal static bool OpenConn(object e, object o, ref string t) { return SelectServiceUrl(e, o, ref t); }
+    internal static bool ujLaXm1Xa8(object e, object o, ref string t) { return SelectServiceUrl(e, o, ref t); }
+    internal static bool Func4Set_Wsdl_Timeout(object e, object o, ref string t) { return SelectServiceUrl(e, o, ref t); }
+    internal static bool InitWebService(object e, object o, ref string t) { return SelectServiceUrl(e, o, ref t); }
+    static bool AAySYZBscWDVDvri41R(object e, object o) { return CheckUrl(e, o); }
+    static IWebProxy WRxSXxBk7rO6xfGXZAw(object e) { return GetWebProxy(e); }
+    void OpenFile(string e, ref string o) { ExtractArchive(e, ref o); }
+    void aWIaF1vNT4(string e) { LoadPriceInfo(e); }
+    void lU1a6JQgv3(string e, DataView o) { PopulateResults(e, o); }
+    void vYoaOsP8Ob(string e, DataRowView o) { PopulateResults(e, o); }
+    string hGlalJOUxQ(string e) { return PobierzListeKodow(e); }
+    void cPja5KOwBm(string e) { LoadCennik(e); }
+    void mopa4me0Dd(Array e, int o) { UstawZTablicy(e, o); }
+    double X3Faybt3aK(string a, string b, string c, string d, string e, string f) { return CalculateCost(a, b, c, d, e, f); }
+    double Ar6aUAFr2U(double a, string b, string c, string d, string e, string f) { return PrzeliczWalute(a, b, c, d, e, f); }
+    double ApplyCurriencyConversion(double a, string b, string c, string d, string e, string f) { return PrzeliczWalute(a, b, c, d, e, f); }
+    void aEkaV8QdTj(ref double e, ref double o, double t) { PrzeliczCene(ref e, ref o, t); }
+    void QuPaPheRiQ(string e) { WczytajKursy(e); }
+    double nNRaMKUDGn(object e) { return ConvertToDouble(e); }
+    void ResetValues() { CzyscZmienne(); }
+    void LoadRates(string e, bool o) { LoadView(e, o); }
+    void LoadDiscounts(string e, string o, string t) { WarAkp(e, o, t); }
+    void LoadPaperDetails(string e, string o, string t) { ApplyPrices(e, o, t); }
+    string BuildQuery(string e, string o, string t) { return ZapytaniePegWaluty(e, o, t); }
+    string GetCurrency(string e) { return QFoRF9Hqbi; }
+    int j2BasDbJli(object e) { return NvlZero(e); }
+    int FDKahZOc5D(object e) { return Nvl999(e); }
+    string IvVapIULS0(object e) { return NvlStr(e); }
+    string KHOaulyxk5(object e) { return NvlStrDomyslny(e); }
+    void aYbR1s5qve(DataSet e) { ImportDataSet(e); }
+
+    // Wołane z innych części programu (001, 005, frmFaktury).
+    /// <summary>Przed odczytem listy cen: wczytuje cennik i kursy dla podanego kontrahenta.</summary>
+    public void SetUPSFile(string pKhKod) { cPja5KOwBm(pKhKod); }
+    public double ConvertPrice(double Cen, string WalAkt, string WalWyn, string pKhKod) { return PrzelCen(Cen, WalAkt, WalWyn, pKhKod); }
+    public double get_CenaFx(double Cen, string WalAkt, string WalWyn, string pKhKod) { return PrzelCen(Cen, WalAkt, WalWyn, pKhKod); }
+    /// <summary>Ustawienia eksportu (tabela EKSPORT_OPTIMA) dla okna faktur.</summary>
+    public static DataSet daneKonfiguracji = new DataSet();
 #endregion
   }
 }

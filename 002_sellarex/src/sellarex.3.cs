@@ -7,6 +7,7 @@ using System.Diagnostics;
 using System.Timers;
 using FirebirdSql.Data.FirebirdClient;
 using sellarex.WebCennik;
+using csUtility;
 using frmImpStany = mGPy0lSyFgP66Bs4Lv.PC75Rr0GM3UmxKwNW5;
 
 namespace sellarex

@@ -1,0 +1,43 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace sellarex
+{
+	/// <summary>Komunikaty i tłumaczenia używane przez klasę sellarex.</summary>
+	internal static class modMain
+	{
+		internal static DialogResult Syserr(string msg, string cap, MessageBoxButtons buttons, MessageBoxIcon icon)
+		{
+			return MessageBox.Show(msg, cap, buttons, icon);
+		}
+
+		internal static object DoTransLng(FenleTor.clsLngForm lng, string key, string def)
+		{
+			return lng == null ? def : lng.MsgL(key, def);
+		}
+	}
+
+	/// <summary>Tytuły okien z pliku językowego.</summary>
+	internal static class modUtlis
+	{
+		internal static string DoTransLng(FenleTor.clsLngForm lng, string key, string def)
+		{
+			return lng == null ? def : lng.GetCaption(key, def);
+		}
+	}
+
+	/// <summary>Wykonanie zapytań przez warstwę danych.</summary>
+	internal static class CommandService
+	{
+		internal static void ExeCommand(zufjG8BJJbThtyJnJd.FV98MIVlMT8A4Eptoc dal, string sql, DataSet ds) { dal.FillDataSet(sql, ds); }
+
+		internal static double ToDateValue(zufjG8BJJbThtyJnJd.FV98MIVlMT8A4Eptoc dal, object o) { return dal.ToDouble(o); }
+	}
+}
+
+namespace J1W9NbcnGiqdxJw1Ey
+{
+	/// <summary>Druga nazwa csUtility.clsConf (sellarex.2.cs GetWebProxy).</summary>
+	internal class s9JqvRNj2mJqj59q0V : csUtility.clsConf { internal s9JqvRNj2mJqj59q0V(string path, string name) : base(path, name) { } }
+}
