@@ -25,5 +25,10 @@ namespace sellarex
 			text = (string)lrLDECwnWpvWQL5fs26(text, aChaPp4nnxmAfES2YUB(e, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(5724)).ToString(), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(5686));
 			return text;
 		}
+
+		private static string J6byCnp1JAvaGaHIEfA(string a, string b) { return a + b; }
+		private static object aChaPp4nnxmAfES2YUB(DataRowView row, string kolumna) { return row[kolumna]; }
+		private static string lrLDECwnWpvWQL5fs26(string a, string b, string c) { return a + b + c; }
+		private static decimal sMXMwTwHdSE4Igj4iDq(object v) { return System.Convert.ToDecimal(v); }
 	}
 }

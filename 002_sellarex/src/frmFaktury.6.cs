@@ -10,8 +10,6 @@ namespace sellarex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Q6C1mnb1Or(System.Data.DataView invoices, System.Data.DataView items)
         {
-            var strings = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9;
-
             if (invoices.Count == 0)
             {
                 return;
@@ -115,5 +113,10 @@ namespace sellarex
 
             dataSet.WriteXml(fileName, System.Data.XmlWriteMode.WriteSchema);
         }
+
+        private static void GoxW6qwOKGcRTkXNAJ5(System.Windows.Forms.SaveFileDialog dialog, string ext) { dialog.DefaultExt = ext; }
+        private static void Q6uu33wlNJTIT07uH3V(System.Windows.Forms.SaveFileDialog dialog, string filtr) { dialog.Filter = filtr; }
+        private static void NiBlOewyjocQejNp7gu(System.Data.DataRow row) { row.BeginEdit(); }
+        private static void BmuSiKw1hWFif4NoWw7(System.Data.DataRow row) { row.EndEdit(); }
     }
 }

@@ -45,7 +45,7 @@ namespace sellarex
 			naglowek.PLATNIK = new DOKUMENTTypeNAGLOWEKPLATNIK();
 			naglowek.PLATNIK.KONTRAHENT = new KONTRAHENTType();
 			naglowek.PLATNIK.KONTRAHENT.KOD = aHead[0]["KOD_PLATNIKA"].ToString();
-			naglowek.PLATNIK.KONTRAHENT.NAZWA1 = ustawienia["PLATNIK_NAZWA"].ToString();
+			naglowek.PLATNIK.KONTRAHENT.NAZWA = ustawienia["PLATNIK_NAZWA"].ToString();
 			naglowek.PLATNIK.KONTRAHENT.NIP = ustawienia["PLATNIK_NIP"].ToString();
 			naglowek.PLATNIK.KONTRAHENT.ADRES = new KONTRAHENTTypeADRES();
 			naglowek.PLATNIK.KONTRAHENT.ADRES.ULICA = ustawienia["PLATNIK_ULICA"].ToString();
@@ -56,17 +56,18 @@ namespace sellarex
 			naglowek.ODBIORCA = new DOKUMENTTypeNAGLOWEKODBIORCA();
 			naglowek.ODBIORCA.KONTRAHENT = new KONTRAHENTType();
 			naglowek.ODBIORCA.KONTRAHENT.KOD = aHead[0]["KOD_ODBIORCY"].ToString();
-			naglowek.ODBIORCA.KONTRAHENT.NAZWA1 = ustawienia["ODBIORCA_NAZWA"].ToString();
+			naglowek.ODBIORCA.KONTRAHENT.NAZWA = ustawienia["ODBIORCA_NAZWA"].ToString();
 			naglowek.ODBIORCA.KONTRAHENT.ADRES = new KONTRAHENTTypeADRES();
 			naglowek.ODBIORCA.KONTRAHENT.ADRES.ULICA = ustawienia["ODBIORCA_ULICA"].ToString();
 			string odbiorcaKodMiasto = ustawienia["ODBIORCA_KOD_MIASTO"].ToString();
 			naglowek.ODBIORCA.KONTRAHENT.ADRES.KOD_POCZTOWY = odbiorcaKodMiasto.Substring(0, odbiorcaKodMiasto.IndexOf(" "));
 			naglowek.ODBIORCA.KONTRAHENT.ADRES.MIASTO = odbiorcaKodMiasto.Substring(odbiorcaKodMiasto.IndexOf(" ") + 1, odbiorcaKodMiasto.Length - odbiorcaKodMiasto.IndexOf(" ") - 1);
 
-			naglowek.WALUTA = new DOKUMENTTypeNAGLOWEKWALUTA_N();
-			naglowek.WALUTA.SYMBOL = aHead[0]["WALUTA"].ToString();
-			naglowek.NUMER = aHead[0]["NUMER1"].ToString();
+			naglowek.WALUTA_N = new DOKUMENTTypeNAGLOWEKWALUTA_N();
+			naglowek.WALUTA_N.SYMBOL = aHead[0]["WALUTA"].ToString();
+			naglowek.NUMER_PELNY = aHead[0]["NUMER1"].ToString();
 			naglowek.DATA_DOKUMENTU = Convert.ToDateTime(aHead[0]["DATA"]);
+			naglowek.DATA_DOKUMENTUSpecified = true;
 			naglowek.DATA_OPERACJI = Convert.ToDateTime(aHead[0]["DATA"]);
 
 			naglowek.KWOTY = new DOKUMENTTypeNAGLOWEKKWOTY();
@@ -94,8 +95,8 @@ namespace sellarex
 				}
 
 				pozycja.CENY = new POZYCJATypeCENY();
-				pozycja.CENY.CENA = Convert.ToDecimal(aLines[i]["CENA_NETTO"]);
-				pozycja.CENY.CENASpecified = true;
+				pozycja.CENY.PO_RABACIE_WAL_DOKUMENTU = Convert.ToDecimal(aLines[i]["CENA_NETTO"]);
+				pozycja.CENY.PO_RABACIE_WAL_DOKUMENTUSpecified = true;
 
 				pozycja.STAWKA_VAT = new STAWKA_VATType();
 				pozycja.STAWKA_VAT.STAWKA = Convert.ToDecimal(aLines[i]["STAWKA"]);

@@ -27,7 +27,7 @@ namespace sellarex
         private System.Windows.Forms.ToolTip toolTip1;
         private FenleTor.clsLngForm m_cLng;
         private System.Data.DataSet m_DataSet;
-        public static Logger logger;
+        public static Logger logger = LogManager.GetCurrentClassLogger();
         private string m_strDataSetPathXML = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2898);
         private string m_strFormSYMBOLFAKTURY = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3042);
         private string m_sFormIncorrectReportTemplatePath = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3116);
@@ -50,7 +50,7 @@ namespace sellarex
         private System.Windows.Forms.TextBox textBoxFilterInvoice;
         private System.Windows.Forms.SplitContainer splitContainer1;
         private System.Windows.Forms.DataGridView dataGridViewInvoices;
-        private System.Windows.Forms.DataGridView dataGridViewDetails;
+        private System.Windows.Forms.DataGridView Y30HYmR1Um;
         private System.Windows.Forms.MenuItem miPrintA4;
         private string m_strWorkDir;
         private string m_strFormCHOOSEINVOICE = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3304);
