@@ -20,7 +20,7 @@ namespace sellarex
             usrLog.inf6Now(pInfo);     //np. komunikat o ostatnim uruchomieniu
             usrLog.UruchomF(Qm4RaKS4hp);
             usrLog.frmShowLogin(parent);
-            usrLog.Get();
+            usrLog.Get(ref K3AgBvB6oe, ref oUugnfDY8s, ref userData, ref userCompanyData);
         }
         //------------------------------------------------------
 	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

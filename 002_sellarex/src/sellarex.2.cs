@@ -54,8 +54,8 @@ namespace sellarex
         System.Drawing.Color NhpRC9pTQK;        // Grid line color (Some sort of gray 180,180,180)
         System.Drawing.Color VsFRSuxLET;             // Odd (255, 255, 200)
         System.Drawing.Color jmrRvUDYbM;            // Even (200, 200, 170)
-        internal static string K3AgBvB6oe;
-        internal static string oUugnfDY8s;
+        internal static string K3AgBvB6oe = "";
+        internal static string oUugnfDY8s = "";
         internal static int currentUrlIndex;
         internal static string[] f2ugYHaZtC;
         internal static bool jCZgoy1BVC;
