@@ -26,8 +26,8 @@ namespace sellarex
 			ql1eJLX5V.RowHeadersVisible = false;
 			ql1eJLX5V.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.False;
 			CreateGridColumns();
-			u5rn5rO6l();
-			z6v7qbfSv();
+			UstNaglowki();
+			UstSzerokosci();
 			((System.ComponentModel.ISupportInitialize)ql1eJLX5V).EndInit();
 		}
 
@@ -45,87 +45,89 @@ namespace sellarex
 			DataGridViewTextBoxColumn colText9 = new DataGridViewTextBoxColumn();
 
 			colCheck.HeaderText = "";
+			colCheck.Name = "U";
 			colCheck.DataPropertyName = "Column0";
 			colCheck.Width = 25;
 			colCheck.ThreeState = false;
 
 			colText1.HeaderText = "Header1";
-			colText1.Name = "Column1";
-			colText1.DataPropertyName = "Column1";
+			colText1.Name = Napisy.Pobierz(1416);
+			colText1.DataPropertyName = Napisy.Pobierz(1416);
 			colText1.DefaultCellStyle.Format = "";
 			colText1.Width = 75;
 			colText1.ReadOnly = true;
 
 			colText2.HeaderText = "Header2";
-			colText2.Name = "Column2";
-			colText2.DataPropertyName = "Column2";
+			colText2.Name = Napisy.Pobierz(1468);
+			colText2.DataPropertyName = Napisy.Pobierz(1468);
 			colText2.DefaultCellStyle.Format = "";
 			colText2.Width = 75;
 			colText2.ReadOnly = true;
 
 			colText3.HeaderText = "Header3";
-			colText3.Name = "Column3";
-			colText3.DataPropertyName = "Column3";
+			colText3.Name = Napisy.Pobierz(1516);
+			colText3.DataPropertyName = Napisy.Pobierz(1516);
 			colText3.DefaultCellStyle.Format = "";
 			colText3.Width = 75;
 			colText2.DefaultCellStyle.Format = "";
 			colText3.ReadOnly = true;
 
 			colText4.HeaderText = "Header4";
-			colText4.Name = "Column4";
-			colText4.DataPropertyName = "Column4";
+			colText4.Name = Napisy.Pobierz(1566);
+			colText4.DataPropertyName = Napisy.Pobierz(1566);
 			colText4.DefaultCellStyle.Format = "";
 			colText4.Width = 75;
 			colText4.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 			colText4.ReadOnly = true;
 
 			colText5.HeaderText = "Header5";
-			colText5.Name = "Column5";
-			colText5.DataPropertyName = "Column5";
-			colText5.DefaultCellStyle.Format = "Format1";
+			colText5.Name = Napisy.Pobierz(1616);
+			colText5.DataPropertyName = Napisy.Pobierz(1616);
+			colText5.DefaultCellStyle.Format = Napisy.Pobierz(1634);
 			colText5.Width = 100;
-			colText5.DefaultCellStyle.NullValue = "NullValue1";
+			colText5.DefaultCellStyle.NullValue = Napisy.Pobierz(1646);
 			colText5.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 			colText5.ReadOnly = true;
 
 			colText6.HeaderText = "Header6";
-			colText6.Name = "Column6";
-			colText6.DataPropertyName = "Column6";
-			colText6.DefaultCellStyle.Format = "Format1";
+			colText6.Name = Napisy.Pobierz(1688);
+			colText6.DataPropertyName = Napisy.Pobierz(1688);
+			colText6.DefaultCellStyle.Format = Napisy.Pobierz(1634);
 			colText6.Width = 100;
-			colText6.DefaultCellStyle.NullValue = "NullValue1";
+			colText6.DefaultCellStyle.NullValue = Napisy.Pobierz(1646);
 			colText6.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 			colText6.ReadOnly = true;
 
 			colText7.HeaderText = "Header7";
-			colText7.Name = "Column7";
-			colText7.DataPropertyName = "Column7";
-			colText7.DefaultCellStyle.Format = "Format1";
+			colText7.Name = Napisy.Pobierz(1706);
+			colText7.DataPropertyName = Napisy.Pobierz(1706);
+			colText7.DefaultCellStyle.Format = Napisy.Pobierz(1634);
 			colText7.Width = 100;
-			colText7.DefaultCellStyle.NullValue = "NullValue1";
+			colText7.DefaultCellStyle.NullValue = Napisy.Pobierz(1646);
 			colText7.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 			colText7.ReadOnly = true;
 
 			colText8.HeaderText = "Header8";
-			colText8.Name = "Column8";
-			colText8.DataPropertyName = "Column8";
-			colText8.DefaultCellStyle.Format = "Format1";
+			colText8.Name = Napisy.Pobierz(1738);
+			colText8.DataPropertyName = Napisy.Pobierz(1738);
+			colText8.DefaultCellStyle.Format = Napisy.Pobierz(1634);
 			colText8.Width = 75;
-			colText8.DefaultCellStyle.NullValue = "NullValue1";
+			colText8.DefaultCellStyle.NullValue = Napisy.Pobierz(1646);
 			colText8.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 			colText8.ReadOnly = true;
 
 			colText9.HeaderText = "Header5";
 			colText9.Name = "Column9";
 			colText9.DataPropertyName = "Column9";
-			colText9.DefaultCellStyle.Format = "Format1";
+			colText9.DefaultCellStyle.Format = Napisy.Pobierz(1634);
 			colText9.Width = 100;
-			colText9.DefaultCellStyle.NullValue = "NullValue1";
+			colText9.DefaultCellStyle.NullValue = Napisy.Pobierz(1646);
 			colText9.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 			colText9.ReadOnly = true;
 
 			ql1eJLX5V.Columns.AddRange(new DataGridViewColumn[]
 			{
+				colCheck,
 				colText1,
 				colText2,
 				colText3,

@@ -202,7 +202,7 @@ namespace sellarex
 
         private void iHP3jjKKM(object sender, EventArgs e)
         {
-            this.KvTctgTvA();
+            this.Drukuj();
         }
     }
 }

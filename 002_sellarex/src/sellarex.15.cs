@@ -59,9 +59,9 @@ namespace sellarex
             }
 
             frmNaleznosci frmnal = new frmNaleznosci(ugdRL6Vsp3, appname);
-            frmnal.pUsrData = pUsrData;
+            frmnal.pUzytkownikData = pUsrData;
             dsDane.Tables["naleznosci"].DefaultView.Sort = "termin";
-            frmnal.dbmNalezn = dsDane.Tables["naleznosci"].DefaultView;
+            frmnal.FakturyLoadData(dsDane.Tables["naleznosci"].DefaultView);
 
             if (dsDane.Tables.IndexOf("klient") != -1
                 && dsDane.Tables["klient"].DefaultView != null
@@ -105,6 +105,13 @@ namespace sellarex
                 {
                     frmnal.KlientNip = dv[0]["nip"].ToString();
                 }
+
+                // salda i termin płatności klienta
+                frmnal.pNaleznosciSaldo = dv[0]["saldo"].ToString();
+                frmnal.pNaleznosciPrzet = dv[0]["przet"].ToString();
+                frmnal.pNaleznosciPrzet07 = dv[0]["przet07"].ToString();
+                frmnal.pNaleznosciPrzet30 = dv[0]["przet30"].ToString();
+                frmnal.pTerminPlatnosci = dv[0]["termin"].ToString();
             }
 
             frmnal.ShowDialog(parent);
@@ -117,6 +124,7 @@ namespace sellarex
                 return;
             }
 
+            frmFaktury.polaczenie = JvJRwjBjwk;
             frmFaktury frmf = new frmFaktury(ugdRL6Vsp3, VsFRSuxLET, jmrRvUDYbM, NBxRAkMxdx, NhpRC9pTQK, c4XRRvF0nd);
             frmf.ShowDialog(parent);
         }
