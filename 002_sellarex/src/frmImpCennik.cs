@@ -251,18 +251,18 @@ namespace sellarex
             string sql;
             string description;
 
-            sql = "<prepare statement 1, part 1>";
-            sql = sql + "<prepare statement 1, part 2>";
-            sql = sql + "<prepare statement 1, part 3>";
-            data.ExecSql(parent, "<prepare statement 2>");
+            sql = "UPDATE OR INSERT INTO CEN_CENNIK (ID, KOD, WAL_KOD) ";
+            sql = sql + "VALUES ('IMPORT', 'IMPORTpol', 'PLN') ";
+            sql = sql + "MATCHING (ID)";
+            data.ExecSql(parent, "DELETE FROM IMP_CENNIK");
             data.ExecSql(parent, sql);
-            data.ExecSql(parent, "<prepare statement 3>");
-            data.ExecSql(parent, "<prepare statement 4>");
-            sql = "<prepare statement 5>";
+            data.ExecSql(parent, "DELETE FROM CEN WHERE NUMER = 'IMPORT'");
+            data.ExecSql(parent, "DELETE FROM CENNIK WHERE CN_FIRKOD = 'IMPORT'");
+            sql = "DELETE FROM IMP_CENNIK_HIST WHERE DATA_DO IS NULL";
             data.ExecSql(parent, sql);
             description = clng_Form.GetText(this.Name + "_ImpDescription", "Import cenníka");
-            sql = "<prepare statement 6>";
-            sql = sql + "<prepare statement 6, before description>" + description.Replace("'", "''") + "<prepare statement 6, after description>";
+            sql = "INSERT INTO IMP_CENNIK_HIST (DATA_OD, OPIS) ";
+            sql = sql + "VALUES (CURRENT_TIMESTAMP, '" + description.Replace("'", "''") + "')";
             data.ExecSql(parent, sql);
         }
 
@@ -271,7 +271,7 @@ namespace sellarex
         /// </summary>
         private void FinishImport()
         {
-            string sql = "<finish statement>";
+            string sql = "EXECUTE PROCEDURE PP_CENNIK_Z_IMPORTU";
             data.ExecSql(parent, sql);
         }
 
@@ -374,30 +374,30 @@ namespace sellarex
             string result;
             string code;
 
-            result = "<record start>";
+            result = "INSERT INTO IMP_CENNIK (KODTOW, NAZWA, JM, NR_KATALOGOWY, CN_KOD3, CENA) VALUES (";
             if (fields.Length < 1) return "";
             if (fields[0].Length == 0) return "";
-            result = result + "<value open>" + fields[0].Replace("'", "''") + "<value close>";
+            result = result + "'" + fields[0].Replace("'", "''") + "', ";
             if (fields.Length >= 2 && fields[1].Length != 0)
-                result = result + data.QuotedStr(fields[1]) + "<separator>";
+                result = result + data.QuotedStr(fields[1]) + ", ";
             else
-                result = result + "<empty value>";
+                result = result + "NULL, ";
             if (fields.Length >= 3 && fields[2].Length != 0)
-                result = result + data.QuotedStr(fields[2]) + "<separator>";
+                result = result + data.QuotedStr(fields[2]) + ", ";
             else
-                result = result + "<empty value>";
+                result = result + "NULL, ";
             if (fields.Length >= 4 && fields[3].Length != 0)
             {
                 code = fields[3].Replace("'", "''");
-                result = result + "<value open>" + code + "<value middle>" + code + "<value close>";
+                result = result + "'" + code + "', '" + code + "', ";
             }
             else
-                result = result + "<empty code>";
+                result = result + "NULL, NULL, ";
             if (fields.Length >= 5 && fields[4].Length != 0)
                 result = result + data.QuotedStr(fields[4]);
             else
                 result = result + "";
-            result = result + "<record end>";
+            result = result + ")";
             return result;
         }
 
