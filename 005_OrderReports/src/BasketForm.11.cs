@@ -97,7 +97,7 @@ namespace OrderReports
             int cena = 0;
             double bip_brtto = 0, bip_netto = 0;
 
-            GetKoszWart(Convert.ToString(BasketGrid[rownum, 1]), FilterText2, FallbackText, ref cena, ref bip_brtto, ref bip_netto);
+            GetKoszWart(Convert.ToInt64(BasketGrid[rownum, 1]), FilterText2, FallbackText, ref cena, ref bip_brtto, ref bip_netto);
             DetailGrid.DataSource = CachedView;
             PriceTableStyle.RowHeaderWidth = DetailGrid.Width / 100;
             if (CachedView.Count > 0)

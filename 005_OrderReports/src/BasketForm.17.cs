@@ -24,7 +24,7 @@ namespace OrderReports
             u = DetailGrid[DetailGrid.CurrentRowIndex, 3].ToString();
             t = t + Resources2.StringTable.GetString(11250);
             t = t + Resources2.StringTable.GetString(5374) + DetailGrid[DetailGrid.CurrentRowIndex, 1].ToString().Replace("'", "''") + Resources2.StringTable.GetString(3386);
-            t = t + Resources2.StringTable.GetString(11294) + u.Replace("'", "''") + Resources2.StringTable.GetString(3386);
+            t = t + Resources2.StringTable.GetString(11294) + u.Replace("'", "''") + "'";
             DataAccess.ExecuteSql(t);
             CachedView.Sort = Resources2.StringTable.GetString(5554);
             v = CachedView.Find(u);

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
-using prisaNex;
+using prisanex;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using csUtility ;

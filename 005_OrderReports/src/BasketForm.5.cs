@@ -72,8 +72,8 @@ MarkGridRow(DetailGrid, QuantityColumn, e);
 SelectGridRow(DetailGrid, e);
 }
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public void OpenConf() {
-ConfigFile.ConfigSection e = default;
-e = new ConfigFile.ConfigSection(Resources2.StringTable.Get(3070));
+ConfigSection e = default;
+e = new ConfigSection(Resources2.StringTable.Get(3070));
 SearchText = (string)ReadSetting(e, Resources2.StringTable.Get(3088));
 FilterText = (string)ReadSetting(e, Resources2.StringTable.Get(3116));
 SortText = (string)ReadSetting(e, Resources2.StringTable.Get(3146));

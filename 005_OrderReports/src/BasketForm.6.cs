@@ -60,7 +60,7 @@ namespace OrderReports
         {
             DateTime now = DateTime.Now;
             string dateText = now.ToString(StringTable.Myu82pVkmE(3550));
-            long basketId = DataAccess.ToLong(DataAccess.GetScalar(StringTable.Myu82pVkmE(3274)));
+            long basketId = DataAccess.ToLong(DataAccess.GetScalar(NextIdSql(StringTable.Myu82pVkmE(3274))));
             object input = dateText;
             if (!Texts.TryGetInput(ref input))
             {

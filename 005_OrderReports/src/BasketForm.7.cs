@@ -24,16 +24,16 @@ namespace OrderReports
 			bool Add = false;
 			System.Windows.Forms.DialogResult odp = default(System.Windows.Forms.DialogResult);
 			
-			long NumerDok = GetDocumentNumber(LastRowId);
+			long NumerDok = ValidateKey(LastRowId);
 			if (NumerDok == 0) {
 				return;
 			}
 			
 			if (pWalKod != ExportFolder) {
-				PSPBr = priceCalculator.ConvertPrice(pCenSpBr, pWalKod, ExportFolder, ConfigFile);
-				PSPNt = priceCalculator.ConvertPrice(pCenSpNet, pWalKod, ExportFolder, ConfigFile);
-				PDEBr = priceCalculator.ConvertPrice(pCenDetBr, pWalKod, ExportFolder, ConfigFile);
-				PDENt = priceCalculator.ConvertPrice(pCenDetNet, pWalKod, ExportFolder, ConfigFile);
+				PSPBr = priceCalculator.PrzelCen(pCenSpBr, pWalKod, ExportFolder, ConfigFile);
+				PSPNt = priceCalculator.PrzelCen(pCenSpNet, pWalKod, ExportFolder, ConfigFile);
+				PDEBr = priceCalculator.PrzelCen(pCenDetBr, pWalKod, ExportFolder, ConfigFile);
+				PDENt = priceCalculator.PrzelCen(pCenDetNet, pWalKod, ExportFolder, ConfigFile);
 			} else {
 				PSPBr = pCenSpBr;
 				PSPNt = pCenSpNet;
@@ -150,7 +150,7 @@ namespace OrderReports
 				} while (! Add);
 			}
 			
-			AddPosition(NumerDok, PozId, TowKod, TowInd, TowNaz, mIleFak, mIlePar, PSPBr, PSPNt, PDEBr, PDENt, pJm, pVatKod);
+			ExecuteCommand(this, NumerDok, PozId, TowKod, TowInd, TowNaz, mIleFak, mIlePar, PSPBr, PSPNt, PDEBr, PDENt, pJm, pVatKod);
 		}
 
 		#endregion

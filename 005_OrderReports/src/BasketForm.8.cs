@@ -69,10 +69,10 @@ namespace OrderReports
 
       if (!object.Equals(currency, ExportFolder))
       {
-        _c1 = priceCalculator.get_CenaFx(firstPrice, currency, ExportFolder, ConfigFile);
-        _c2 = priceCalculator.get_CenaFx(secondPrice, currency, ExportFolder, ConfigFile);
-        _d3 = priceCalculator.get_CenaFx(thirdPrice, currency, ExportFolder, ConfigFile);
-        _d4 = priceCalculator.get_CenaFx(fourthPrice, currency, ExportFolder, ConfigFile);
+        _c1 = priceCalculator.PrzelCen(firstPrice, (string)currency, ExportFolder, ConfigFile);
+        _c2 = priceCalculator.PrzelCen(secondPrice, (string)currency, ExportFolder, ConfigFile);
+        _d3 = priceCalculator.PrzelCen(thirdPrice, (string)currency, ExportFolder, ConfigFile);
+        _d4 = priceCalculator.PrzelCen(fourthPrice, (string)currency, ExportFolder, ConfigFile);
       }
       else
       {
@@ -137,7 +137,7 @@ namespace OrderReports
         strCommand = System.String.Concat(astrParamsWhere);
 
         fbCmdNew = new FbCommand(strCommand, Connection);
-        PrepareRow(owner, documentId, rowId, itemKey, itemName, unitName, quantity, packageQuantity,
+        FillRowValues(owner, documentId, rowId, itemKey, itemName, unitName, quantity, packageQuantity,
           firstPrice, secondPrice, thirdPrice, fourthPrice, vatCode, extraValue);
       }
       else
@@ -173,8 +173,8 @@ namespace OrderReports
         fbCmdNew.Parameters.Add(StringTable.GetString(3838), FbDbType.Integer).Value = documentId;
         fbCmdNew.Parameters.Add(StringTable.GetString(5212), FbDbType.VarChar, 6).Value = itemKey;
         fbCmdNew.Parameters.Add(StringTable.GetString(5232), FbDbType.VarChar, 30).Value = itemName;
-        fbCmdNew.Parameters.Add(StringTable.GetString(5252), FbDbType.VarChar, 200).Value = LanguageForm.GetText(unitName);
-        PrepareRow(owner, documentId, rowId, itemKey, itemName, unitName, quantity, packageQuantity,
+        fbCmdNew.Parameters.Add(StringTable.GetString(5252), FbDbType.VarChar, 200).Value = LanguageForm.GetText(Convert.ToString(unitName), Convert.ToString(unitName));
+        FillRowValues(owner, documentId, rowId, itemKey, itemName, unitName, quantity, packageQuantity,
           firstPrice, secondPrice, thirdPrice, fourthPrice, vatCode, extraValue);
       }
 

@@ -104,8 +104,6 @@ namespace OrderReports
             CachedView.Sort = previousSort;
         }
 
-        static DataView CachedView;
-        static string FilterText2;
     }
     #endregion
 }

@@ -31,7 +31,7 @@ namespace OrderReports
 		private static string FallbackText;
 		internal static string ExportFolder;
 		private static string FilterText2;
-		private int CurrentRow = -1;
+		private int spMOpN5doc = -1;
 		private string SearchText;
 		private string FilterText;
 		private string SortText;
@@ -61,7 +61,7 @@ namespace OrderReports
 		private ToolBarButton EmptyButton;
 		private ToolBarButton ExportButton;
 		private FolderBrowserDialog FolderPicker;
-		private Button OkButton;
+		private Button RestoreButton;
 		private Button CancelButton;
 		private CheckBox SelectAllCheckBox;
 		private CheckBox ShowDeletedCheckBox;
@@ -78,7 +78,7 @@ namespace OrderReports
 		private Button BrowseButton;
 		private ToolBarButton HelpButton;
 		private ContextMenu ColumnContextMenu;
-		private MenuItem ColumnMenuItem;
+		private MenuItem ColumnCloseItem;
 		private MenuItem ColumnHideItem;
 		private MenuItem ColumnShowItem;
 		private System.ComponentModel.IContainer Components;

@@ -66,6 +66,7 @@ namespace Crypto
 		{
 			Bootstrap.Bootstrapper.Prime();
 		}
+		internal static void PrepareInstance(object A_0) { }
 		internal static object FromBase64(object A_0)
 		{
 			return Convert.FromBase64String((string)A_0);

@@ -32,7 +32,7 @@ namespace LanguageForms
 			}
 		}
 
-		internal void LocalizeControls()
+		internal void Clear()
 		{
 			if (languageForm == null)
 			{
@@ -49,12 +49,12 @@ namespace LanguageForms
 			toolTip.SetToolTip(fromTextBox, languageForm.GetDescription(Name + "HeslOldTxt", toolTip.GetToolTip(fromTextBox)));
 			toTextBox.Font = languageForm.pFontNormal;
 			toolTip.SetToolTip(toTextBox, languageForm.GetDescription(Name + "HeslNewTxt", toolTip.GetToolTip(toTextBox)));
-			okButton.Text = languageForm.GetText(Name + "CancelBtn", okButton.Text);
+			okButton.Text = languageForm.GetText(Name + "OkBtn", okButton.Text);
 			okButton.Font = languageForm.pFontNormal;
-			toolTip.SetToolTip(okButton, languageForm.GetDescription(Name + "CancelBtn", toolTip.GetToolTip(okButton)));
-			cancelButton.Text = languageForm.GetText(Name + "OkBtn", cancelButton.Text);
+			toolTip.SetToolTip(okButton, languageForm.GetDescription(Name + "OkBtn", toolTip.GetToolTip(okButton)));
+			cancelButton.Text = languageForm.GetText(Name + "CancelBtn", cancelButton.Text);
 			cancelButton.Font = languageForm.pFontNormal;
-			toolTip.SetToolTip(cancelButton, languageForm.GetDescription(Name + "OkBtn", toolTip.GetToolTip(cancelButton)));
+			toolTip.SetToolTip(cancelButton, languageForm.GetDescription(Name + "CancelBtn", toolTip.GetToolTip(cancelButton)));
 			ArrangeButtons();
 		}
 
@@ -99,16 +99,16 @@ namespace LanguageForms
 			SuspendLayout();
 			okButton.FlatStyle = FlatStyle.System;
 			okButton.Location = new(112, 104);
-			okButton.Name = "CancelBtn";
+			okButton.Name = "OkBtn";
 			okButton.TabIndex = 2;
-			okButton.Text = "Storno";
+			okButton.Text = "OK";
 			okButton.Click += new EventHandler(OkButton_Click);
 			cancelButton.DialogResult = DialogResult.Cancel;
 			cancelButton.FlatStyle = FlatStyle.System;
 			cancelButton.Location = new(200, 104);
-			cancelButton.Name = "OkBtn";
+			cancelButton.Name = "CancelBtn";
 			cancelButton.TabIndex = 3;
-			cancelButton.Text = "OK";
+			cancelButton.Text = "Storno";
 			titleLabel.Font = new("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 238);
 			titleLabel.Location = new(8, 8);
 			titleLabel.Name = "Spravy1kLab";

@@ -1,0 +1,54 @@
+using System.Data;
+using System.Windows.Forms;
+using Resources2;
+
+namespace OrderReports
+{
+	public sealed partial class BasketForm : Form
+	{
+		private DataView CennikView;
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void SetPriceView(DataView cennik)
+		{
+			CennikView = cennik;
+		}
+
+		// Kolumny siatki pozycji (PriceTableStyle, tabela ZAM_POZ): 1 ZAM_ID, 3 TOWKOD, 4 INDEKS, 5 NAZWA, 13 VAT,
+		// 14 ilość minimalna, 15 krotność - tak je czytają OnRestoreClick, OnSaveRowData i UstLng.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void BuildGridColumns()
+		{
+			string[,] kolumny = {
+				{ StringTable.Get(3274), "", "0", "" }, { StringTable.Get(3960), "Lp.", "20", "" },
+				{ StringTable.Get(5554), "Kod", "12", "" }, { StringTable.Get(5570), "Indeks", "8", "" },
+				{ StringTable.Get(5586), "Nazwa", "4", "" }, { StringTable.Get(5600), "Jm", "20", "" },
+				{ StringTable.Get(5608), "Ilość", "12", "0" }, { StringTable.Get(5618), "Il. opak.", "12", "0" },
+				{ StringTable.Get(5692), "Cena sprzed.", "10", StringTable.Get(6024) }, { StringTable.Get(5708), "Wart. sprzed.", "10", StringTable.Get(6024) },
+				{ StringTable.Get(5656), "Cena detal.", "10", StringTable.Get(6024) }, { StringTable.Get(5674), "Wart. detal.", "10", StringTable.Get(6024) },
+				{ StringTable.Get(5632), "VAT", "20", "" }, { "ILE_MIN", "Il. min.", "0", "" }, { "ILE_KROT", "Krotność", "0", "" } };
+			PriceTableStyle.MappingName = StringTable.Get(6176);
+			PriceTableStyle.PreferredColumnWidth = DetailGrid.Width / 100;
+			QuantityColumn.HeaderText = "";
+			QuantityColumn.Width = 0;
+			QuantityColumn.NullText = "";
+			PriceTableStyle.GridColumnStyles.Add(QuantityColumn);
+			for (int i = 0; i < kolumny.GetLength(0); i++)
+			{
+				DataGridTextBoxColumn kol = new DataGridTextBoxColumn();
+				kol.MappingName = kolumny[i, 0];
+				kol.HeaderText = kolumny[i, 1];
+				int dzielnik = int.Parse(kolumny[i, 2]);
+				kol.Width = dzielnik == 0 ? 0 : DetailGrid.Width / dzielnik;
+				kol.Format = kolumny[i, 3];
+				kol.NullText = "";
+				if (kol.Format.Length > 0)
+				{
+					kol.Alignment = HorizontalAlignment.Right;
+				}
+				PriceTableStyle.GridColumnStyles.Add(kol);
+			}
+			DetailGrid.TableStyles.Add(PriceTableStyle);
+		}
+	}
+}

@@ -1,0 +1,44 @@
+using System.Data;
+using System.Windows.Forms;
+using FirebirdSql.Data.FirebirdClient;
+
+namespace OrderReports
+{
+	public sealed partial class BasketForm : Form
+	{
+		// Zamówienie wysłane przez serwis: wpis w dzienniku (wyzwalacz ZAM_LOG ustawia datę wysłania).
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void FillOrderHeader(long zamId, object nrDost, object dokZa)
+		{
+			InsertLogEntry(zamId, nrDost, dokZa);
+		}
+
+		// Pozycje wysłanego zamówienia to pozycje koszyka (ZAM_POZ) - ilości wysłane zapisuje się w nich.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void FillOrderItems(long zamId, DataView pozycje)
+		{
+			for (int i = 0; pozycje != null && i < pozycje.Count; i++)
+			{
+				if (pozycje.Table.Columns.IndexOf(Resources2.StringTable.Get(3960)) == -1 || pozycje.Table.Columns.IndexOf(Resources2.StringTable.Get(5608)) == -1)
+				{
+					return;
+				}
+				FbCommand cmd = new FbCommand(Resources2.StringTable.Get(5272) + Resources2.StringTable.Get(5314) + "@ILE " + Resources2.StringTable.Get(5374) + zamId.ToString() + Resources2.StringTable.Get(5408) + "@LP", Connection);
+				cmd.Parameters.AddWithValue("@ILE", pozycje[i][Resources2.StringTable.Get(5608)]);
+				cmd.Parameters.AddWithValue("@LP", pozycje[i][Resources2.StringTable.Get(3960)]);
+				DataAccess.ExecuteCommand(cmd);
+			}
+		}
+
+		// Nagłówek potwierdzenia z serwisu: data potwierdzenia zamówienia.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void UpdateDetails(long zamId, DataView naglowek)
+		{
+			if (naglowek == null || naglowek.Count == 0)
+			{
+				return;
+			}
+			DataAccess.ExecuteSql("UPDATE ZAM SET DAT_POTW = CURRENT_DATE " + Resources2.StringTable.Get(5374) + zamId.ToString());
+		}
+	}
+}

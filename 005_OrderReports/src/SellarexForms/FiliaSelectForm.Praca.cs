@@ -1,0 +1,23 @@
+using System.Data;
+using System.Windows.Forms;
+
+namespace SellarexForms
+{
+    internal partial class FiliaSelectForm : Form
+    {
+        // Start zaciemniacza dla okna (nic do przygotowania).
+        private static void PrepareForm(Form form)
+        {
+        }
+
+        // Wątek wysyłki: zamówienie (catalogueData) do serwisu dostawcy przez sellarex.AddZamow.
+        private void RunWorker()
+        {
+            int errNumb = 0;
+            string errKom = "";
+            workSucceeded = priceService.AddZamow(ownerControl, ref catalogueData, ref errNumb, ref errKom);
+            workMessage = errKom;
+            workDone.Set();
+        }
+    }
+}
