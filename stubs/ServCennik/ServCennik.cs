@@ -56,12 +56,15 @@ namespace ServCennikStub
 		const string NS = "http://fenletor.pl/webservices/";
 		const string NSL = "http://pricelist.example/webservices/";
 		// nazwy kolumn tabeli towarów klienta, w której OpenStanyTab wpisuje stany (sellarex.GetTabStanOn)
-		const string KolTowKod = "TowKod";
-		const string KolStan = "Stan";
+		const string KolTowKod = "INDEKS";
+		const string KolStan = "STAN";
+		// tabele zamówienia wysyłanego przez koszyk (nagłówek i pozycje z kolumnami TOWKOD, ILE)
+		const string TabNagl = "NAGL";
+		const string TabPoz = "POZ";
 
 		static DataRow Logowanie(string filtr, string haslo, string sid, ref string err)
 		{
-			DataRow[] u = Dane.Baza.Tables["uzytkownik"].Select(filtr);
+			DataRow[] u = Dane.Baza.Tables["Uzytkownik"].Select(filtr);
 			if (u.Length == 0 || Dane.Tekst(u[0]["haslo"]) != (haslo ?? ""))
 			{
 				err = "Nieprawidłowa nazwa użytkownika lub hasło.";
@@ -88,10 +91,10 @@ namespace ServCennikStub
 				err = "Sesja wygasła lub użytkownik nie jest zalogowany. Zaloguj się ponownie.";
 				return null;
 			}
-			return Dane.Baza.Tables["uzytkownik"].Select("usr_kod = " + Dane.Q(usrKod))[0];
+			return Dane.Baza.Tables["Uzytkownik"].Select("usr_kod = " + Dane.Q(usrKod))[0];
 		}
 
-		static string Fir(DataRow u) { return Dane.Q(Dane.Tekst(u["fir_kod"])); }
+		static string Fir(DataRow u) { return Dane.Q(Dane.Tekst(u["FIR_KOD"])); }
 
 		[WebMethod]
 		[SoapDocumentMethod(NSL + "UsrLogin", RequestNamespace = NSL, ResponseNamespace = NSL, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
@@ -146,7 +149,7 @@ namespace ServCennikStub
 				DataRow u = Sesja(pUsrKod, pSesionId, ref refErrStr);
 				if (u == null) return false;
 				refDataSet = new DataSet("dane");
-				refDataSet.Tables.Add(Dane.Kopia("filia", "fir_kod = " + Fir(u), null));
+				refDataSet.Tables.Add(Dane.Kopia("filia", "FIR_KOD = " + Fir(u), null));
 				return true;
 			}
 		}
@@ -160,9 +163,9 @@ namespace ServCennikStub
 				DataRow u = Sesja(pUsrKod, pSesionId, ref refErrStr);
 				if (u == null) return false;
 				refDataSet = new DataSet("dane");
-				refDataSet.Tables.Add(Dane.Kopia("uzytkownik", "usr_kod = " + Dane.Q(pUsrKod), null, "haslo", "usr_num"));
-				refDataSet.Tables.Add(Dane.Kopia("inwladb", "fir_kod = " + Fir(u), null));
-				refDataSet.Tables.Add(Dane.Kopia("odbiorcy", "fir_kod = " + Fir(u), null));
+				refDataSet.Tables.Add(Dane.Kopia("Uzytkownik", "usr_kod = " + Dane.Q(pUsrKod), null, "haslo", "usr_num"));
+				refDataSet.Tables.Add(Dane.Kopia("inwladb", "FIR_KOD = " + Fir(u), null));
+				refDataSet.Tables.Add(Dane.Kopia("oddzial", "FIR_KOD = " + Fir(u), null));
 				return true;
 			}
 		}
@@ -173,8 +176,8 @@ namespace ServCennikStub
 		{
 			lock (Dane.Blokada)
 			{
-				string f = "tow_kod = " + Dane.Q(pTowKod);
-				if (!string.IsNullOrEmpty(pFirKod)) f += " AND fir_kod = " + Dane.Q(pFirKod);
+				string f = "TOWKOD = " + Dane.Q(pTowKod);
+				if (!string.IsNullOrEmpty(pFirKod)) f += " AND FIRKOD = " + Dane.Q(pFirKod);
 				refDataSet = new DataSet("dane");
 				refDataSet.Tables.Add(Dane.Kopia("stany", f, null));
 				return true;
@@ -188,8 +191,8 @@ namespace ServCennikStub
 			lock (Dane.Blokada)
 			{
 				if (Sesja(pUsrKod, pUsrSid, ref refErrStr) == null) return false;
-				string f = "tow_kod = " + Dane.Q(pTowKod);
-				if (!string.IsNullOrEmpty(pFirKod)) f += " AND fir_kod = " + Dane.Q(pFirKod);
+				string f = "TOWKOD = " + Dane.Q(pTowKod);
+				if (!string.IsNullOrEmpty(pFirKod)) f += " AND FIRKOD = " + Dane.Q(pFirKod);
 				refDataSet = new DataSet("dane");
 				refDataSet.Tables.Add(Dane.Kopia("dostawy", f, null));
 				return true;
@@ -212,9 +215,9 @@ namespace ServCennikStub
 				DataTable stany = Dane.Baza.Tables["stany"];
 				foreach (DataRow r in t.Rows)
 				{
-					string f = "tow_kod = " + Dane.Q(Dane.Tekst(r[KolTowKod]));
-					if (!string.IsNullOrEmpty(pFirKod)) f += " AND fir_kod = " + Dane.Q(pFirKod);
-					object suma = stany.Compute("SUM(stan)", f);
+					string f = "TOWKOD = " + Dane.Q(Dane.Tekst(r[KolTowKod]));
+					if (!string.IsNullOrEmpty(pFirKod)) f += " AND FIRKOD = " + Dane.Q(pFirKod);
+					object suma = stany.Compute("SUM(ILE)", f);
 					r[KolStan] = suma == DBNull.Value ? "" : Convert.ToDecimal(suma).ToString(System.Globalization.CultureInfo.InvariantCulture);
 				}
 				return true;
@@ -266,9 +269,9 @@ namespace ServCennikStub
 			{
 				DataRow u = Sesja(pUsrKod, pSesionId, ref refErrStr);
 				if (u == null) return false;
-				if (dsZamow == null || dsZamow.Tables.Count == 0)
+				if (dsZamow == null || !dsZamow.Tables.Contains(TabPoz) || dsZamow.Tables[TabPoz].Rows.Count == 0)
 				{
-					refErrStr = "Zamówienie nie zawiera danych.";
+					refErrStr = "Zamówienie nie zawiera pozycji.";
 					return false;
 				}
 				DataTable z = Dane.Baza.Tables["zamowienie"];
@@ -277,15 +280,20 @@ namespace ServCennikStub
 				string guid = Guid.NewGuid().ToString();
 				StringWriter sw = new StringWriter();
 				dsZamow.WriteXml(sw, XmlWriteMode.WriteSchema);
-				z.Rows.Add(numer, guid, pUsrKod, u["fir_kod"], DateTime.Now, sw.ToString());
+				z.Rows.Add(numer, guid, pUsrKod, u["FIR_KOD"], DateTime.Now, sw.ToString());
 				z.AcceptChanges();
 				Dane.Zapisz();
-				DataTable p = new DataTable("zamowienie");
-				p.Columns.Add("numer", typeof(int));
-				p.Columns.Add("guid", typeof(string));
-				p.Rows.Add(numer, guid);
-				if (dsZamow.Tables.Contains("zamowienie")) dsZamow.Tables.Remove("zamowienie");
-				dsZamow.Tables.Add(p);
+				// numer zamówienia u dostawcy i jego guid w nagłówku zwracanego zamówienia
+				if (!dsZamow.Tables.Contains(TabNagl)) dsZamow.Tables.Add(TabNagl);
+				DataTable n = dsZamow.Tables[TabNagl];
+				if (!n.Columns.Contains("DOKZALIST")) n.Columns.Add("DOKZALIST", typeof(string));
+				if (!n.Columns.Contains("DOK_ZA_GUID")) n.Columns.Add("DOK_ZA_GUID", typeof(string));
+				if (n.Rows.Count == 0) n.Rows.Add(n.NewRow());
+				foreach (DataRow r in n.Rows)
+				{
+					r["DOKZALIST"] = numer.ToString();
+					r["DOK_ZA_GUID"] = guid;
+				}
 				refErrStr = "Zamówienie przyjęte, numer " + numer + ".";
 				return true;
 			}
@@ -350,42 +358,35 @@ namespace ServCennikStub
 			}
 		}
 
-		/// <summary>Potwierdzenie zapisanych zamówień: pozycje z ilością potwierdzoną wg stanów i ceną z cennika.</summary>
+		/// <summary>Potwierdzenie zapisanych zamówień: pozycje z ilością potwierdzoną wg stanów i ceną z cennika (PotwZam), nagłówki (ZamNag).</summary>
 		static DataSet Potwierdzenie(DataRow[] zamowienia)
 		{
 			DataSet wynik = new DataSet("potwierdzenie");
-			DataTable pz = Dane.Baza.Tables["potw_kolumny"];
-			DataTable p = new DataTable(PotwNazwa("tabela"));
-			foreach (string k in new string[] { "numer", "guid", "tow_kod", "ilosc", "ilosc_potw", "cena", "wartosc", "termin", "uwagi" })
-				p.Columns.Add(PotwNazwa(k), k == "ilosc" || k == "ilosc_potw" || k == "cena" || k == "wartosc" ? typeof(decimal) : typeof(string));
+			DataTable p = wynik.Tables.Add("PotwZam");
+			foreach (string k in new string[] { "DOKZALIST", "DOKZAM", "TOWARID", "ILOZAM", "ILOPOTW", "CENAN", "WAL", "DATDOS", "UWAGI" })
+				p.Columns.Add(k, k == "ILOZAM" || k == "ILOPOTW" ? typeof(int) : k == "CENAN" ? typeof(double) : typeof(string));
+			DataTable h = wynik.Tables.Add("ZamNag");
+			foreach (string k in new string[] { "DOKZALIST", "DOK_ZA_GUID", "DAT_POTW", "STATUS" })
+				h.Columns.Add(k, typeof(string));
 			foreach (DataRow z in zamowienia)
 			{
 				DataSet zam = new DataSet();
 				zam.ReadXml(new StringReader(Dane.Tekst(z["tresc"])), XmlReadMode.ReadSchema);
-				string tab = PotwNazwa("zam_pozycje"), kolTow = PotwNazwa("zam_tow_kod"), kolIl = PotwNazwa("zam_ilosc");
-				if (!zam.Tables.Contains(tab)) continue;
-				foreach (DataRow r in zam.Tables[tab].Rows)
+				bool calosc = true;
+				foreach (DataRow r in zam.Tables[TabPoz].Rows)
 				{
-					string tow = Dane.Tekst(r[kolTow]);
-					decimal il = Convert.ToDecimal(r[kolIl]);
-					object st = Dane.Baza.Tables["stany"].Compute("SUM(stan)", "tow_kod = " + Dane.Q(tow));
-					decimal stan = st == DBNull.Value ? 0 : Convert.ToDecimal(st);
-					decimal potw = Math.Min(il, Math.Max(stan, 0));
-					DataRow[] c = Dane.Baza.Tables["ceny"].Select("tow_kod = " + Dane.Q(tow) + " AND (fir_kod = " + Dane.Q(Dane.Tekst(z["fir_kod"])) + " OR fir_kod = '')", "fir_kod DESC");
-					decimal cena = c.Length > 0 ? Convert.ToDecimal(c[0]["cena_netto"]) : 0;
-					p.Rows.Add(z["numer"].ToString(), z["guid"], tow, il, potw, cena, Math.Round(potw * cena, 2),
+					string tow = Dane.Tekst(r["TOWKOD"]);
+					int il = Convert.ToInt32(r["ILE"]);
+					object st = Dane.Baza.Tables["stany"].Compute("SUM(ILE)", "TOWKOD = " + Dane.Q(tow));
+					int potw = Math.Min(il, Math.Max(st == DBNull.Value ? 0 : Convert.ToInt32(st), 0));
+					DataRow[] c = Dane.Baza.Tables["ceny"].Select("TOWKOD = " + Dane.Q(tow) + " AND WAL_KOD = 'PLN' AND (FIR_KOD = " + Dane.Q(Dane.Tekst(z["FIR_KOD"])) + " OR FIR_KOD = '')", "FIR_KOD DESC");
+					calosc &= potw == il;
+					p.Rows.Add(z["numer"].ToString(), z["guid"], tow, il, potw, c.Length > 0 ? c[0]["CENA_NETTO"] : 0.0, "PLN",
 						DateTime.Today.AddDays(potw < il ? 14 : 1).ToString("yyyy-MM-dd"), potw < il ? "Częściowo dostępne" : "Potwierdzono");
 				}
+				h.Rows.Add(z["numer"].ToString(), z["guid"], DateTime.Today.ToString("yyyy-MM-dd"), calosc ? "Potwierdzone" : "Częściowo potwierdzone");
 			}
-			wynik.Tables.Add(p);
 			return wynik;
-		}
-
-		/// <summary>Nazwa tabeli/kolumny potwierdzenia i zamówienia (tabela potw_kolumny w pliku danych).</summary>
-		static string PotwNazwa(string klucz)
-		{
-			DataRow[] r = Dane.Baza.Tables["potw_kolumny"].Select("klucz = " + Dane.Q(klucz));
-			return r.Length > 0 ? Dane.Tekst(r[0]["nazwa"]) : klucz;
 		}
 
 		[WebMethod]
@@ -397,8 +398,18 @@ namespace ServCennikStub
 				DataRow u = Sesja(pUsrKod, pUsrSid, ref refErrStr);
 				if (u == null) return false;
 				refDataSet = new DataSet("dane");
-				refDataSet.Tables.Add(Dane.Kopia("naleznosci", "fir_kod = " + Fir(u), null, "fir_kod"));
-				refDataSet.Tables.Add(Dane.Kopia("klient", "fir_kod = " + Fir(u), null));
+				DataTable n = Dane.Kopia("naleznosci", "FIR_KOD = " + Fir(u), null, "FIR_KOD");
+				// dni od terminu, grupa terminu (30 - ponad 7 dni do terminu, 7 - do 7 dni, 0 - po terminie), odsetki ustawowe 11,25%
+				foreach (DataRow r in n.Rows)
+				{
+					int dni = (DateTime.Today - Convert.ToDateTime(r["termin"]).Date).Days;
+					r["IloscDni"] = dni;
+					r["kwota"] = dni > 0 ? 0m : (dni >= -7 ? 7m : 30m);
+					r["Odsetki"] = dni > 0 ? Math.Round((Convert.ToDouble(r["Wartosc"]) - Convert.ToDouble(r["KwotaZaplacona"])) * dni * 0.1125 / 365.0, 2) : 0.0;
+				}
+				n.AcceptChanges();
+				refDataSet.Tables.Add(n);
+				refDataSet.Tables.Add(Dane.Kopia("klient", "FIR_KOD = " + Fir(u), null));
 				return true;
 			}
 		}
@@ -412,7 +423,7 @@ namespace ServCennikStub
 				DataRow u = Sesja(pUsrKod, pUsrSid, ref refErrStr);
 				if (u == null) return false;
 				refDataSet = new DataSet("dane");
-				refDataSet.Tables.Add(Dane.Kopia("reklamacje", "fir_kod = " + Fir(u), null, "fir_kod"));
+				refDataSet.Tables.Add(Dane.Kopia("reklamacje", "FIR_KOD = " + Fir(u), null, "FIR_KOD"));
 				return true;
 			}
 		}
@@ -425,14 +436,14 @@ namespace ServCennikStub
 			{
 				DataRow u = Sesja(pUsrKod, pUsrSid, ref refErrStr);
 				if (u == null) return false;
-				string f = "fir_kod = " + Fir(u) + " AND data >= #" + pDataPocz.Date.ToString("MM/dd/yyyy") + "# AND data < #" + pDataKonc.Date.AddDays(1).ToString("MM/dd/yyyy") + "#";
-				if (pNumerFaktury > 0) f += " AND id = " + pNumerFaktury;
-				DataTable fa = Dane.Kopia("faktury", f, null, "fir_kod");
+				string f = "FIR_KOD = " + Fir(u) + " AND dataw >= #" + pDataPocz.Date.ToString("MM/dd/yyyy") + "# AND dataw < #" + pDataKonc.Date.AddDays(1).ToString("MM/dd/yyyy") + "#";
+				if (pNumerFaktury > 0) f += " AND nr = " + pNumerFaktury;
+				DataTable fa = Dane.Kopia("faktury", f, null, "FIR_KOD");
 				string ids = "-1";
-				foreach (DataRow r in fa.Rows) ids += "," + r["id"];
+				foreach (DataRow r in fa.Rows) ids += "," + r["ID_FAKTURY"];
 				refDataSet = new DataSet("dane");
 				refDataSet.Tables.Add(fa);
-				refDataSet.Tables.Add(Dane.Kopia("faktury_poz", "id IN (" + ids + ")", null));
+				refDataSet.Tables.Add(Dane.Kopia("pozycje", "ID_FAKTURY IN (" + ids + ")", null));
 				return true;
 			}
 		}
@@ -446,7 +457,7 @@ namespace ServCennikStub
 				DataRow u = Sesja(pUsrKod, pUsrSid, ref refErrStr);
 				if (u == null) return false;
 				refDataSet = new DataSet("dane");
-				refDataSet.Tables.Add(Dane.Kopia("umowy", "fir_kod = " + Fir(u), null, "fir_kod"));
+				refDataSet.Tables.Add(Dane.Kopia("umowy", "FIR_KOD = " + Fir(u), null, "FIR_KOD"));
 				return true;
 			}
 		}
@@ -458,8 +469,8 @@ namespace ServCennikStub
 			lock (Dane.Blokada)
 			{
 				if (Sesja(pUsrKod, pSesionId, ref refErrStr) == null) return false;
-				string f = "tow_kod = " + Dane.Q(pTowKod) + " AND (fir_kod = " + Dane.Q(pFirKod) + " OR fir_kod = '')";
-				if (!string.IsNullOrEmpty(pWalKod)) f += " AND wal_kod = " + Dane.Q(pWalKod);
+				string f = "TOWKOD = " + Dane.Q(pTowKod) + " AND (FIR_KOD = " + Dane.Q(pFirKod) + " OR FIR_KOD = '')";
+				if (!string.IsNullOrEmpty(pWalKod)) f += " AND WAL_KOD = " + Dane.Q(pWalKod);
 				refDataSet = new DataSet("dane");
 				refDataSet.Tables.Add(Dane.Kopia("ceny", f, null));
 				return true;
@@ -474,17 +485,17 @@ namespace ServCennikStub
 			{
 				DataRow u = Sesja(pUsrKod, pSesionId, ref refErrStr);
 				if (u == null) return false;
-				string fir = string.IsNullOrEmpty(pFirKod) ? Dane.Tekst(u["fir_kod"]) : pFirKod;
-				string f = "tow_kod = " + Dane.Q(pTowKod) + " AND (fir_kod = " + Dane.Q(fir) + " OR fir_kod = '')";
-				if (!string.IsNullOrEmpty(pWalKod)) f += " AND wal_kod = " + Dane.Q(pWalKod);
-				DataRow[] c = Dane.Baza.Tables["ceny"].Select(f, "fir_kod DESC");
+				string fir = string.IsNullOrEmpty(pFirKod) ? Dane.Tekst(u["FIR_KOD"]) : pFirKod;
+				string f = "TOWKOD = " + Dane.Q(pTowKod) + " AND (FIR_KOD = " + Dane.Q(fir) + " OR FIR_KOD = '')";
+				if (!string.IsNullOrEmpty(pWalKod)) f += " AND WAL_KOD = " + Dane.Q(pWalKod);
+				DataRow[] c = Dane.Baza.Tables["ceny"].Select(f, "FIR_KOD DESC");
 				if (c.Length == 0)
 				{
 					refErrStr = "Brak ceny sprzedaży towaru " + pTowKod + " w walucie " + pWalKod + ".";
 					return false;
 				}
-				CenaNetto = Convert.ToDouble(c[0]["cena_netto"]);
-				CenaBrutto = Math.Round(CenaNetto * (1 + Convert.ToDouble(c[0]["vat"]) / 100.0), 2);
+				CenaNetto = Convert.ToDouble(c[0]["CENA_NETTO"]);
+				CenaBrutto = Math.Round(CenaNetto * (1 + Convert.ToDouble(c[0]["VAT"]) / 100.0), 2);
 				return true;
 			}
 		}
@@ -530,7 +541,7 @@ namespace ServCennikStub
 					return 1;
 				}
 				refDataSet = new DataSet("dane");
-				refDataSet.Tables.Add(Dane.Kopia("rysunki", "tow_kod = " + Dane.Q(pTowKod) + " OR (art_nr = " + Dane.Q(pArtykulNr) + " AND producent_id = " + pProducentId + ")", null));
+				refDataSet.Tables.Add(Dane.Kopia("rysunki", "TOWKOD = " + Dane.Q(pTowKod) + " OR (ART_NR = " + Dane.Q(pArtykulNr) + " AND PRODUCENT_ID = " + pProducentId + ")", null));
 				// -1: bez błędu
 				return -1;
 			}
