@@ -200,6 +200,7 @@ namespace katsam
 			// --- h002web ---
 			// --- h002nal ---
 			// --- h002fak ---
+			Dodaj(mOkna, "Faktury", (s, e) => cp.FakturyShow(this));
 			// --- h002imp ---
 			Dodaj(mImport, "Import cennika z pliku...", (s, e) => { string f = Plik(false, "Cennik (*.txt;*.csv)|*.txt;*.csv|Wszystkie pliki|*.*"); if (f != null) cp.ImportCennikFromFile(this, f); });
 			Dodaj(mImport, "Import stanów z archiwum 7z...", (s, e) => { string f = Plik(false, "Stany (*.7z)|*.7z|Wszystkie pliki|*.*"); if (f != null) cp.ImpStany(f); });
