@@ -197,6 +197,12 @@ namespace katsam
 		{
 			// --- h001 ---
 			// --- h002core ---
+			Dodaj(mCeny, "Cena zaznaczonego towaru (kontrahenci i waluty)", (s, e) => { DataTable t = new DataTable(); foreach (string c in new[] { "KONTRAHENT", "WALUTA", "NETTO", "BRUTTO" }) t.Columns.Add(c); DataSet k = new DataSet(); new DataGateway.DataAccessLayer(conn).FillDataSet("SELECT C.KOD, K.WAL FROM CENKH C JOIN KURSY K ON K.TAB = C.TAB UNION SELECT KOD, 'PLN' FROM CENKH", k); foreach (DataRow r in k.Tables[0].Rows) { double n = 0, b = 0; cp.GetCenSprz(Convert.ToString(Wybrany("INDEKS")), r[0].ToString(), r[1].ToString(), ref n, ref b, 1d); t.Rows.Add(r[0], r[1], n, b); } Pokaz("Ceny " + Wybrany("INDEKS"), t); });
+			Dodaj(mCeny, "Stan lokalny zaznaczonego towaru", (s, e) => Pokaz("Stan " + Wybrany("INDEKS"), cp.OpenStan(Convert.ToString(Wybrany("INDEKS")))));
+			Dodaj(mImport, "Import ofert z pliku XML...", (s, e) => { string f = Plik(false, "Oferty (*.xml)|*.xml|Wszystkie pliki|*.*"); if (f != null) cp.UpdWarFile(f); });
+			Dodaj(mImport, "Usuń oferty kontrahenta", (s, e) => { DataSet k = new DataSet(); new DataGateway.DataAccessLayer(conn).FillDataSet("SELECT DISTINCT VARMEKOD FROM STOK_OZEL", k); foreach (DataRow r in k.Tables[0].Rows) if (MessageBox.Show(this, "Usunąć oferty kontrahenta " + r[0] + "?", "Oferty", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) cp.DelWarOdb(r[0].ToString()); });
+			Dodaj(mImport, "Kopia ofert do pliku...", (s, e) => { string f = Plik(true, "Kopia ofert (*.xml)|*.xml"); if (f != null) cp.CennikOfertyBackupWrite(f); });
+			Dodaj(mImport, "Odtworzenie ofert z kopii...", (s, e) => { string f = Plik(false, "Kopia ofert (*.xml)|*.xml"); if (f != null) cp.CennikOfertyBackupRead(f); });
 			// --- h002web ---
 			// --- h002nal ---
 			// --- h002fak ---
