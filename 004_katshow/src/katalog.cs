@@ -204,6 +204,13 @@ namespace katsam
 			Dodaj(mImport, "Kopia ofert do pliku...", (s, e) => { string f = Plik(true, "Kopia ofert (*.xml)|*.xml"); if (f != null) cp.CennikOfertyBackupWrite(f); });
 			Dodaj(mImport, "Odtworzenie ofert z kopii...", (s, e) => { string f = Plik(false, "Kopia ofert (*.xml)|*.xml"); if (f != null) cp.CennikOfertyBackupRead(f); });
 			// --- h002web ---
+			Dodaj(mSerwis, "Zaloguj do serwisu", (s, e) => cp.UserLogin(this));
+			Dodaj(mCeny, "Cena sprzedaży on-line", (s, e) => { double n = 0, b = 0; cp.GetCenSprzOnLine(this, Convert.ToString(Wybrany("KOD")), "PLN", ref n, ref b); Pokaz("Cena sprzedaży on-line", "netto " + n + ", brutto " + b); });
+			Dodaj(mCeny, "Ceny towaru z serwisu", (s, e) => Pokaz("Ceny towaru z serwisu", cp.CennikTowaryWebInfoShow(this, Convert.ToString(Wybrany("KOD")), "PLN")));
+			Dodaj(mSerwis, "Stany on-line", (s, e) => Pokaz("Stany on-line", cp.OpenStanOn(Convert.ToString(Wybrany("KOD")))));
+			Dodaj(mSerwis, "Oferty i rabaty z serwisu", (s, e) => cp.UpdWarWww(this));
+			Dodaj(mSerwis, "Zgoda na eksport cennika", (s, e) => Pokaz("Eksport cennika", cp.EksportCennikPozwol(this) ? "Eksport cennika dozwolony" : "Eksport cennika niedozwolony"));
+			Dodaj(mOkna, "Rysunki towaru", (s, e) => cp.RysunkiOnLinePobierz(this, Convert.ToString(Wybrany("KOD")), "", 0));
 			// --- h002nal ---
 			// --- h002fak ---
 			Dodaj(mOkna, "Faktury", (s, e) => cp.FakturyShow(this));
