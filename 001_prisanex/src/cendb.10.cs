@@ -59,26 +59,26 @@ namespace prisanex
             DataAccess.DatabaseHelper dp = new DataAccess.DatabaseHelper(parent);
             string rodzaj = (rodzajceny ?? "").Replace("'", "''");
 
-            SQL = "select NUMERZAMOWIENIALISTY ,KODWWW ,SUMACENNAZAMOWIENIU ,DATAWPROWADZENIALISTY ,DATAWYSLANIA ,LITERWYSLANIA from SLDZIENNIKZAMOWIENIA_LC2 ";
-            SQL = SQL + " where ((BLOKADA = 0 OR LOGGID > 2 and blokada = 1) and cenynbrutto = decode('" + rodzaj + "', 'netto', 0, 'brutto', 1, cenynbrutto) ";
-            SQL = SQL + " OR (BLOKADA = 0 and LOGGID = 1 and cenynbrutto = decode('" + rodzaj + "', 'netto', 0, 'brutto', 1, cenynbrutto)) ";
-            SQL = SQL + " OR LOGGSTAN = 80) ";
+            SQL = "select Z.ZAM_ID ,Z.WAL_KOD ,Z.NR_ODB ,Z.NR_DOST ,Z.DAT_UTW ,Z.DAT_WYS ";
+            SQL = SQL + ",(select sum(decode('" + rodzaj + "', 'B', P.DET_BRUTTO, P.DET_NETTO) * (coalesce(P.ILE, 0) + coalesce(P.ILE_P, 0))) from ZAM_POZ P where P.ZAM_ID = Z.ZAM_ID) as WAR_DET ";
+            SQL = SQL + ",(select sum(decode('" + rodzaj + "', 'B', P.SP_BRUTTO, P.SP_NETTO) * (coalesce(P.ILE, 0) + coalesce(P.ILE_P, 0))) from ZAM_POZ P where P.ZAM_ID = Z.ZAM_ID) as WAR_SP ";
+            SQL = SQL + ",(select count(*) from ZAM_POZ P where P.ZAM_ID = Z.ZAM_ID) as POZ ,Z.KH_ODB ,Z.DOK_ZA ,Z.DOK_ZA_GUID ,Z.DAT_POTW from ZAM Z where 1 = 1 ";
             if (niewyslane && !wyslane)
             {
-                SQL = SQL + " AND DATAWYSLANIA IS NULL";
+                SQL = SQL + " AND Z.DAT_WYS IS NULL";
             }
             else if (!niewyslane && wyslane)
             {
-                SQL = SQL + " AND DATAWYSLANIA IS NOT NULL";
+                SQL = SQL + " AND Z.DAT_WYS IS NOT NULL";
             }
             else if (!niewyslane && !wyslane)
             {
                 SQL = SQL + " AND 1 = 0";
             }
-            dp.PerformStartP(SQL, "sldziennikzamowienia_lc2;", ds, uHmsnJWMS);
-            if (ds.Tables.IndexOf("sldziennikzamowienia_lc2") != -1 && ds.Tables["sldziennikzamowienia_lc2"] != null)
+            dp.PerformStartP(SQL, "ZAM;", ds, uHmsnJWMS);
+            if (ds.Tables.IndexOf("ZAM") != -1 && ds.Tables["ZAM"] != null)
             {
-                dwResult = ds.Tables["sldziennikzamowienia_lc2"].DefaultView;
+                dwResult = ds.Tables["ZAM"].DefaultView;
             }
             return dwResult;
         }
@@ -92,21 +92,23 @@ namespace prisanex
             DataAccess.DatabaseHelper dp = new DataAccess.DatabaseHelper(parent);
             string rodzaj = (rodzajceny ?? "").Replace("'", "''");
 
-            SQL = "select CENA, ILOSC, KODTOW ";
-            SQL = SQL + ",decode('" + rodzaj + "', 'brutto', WARTOSCBRUTTO, WARTOSC) as WARTOSC ";
-            SQL = SQL + ",decode('" + rodzaj + "', 'brutto', KURSWLUTY, KURS) as KURS ";
-            SQL = SQL + " from SLDZIENNIKZAMOWIENIA_SC2 WHERE ";
-            SQL = SQL + "CENNIK = '" + Nb7flqxCv + "' and ";
-            SQL = SQL + "ZAMOWIENIE = " + zamowienieid;
-            dp.PerformStartP(SQL, "sldziennikzamowienia_sc2;", ds, uHmsnJWMS);
-            if (ds.Tables.IndexOf("sldziennikzamowienia_sc2") != -1 && ds.Tables["sldziennikzamowienia_sc2"] != null)
+            SQL = "select ZAM_ID, LP, TOWKOD, INDEKS, NAZWA, ILE, ILE_P ";
+            SQL = SQL + ",decode('" + rodzaj + "', 'B', DET_BRUTTO, DET_NETTO) as CEN_DET ";
+            SQL = SQL + ",decode('" + rodzaj + "', 'B', SP_BRUTTO, SP_NETTO) as CEN_SP ";
+            SQL = SQL + ",decode('" + rodzaj + "', 'B', SP_BRUTTO, SP_NETTO) * (coalesce(ILE, 0) + coalesce(ILE_P, 0)) as WAR_SP ";
+            SQL = SQL + ",JM, SP_NETTO, SP_BRUTTO, ILE_MIN, ILE_KROT ";
+            SQL = SQL + ",decode('" + rodzaj + "', 'B', DET_BRUTTO, DET_NETTO) * (coalesce(ILE, 0) + coalesce(ILE_P, 0)) as WAR_DET ";
+            SQL = SQL + ",VAT_KOD from ZAM_POZ WHERE ";
+            SQL = SQL + "ZAM_ID = " + zamowienieid;
+            dp.PerformStartP(SQL, "ZAM_POZ;", ds, uHmsnJWMS);
+            if (ds.Tables.IndexOf("ZAM_POZ") != -1 && ds.Tables["ZAM_POZ"] != null)
             {
-                dwResult = ds.Tables["sldziennikzamowienia_sc2"].DefaultView;
+                dwResult = ds.Tables["ZAM_POZ"].DefaultView;
 
                 for (int i = 0; i < dwResult.Count; i++)
                 {
-                    if (dwResult[i].Row["KODTOW"] == System.DBNull.Value) continue;
-                    dwResult[i].Row["KODTOW"] = dwResult[i].Row["KODTOW"].ToString().Trim();
+                    if (dwResult[i].Row["TOWKOD"] == System.DBNull.Value) continue;
+                    dwResult[i].Row["TOWKOD"] = dwResult[i].Row["TOWKOD"].ToString().Trim();
                 }
             }
             return dwResult;
@@ -119,12 +121,12 @@ namespace prisanex
             DataSet ds = new DataSet();
             DataAccess.DatabaseHelper dp = new DataAccess.DatabaseHelper(parent);
 
-            string SQL = "select * from SLDZIENNIKZAMOWIENIA_LC2_RLZ WHERE NUMERZAMOWIENIALISTY = " + zamowienieid;
+            string SQL = "select * from ZAMPOT WHERE ZAM_ID = " + zamowienieid;
 
-            dp.PerformStartP(SQL, "sldziennikzamowienia_lc2_rlz;", ds, uHmsnJWMS);
-            if (ds.Tables.IndexOf("sldziennikzamowienia_lc2_rlz") != -1 && ds.Tables["sldziennikzamowienia_lc2_rlz"] != null)
+            dp.PerformStartP(SQL, "ZAMPOT;", ds, uHmsnJWMS);
+            if (ds.Tables.IndexOf("ZAMPOT") != -1 && ds.Tables["ZAMPOT"] != null)
             {
-                dwResult = ds.Tables["sldziennikzamowienia_lc2_rlz"].DefaultView;
+                dwResult = ds.Tables["ZAMPOT"].DefaultView;
             }
             return dwResult;
         }
@@ -137,12 +139,12 @@ namespace prisanex
             DataAccess.DatabaseHelper dp = new DataAccess.DatabaseHelper(parent);
             string id = (zamowienieListaId ?? "").Replace("'", "''");
 
-            SQL = "select * from SLDZIENNIKZAMOWIENIA_LC2 WHERE ";
-            SQL = SQL + "NUMER = '" + id + "'";
-            dp.PerformStartP(SQL, "sldziennikzamowienia_lc2;", ds, uHmsnJWMS);
-            e = "select * from SLDZIENNIKZAMOWIENIA_LC2_RLZ WHERE ";
-            e = e + "NUMERZAMOWIENIALISTY = '" + id + "'";
-            dp.PerformStartP(e, "sldziennikzamowienia_lc2_rlz;", ds, uHmsnJWMS);
+            SQL = "select Z.*, Z.DOK_ZA as DOKZALIST from ZAM Z WHERE ";
+            SQL = SQL + "Z.ZAM_ID = '" + id + "'";
+            dp.PerformStartP(SQL, "NAGL;", ds, uHmsnJWMS);
+            e = "select * from ZAM_POZ WHERE ";
+            e = e + "ZAM_ID = '" + id + "' order by LP";
+            dp.PerformStartP(e, "POZ;", ds, uHmsnJWMS);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]

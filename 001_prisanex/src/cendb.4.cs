@@ -37,7 +37,7 @@ namespace prisanex
 				}
 				num = 0;
 				this.Jr39oDaad.CENNIK.BeginLoadData();
-				while (this.lJuITGhw6.Read() && num < 200)
+				while (num < 200 && this.lJuITGhw6.Read())
 				{
 					row = (sellarex.DatasetCennik.CENNIKRow)this.Jr39oDaad.CENNIK.NewRow();
 					row.INDEKS = this.lJuITGhw6["INDEKS"].ToString();
@@ -151,6 +151,7 @@ namespace prisanex
 					{
 						row.OPERACJA = this.lJuITGhw6["wartosc1"].ToString();
 					}
+					this.CennikCenaSet(row);
 					if (cp != null)
 					{
 						cp.GetCenRow(ref row, "CENA_DETALICZNA");

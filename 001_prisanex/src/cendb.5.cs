@@ -140,6 +140,7 @@ namespace prisanex
                         row.ZRODLO = CennikField(3304).ToString();
                     }
 
+                    CennikCenaSet(row);
                     if (cp != null)
                     {
                         //! pobranie wiersza bazy na podstawie danych z cennika

@@ -27,14 +27,14 @@ namespace prisanex
 
             prisanex Query = new prisanex(in2EQwGX2);
             if (r1j2GOaEn.Tables["DCPP_CENNIKMARKAGET"] != null) r1j2GOaEn.Tables["DCPP_CENNIKMARKAGET"].Clear();
-            string Zapytanie = "EXECUTE PROCEDURE DC.PP_CENNIKMARKAGET ";
+            string Zapytanie = "SELECT * FROM PP_CENNIKMARKAGET(";
 
             if (kodmarka.Length > 0)
                 Zapytanie = Zapytanie + ("\'" + EscapeSql(kodmarka) + "\'");
             else
                 Zapytanie = Zapytanie + "NULL";
 
-            Query.ExecuteQuery(Zapytanie, "DCPP_CENNIKMARKAGET", r1j2GOaEn, uHmsnJWMS);
+            Query.ExecuteQuery(Zapytanie + ")", "DCPP_CENNIKMARKAGET", r1j2GOaEn, uHmsnJWMS);
 
             if (r1j2GOaEn.Tables["DCPP_CENNIKMARKAGET"] != null)
             {
@@ -58,7 +58,7 @@ namespace prisanex
                 r1j2GOaEn.Tables["DCPP_CENNIKGRUPAGET"].Clear();
                 r1j2GOaEn.Tables["DCPP_CENNIKGRUPAGET"].DefaultView.Sort = "";
             }
-            string Zapytanie = "EXECUTE PROCEDURE DC.PP_CENNIKGRUPAGET ";
+            string Zapytanie = "SELECT * FROM PP_CENNIKGRUPAGET(";
 
             Zapytanie = Zapytanie + "\'" + EscapeSql(RIAwOjXxw) + "\'";
 
@@ -67,7 +67,7 @@ namespace prisanex
             else
                 Zapytanie = Zapytanie + ",NULL";
 
-            Query.ExecuteQuery(Zapytanie, "DCPP_CENNIKGRUPAGET", r1j2GOaEn, uHmsnJWMS);
+            Query.ExecuteQuery(Zapytanie + ")", "DCPP_CENNIKGRUPAGET", r1j2GOaEn, uHmsnJWMS);
 
             if (r1j2GOaEn.Tables["DCPP_CENNIKGRUPAGET"] != null)
             {
@@ -100,7 +100,7 @@ namespace prisanex
                 r1j2GOaEn.Tables["DCPP_CENNIKPRODUCENTGET"].Clear();
                 r1j2GOaEn.Tables["DCPP_CENNIKPRODUCENTGET"].DefaultView.RowFilter = "";
             }
-            string Zapytanie = "EXECUTE PROCEDURE DC.PP_CENNIKPRODUCENTGET ";
+            string Zapytanie = "SELECT * FROM PP_CENNIKPRODUCENTGET ";
             Query.ExecuteQuery(Zapytanie, "DCPP_CENNIKPRODUCENTGET", r1j2GOaEn, uHmsnJWMS);
 
             if (r1j2GOaEn.Tables["DCPP_CENNIKPRODUCENTGET"] != null)
@@ -126,13 +126,13 @@ namespace prisanex
                 r1j2GOaEn.Tables["DCPP_CENNIKZAMIENNIKIGET"].Clear();
                 r1j2GOaEn.Tables["DCPP_CENNIKZAMIENNIKIGET"].Columns.Clear();
             }
-            string Zapytanie = "EXECUTE PROCEDURE DC.PP_CENNIKZAMIENNIKIGET ";
+            string Zapytanie = "SELECT * FROM PP_CENNIKZAMIENNIKIGET(";
 
             Zapytanie = Zapytanie + ("\'" + EscapeSql(kodtow) + "\'");
             if (!hVJb93MEY()) Zapytanie = Zapytanie + (",\'" + EscapeSql(Nb7flqxCv) + "\'");
             Zapytanie = Zapytanie + (",\'" + EscapeSql(firkod) + "\'");
 
-            Query.ExecuteQuery(Zapytanie, "DCPP_CENNIKZAMIENNIKIGET", r1j2GOaEn, uHmsnJWMS);
+            Query.ExecuteQuery(Zapytanie + ")", "DCPP_CENNIKZAMIENNIKIGET", r1j2GOaEn, uHmsnJWMS);
 
             if (r1j2GOaEn.Tables["DCPP_CENNIKZAMIENNIKIGET"] != null)
             {
@@ -176,12 +176,12 @@ namespace prisanex
             DataView Temp = null;
             prisanex Query = new prisanex(in2EQwGX2);
             if (r1j2GOaEn.Tables["DCPP_CENNIKINNENRGET"] != null) r1j2GOaEn.Tables["DCPP_CENNIKINNENRGET"].Clear();
-            string Zapytanie = "EXECUTE PROCEDURE DC.PP_CENNIKINNENRGET ";
+            string Zapytanie = "SELECT * FROM PP_CENNIKINNENRGET(";
 
             Zapytanie = Zapytanie + ("\'" + EscapeSql(kodtow) + "\'");
             if (excludenr.Length > 0) Zapytanie = Zapytanie + (",\'" + EscapeSql(excludenr) + "\'");
 
-            Query.ExecuteQuery(Zapytanie, "DCPP_CENNIKINNENRGET", r1j2GOaEn, uHmsnJWMS);
+            Query.ExecuteQuery(Zapytanie + ")", "DCPP_CENNIKINNENRGET", r1j2GOaEn, uHmsnJWMS);
 
             if (r1j2GOaEn.Tables["DCPP_CENNIKINNENRGET"] != null)
                 Temp = (DataView)(r1j2GOaEn.Tables["DCPP_CENNIKINNENRGET"].DefaultView);

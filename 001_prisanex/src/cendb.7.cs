@@ -33,7 +33,7 @@ namespace prisanex
             if (this.r1j2GOaEn.Tables["CENNIK_STATUS"] != null)
                 this.r1j2GOaEn.Tables["CENNIK_STATUS"].Clear();
 
-            sql = @"SELECT ''  AS J" +
+            sql = @"SELECT ''  AS J FROM RDB$DATABASE" +
                   @" UNION" +
                   @" SELECT TRIM(CN_STATUS) AS J" +
                   @" FROM CENNIK";
@@ -72,7 +72,7 @@ namespace prisanex
             if (this.r1j2GOaEn.Tables["CENNIK"] != null)
                 this.r1j2GOaEn.Tables["CENNIK"].Clear();
 
-            sql = "         SELECT ''  AS J" + " UNION" + " SELECT TRIM(CN_KOD3) AS J" + " FROM cennik";
+            sql = "         SELECT ''  AS J FROM RDB$DATABASE" + " UNION" + " SELECT TRIM(CN_KOD3) AS J" + " FROM cennik";
             sql = sql + " WHERE CN_KOD3 IS NOT NULL";
             sql = sql + " AND CN_FIRKOD='" + EscapeSql(this.RIAwOjXxw) + "'";
 
@@ -107,12 +107,12 @@ namespace prisanex
             if (this.r1j2GOaEn.Tables["CENNIK_STLOKCO"] != null)
                 this.r1j2GOaEn.Tables["CENNIK_STLOKCO"].Clear();
 
-            sql = @"         SELECT ''  AS J" +
+            sql = @"         SELECT J FROM (SELECT ''  AS J FROM RDB$DATABASE" +
                   " UNION" +
                   " SELECT DISTINCT TRIM(CN_STLOKCO) AS J" +
                   " FROM cennik" +
                   " UNION" +
-                  " SELECT ''  AS J" +
+                  " SELECT ''  AS J FROM RDB$DATABASE)" +
                   " ORDER BY J" +
                   " COLLATE PXW_POLSK";
 

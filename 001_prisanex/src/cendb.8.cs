@@ -37,7 +37,7 @@ namespace prisanex
           if (r1j2GOaEn.Tables["CENNIK_KAT_ART"] != null)
               r1j2GOaEn.Tables["CENNIK_KAT_ART"].Clear();
 
-          strsql = "" + (towkod ?? "").Replace("'", "''") + "";
+          strsql = "SELECT K.KA_KOD, K.PXZLNOTGKAT, K.KA_NAZWA, K.KA_ILOSC FROM KATALOG_ART K JOIN TOWAR T ON (T.ID = K.TOWAR) WHERE T.KODTOW = '" + (towkod ?? "").Replace("'", "''") + "'";
 
           qry.SQLexecCom(strsql, "CENNIK_KAT_ART", r1j2GOaEn, uHmsnJWMS);
 
@@ -71,11 +71,11 @@ namespace prisanex
               strsql = strsql + " ,c.cond_hurt";
           strsql = strsql + ", c.MAG_REN_KOD";
           if (!IsFbird())
-              strsql = strsql + "" + Nb7flqxCv + "";
+              strsql = strsql + ", '" + Nb7flqxCv + "' AS CENNIK";
           strsql = strsql + " FROM  mr_tw_new t";
           strsql = strsql + " INNER JOIN mr_magcennikinfo c ON (t.cennikref = c.id_cennik and ((t.nieaktywna IS NULL) or (t.nieaktywna = 0)) )";
           strsql = strsql + " INNER JOIN mr_tow x ON (t.towref=x.id_towary)";
-          strsql = strsql + "" + RIAwOjXxw + "'";
+          strsql = strsql + " AND x.firkod = '" + RIAwOjXxw + "'";
           strsql = strsql + " WHERE x.kod='" + (kodtow ?? "").Replace("'", "''") + "'";
 
           qry.SQLexecCom(strsql, "CENNIK_INFO", r1j2GOaEn, uHmsnJWMS);
@@ -114,7 +114,7 @@ namespace prisanex
           if (r1j2GOaEn.Tables["CENNIK_KONTRAH"] != null)
               r1j2GOaEn.Tables["CENNIK_KONTRAH"].Clear();
 
-          strsql = "" + ilosc + "";
+          strsql = "SELECT FIRST " + ilosc + " K.KOD, K.NAZWA, K.CENNIK, C.NAZWA AS CENNIK_NAZWA, K.RABAT FROM CENNIK_KONTRAH K LEFT JOIN CEN_CENNIK C ON (C.ID = K.CENNIK) ORDER BY K.NAZWA";
 
           qry.SQLexecCom(strsql, "CENNIK_KONTRAH", r1j2GOaEn, uHmsnJWMS);
 
@@ -142,7 +142,7 @@ namespace prisanex
           if (r1j2GOaEn.Tables["CENNIK_DATA_UTW"] != null)
               r1j2GOaEn.Tables["CENNIK_DATA_UTW"].Clear();
 
-          strsql = "";
+          strsql = "SELECT MON$DATABASE_NAME AS NAZWA, MON$CREATION_DATE AS DATA FROM MON$DATABASE";
 
           qry.SQLexecCom(strsql, "CENNIK_DATA_UTW", r1j2GOaEn, uHmsnJWMS);
 
@@ -168,7 +168,7 @@ namespace prisanex
           if (r1j2GOaEn.Tables["CENNIK_DATA_UTW"] != null)
               r1j2GOaEn.Tables["CENNIK_DATA_UTW"].Clear();
 
-          strsql = "";
+          strsql = "SELECT GRUPA AS NAZWA, DATA_AKT AS DATA FROM IMPN UNION SELECT GRUPA, DATA_AKT FROM STANY_ARCHIW ORDER BY 2 DESC";
 
           qry.SQLexecCom(strsql, "CENNIK_DATA_UTW", r1j2GOaEn, uHmsnJWMS);
 
@@ -196,7 +196,7 @@ namespace prisanex
           if (r1j2GOaEn.Tables["CENNIK_DATA_UTW"] != null)
               r1j2GOaEn.Tables["CENNIK_DATA_UTW"].Clear();
 
-          strsql = "";
+          strsql = "SELECT WAL_KOD AS KOD, NAZWA, KURS FROM CENNIK_WALUTY ORDER BY WAL_KOD";
 
           qry.SQLexecCom(strsql, "CENNIK_DATA_UTW", r1j2GOaEn, uHmsnJWMS);
 
@@ -226,7 +226,7 @@ namespace prisanex
           if (ds.Tables["CENNIK_BRUT"] != null)
               ds.Tables["CENNIK_BRUT"].Clear();
 
-          strsql = " ";
+          strsql = "SELECT * FROM CENNIK_BRUT";
           qry.SQLexecCom(strsql, "CENNIK_BRUT", ds, uHmsnJWMS);
 
           //backup CENNIKINSTRUKCJA max!
@@ -234,7 +234,7 @@ namespace prisanex
           if (ds.Tables["CENNIK_INSTRUKCJA"] != null)
               ds.Tables["CENNIK_INSTRUKCJA"].Clear();
 
-          strsql = " ";
+          strsql = "SELECT * FROM CENNIK_INSTRUKCJA";
 
           qry.SQLexecCom(strsql, "CENNIK_INSTRUKCJA", ds, uHmsnJWMS);
 
@@ -243,7 +243,7 @@ namespace prisanex
           if (ds.Tables["CENNIK_PRZEWAL"] != null)
               ds.Tables["CENNIK_PRZEWAL"].Clear();
 
-          strsql = " ";
+          strsql = "SELECT * FROM CENNIK_PRZEWAL";
 
           qry.SQLexecCom(strsql, "CENNIK_PRZEWAL", ds, uHmsnJWMS);
 
