@@ -102,6 +102,7 @@ RefreshGrid(DetailGrid);
 }
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public void OpenFrmKosz(System.Windows.Forms.Control parent, string pWalKod, string pRodCen, string pKhOdb, string pFirKod) {
 FallbackText = pWalKod;
+if (ExportFolder == null) {ExportFolder = pWalKod;}
 FilterText2 = pRodCen;
 ConfigFile = pKhOdb;
 TabName = pFirKod;
