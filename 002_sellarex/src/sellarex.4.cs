@@ -18,13 +18,13 @@ namespace sellarex
             {
                 FileInfo info = new FileInfo(e);
                 str = info.FullName + "_TMP";
-                if (!File.Exists(MDVga72qpa + "7z.dll"))
+                if (!File.Exists(Path.Combine(MDVga72qpa, "7z.dll")))
                 {
-                    logger.Error(string.Concat("7zip 라이브러리 파일이 존재하지 않습니다. ", MDVga72qpa, "7z.dll"));
-                    throw new Exception(string.Concat("관리자에게 문의하시기 바랍니다. ", MDVga72qpa, "7z.dll"));
+                    logger.Error(string.Concat("7zip 라이브러리 파일이 존재하지 않습니다. ", Path.Combine(MDVga72qpa, "7z.dll")));
+                    throw new Exception(string.Concat("관리자에게 문의하시기 바랍니다. ", Path.Combine(MDVga72qpa, "7z.dll")));
                 }
-                SevenZipExtractor.SetLibraryPath(MDVga72qpa + "7z.dll");
-                SevenZipExtractor.SetLibraryPath(MDVga72qpa + "7z.dll");
+                SevenZipExtractor.SetLibraryPath(Path.Combine(MDVga72qpa, "7z.dll"));
+                SevenZipExtractor.SetLibraryPath(Path.Combine(MDVga72qpa, "7z.dll"));
                 sevenZipExtractor = new SevenZipExtractor(e);
                 if (sevenZipExtractor.ArchiveFileData.Count <= 0)
                 {
