@@ -163,5 +163,83 @@ namespace EVLEVIAKatalog.Tests
 				k.Dispose();
 			}
 		}
+
+		static void CzyscCennik(FbConnection c)
+		{
+			Sql(c, "DELETE FROM CEN WHERE TOWAR IN (SELECT ID FROM TOWAR WHERE KODTOW STARTING WITH 'TIMPC')");
+			Sql(c, "DELETE FROM CENNIK WHERE CN_TOWID IN (SELECT ID FROM TOWAR WHERE KODTOW STARTING WITH 'TIMPC')");
+			Sql(c, "DELETE FROM TOWAR WHERE KODTOW STARTING WITH 'TIMPC'");
+		}
+
+		static string PlikCennika(params string[] wiersze)
+		{
+			string plik = Path.Combine(Katalog(), "cennik.txt");
+			File.WriteAllLines(plik, wiersze);
+			return plik;
+		}
+
+		[Fact]
+		public void ImportCennikaZPlikuDodajeTowaryDoListyCennika()
+		{
+			katsam.katalog k = Start();
+			try {
+				CzyscCennik(k.conn);
+				string plik = PlikCennika("TIMPC01;Filtr oleju;szt;FO-1;12.50", ";bez kodu - pominięty;szt;X;1", "TIMPC02;Pasek O'Neil;kpl;;99.9");
+				using (Okienka o = new Okienka()) {
+					k.cp.ImportCennikFromFile(k, plik);
+					Assert.Equal(new[] { "Cennik: Dane cennikowe zostały zwalidowane i zaimportowane. Możesz rozpocząć pracę z aplikacją." }, o.Teksty);
+				}
+				DataView dv = k.cdb.CennikListaGet(-1, "IMPORT");
+				DataRowView[] w = dv.Cast<DataRowView>().Where(r => r["INDEKS"].ToString().StartsWith("TIMPC")).OrderBy(r => r["INDEKS"].ToString()).ToArray();
+				Assert.Equal(2, w.Length);
+				Assert.Equal("Filtr oleju", w[0]["NAZWA"]);
+				Assert.Equal("Pasek O'Neil", w[1]["NAZWA"]);
+				Assert.Equal("FO-1", Convert.ToString(Wartosc(k.conn, "SELECT CN_KOD3 FROM CENNIK C JOIN TOWAR T ON T.ID = C.CN_TOWID WHERE T.KODTOW = 'TIMPC01'")));
+				Assert.Equal(99.9m, Convert.ToDecimal(Wartosc(k.conn, "SELECT P.CENA FROM CEN P JOIN TOWAR T ON T.ID = P.TOWAR WHERE P.NUMER = 'IMPORT' AND T.KODTOW = 'TIMPC02'")));
+			} finally {
+				CzyscCennik(k.conn);
+				k.Dispose();
+			}
+		}
+
+		[Fact]
+		public void ImportCennikaWierszZBrakujacymPolemZglaszaBladINicNieWczytuje()
+		{
+			katsam.katalog k = Start();
+			try {
+				CzyscCennik(k.conn);
+				string plik = PlikCennika("TIMPC03;Dobry;szt;D-1;1.00", "TIMPC04;Bez ceny;szt;D-2");
+				using (Okienka o = new Okienka()) {
+					k.cp.ImportCennikFromFile(k, plik);
+					Assert.Equal(2, o.Teksty.Count);
+					Assert.StartsWith("Chyba pri importe: ", o.Teksty[0]);
+					Assert.Contains("'TIMPC04'", o.Teksty[0]);
+					Assert.Equal("Cennik: Dane cennikowe nie zostały zwalidowane. Skontaktuj się z serwisem w celu dalszego wyjaśnienia problemu.", o.Teksty[1]);
+				}
+				Assert.Equal(0, Convert.ToInt32(Wartosc(k.conn, "SELECT COUNT(*) FROM TOWAR WHERE KODTOW STARTING WITH 'TIMPC'")));
+			} finally {
+				CzyscCennik(k.conn);
+				k.Dispose();
+			}
+		}
+
+		[Fact]
+		public void PrzerwanieImportuCennikaZglaszaPrzerwanie()
+		{
+			katsam.katalog k = Start();
+			try {
+				CzyscCennik(k.conn);
+				string plik = PlikCennika(Enumerable.Range(1, 20000).Select(i => "TIMPC" + i.ToString("00000") + ";Towar " + i + ";szt;N" + i + ";" + i + ".5").ToArray());
+				Type frm = typeof(sellarex.frmImpCennik);
+				using (Okienka o = new Okienka(frm, f => frm.GetMethod("btCancel_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }))) {
+					k.cp.ImportCennikFromFile(k, plik);
+					Assert.Equal(new[] { "Cennik: Import cennika został przerwany." }, o.Teksty);
+				}
+				Assert.True(Convert.ToInt32(Wartosc(k.conn, "SELECT COUNT(*) FROM TOWAR WHERE KODTOW STARTING WITH 'TIMPC'")) < 20000);
+			} finally {
+				CzyscCennik(k.conn);
+				k.Dispose();
+			}
+		}
 	}
 }
