@@ -219,6 +219,7 @@ namespace katsam
 			Dodaj(mImport, "Import stanów z archiwum 7z...", (s, e) => { string f = Plik(false, "Stany (*.7z)|*.7z|Wszystkie pliki|*.*"); if (f != null) cp.ImpStany(f); });
 			Dodaj(mImport, "Import stanów z serwera", (s, e) => cp.ImpStanyFtp((string)conf["STANY_ADRES"], (string)conf["STANY_PLIK"]));
 			Dodaj(mOkna, "Umowy bonusowe", (s, e) => cp.UmowyBonusoweShow(this));
+			Dodaj(mOkna, "Rysunki towaru", (s, e) => { object p = Wybrany("IDP") ?? Wybrany("ID_PRODUCENTA"); cp.RysunkiOnLinePobierz(this, Convert.ToString(Wybrany("INDEKS")), Convert.ToString(Wybrany("NRK") ?? Wybrany("NR_KATALOGOWY")), p == null || p == DBNull.Value ? (short)-1 : Convert.ToInt16(p)); });
 			// --- h005 ---
 			// --- h003 ---
 			Dodaj(mPomoc, "Pomoc", (s, e) => new FenleTor.frmShowRtf(cLng, cLng.GetText(Name + "Pomoc", "Pomoc")).ShowDialog(this));

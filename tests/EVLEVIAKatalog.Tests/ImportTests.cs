@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -21,24 +22,22 @@ namespace EVLEVIAKatalog.Tests
 	{
 		public readonly List<string> Teksty = new List<string>();
 		private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-		private Type typOkna;
-		private Action<Form> akcja;
+		private readonly Dictionary<Type, Action<Form>> akcje = new Dictionary<Type, Action<Form>>();
 
 		public Okienka(Type typOkna = null, Action<Form> akcja = null)
 		{
-			this.typOkna = typOkna;
-			this.akcja = akcja;
+			if (typOkna != null) akcje[typOkna] = akcja;
 			timer.Interval = 100;
 			timer.Tick += delegate {
 				foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
 				{
 					FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+					Action<Form> a;
 					if (fi != null) {
 						Teksty.Add(f.Text + ": " + fi.GetValue(f));
 						f.DialogResult = DialogResult.OK;
-					} else if (akcja != null && f.GetType() == typOkna && f.Visible) {
-						Action<Form> a = akcja;
-						akcja = null;
+					} else if (f.Visible && akcje.TryGetValue(f.GetType(), out a)) {
+						akcje.Remove(f.GetType());
 						a(f);
 					}
 				}
@@ -46,7 +45,39 @@ namespace EVLEVIAKatalog.Tests
 			timer.Start();
 		}
 
+		public Okienka Gdy(Type typOkna, Action<Form> akcja)
+		{
+			akcje[typOkna] = akcja;
+			return this;
+		}
+
 		public void Dispose() { timer.Dispose(); }
+	}
+
+	/// <summary>Zastępstwo serwisu dostawcy (stubs/ServCennik) na wolnym porcie pętli zwrotnej, z danymi zmienionymi przez test.</summary>
+	sealed class Serwis : IDisposable
+	{
+		public readonly string Adres;
+		private readonly Process proces;
+
+		public Serwis(Func<string, string> dane)
+		{
+			string stub = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "ServCennik"));
+			string exe = Path.Combine(stub, "bin", "Debug", "net48", "ServCennik.exe");
+			if (!File.Exists(exe))
+				Process.Start(new ProcessStartInfo("dotnet", "build \"" + Path.Combine(stub, "ServCennik.csproj") + "\"") { UseShellExecute = false }).WaitForExit();
+			string plik = Path.Combine(Path.GetTempPath(), "evl_srv_" + Guid.NewGuid().ToString("N") + ".xml");
+			File.WriteAllText(plik, dane(File.ReadAllText(Path.Combine(stub, "ServCennik.xml"))));
+			TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+			l.Start();
+			int port = ((IPEndPoint)l.LocalEndpoint).Port;
+			l.Stop();
+			proces = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port + " \"" + plik + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+			proces.StandardOutput.ReadLine();
+			Adres = "http://127.0.0.1:" + port + "/ServCennik/ServCennik.asmx";
+		}
+
+		public void Dispose() { proces.Kill(); proces.WaitForExit(); }
 	}
 
 	public class ImportTests
@@ -73,11 +104,11 @@ namespace EVLEVIAKatalog.Tests
 		}
 
 		/// <summary>Program z katalogu testów; sellarex sprawdza 7z.dll obok programu (w bin/ programu kopiuje ją stubs/SevenZip).</summary>
-		static katsam.katalog Start()
+		static katsam.katalog Start(params string[] klucze)
 		{
 			string dll = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "7z.dll");
 			if (!File.Exists(dll)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "SevenZip", "7z.dll"), dll);
-			return Program.Start();
+			return Program.Start(klucze);
 		}
 
 		static void Sql(FbConnection c, string sql)
@@ -239,6 +270,81 @@ namespace EVLEVIAKatalog.Tests
 			} finally {
 				CzyscCennik(k.conn);
 				k.Dispose();
+			}
+		}
+
+		// Drugi rysunek towaru 10-001 (PNG 2x2) obok tego z danych zastępstwa.
+		const string DrugiRysunek = "<rysunki><TOWKOD>10-001</TOWKOD><ART_NR>OC90</ART_NR><PRODUCENT_ID>7</PRODUCENT_ID><Opis>Filtr oleju - przekrój</Opis>" +
+			"<Rysunek>iVBORw0KGgoAAAANSUhEUgAAAAIAAAACCAIAAAD91JpzAAAAEElEQVR42mM4IScHRAwQCgAfJgQRSo6NIAAAAABJRU5ErkJggg==</Rysunek></rysunki>";
+
+		static void Zaloguj(Form f)
+		{
+			f.Controls["txtLogin"].Text = "jan";
+			f.Controls["txtHaslo"].Text = "tajne1";
+			((Button)f.Controls["btnOK"]).PerformClick();
+		}
+
+		[Fact]
+		public void UmowyBonusoweZSerwisuWOknieDlaZalogowanego()
+		{
+			using (Serwis srv = new Serwis(d => d)) {
+				katsam.katalog k = Start("ADRESY=" + srv.Adres);
+				try {
+					List<string> umowy = new List<string>();
+					using (Okienka o = new Okienka(typeof(DDOWWsWkLZUV9fIcFb.U8ZxLDeNIa0Al6eKBO), Zaloguj).Gdy(typeof(sellarex.frmUmowy), f => {
+						foreach (DataGridViewRow r in ((DataGridView)f.Controls["dgvUmowy"]).Rows) umowy.Add(r.Cells["numer"].Value + " " + r.Cells["bonus"].Value);
+						f.Close();
+					})) {
+						k.cp.UmowyBonusoweShow(k);
+						Assert.Empty(o.Teksty);
+					}
+					Assert.Equal(new[] { "UB/1/2024 2.5" }, umowy);
+				} finally {
+					k.Dispose();
+				}
+			}
+		}
+
+		static void Czekaj(Func<bool> warunek)
+		{
+			DateTime koniec = DateTime.Now.AddSeconds(20);
+			while (!warunek() && DateTime.Now < koniec) {
+				Application.DoEvents();
+				Thread.Sleep(20);
+			}
+		}
+
+		[Fact]
+		public void RysunkiTowaruPrzegladaneIZamykaneAWBrakuRysunkowKomunikat()
+		{
+			using (Serwis srv = new Serwis(d => d.Replace("</ServCennik>", DrugiRysunek + "</ServCennik>"))) {
+				katsam.katalog k = Start("ADRESY=" + srv.Adres);
+				try {
+					using (Okienka o = new Okienka()) {
+						k.cp.RysunkiOnLinePobierz(k, "10-001", "OC90", 7);
+						sellarex.formRysunki f = Application.OpenForms.OfType<sellarex.formRysunki>().Single();
+						Control uc = f.Controls["UCRysunki"];
+						Control licznik = uc.Controls["txtRysunkiCount"];
+						Czekaj(() => licznik.Text.Length > 0);
+						Assert.Equal("1 / 2", licznik.Text);
+						Assert.False(uc.Controls["bttPrevRysunek"].Enabled);
+						((Button)uc.Controls["bttNextRysunek"]).PerformClick();
+						Assert.Equal("2 / 2", licznik.Text);
+						Assert.False(uc.Controls["bttNextRysunek"].Enabled);
+						((Button)uc.Controls["bttPrevRysunek"]).PerformClick();
+						Assert.Equal("1 / 2", licznik.Text);
+						Assert.NotNull(((PictureBox)uc.Controls["tlpRysunki"].Controls["picRysunki"]).Image);
+						((Button)uc.Controls["bttClose"]).PerformClick();
+						Assert.True(f.IsDisposed || !f.Visible);
+
+						k.cp.RysunkiOnLinePobierz(k, "99-999", "", -1);
+						Czekaj(() => !Application.OpenForms.OfType<sellarex.formRysunki>().Any());
+						Assert.Empty(Application.OpenForms.OfType<sellarex.formRysunki>());
+						Assert.Equal(new[] { "Rysunki: Brak rysunków dla artykułu." }, o.Teksty);
+					}
+				} finally {
+					k.Dispose();
+				}
 			}
 		}
 	}
