@@ -13,7 +13,7 @@ if [ "$ISC_PASSWORD" != "$PASS" ]; then
   sed -i "s/^ISC_PASSWORD=.*/ISC_PASSWORD=\"$PASS\"/" /etc/firebird/3.0/SYSDBA.password
 fi
 unset ISC_USER ISC_PASSWORD
-rm -f "$DB"
+if [ -f "$DB" ]; then echo "DROP DATABASE;" | isql-fb -q -user SYSDBA -password "$PASS" "localhost:$DB"; fi
 echo "CREATE DATABASE 'localhost:$DB' USER 'SYSDBA' PASSWORD '$PASS' DEFAULT CHARACTER SET WIN1250;" | isql-fb -q
 isql-fb -q -user SYSDBA -password "$PASS" -ch WIN1250 -i "$DIR/katalog.sql" "localhost:$DB"
 echo "Baza $DB gotowa."
