@@ -109,7 +109,7 @@ namespace sellarex
             this.dgvUmowy.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvUmowy.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.dgvUmowy.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dgvUmowy.Location = new System.Drawing.Point(10, 38);
             this.dgvUmowy.Name = "dgvUmowy";
             this.dgvUmowy.ReadOnly = true;
