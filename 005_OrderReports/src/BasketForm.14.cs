@@ -60,7 +60,9 @@ namespace OrderReports
 		private string ExecuteQuery(string fileName, string folder, ref OdbcConnection connDataSH)
 		{
 			try {
-				OdbcCommand cmdDataSH = new OdbcCommand(StringTable.Get(7720) + fileName + StringTable.Get(7750), connDataSH);
+				// SQLite (unixODBC): jak w sterowniku DBF tabela to osobny plik <katalog>/<tabela>.dbf - dołączony pod nazwą tabeli
+				new OdbcCommand("ATTACH DATABASE '" + (folder + StringTable.Get(7560) + fileName + StringTable.Get(7118)).Replace("'", "''") + "' AS " + fileName, connDataSH).ExecuteNonQuery();
+				OdbcCommand cmdDataSH = new OdbcCommand(StringTable.Get(7720) + fileName + "." + fileName + StringTable.Get(7750), connDataSH);
 				cmdDataSH.ExecuteNonQuery();
 			} catch (OdbcException exDataSH) {
 				string errorMessageDataSH = exDataSH.Message;

@@ -6,10 +6,14 @@ namespace OrderReports
 {
 	public sealed partial class BasketForm : Form
 	{
-		// Zamówienie wysłane przez serwis: wpis w dzienniku (wyzwalacz ZAM_LOG ustawia datę wysłania).
+		// Zamówienie wysłane przez serwis: numer nadany przez dostawcę (DOK_ZA, według niego pobiera się potwierdzenie)
+		// i wpis w dzienniku (wyzwalacz ZAM_LOG ustawia datę wysłania).
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void FillOrderHeader(long zamId, object nrDost, object dokZa)
 		{
+			FbCommand cmd = new FbCommand("UPDATE ZAM SET DOK_ZA = @DOK_ZA " + Resources2.StringTable.Get(5374) + zamId.ToString(), Connection);
+			cmd.Parameters.Add(Resources2.StringTable.Get(10712), FbDbType.VarChar, 30).Value = dokZa;
+			DataAccess.ExecuteCommand(cmd);
 			InsertLogEntry(zamId, nrDost, dokZa);
 		}
 

@@ -1,7 +1,7 @@
 // Tablica napisów 005 (Resources2.StringTable): zgubiony blob napisów (4 bajty długości + tekst UTF-16),
 // id = przesunięcie w blobie, więc napis o id n ma (m - n - 4) / 2 znaków (m - następne id). Napisy odtworzone
 // z użycia (SQL na db/katalog.sql, kolumny, klucze języka, podpisy, komunikaty, formaty). Gdzie między id jest
-// luka po nieużywanych wpisach (130, 650, 762, 5452, 6176, 6230, 6262, 7130, 7312), napis jest krótszy;
+// luka po nieużywanych wpisach (130, 650, 762, 5452, 6176, 6230, 6262), napis jest krótszy;
 // 3410 i 3484 są o znak dłuższe, bo krótszego poprawnego DELETE z {0} nie ma.
 using System.Collections.Generic;
 
@@ -220,8 +220,8 @@ namespace Resources2
 			{ 7024, "PusteZamowienieMsg" },
 			{ 7064, "Zamówienie nie ma pozycji" },
 			{ 7118, ".dbf" },
-			{ 7130, "Driver=SQLite3;Database=" },
-			{ 7312, "/zamowienia.db;" },
+			{ 7130, "Driver=SQLite3;Description=Eksport zamówienia z koszyka (tabele jak pliki .DBF);Database=" },
+			{ 7312, "/ZAMOWIENIA.DB;Timeout=5000;StepAPI=0;SyncPragma=NORMAL;NoTXN=0;OEMCP=0" },
 			{ 7458, "INSERT INTO " },
 			{ 7486, "VALUES('" },
 			{ 7506, "', " },
@@ -231,7 +231,7 @@ namespace Resources2
 			{ 7540, ");" },
 			{ 7548, ".txt" },
 			{ 7560, "/" },
-			{ 7566, "INDEKS;ILOSC;JM;CENA_BRUT;CENA_NET;WALUTA;VAT;NAZW" },
+			{ 7566, "INDEKS;ILOSC;JM;CENA_BR;CENA_NT;WALUTA;VAT_KOD;NAZ" },
 			{ 7670, ";" },
 			{ 7676, "VAT_KOD" },
 			{ 7694, "ILE > 0" },
@@ -265,7 +265,7 @@ namespace Resources2
 			{ 9294, "Wysłanie zamówienia WWW: wybór filii i wysłanie do dostawcy..." },
 			{ 9422, "Wysłanie zamówienia WWW: zapis numeru zamówienia i potwierdzenia.." },
 			{ 9558, "NAGL" },
-			{ 9570, "KH_ODB" },
+			{ 9570, "NR_ODB" },
 			{ 9586, "Wysłanie zamówienia WWW: odświeżanie listy zamówień ..." },
 			{ 9700, "Wysłanie zamówienia WWW: zaznaczenie wysłanego zamówienia." },
 			{ 9820, "Wysłanie zamówienia WWW: koniec wysyłania zamówienia." },
@@ -274,9 +274,9 @@ namespace Resources2
 			{ 10182, "SELECT " },
 			{ 10200, ", CAST(@DATA_WP AS DATE),\r\n" },
 			{ 10258, "@CZAS_WPR," },
-			{ 10282, "CENAB" },
-			{ 10296, "VAT" },
-			{ 10306, "STATUS" },
+			{ 10282, "CENAN" },
+			{ 10296, "WAL" },
+			{ 10306, "DATDOS" },
 			{ 10322, " AS UWAGI \r\n" },
 			{ 10350, "FROM ZAM Z WHERE Z.ZAM_ID = " },
 			{ 10410, "@DATA_WP" },

@@ -95,8 +95,8 @@ namespace SellarexForms
             filias.Add(new FiliaItem("", ""));
             filiaComboBox.BindingContext[filias, ""].SuspendBinding();
             filiaComboBox.DataSource = filias;
-            filiaComboBox.DisplayMember = "CatalogueNameX";
-            filiaComboBox.ValueMember = "FilNum";
+            filiaComboBox.DisplayMember = "FiliaName";
+            filiaComboBox.ValueMember = "FiliaKod";
             filiaComboBox.BindingContext[filias, ""].ResumeBinding();
         }
 
@@ -119,12 +119,12 @@ namespace SellarexForms
             infoLabel.Font = language.pFontNormal;
             catalogueLabel.Text = language.GetText(Name + "label3", catalogueLabel.Text);
             catalogueLabel.Font = language.pFontNormal;
-            okButton.Text = language.GetText(Name + "_btnCan", okButton.Text);
+            okButton.Text = language.GetText(Name + "_btnOk", okButton.Text);
             okButton.Font = language.pFontNormal;
-            toolTip.SetToolTip(okButton, language.GetDescription(Name + "_btnCan", toolTip.GetToolTip(okButton)));
-            cancelButton.Text = language.GetText(Name + "_btnOk", cancelButton.Text);
+            toolTip.SetToolTip(okButton, language.GetDescription(Name + "_btnOk", toolTip.GetToolTip(okButton)));
+            cancelButton.Text = language.GetText(Name + "_btnCan", cancelButton.Text);
             cancelButton.Font = language.pFontNormal;
-            toolTip.SetToolTip(cancelButton, language.GetDescription(Name + "_btnOk", toolTip.GetToolTip(cancelButton)));
+            toolTip.SetToolTip(cancelButton, language.GetDescription(Name + "_btnCan", toolTip.GetToolTip(cancelButton)));
             operatorTextBox.Font = language.pFontNormal;
             filiaNumberTextBox.Font = language.pFontNormal;
             roundingTextBox.Font = language.pFontNormal;
@@ -133,8 +133,8 @@ namespace SellarexForms
             optionComboBox.Font = language.pFontNormal;
             filiaComboBox.Font = language.pFontNormal;
             catalogueComboBox.Font = language.pFontNormal;
-            yesText = language.GetText(Name + "_ok", cancelButton.Text);
-            noText = language.GetText(Name + "_can", cancelButton.Text);
+            yesText = language.GetText(Name + "_ok", "Tak");
+            noText = language.GetText(Name + "_can", "Nie");
             ArrangeButtons();
         }
 
@@ -195,20 +195,20 @@ namespace SellarexForms
             cancelButton.DialogResult = DialogResult.Cancel;
             cancelButton.FlatStyle = FlatStyle.System;
             cancelButton.Location = new Point(326, 351);
-            cancelButton.Name = "_btnOk";
+            cancelButton.Name = "_btnCan";
             cancelButton.Size = new Size(90, 26);
             cancelButton.TabIndex = 0;
-            cancelButton.Text = "_btnOk";
+            cancelButton.Text = "Anuluj";
             cancelButton.Click += new EventHandler(CancelButtonClick);
             // 
             // okButton
             // 
             okButton.FlatStyle = FlatStyle.System;
             okButton.Location = new Point(221, 351);
-            okButton.Name = "_btnCan";
+            okButton.Name = "_btnOk";
             okButton.Size = new Size(90, 26);
             okButton.TabIndex = 1;
-            okButton.Text = "_btnCan";
+            okButton.Text = "OK";
             okButton.Click += new EventHandler(OkButtonClick);
             // 
             // progressBar
@@ -236,7 +236,7 @@ namespace SellarexForms
             titleLabel.Name = "CatalogueName";
             titleLabel.Size = new Size(327, 27);
             titleLabel.TabIndex = 4;
-            titleLabel.Text = "CatalogueName";
+            titleLabel.Text = "Wysłanie zamówienia do dostawcy";
             // 
             // filiaNumberLabel
             // 
@@ -245,7 +245,7 @@ namespace SellarexForms
             filiaNumberLabel.Name = "label7";
             filiaNumberLabel.Size = new Size(220, 26);
             filiaNumberLabel.TabIndex = 5;
-            filiaNumberLabel.Text = "DateBrzPocz";
+            filiaNumberLabel.Text = "Numer zamówienia";
             // 
             // optionLabel
             // 
@@ -254,7 +254,7 @@ namespace SellarexForms
             optionLabel.Name = "label9";
             optionLabel.Size = new Size(220, 27);
             optionLabel.TabIndex = 6;
-            optionLabel.Text = "label9";
+            optionLabel.Text = "Realizacja częściowa";
             // 
             // operatorLabel
             // 
@@ -263,7 +263,7 @@ namespace SellarexForms
             operatorLabel.Name = "label12";
             operatorLabel.Size = new Size(220, 27);
             operatorLabel.TabIndex = 7;
-            operatorLabel.Text = "label12";
+            operatorLabel.Text = "Utworzył";
             // 
             // filiaNumberTextBox
             // 
@@ -308,7 +308,7 @@ namespace SellarexForms
             filiaLabel.Name = "label11";
             filiaLabel.Size = new Size(220, 26);
             filiaLabel.TabIndex = 12;
-            filiaLabel.Text = "label11";
+            filiaLabel.Text = "Filia dostawcy";
             // 
             // infoLabel
             // 
@@ -317,7 +317,7 @@ namespace SellarexForms
             infoLabel.Name = "label2";
             infoLabel.Size = new Size(220, 18);
             infoLabel.TabIndex = 13;
-            infoLabel.Text = "label2";
+            infoLabel.Text = "Użytkownik serwisu";
             // 
             // userInfoTextBox
             // 
@@ -354,7 +354,7 @@ namespace SellarexForms
             catalogueLabel.Name = "label3";
             catalogueLabel.Size = new Size(220, 18);
             catalogueLabel.TabIndex = 17;
-            catalogueLabel.Text = "label3";
+            catalogueLabel.Text = "Katalog";
             // 
             // catalogueComboBox
             // 
@@ -395,7 +395,7 @@ namespace SellarexForms
             FormBorderStyle = FormBorderStyle.FixedDialog;
             Name = "FrmKosz";
             StartPosition = FormStartPosition.CenterParent;
-            Text = "tScintStrpos";
+            Text = "Wysłanie zamówienia";
             Load += new EventHandler(FiliaSelectFormLoad);
             ((ISupportInitialize)iconPictureBox).EndInit();
             ResumeLayout(false);
@@ -405,7 +405,7 @@ namespace SellarexForms
         private void OkButtonClick(object sender, EventArgs e)
         {
             okButton.Enabled = false;
-            DataView catalogueView = catalogueData.Tables["xCatalogue"].DefaultView;
+            DataView catalogueView = catalogueData.Tables["NAGL"].DefaultView;
             if (showOperatorWarning)
             {
                 logger.Info("Before create thread");
@@ -414,26 +414,26 @@ namespace SellarexForms
                 MessageBox.Show(this, text, caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             Cursor = Cursors.WaitCursor;
-            catalogueView[0]["DateBrzPocz"] = "False";
+            catalogueView[0]["CZESCIOWA"] = "False";
             if (optionComboBox.SelectedIndex == 0)
             {
-                catalogueView[0]["DateBrzPocz"] = "False";
+                catalogueView[0]["CZESCIOWA"] = "False";
             }
             else if (optionComboBox.SelectedIndex == 1)
             {
-                catalogueView[0]["DateBrzPocz"] = "True";
+                catalogueView[0]["CZESCIOWA"] = "True";
             }
             if (filiaComboBox.SelectedIndex != -1)
             {
-                catalogueView[0]["CatalogueName"] = filiaComboBox.SelectedValue;
+                catalogueView[0]["FILIA"] = filiaComboBox.SelectedValue;
             }
             if (catalogueComboBox.SelectedIndex != -1)
             {
-                if (catalogueView.Table.Columns.IndexOf("ScintStrpos") == -1)
+                if (catalogueView.Table.Columns.IndexOf("KATALOG") == -1)
                 {
-                    catalogueView.Table.Columns.Add("ScintStrpos", Type.GetType("System.Boolean"));
+                    catalogueView.Table.Columns.Add("KATALOG", Type.GetType("System.Boolean"));
                 }
-                catalogueView[0]["ScintStrpos"] = catalogueComboBox.SelectedValue;
+                catalogueView[0]["KATALOG"] = catalogueComboBox.SelectedValue;
             }
             workerThread.Start();
             while (workerThread.IsAlive)
@@ -488,9 +488,9 @@ namespace SellarexForms
             catalogueData = catalogue;
             priceService = price;
             logger.Info("1");
-            DataView catalogueView = catalogueData.Tables["xCatalogue"].DefaultView;
-            operatorTextBox.Text = catalogueView[0]["BonNetto"].ToString();
-            filiaNumberTextBox.Text = catalogueView[0]["FilNum"].ToString();
+            DataView catalogueView = catalogueData.Tables["NAGL"].DefaultView;
+            operatorTextBox.Text = catalogueView[0]["UZYTKOWNIK"].ToString();
+            filiaNumberTextBox.Text = catalogueView[0]["NR_ODB"].ToString();
             logger.Info("4");
             if (!priceService.UsrIsAutoris())
             {
