@@ -167,8 +167,7 @@ namespace sellarex
             this.buttonEksportENOVA.Size = new System.Drawing.Size(70, 24);
             this.buttonEksportENOVA.Text = "ENOVA";
             this.buttonEksportENOVA.Click += new System.EventHandler(this.cmdExportToOptimaXML_Click);
-            this.buttonKoniec.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-            this.buttonKoniec.Location = new System.Drawing.Point(880, 4);
+            this.buttonKoniec.Location = new System.Drawing.Point(846, 4);
             this.buttonKoniec.Name = "buttonKoniec";
             this.buttonKoniec.Size = new System.Drawing.Size(80, 24);
             this.buttonKoniec.Text = "Zamknij";
@@ -313,7 +312,7 @@ namespace sellarex
                 ClearGrid();
             else
             {
-                m_dvFaktury.Sort = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3824) + ", " + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3742);
+                m_dvFaktury.Sort = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3870) + ", " + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3742);
                 xypH7r09Wk.DataSource = m_dvFaktury;
             }
             panel9.Enabled = m_dvFaktury != null && m_dvFaktury.Count > 0;

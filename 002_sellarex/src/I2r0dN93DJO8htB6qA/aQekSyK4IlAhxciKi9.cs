@@ -249,8 +249,6 @@ namespace I2r0dN93DJO8htB6qA
 			// frmFaktury. 506, 2898, 4640, 5488, 6482: następne użyte id daleko (między nimi wpisy utraconego kodu),
 			// długość nieznana. Kolumny: usługa GetFaktury (tabele faktury i pozycje), eksport XML (FAKTURA: NAG, POZ).
 			D(506, "buttonPrzelicz");
-			D(1634, "0.0#");
-			D(1646, "0.00");
 			D(2898, "faktury.xml");
 			D(3042, "Podaj symbol faktury do wyszukania.");
 			D(3116, "Nie znaleziono szablonu wydruku faktury. Sprawdź, czy plik jest w katalogu raporty programu.");
@@ -269,9 +267,9 @@ namespace I2r0dN93DJO8htB6qA
 			D(3770, "faktura");
 			D(3788, "Magazyn");
 			D(3806, "magazyn");
-			D(3824, "dataw");
-			D(3838, "Data płatności");
-			D(3870, "termin");
+			D(3824, "termp");
+			D(3838, "Data sprzedaży");
+			D(3870, "datdok");
 			D(3886, "Odbiorca");
 			D(3906, "kh");
 			D(3914, "Waluta");
@@ -320,9 +318,9 @@ namespace I2r0dN93DJO8htB6qA
 			D(5942, "MAGAZYN");
 			D(5960, "NR");
 			D(5968, "System.Decimal");
-			D(6000, "DATAW");
+			D(6000, "TERMP");
 			D(6014, "System.DateTime");
-			D(6048, "TERMIN");
+			D(6048, "DATDOK");
 			D(6064, "NETTO");
 			D(6078, "KWOTA");
 			D(6092, "KWVAT");
