@@ -46,7 +46,7 @@ namespace sellarex
 
 			colCheck.HeaderText = "";
 			colCheck.Name = "U";
-			colCheck.DataPropertyName = "Column0";
+			colCheck.DataPropertyName = "U";
 			colCheck.Width = 25;
 			colCheck.ThreeState = false;
 

@@ -159,6 +159,7 @@ namespace sellarex
                     this.RygCfT5o0.Add(new frmNaleznosci.slcV6aEUlFc2bPCgRB(kodOdbiorcy, opisOdbiorcy));
                 }
                 this.hITP7jAVC.BindingContext[this.RygCfT5o0, ""].ResumeBinding();
+                ((CurrencyManager)this.hITP7jAVC.BindingContext[this.RygCfT5o0, ""]).Refresh(); // Mono: ResumeBinding nie odświeża pozycji listy
             }
             if (kod == this.QKQ52CwSA.Text)
             {

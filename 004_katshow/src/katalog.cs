@@ -212,6 +212,7 @@ namespace katsam
 			Dodaj(mSerwis, "Zgoda na eksport cennika", (s, e) => Pokaz("Eksport cennika", cp.EksportCennikPozwol(this) ? "Eksport cennika dozwolony" : "Eksport cennika niedozwolony"));
 			Dodaj(mOkna, "Rysunki towaru", (s, e) => cp.RysunkiOnLinePobierz(this, Convert.ToString(Wybrany("KOD")), "", 0));
 			// --- h002nal ---
+			Dodaj(mOkna, "Należności", (s, e) => cp.NaleznosciShow(this, "EVLEVIAKatalog"));
 			// --- h002fak ---
 			Dodaj(mOkna, "Faktury", (s, e) => cp.FakturyShow(this));
 			// --- h002imp ---

@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using sellarex;
+using Xunit;
+
+namespace EVLEVIAKatalog.Tests
+{
+	/// <summary>Okno należności (J21): dane klienta, filtr odbiorcy, kolory wierszy, dowód KW.</summary>
+	public class NaleznosciTests
+	{
+		static T Pole<T>(object o, string nazwa)
+		{
+			return (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+		}
+
+		static void Wywolaj(object o, Type typ, string metoda, params object[] arg)
+		{
+			typ.GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, arg);
+		}
+
+		// dane zalogowanego użytkownika (pUsrData): odbiorca użytkownika i kod firmy, lista odbiorców
+		static DataSet Uzytkownik(string odbiorca, string firKod)
+		{
+			DataSet ds = new DataSet();
+			DataTable u = ds.Tables.Add("Uzytkownik");
+			foreach (string c in new[] { "odbiorca", "FIR_KOD", "fir_nazwa", "fir_adr", "kodpocz", "miejsco" })
+				u.Columns.Add(c);
+			u.Rows.Add(odbiorca, firKod, "Auto-Części Test", "ul. Długa 5", "00-950", "Warszawa");
+			DataTable o = ds.Tables.Add("oddzial");
+			o.Columns.Add("kod");
+			o.Columns.Add("naz");
+			o.Rows.Add("1", "Centrala");
+			o.Rows.Add("2", "Oddział Radom");
+			return ds;
+		}
+
+		static DataView Naleznosci()
+		{
+			DataTable t = new DataTable("naleznosci");
+			t.Columns.Add("ID", typeof(string));
+			t.Columns.Add("termin", typeof(DateTime));
+			t.Columns.Add("Wartosc", typeof(double));
+			t.Columns.Add("kwota", typeof(decimal));
+			t.Columns.Add("Uzytkownik", typeof(string));
+			t.Rows.Add("FV 1/2024", new DateTime(2024, 2, 9), 1230.5, 0m, "1");
+			t.Rows.Add("FV 7/2024", new DateTime(2024, 3, 15), 200.0, 7m, "2");
+			t.Rows.Add("FV 9/2024", new DateTime(2024, 4, 19), 99.99, 30m, "1");
+			t.Rows.Add("FV 11/2024", new DateTime(2024, 5, 1), 10.0, 5m, "2");
+			t.DefaultView.Sort = "termin";
+			return t.DefaultView;
+		}
+
+		// jak NaleznosciShow: okno, dane użytkownika, należności, dane klienta
+		static frmNaleznosci Okno(string odbiorca, string firKod)
+		{
+			frmNaleznosci f = new frmNaleznosci(new FenleTor.clsLngForm(FenleTor.Lng.Polish, ""), "EVLEVIAKatalog");
+			f.pUzytkownikData = Uzytkownik(odbiorca, firKod);
+			f.FakturyLoadData(Naleznosci());
+			f.KlientNazwa = "Auto-Części Test Sp. z o.o.";
+			f.KlientAdres = "ul. Długa 5";
+			f.KlientMiasto = "00-950 Warszawa";
+			f.KlientNip = "5260001122";
+			return f;
+		}
+
+		static List<string> Idy(DataGridView g)
+		{
+			return g.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["ID"].Value).ToList();
+		}
+
+		[Fact]
+		public void OdbiorcaUzytkownikaRownyFirmieZawezaWierszeIBlokujeWybor()
+		{
+			using (frmNaleznosci f = Okno("1", "1"))
+			{
+				ComboBox c = Pole<ComboBox>(f, "hITP7jAVC");
+				Assert.Equal("1", c.SelectedValue);
+				Assert.False(c.Enabled);
+				Assert.Equal(new[] { "FV 1/2024", "FV 9/2024" }, Idy(Pole<DataGridView>(f, "ql1eJLX5V")));
+				Assert.Equal("Auto-Części Test", Pole<Label>(f, "mXpO4WjjW").Text);
+				Assert.Equal("00-950 Warszawa", Pole<Label>(f, "z4n40tRMM").Text);
+			}
+		}
+
+		[Fact]
+		public void WyborOdbiorcyZawezaWiersze()
+		{
+			using (frmNaleznosci f = Okno("2", "1"))
+			{
+				ComboBox c = Pole<ComboBox>(f, "hITP7jAVC");
+				DataGridView g = Pole<DataGridView>(f, "ql1eJLX5V");
+				Assert.Equal(4, g.Rows.Count);
+				c.SelectedIndex = 2;
+				Assert.Equal(new[] { "FV 7/2024", "FV 11/2024" }, Idy(g));
+				c.SelectedIndex = 0;
+				Assert.Equal(4, g.Rows.Count);
+			}
+		}
+
+		[Fact]
+		public void KolorWierszaWedlugKwoty()
+		{
+			using (frmNaleznosci f = Okno("2", "1"))
+			{
+				DataGridView g = Pole<DataGridView>(f, "ql1eJLX5V");
+				int kol = g.Columns["ID"].Index;
+				Color[] kolory = new Color[4];
+				bool[] pogrubione = new bool[4];
+				for (int w = 0; w < 4; w++)
+				{
+					Wywolaj(f, typeof(frmNaleznosci), "dGV_CellFormatting", g,
+						new DataGridViewCellFormattingEventArgs(kol, w, g[kol, w].Value, typeof(string), new DataGridViewCellStyle()));
+					kolory[w] = g[kol, w].Style.ForeColor;
+					pogrubione[w] = g[kol, w].Style.Font != null && g[kol, w].Style.Font.Bold;
+				}
+				// wiersze wg terminu: kwota 0, 7, 30, 5
+				Assert.Equal(new[] { Color.Red, Color.Purple, Color.Green, g.ForeColor }, kolory);
+				Assert.Equal(new[] { true, false, false, false }, pogrubione);
+			}
+		}
+
+		[Fact]
+		public void DrukujZaznaczonePokazujeDowodKWZKwotaSlownie()
+		{
+			List<string[]> parametry = new List<string[]>();
+			List<KeyValuePair<string, double>> pozycje = new List<KeyValuePair<string, double>>();
+			using (frmNaleznosci f = Okno("2", "1"))
+			{
+				DataGridView g = Pole<DataGridView>(f, "ql1eJLX5V");
+				g.Rows[0].Cells["U"].Value = true;
+				g.Rows[1].Cells["U"].Value = true;
+				using (new Okienka(typeof(FenleTor.frmRepPreview), p => {
+					foreach (ListViewItem i in Pole<ListView>(p, "lvParametry").Items)
+						parametry.Add(new[] { i.SubItems[0].Text, i.SubItems[1].Text });
+					TabPage tp = Pole<TabControl>(p, "tabRaport").TabPages[1];
+					foreach (DataRow r in ((DataTable)((DataGridView)tp.Controls[0]).DataSource).Rows)
+						pozycje.Add(new KeyValuePair<string, double>((string)r["ID"], (double)r["Wartosc"]));
+					p.Close();
+				}))
+					Wywolaj(Pole<Button>(f, "Dt0FcmTgC"), typeof(Button), "OnClick", EventArgs.Empty);
+			}
+			Assert.Equal(new[] { new KeyValuePair<string, double>("FV 1/2024", 1230.5), new KeyValuePair<string, double>("FV 7/2024", 200.0) }, pozycje);
+			Dictionary<string, string> p2 = parametry.ToDictionary(a => a[0], a => a[1]);
+			Assert.Equal("EVLEVIAKatalog", p2["FIRMA"]);
+			Assert.Equal("00-950 Warszawa", p2["MIASTO-NI"]);
+			Assert.Equal("Auto-Części Test Sp. z o.o.", p2["KOD1"]);
+			Assert.Equal("5260001122", p2["KOD3"]);
+			Assert.Equal(new FenleTor.NumSlownie().GetNumStr(1430.5), p2["SLOWNIE"]);
+			Assert.StartsWith("tysiąc czterysta trzydzieści", p2["SLOWNIE"]);
+		}
+
+		[Fact]
+		public void DrukujBezZaznaczeniaPokazujeKomunikatBezPodgladu()
+		{
+			bool podglad = false;
+			using (frmNaleznosci f = Okno("2", "1"))
+			using (Okienka o = new Okienka(typeof(FenleTor.frmRepPreview), p => { podglad = true; p.Close(); }))
+			{
+				Wywolaj(Pole<Button>(f, "Dt0FcmTgC"), typeof(Button), "OnClick", EventArgs.Empty);
+				Assert.Single(o.Teksty);
+			}
+			Assert.False(podglad);
+		}
+	}
+}
