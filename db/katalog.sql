@@ -427,4 +427,6 @@ COMMIT;
 /* Wysłanie koszyka przez serwis dostawcy (SellarexForms.FiliaSelectForm): nagłówek NAGL (Z.* z ZAM) niesie do
    dostawcy wybraną filię, katalog i zgodę na realizację częściową ('True'/'False'). */
 ALTER TABLE ZAM ADD FILIA VARCHAR(10), ADD KATALOG VARCHAR(10), ADD CZESCIOWA VARCHAR(5);
+/* Potwierdzenie (ZAMPOT): DOKZAM to identyfikator zamówienia u dostawcy (GUID, jak ZAM.DOK_ZA_GUID). */
+ALTER TABLE ZAMPOT ALTER DOKZAM TYPE VARCHAR(40);
 COMMIT;

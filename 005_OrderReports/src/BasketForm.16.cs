@@ -154,6 +154,8 @@ namespace OrderReports
                 return;
 
             this.Cursor = Cursors.WaitCursor;
+            if (CachedView.Table.Columns.IndexOf("STAN") == -1)
+                CachedView.Table.Columns.Add("STAN", typeof(string)); // GetTabStan wpisuje stan do kolumny STAN pozycji
             priceCalculator.GetTabStan(ref CachedView, this.TabName);
             this.DetailGrid.DataSource = CachedView;
             this.DetailGrid.Refresh();

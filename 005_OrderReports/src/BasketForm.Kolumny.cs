@@ -26,7 +26,8 @@ namespace OrderReports
 				{ StringTable.Get(5608), "Ilość", "12", "0" }, { StringTable.Get(5618), "Il. opak.", "12", "0" },
 				{ StringTable.Get(5692), "Cena sprzed.", "10", StringTable.Get(6024) }, { StringTable.Get(5708), "Wart. sprzed.", "10", StringTable.Get(6024) },
 				{ StringTable.Get(5656), "Cena detal.", "10", StringTable.Get(6024) }, { StringTable.Get(5674), "Wart. detal.", "10", StringTable.Get(6024) },
-				{ StringTable.Get(5632), "VAT", "20", "" }, { "ILE_MIN", "Il. min.", "0", "" }, { "ILE_KROT", "Krotność", "0", "" } };
+				{ StringTable.Get(5632), "VAT", "20", "" }, { "ILE_MIN", "Il. min.", "0", "" }, { "ILE_KROT", "Krotność", "0", "" },
+				{ "STAN", "Stan", "12", "" } };
 			PriceTableStyle.MappingName = StringTable.Get(6176);
 			PriceTableStyle.PreferredColumnWidth = DetailGrid.Width / 100;
 			QuantityColumn.HeaderText = "";

@@ -4,7 +4,8 @@ using System.Windows.Forms;
 
 namespace OrderReports
 {
-	// Stan pozycji koszyka: pozycje zamówienia z ilościami i wartościami w walucie i rodzaju ceny okna koszyka.
+	// Stan pozycji koszyka (przycisk "Status"): każda pozycja zamówienia z ilością zamówioną i - gdy dostawca
+	// potwierdził zamówienie (ZAMPOT) - ilością potwierdzoną, terminem dostawy i uwagami dostawcy.
 	internal class KoszItemState : Form
 	{
 		private DataGrid siatka = new DataGrid();
@@ -13,14 +14,30 @@ namespace OrderReports
 		{
 			siatka.Dock = DockStyle.Fill;
 			siatka.ReadOnly = true;
+			siatka.CaptionText = "Stan pozycji zamówienia";
 			Controls.Add(siatka);
-			ClientSize = new Size(640, 320);
+			ClientSize = new Size(720, 320);
 			StartPosition = FormStartPosition.CenterParent;
 			Text = zamId.ToString(Resources2.StringTable.Get(5774)) + " " + khOdb + " " + walKod;
-			if (BasketForm.Database != null)
+			if (BasketForm.Database == null)
 			{
-				siatka.DataSource = BasketForm.Database.KoszykPozycjeListaGet(this, zamId, rodzajCeny);
+				return;
 			}
+			DataView pozycje = BasketForm.Database.KoszykPozycjeListaGet(this, zamId, rodzajCeny);
+			DataView potw = BasketForm.Database.KoszykRealizacjaListaGet(this, zamId);
+			DataTable stan = new DataTable("STAN");
+			foreach (string k in new string[] { "LP", "INDEKS", "NAZWA", "ILE", "ILOPOTW", "DATDOS", "UWAGI" })
+			{
+				stan.Columns.Add(k);
+			}
+			for (int i = 0; pozycje != null && i < pozycje.Count; i++)
+			{
+				DataRowView p = pozycje[i];
+				DataRow[] r = potw == null ? new DataRow[0] : potw.Table.Select("TOWARID = '" + p["TOWKOD"].ToString().Replace("'", "''") + "'", "DAT_POTW DESC, CZAS_POTW DESC");
+				stan.Rows.Add(p["LP"], p["INDEKS"], p["NAZWA"], p["ILE"], r.Length > 0 ? r[0]["ILOPOTW"] : "",
+					r.Length > 0 ? r[0]["DATDOS"] : "", r.Length > 0 ? r[0]["UWAGI"] : "brak potwierdzenia dostawcy");
+			}
+			siatka.DataSource = stan;
 		}
 	}
 }

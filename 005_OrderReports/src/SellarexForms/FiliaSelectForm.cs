@@ -625,6 +625,7 @@ namespace SellarexForms
                 filias.Add(new FiliaItem("", ""));
             }
             filiaComboBox.BindingContext[filias, ""].ResumeBinding();
+            ((CurrencyManager)filiaComboBox.BindingContext[filias, ""]).Refresh(); // Mono: lista pola odświeża się dopiero po Refresh
             if (selectedFilia.Length > 0)
             {
                 filiaComboBox.SelectedValue = selectedFilia;
