@@ -196,6 +196,26 @@ namespace katsam
 		private void BudujMenu()
 		{
 			// --- h001 ---
+			Dodaj(mCennik, "Odśwież cennik", (s, e) => grid.DataSource = cdb.CennikListaGetReader(-1, (string)conf["FIRMA"] ?? "", cp));
+			Dodaj(mCennik, "Następna strona cennika", (s, e) => { cdb.CennikListaGetReaderNext(cp); grid.DataSource = cdb.GetView(); });
+			Dodaj(mCennik, "Cennik wg ceny (lista PRICE)", (s, e) => Pokaz("Cennik wg ceny", cdb.CennikListaGet(-1, (string)conf["FIRMA"] ?? "")));
+			Dodaj(mCennik, "Listy filtrów: marki", (s, e) => Pokaz("Marki", cdb.CennikMarkaGet("")));
+			Dodaj(mCennik, "Listy filtrów: grupy", (s, e) => Pokaz("Grupy", cdb.CennikGrupaGet("")));
+			Dodaj(mCennik, "Listy filtrów: producenci", (s, e) => Pokaz("Producenci", cdb.CennikProducentGet()));
+			Dodaj(mCennik, "Listy filtrów: statusy", (s, e) => Pokaz("Statusy", cdb.CennikStatusGet()));
+			Dodaj(mCennik, "Listy filtrów: asortyment", (s, e) => Pokaz("Asortyment", cdb.CennikAsortymentGet()));
+			Dodaj(mCennik, "Listy filtrów: lokalizacje stanów", (s, e) => Pokaz("Lokalizacje", cdb.CennikStanyLokalizacjeGet()));
+			Dodaj(mCeny, "Zamienniki zaznaczonego towaru", (s, e) => Pokaz("Zamienniki " + Wybrany("INDEKS"), cdb.CennikZamiennikiGet(Convert.ToString(Wybrany("INDEKS")), (string)conf["FIRMA"] ?? "")));
+			Dodaj(mCeny, "Inne numery katalogowe", (s, e) => Pokaz("Inne numery " + Wybrany("INDEKS"), cdb.CennikInneNrGet(Convert.ToString(Wybrany("INDEKS")), "")));
+			Dodaj(mCeny, "Informacja o cenach towaru", (s, e) => Pokaz("Ceny " + Wybrany("INDEKS"), cdb.CennikInfoGet(Convert.ToString(Wybrany("INDEKS")))));
+			Dodaj(mCeny, "Ceny artykułów katalogu", (s, e) => Pokaz("Artykuły katalogu " + Wybrany("INDEKS"), cdb.CennikKatalogArtGet(cdb.CennikArtFromKatalog(Convert.ToString(Wybrany("INDEKS"))), (string)conf["FIRMA"] ?? "")));
+			Dodaj(mCeny, "Zastosowania towaru", (s, e) => Pokaz("Zastosowania " + Wybrany("INDEKS"), cdb.CennikZastosWSamLoad(Convert.ToString(Wybrany("INDEKS")))));
+			Dodaj(mCennik, "Kontrahenci", (s, e) => Pokaz("Kontrahenci", cdb.CennikKontrahGet(1000)));
+			Dodaj(mCennik, "Data utworzenia bazy", (s, e) => Pokaz("Baza", cdb.CennikDBDataUtw()));
+			Dodaj(mCennik, "Daty stanów", (s, e) => Pokaz("Stany", cdb.CennikStanyDataAkt()));
+			Dodaj(mCennik, "Waluty", (s, e) => Pokaz("Waluty", cdb.CennikWalutyLista()));
+			Dodaj(mCennik, "Kopia cennika do pliku...", (s, e) => { string f = Plik(true, "Kopia cennika (*.xml)|*.xml"); if (f != null) cdb.CennikKoszBackupWrite(f); });
+			Dodaj(mCennik, "Odtworzenie cennika z kopii...", (s, e) => { string f = Plik(false, "Kopia cennika (*.xml)|*.xml"); if (f != null) cdb.CennikKoszBackupRead(f); });
 			// --- h002core ---
 			Dodaj(mCeny, "Cena zaznaczonego towaru (kontrahenci i waluty)", (s, e) => { DataTable t = new DataTable(); foreach (string c in new[] { "KONTRAHENT", "WALUTA", "NETTO", "BRUTTO" }) t.Columns.Add(c); DataSet k = new DataSet(); new DataGateway.DataAccessLayer(conn).FillDataSet("SELECT C.KOD, K.WAL FROM CENKH C JOIN KURSY K ON K.TAB = C.TAB UNION SELECT KOD, 'PLN' FROM CENKH", k); foreach (DataRow r in k.Tables[0].Rows) { double n = 0, b = 0; cp.GetCenSprz(Convert.ToString(Wybrany("INDEKS")), r[0].ToString(), r[1].ToString(), ref n, ref b, 1d); t.Rows.Add(r[0], r[1], n, b); } Pokaz("Ceny " + Wybrany("INDEKS"), t); });
 			Dodaj(mCeny, "Stan lokalny zaznaczonego towaru", (s, e) => Pokaz("Stan " + Wybrany("INDEKS"), cp.OpenStan(Convert.ToString(Wybrany("INDEKS")))));
