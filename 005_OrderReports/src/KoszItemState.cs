@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace OrderReports
 {
-	// Stan pozycji koszyka (przycisk "Status"): każda pozycja zamówienia z ilością zamówioną i - gdy dostawca
+	// Stan pozycji koszyka (przycisk "Status"): każda pozycja zamówienia z ilością, ceną i wartością (rodzaj ceny okna) i - gdy dostawca
 	// potwierdził zamówienie (ZAMPOT) - ilością potwierdzoną, terminem dostawy i uwagami dostawcy.
 	internal class KoszItemState : Form
 	{
@@ -26,7 +26,7 @@ namespace OrderReports
 			DataView pozycje = BasketForm.Database.KoszykPozycjeListaGet(this, zamId, rodzajCeny);
 			DataView potw = BasketForm.Database.KoszykRealizacjaListaGet(this, zamId);
 			DataTable stan = new DataTable("STAN");
-			foreach (string k in new string[] { "LP", "INDEKS", "NAZWA", "ILE", "ILOPOTW", "DATDOS", "UWAGI" })
+			foreach (string k in new string[] { "LP", "INDEKS", "NAZWA", "ILE", "CEN_SP", "WAR_SP", "ILOPOTW", "DATDOS", "UWAGI" })
 			{
 				stan.Columns.Add(k);
 			}
@@ -34,7 +34,7 @@ namespace OrderReports
 			{
 				DataRowView p = pozycje[i];
 				DataRow[] r = potw == null ? new DataRow[0] : potw.Table.Select("TOWARID = '" + p["TOWKOD"].ToString().Replace("'", "''") + "'", "DAT_POTW DESC, CZAS_POTW DESC");
-				stan.Rows.Add(p["LP"], p["INDEKS"], p["NAZWA"], p["ILE"], r.Length > 0 ? r[0]["ILOPOTW"] : "",
+				stan.Rows.Add(p["LP"], p["INDEKS"], p["NAZWA"], p["ILE"], p["CEN_SP"], p["WAR_SP"], r.Length > 0 ? r[0]["ILOPOTW"] : "",
 					r.Length > 0 ? r[0]["DATDOS"] : "", r.Length > 0 ? r[0]["UWAGI"] : "brak potwierdzenia dostawcy");
 			}
 			siatka.DataSource = stan;
