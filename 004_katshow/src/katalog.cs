@@ -43,6 +43,8 @@ namespace katsam
 		private MenuItem mCennik, mCeny, mSerwis, mOkna, mImport, mKoszyk, mPomoc;
 		private FenleTor.CSPanel panelFiltr;
 		private FenleTor.Forms.CSDataGrid grid;
+		private ComboBox cbMarka, cbGrupa, cbProducent, cbStatus, cbAsort;
+		private TextBox tbNr, tbNazwa;
 
 		public katalog()
 		{
@@ -63,10 +65,34 @@ namespace katsam
 			grid.Dock = DockStyle.Fill;
 			grid.ReadOnly = true;
 			grid.CaptionText = "Cennik";
+			FenleTor.Forms.CSDataGridTableStyle ts = new FenleTor.Forms.CSDataGridTableStyle();
+			ts.MappingName = "CENNIK";
+			foreach (string[] k in new[] { new[] { "INDEKS", "Indeks", "100" }, new[] { "NAZWA", "Nazwa", "260" }, new[] { "JEDNOSTKA", "J.m.", "50" },
+				new[] { "CENANETTO", "Cena netto", "90" }, new[] { "CENABRUTTO", "Cena brutto", "90" }, new[] { "FIRMA", "Firma", "80" },
+				new[] { "GRUPACENNOWA", "Grupa cenowa", "110" }, new[] { "ILOSC_OPAK", "Opak.", "60" } })
+				ts.GridColumnStyles.Add(new FenleTor.Forms.CSDataGridLabelColumn { MappingName = k[0], HeaderText = k[1], Width = int.Parse(k[2]), Format = k[0].StartsWith("CENA") ? "0.00" : "" });
+			grid.TableStyles.Add(ts);
 			panelFiltr = new FenleTor.CSPanel();
-			panelFiltr.Dock = DockStyle.Left;
-			panelFiltr.Width = 230;
+			panelFiltr.Dock = DockStyle.Top;
+			panelFiltr.Height = 96;
 			panelFiltr.HeaderText = "Filtr";
+			FlowLayoutPanel flow = new FlowLayoutPanel();
+			flow.Dock = DockStyle.Fill;
+			cbMarka = Filtr(flow, "Marka");
+			cbGrupa = Filtr(flow, "Grupa");
+			cbProducent = Filtr(flow, "Producent");
+			cbStatus = Filtr(flow, "Status");
+			cbAsort = Filtr(flow, "Asortyment");
+			tbNr = new TextBox();
+			tbNazwa = new TextBox();
+			flow.Controls.AddRange(new Control[] { new Label { Text = "Numer", AutoSize = true, Margin = new Padding(3, 6, 0, 0) }, tbNr, new Label { Text = "Nazwa", AutoSize = true, Margin = new Padding(3, 6, 0, 0) }, tbNazwa });
+			Button bFiltr = new Button { Text = "Filtruj" };
+			bFiltr.Click += (s, e) => Filtruj();
+			Button bDalej = new Button { Text = "Dalej >>" };
+			bDalej.Click += (s, e) => { cdb.CennikListaGetReaderNext(cp); grid.DataSource = cdb.GetView(); };
+			flow.Controls.AddRange(new Control[] { bFiltr, bDalej });
+			panelFiltr.Controls.Add(flow);
+			flow.BringToFront();
 			this.Controls.Add(grid);
 			this.Controls.Add(panelFiltr);
 		}
@@ -105,6 +131,7 @@ namespace katsam
 			cdb.Init((int)jezyk);
 			if (test) this.Text += " [TEST]";
 			BudujMenu();
+			CennikPokaz();
 			appstart = true;
 		}
 
@@ -121,6 +148,48 @@ namespace katsam
 			int fd = open(Path.Combine(Path.GetTempPath(), "EVLEVIAKatalog.lock"), 0x42, 438); // O_RDWR|O_CREAT, 0666
 			if (fd >= 0 && flock(fd, 6) != 0) przejety = false; // LOCK_EX|LOCK_NB
 			return przejety;
+		}
+
+		/// <summary>Pole listy filtra z etykietą w panelu filtra.</summary>
+		private ComboBox Filtr(FlowLayoutPanel flow, string etykieta)
+		{
+			ComboBox cb = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 110 };
+			flow.Controls.Add(new Label { Text = etykieta, AutoSize = true, Margin = new Padding(3, 6, 0, 0) });
+			flow.Controls.Add(cb);
+			return cb;
+		}
+
+		/// <summary>Lista filtra: pusta pozycja ("wszystkie") i wartości kolumny z widoku cendb.</summary>
+		private static void Lista(ComboBox cb, DataView dv, string kolumna)
+		{
+			cb.Items.Clear();
+			cb.Items.Add("");
+			if (dv != null) foreach (DataRowView r in dv) cb.Items.Add(Convert.ToString(r[kolumna]));
+			cb.SelectedIndex = 0;
+		}
+
+		/// <summary>Cennik do siatki i listy filtrów (lista przed statusami i grupami: ustawia kod firmy).</summary>
+		private void CennikPokaz()
+		{
+			grid.DataSource = cdb.CennikListaGetReader(-1, (string)conf["FIRMA"] ?? "", cp);
+			Lista(cbMarka, cdb.CennikMarkaGet(""), "LP");
+			Lista(cbGrupa, cdb.CennikGrupaGet(""), "LP");
+			Lista(cbProducent, cdb.CennikProducentGet(), "NAZWA");
+			Lista(cbStatus, cdb.CennikStatusGet(), "J");
+			Lista(cbAsort, cdb.CennikAsortymentGet(), "J");
+		}
+
+		/// <summary>Ustawia filtry cendb z panelu i czyta cennik od nowa.</summary>
+		private void Filtruj()
+		{
+			cdb.CennikTowMarkaSet(cbMarka.Text);
+			cdb.CennikTowGrupaSet(cbGrupa.Text);
+			cdb.CennikTowProducentSet(cbProducent.Text);
+			cdb.pKodStatus = cbStatus.Text;
+			cdb.pKodAsort = cbAsort.Text;
+			cdb.pKodNr = tbNr.Text;
+			cdb.pKodNazwa = tbNazwa.Text;
+			grid.DataSource = cdb.CennikListaGetReader(-1, (string)conf["FIRMA"] ?? "", cp);
 		}
 
 		/// <summary>Czy konfiguracja podaje wersję nowszą od uruchomionej.</summary>
@@ -225,12 +294,11 @@ namespace katsam
 			Dodaj(mImport, "Odtworzenie ofert z kopii...", (s, e) => { string f = Plik(false, "Kopia ofert (*.xml)|*.xml"); if (f != null) cp.CennikOfertyBackupRead(f); });
 			// --- h002web ---
 			Dodaj(mSerwis, "Zaloguj do serwisu", (s, e) => cp.UserLogin(this));
-			Dodaj(mCeny, "Cena sprzedaży on-line", (s, e) => { double n = 0, b = 0; cp.GetCenSprzOnLine(this, Convert.ToString(Wybrany("KOD")), "PLN", ref n, ref b); Pokaz("Cena sprzedaży on-line", "netto " + n + ", brutto " + b); });
-			Dodaj(mCeny, "Ceny towaru z serwisu", (s, e) => Pokaz("Ceny towaru z serwisu", cp.CennikTowaryWebInfoShow(this, Convert.ToString(Wybrany("KOD")), "PLN")));
-			Dodaj(mSerwis, "Stany on-line", (s, e) => Pokaz("Stany on-line", cp.OpenStanOn(Convert.ToString(Wybrany("KOD")))));
+			Dodaj(mCeny, "Cena sprzedaży on-line", (s, e) => { double n = 0, b = 0; cp.GetCenSprzOnLine(this, Convert.ToString(Wybrany("INDEKS")), "PLN", ref n, ref b); Pokaz("Cena sprzedaży on-line", "netto " + n + ", brutto " + b); });
+			Dodaj(mCeny, "Ceny towaru z serwisu", (s, e) => Pokaz("Ceny towaru z serwisu", cp.CennikTowaryWebInfoShow(this, Convert.ToString(Wybrany("INDEKS")), "PLN")));
+			Dodaj(mSerwis, "Stany on-line", (s, e) => Pokaz("Stany on-line", cp.OpenStanOn(Convert.ToString(Wybrany("INDEKS")))));
 			Dodaj(mSerwis, "Oferty i rabaty z serwisu", (s, e) => cp.UpdWarWww(this));
 			Dodaj(mSerwis, "Zgoda na eksport cennika", (s, e) => Pokaz("Eksport cennika", cp.EksportCennikPozwol(this) ? "Eksport cennika dozwolony" : "Eksport cennika niedozwolony"));
-			Dodaj(mOkna, "Rysunki towaru", (s, e) => cp.RysunkiOnLinePobierz(this, Convert.ToString(Wybrany("KOD")), "", 0));
 			// --- h002nal ---
 			Dodaj(mOkna, "Należności", (s, e) => cp.NaleznosciShow(this, "EVLEVIAKatalog"));
 			// --- h002fak ---
@@ -242,6 +310,11 @@ namespace katsam
 			Dodaj(mOkna, "Umowy bonusowe", (s, e) => cp.UmowyBonusoweShow(this));
 			Dodaj(mOkna, "Rysunki towaru", (s, e) => { object p = Wybrany("IDP") ?? Wybrany("ID_PRODUCENTA"); cp.RysunkiOnLinePobierz(this, Convert.ToString(Wybrany("INDEKS")), Convert.ToString(Wybrany("NRK") ?? Wybrany("NR_KATALOGOWY")), p == null || p == DBNull.Value ? (short)-1 : Convert.ToInt16(p)); });
 			// --- h005 ---
+			kosz = kosz ?? new OrderReports.BasketForm(conn, ref cp, cLng, cdb);
+			Dodaj(mKoszyk, "Koszyk zamówień", (s, e) => kosz.OpenFrmKosz(this, "PLN", "B", (string)conf["FIRMA"] ?? ""));
+			Dodaj(mKoszyk, "Dodaj zaznaczony towar do koszyka", (s, e) => kosz.AddPoz(Convert.ToString(Wybrany("INDEKS")), 0, 0, Convert.ToString(Wybrany("INDEKS")), Convert.ToString(Wybrany("NAZWA")), Convert.ToString(Wybrany("JEDNOSTKA")), Convert.ToString(Wybrany("CENAVAT")), 0, 0));
+			Dodaj(mKoszyk, "Kopia koszyków do pliku...", (s, e) => { string f = Plik(true, "Kopia koszyków (*.xml)|*.xml"); if (f != null) kosz.CennikKoszBackupWrite(f); });
+			Dodaj(mKoszyk, "Odtworzenie koszyków z kopii...", (s, e) => { string f = Plik(false, "Kopia koszyków (*.xml)|*.xml"); if (f != null) kosz.CennikKoszBackupRead(f); });
 			// --- h003 ---
 			Dodaj(mPomoc, "Pomoc", (s, e) => new FenleTor.frmShowRtf(cLng, cLng.GetText(Name + "Pomoc", "Pomoc")).ShowDialog(this));
 			Dodaj(mPomoc, "Zamknij", (s, e) => Close());
