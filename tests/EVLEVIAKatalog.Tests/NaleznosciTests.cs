@@ -167,4 +167,58 @@ namespace EVLEVIAKatalog.Tests
 			Assert.False(podglad);
 		}
 	}
+
+	/// <summary>J21 przez NaleznosciShow: logowanie do zastępstwa serwisu, okno z danymi z jego pliku.</summary>
+	public class NaleznosciSerwisTests : IClassFixture<SerwisFixture>
+	{
+		readonly SerwisFixture f;
+
+		public NaleznosciSerwisTests(SerwisFixture fixture)
+		{
+			f = fixture;
+		}
+
+		static Control C(Form fm, string nazwa) { return fm.Controls.Find(nazwa, true)[0]; }
+
+		[Fact]
+		public void J21_NaleznosciShowPokazujeNaleznosciZalogowanegoKlienta()
+		{
+			List<string> idy = null;
+			string klient = null, saldo = null, slip = null;
+			bool zablokowany = true;
+			HashSet<Form> obsluzone = new HashSet<Form>();
+			Timer t = new Timer();
+			t.Interval = 200;
+			t.Tick += delegate {
+				foreach (Form fm in Application.OpenForms.Cast<Form>().ToList())
+				{
+					if (!fm.Visible || !fm.Modal || !obsluzone.Add(fm)) continue;
+					if (fm is DDOWWsWkLZUV9fIcFb.U8ZxLDeNIa0Al6eKBO)
+					{
+						C(fm, "txtLogin").Text = "jan";
+						C(fm, "txtHaslo").Text = "tajne1";
+						((Button)C(fm, "btnOK")).PerformClick();
+					}
+					else if (fm is frmNaleznosci)
+					{
+						DataGridView g = (DataGridView)C(fm, "dgvNaleznosci");
+						idy = g.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["ID"].Value).ToList();
+						klient = C(fm, "lblKlientNazwa").Text;
+						saldo = C(fm, "txtKWOTA").Text;
+						zablokowany = !C(fm, "cboODBIORCY").Enabled;
+						slip = string.Join("|", ((frmNaleznosci)fm).pOdbiorca);
+						fm.Close();
+					}
+				}
+			};
+			t.Start();
+			try { f.K.cp.NaleznosciShow(null, "EVLEVIAKatalog"); } finally { t.Dispose(); }
+			// jan (K0001) ma odbiorcę K0001 = kod firmy: okno wybiera go i blokuje, FV 7 (odbiorca K0001A) odpada
+			Assert.Equal(new[] { "FV 1/2024", "FV 9/2024" }, idy);
+			Assert.True(zablokowany);
+			Assert.Equal("Auto-Części Kowalski Sp. z o.o.", klient);
+			Assert.Equal("00-950 Warszawa|Auto-Części Kowalski Sp. z o.o.|ul. Długa 5|5260001122", slip);
+			Assert.Equal("1845,49", saldo);
+		}
+	}
 }
