@@ -89,7 +89,7 @@ namespace katsam
 			Button bFiltr = new Button { Text = "Filtruj" };
 			bFiltr.Click += (s, e) => Filtruj();
 			Button bDalej = new Button { Text = "Dalej >>" };
-			bDalej.Click += (s, e) => { cdb.CennikListaGetReaderNext(cp); grid.DataSource = cdb.GetView(); };
+			bDalej.Click += (s, e) => { cdb.CennikListaGetReaderNext(cp); Siatka(cdb.GetView()); };
 			flow.Controls.AddRange(new Control[] { bFiltr, bDalej });
 			panelFiltr.Controls.Add(flow);
 			flow.BringToFront();
@@ -171,12 +171,19 @@ namespace katsam
 		/// <summary>Cennik do siatki i listy filtrów (lista przed statusami i grupami: ustawia kod firmy).</summary>
 		private void CennikPokaz()
 		{
-			grid.DataSource = cdb.CennikListaGetReader(-1, (string)conf["FIRMA"] ?? "", cp);
+			Siatka(cdb.CennikListaGetReader(-1, (string)conf["FIRMA"] ?? "", cp));
 			Lista(cbMarka, cdb.CennikMarkaGet(""), "LP");
 			Lista(cbGrupa, cdb.CennikGrupaGet(""), "LP");
 			Lista(cbProducent, cdb.CennikProducentGet(), "NAZWA");
 			Lista(cbStatus, cdb.CennikStatusGet(), "J");
 			Lista(cbAsort, cdb.CennikAsortymentGet(), "J");
+		}
+
+		/// <summary>Widok cennika do siatki (cendb oddaje ciągle ten sam widok: siatka wiąże się od nowa).</summary>
+		private void Siatka(DataView dv)
+		{
+			grid.DataSource = null;
+			grid.DataSource = dv;
 		}
 
 		/// <summary>Ustawia filtry cendb z panelu i czyta cennik od nowa.</summary>
@@ -189,7 +196,7 @@ namespace katsam
 			cdb.pKodAsort = cbAsort.Text;
 			cdb.pKodNr = tbNr.Text;
 			cdb.pKodNazwa = tbNazwa.Text;
-			grid.DataSource = cdb.CennikListaGetReader(-1, (string)conf["FIRMA"] ?? "", cp);
+			Siatka(cdb.CennikListaGetReader(-1, (string)conf["FIRMA"] ?? "", cp));
 		}
 
 		/// <summary>Czy konfiguracja podaje wersję nowszą od uruchomionej.</summary>
@@ -265,8 +272,8 @@ namespace katsam
 		private void BudujMenu()
 		{
 			// --- h001 ---
-			Dodaj(mCennik, "Odśwież cennik", (s, e) => grid.DataSource = cdb.CennikListaGetReader(-1, (string)conf["FIRMA"] ?? "", cp));
-			Dodaj(mCennik, "Następna strona cennika", (s, e) => { cdb.CennikListaGetReaderNext(cp); grid.DataSource = cdb.GetView(); });
+			Dodaj(mCennik, "Odśwież cennik", (s, e) => Siatka(cdb.CennikListaGetReader(-1, (string)conf["FIRMA"] ?? "", cp)));
+			Dodaj(mCennik, "Następna strona cennika", (s, e) => { cdb.CennikListaGetReaderNext(cp); Siatka(cdb.GetView()); });
 			Dodaj(mCennik, "Cennik wg ceny (lista PRICE)", (s, e) => Pokaz("Cennik wg ceny", cdb.CennikListaGet(-1, (string)conf["FIRMA"] ?? "")));
 			Dodaj(mCennik, "Listy filtrów: marki", (s, e) => Pokaz("Marki", cdb.CennikMarkaGet("")));
 			Dodaj(mCennik, "Listy filtrów: grupy", (s, e) => Pokaz("Grupy", cdb.CennikGrupaGet("")));
