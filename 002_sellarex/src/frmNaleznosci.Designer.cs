@@ -137,10 +137,6 @@ namespace sellarex
 			// lista należności
 			SetDock(ql1eJLX5V, DockStyle.Fill);
 			SetName(ql1eJLX5V, "dgvNaleznosci");
-			SetAllowUserToAddRows(ql1eJLX5V, false);
-			SetAllowUserToDeleteRows(ql1eJLX5V, false);
-			SetColumnHeadersHeightSizeMode(ql1eJLX5V, DataGridViewColumnHeadersHeightSizeMode.AutoSize);
-			SetGridReadOnly(ql1eJLX5V, false);
 			SetRowHeight(GetRowTemplate(ql1eJLX5V), 20);
 			SetTabIndex(ql1eJLX5V, 0);
 			ql1eJLX5V.CellFormatting += dGV_CellFormatting;
