@@ -436,7 +436,7 @@ namespace ServCennikStub
 			{
 				DataRow u = Sesja(pUsrKod, pUsrSid, ref refErrStr);
 				if (u == null) return false;
-				string f = "FIR_KOD = " + Fir(u) + " AND dataw >= #" + pDataPocz.Date.ToString("MM/dd/yyyy") + "# AND dataw < #" + pDataKonc.Date.AddDays(1).ToString("MM/dd/yyyy") + "#";
+				string f = "FIR_KOD = " + Fir(u) + " AND datdok >= #" + pDataPocz.Date.ToString("MM/dd/yyyy") + "# AND datdok < #" + pDataKonc.Date.AddDays(1).ToString("MM/dd/yyyy") + "#";
 				if (pNumerFaktury > 0) f += " AND nr = " + pNumerFaktury;
 				DataTable fa = Dane.Kopia("faktury", f, null, "FIR_KOD");
 				string ids = "-1";
