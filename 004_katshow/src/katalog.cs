@@ -243,7 +243,7 @@ namespace katsam
 			f.Size = new Size(700, 400);
 			f.StartPosition = FormStartPosition.CenterParent;
 			if (dane is DataView || dane is DataTable || dane is DataSet) {
-				DataGrid g = new DataGrid();
+				DataGrid g = new FenleTor.Forms.CSDataGrid();
 				g.Dock = DockStyle.Fill;
 				g.ReadOnly = true;
 				g.DataSource = dane;

@@ -4,6 +4,9 @@ using System.IO.Compression;
 using System.Reflection;
 using Xunit;
 
+// Testy okien i bazy dzielą stan programu (jedna baza, statyczne pola okien): bez równoległości.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace EVLEVIAKatalog.Tests
 {
 	/// <summary>Wspólne dla testów: katalog programu z Katalog.conf wskazującym bazę z db/create.sh.</summary>

@@ -26,5 +26,14 @@ namespace FenleTor.Forms
                 return new Type[] { typeof(global::FenleTor.Forms.CSDataGridTableStyle) };
             }
         }
+
+        /// <summary>
+        /// Pod Mono DataGrid.Edit przy wejściu w pustą listę sięga poza wiersze: pusta lista nie zaczyna edycji.
+        /// </summary>
+        protected override void OnEnter(EventArgs e)
+        {
+            if (DataSource == null || BindingContext[DataSource, DataMember].Count == 0) return;
+            base.OnEnter(e);
+        }
     }
 }
