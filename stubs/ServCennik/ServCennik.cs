@@ -224,12 +224,12 @@ namespace ServCennikStub
 			}
 		}
 
-		/// <summary>Tabele ofert odbiorcy: tabele wymienione w oferta_tabele, wiersze z kodem firmy użytkownika.</summary>
+		/// <summary>Oferty odbiorcy (tabele czytane przez sellarex.ImportDataSet): wiersze z kodem firmy użytkownika.</summary>
 		static DataSet Oferty(DataRow u)
 		{
 			DataSet d = new DataSet("oferty");
-			foreach (DataRow t in Dane.Baza.Tables["oferta_tabele"].Rows)
-				d.Tables.Add(Dane.Kopia(Dane.Tekst(t["tabela"]), Dane.Tekst(t["kolumna"]) + " = " + Fir(u), Dane.Tekst(t["nazwa"])));
+			foreach (string t in new string[] { "STOK_OZEL", "GCHSOFF", "FKHSOFF" })
+				d.Tables.Add(Dane.Kopia(t, "FIR_KOD = " + Fir(u), null, "FIR_KOD"));
 			return d;
 		}
 

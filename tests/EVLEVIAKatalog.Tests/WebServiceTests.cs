@@ -177,6 +177,35 @@ namespace EVLEVIAKatalog.Tests
 			Assert.Equal("40", tow[1]["STAN"]);
 		}
 
+		object Sql(string sql)
+		{
+			using (FirebirdSql.Data.FirebirdClient.FbCommand c = new FirebirdSql.Data.FirebirdClient.FbCommand(sql, f.K.conn))
+				return c.ExecuteScalar();
+		}
+
+		void UsunOferty()
+		{
+			foreach (string t in new[] { "STOK_OZEL", "GCHSOFF", "FKHSOFF" }) Sql("DELETE FROM " + t + " WHERE VARMEKOD = 90001");
+		}
+
+		[Fact]
+		public void J17_OfertyZSerwisuWBazie()
+		{
+			Zalogowany();
+			UsunOferty();
+			string info = null;
+			try
+			{
+				ZOknami(() => cp.UpdWarWww(null), (fm, n) => { info = Komunikat(fm); fm.Close(); });
+				Assert.Contains("Oferty i rabaty zostały zaktualizowane", info);
+				// tylko oferty odbiorcy K0001 (90001), w widoku OFE czytanym przez silnik cen
+				Assert.Equal(2, Convert.ToInt32(Sql("SELECT COUNT(*) FROM GCHSOFF WHERE VARMEKOD = 90001")));
+				Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM GCHSOFF WHERE VARMEKOD = 90002")));
+				Assert.Equal(44.0, Convert.ToDouble(Sql("SELECT CEN FROM OFE WHERE TW = '10-001' AND KOD = 'K0001'")));
+			}
+			finally { UsunOferty(); }
+		}
+
 		[Fact]
 		public void J19_ZamowienieWyslaneIPotwierdzone()
 		{
