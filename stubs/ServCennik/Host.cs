@@ -16,19 +16,36 @@ namespace ServCennikStub
 		{
 			if (args.Length < 1)
 			{
-				Console.Error.WriteLine("Użycie: mono ServCennik.exe <port> [plik danych]");
+				Console.Error.WriteLine("Użycie: mono ServCennik.exe <port> [plik danych] [pid procesu, po którego końcu serwer kończy pracę]");
 				return 1;
 			}
 			int port = int.Parse(args[0]);
 			string katalog = AppDomain.CurrentDomain.BaseDirectory;
 			string dane = Path.GetFullPath(args.Length > 1 ? args[1] : Path.Combine(katalog, "ServCennik.xml"));
-			// System.Web (Mono) szuka klasy usługi w bibliotekach *.dll z bin/ katalogu aplikacji
-			string bin = Path.Combine(katalog, "bin");
-			Directory.CreateDirectory(bin);
-			File.Copy(typeof(Program).Assembly.Location, Path.Combine(bin, "ServCennik.dll"), true);
-
-			Host host = (Host)ApplicationHost.CreateApplicationHost(typeof(Host), "/ServCennik", katalog);
-			host.Init(dane);
+			if (args.Length > 2)
+			{
+				int rodzic = int.Parse(args[2]);
+				new System.Threading.Thread(() => {
+					while (true)
+					{
+						System.Threading.Thread.Sleep(2000);
+						try { System.Diagnostics.Process.GetProcessById(rodzic); }
+						catch (ArgumentException) { Environment.Exit(0); }
+					}
+				}) { IsBackground = true }.Start();
+			}
+			// katalog aplikacji System.Web: www/ServCennik.asmx i www/bin/ServCennik.dll (Mono szuka klasy usługi
+			// w bibliotekach *.dll z bin/); osobno od pliku danych, żeby jego zapis nie restartował aplikacji
+			string www = Path.Combine(katalog, "www");
+			Directory.CreateDirectory(Path.Combine(www, "bin"));
+			File.Copy(Path.Combine(katalog, "ServCennik.asmx"), Path.Combine(www, "ServCennik.asmx"), true);
+			File.Copy(typeof(Program).Assembly.Location, Path.Combine(www, "bin", "ServCennik.dll"), true);
+			nowy = () => {
+				Host h = (Host)ApplicationHost.CreateApplicationHost(typeof(Host), "/ServCennik", www);
+				h.Init(dane);
+				return h;
+			};
+			host = nowy();
 
 			HttpListener listener = new HttpListener();
 			listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
@@ -40,7 +57,7 @@ namespace ServCennikStub
 				HttpListenerContext ctx = listener.GetContext();
 				try
 				{
-					Obsluz(host, ctx);
+					Obsluz(ctx);
 				}
 				catch (Exception ex)
 				{
@@ -50,7 +67,10 @@ namespace ServCennikStub
 			}
 		}
 
-		static void Obsluz(Host host, HttpListenerContext ctx)
+		static Host host;
+		static Func<Host> nowy;
+
+		static void Obsluz(HttpListenerContext ctx)
 		{
 			HttpListenerRequest rq = ctx.Request;
 			byte[] body;
@@ -68,7 +88,17 @@ namespace ServCennikStub
 			string sciezka = rq.Url.AbsolutePath;
 			string strona = sciezka.StartsWith("/ServCennik/", StringComparison.OrdinalIgnoreCase) ? sciezka.Substring(12) : sciezka.TrimStart('/');
 			string query = rq.Url.Query.Length > 0 ? rq.Url.Query.Substring(1) : "";
-			Odpowiedz odp = host.Przetworz(rq.HttpMethod, strona, query, naglowki.ToArray(), body);
+			Odpowiedz odp;
+			try
+			{
+				odp = host.Przetworz(rq.HttpMethod, strona, query, naglowki.ToArray(), body);
+			}
+			catch (AppDomainUnloadedException)
+			{
+				// System.Web zamknął domenę aplikacji (np. po zmianie plików): nowa domena, dane z pliku
+				host = nowy();
+				odp = host.Przetworz(rq.HttpMethod, strona, query, naglowki.ToArray(), body);
+			}
 			HttpListenerResponse rs = ctx.Response;
 			rs.StatusCode = odp.Status;
 			for (int i = 0; i + 1 < odp.Naglowki.Length; i += 2)

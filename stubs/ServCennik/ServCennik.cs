@@ -409,9 +409,26 @@ namespace ServCennikStub
 				}
 				n.AcceptChanges();
 				refDataSet.Tables.Add(n);
-				refDataSet.Tables.Add(Dane.Kopia("klient", "FIR_KOD = " + Fir(u), null));
+				// saldo należności i kwoty przeterminowane (ogółem, do 7 dni i ponad 30 dni po terminie)
+				DataTable k = Dane.Kopia("klient", "FIR_KOD = " + Fir(u), null);
+				foreach (DataRow r in k.Rows)
+				{
+					r["saldo"] = Suma(n, "");
+					r["przet"] = Suma(n, "IloscDni > 0");
+					r["przet07"] = Suma(n, "IloscDni > 0 AND IloscDni <= 7");
+					r["przet30"] = Suma(n, "IloscDni > 30");
+				}
+				k.AcceptChanges();
+				refDataSet.Tables.Add(k);
 				return true;
 			}
+		}
+
+		static string Suma(DataTable n, string filtr)
+		{
+			decimal s = 0;
+			foreach (DataRow r in n.Select(filtr)) s += Convert.ToDecimal(r["Wartosc"]) - Convert.ToDecimal(r["KwotaZaplacona"]);
+			return s.ToString("0.00", new System.Globalization.CultureInfo("pl-PL"));
 		}
 
 		[WebMethod]

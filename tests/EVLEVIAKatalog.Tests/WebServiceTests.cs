@@ -39,7 +39,7 @@ namespace EVLEVIAKatalog.Tests
 			Dane = Path.Combine(Path.GetTempPath(), "servcennik_" + Guid.NewGuid().ToString("N") + ".xml");
 			File.Copy(Path.Combine(stub, "ServCennik.xml"), Dane);
 			int port = WolnyPort(), martwy = WolnyPort();
-			host = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port + " \"" + Dane + "\"") { UseShellExecute = false });
+			host = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port + " \"" + Dane + "\" " + Process.GetCurrentProcess().Id) { UseShellExecute = false });
 			string url = "http://127.0.0.1:" + port + "/ServCennik/ServCennik.asmx";
 			for (int i = 0; i < 100; i++)
 			{
@@ -65,6 +65,16 @@ namespace EVLEVIAKatalog.Tests
 		{
 			f = fixture;
 			cp = f.K.cp;
+			// adresy serwisu z konfiguracji tego programu (lista adresów sellarex jest statyczna)
+			cp.OpenConf();
+		}
+
+		/// <summary>Akcja, w czasie której każdy komunikat jest zamykany i zapamiętany.</summary>
+		static string Komunikaty(Action akcja)
+		{
+			string k = "";
+			ZOknami(akcja, (fm, n) => { k += Komunikat(fm); fm.Close(); });
+			return k;
 		}
 
 		/// <summary>Wykonuje akcję, a okna dialogowe, które ona otworzy, obsługuje zegar (okno, ile razy już było).</summary>
@@ -148,19 +158,21 @@ namespace EVLEVIAKatalog.Tests
 		{
 			Zalogowany();
 			double netto = 0, brutto = 0;
-			cp.GetCenSprzOnLine(null, "10-001", "PLN", ref netto, ref brutto);
+			Assert.Equal("", Komunikaty(() => cp.GetCenSprzOnLine(null, "10-001", "PLN", ref netto, ref brutto)));
 			// program podaje jako firmę kod spoza cennika odbiorców: cena ogólna 50,00 + VAT 23%
 			Assert.Equal(50.0, netto);
 			Assert.Equal(61.5, brutto);
 			// ceny dla firmy użytkownika K0001: ogólna i odbiorcy
-			DataView dv = cp.CennikTowaryWebInfoShow(null, "10-001", "PLN");
+			DataView dv = null;
+			Assert.Equal("", Komunikaty(() => dv = cp.CennikTowaryWebInfoShow(null, "10-001", "PLN")));
 			Assert.Equal(2, dv.Count);
 		}
 
 		[Fact]
 		public void J14_StanyOnLine()
 		{
-			DataView dv = cp.OpenStanOn("10-001");
+			DataView dv = null;
+			Assert.Equal("", Komunikaty(() => dv = cp.OpenStanOn("10-001")));
 			Assert.Equal(2, dv.Count);
 			Assert.Equal("F01", dv[0]["FIRKOD"]);
 			Assert.Equal(12m, dv[0]["ILE"]);
@@ -172,7 +184,7 @@ namespace EVLEVIAKatalog.Tests
 			t.Rows.Add("20-100", "");
 			new DataSet().Tables.Add(t);
 			DataView tow = t.DefaultView;
-			cp.GetTabStanOn(ref tow, "");
+			Assert.Equal("", Komunikaty(() => cp.GetTabStanOn(ref tow, "")));
 			Assert.Equal("15", tow[0]["STAN"]);
 			Assert.Equal("40", tow[1]["STAN"]);
 		}
@@ -224,7 +236,9 @@ namespace EVLEVIAKatalog.Tests
 			Assert.Contains(guid, File.ReadAllText(f.Dane));
 
 			DataSet potw = new DataSet();
-			Assert.True(cp.SprPotwZam(null, ref potw, ref nr, ref kom, "", guid), kom);
+			bool ok = false;
+			Assert.Equal("", Komunikaty(() => ok = cp.SprPotwZam(null, ref potw, ref nr, ref kom, "", guid)));
+			Assert.True(ok, kom);
 			DataRow r = potw.Tables["PotwZam"].Rows[0];
 			Assert.Equal("10-001", r["TOWARID"]);
 			Assert.Equal(20, r["ILOZAM"]);
@@ -236,7 +250,9 @@ namespace EVLEVIAKatalog.Tests
 		public void J20_ZgodaNaEksportCennika()
 		{
 			Zalogowany();
-			Assert.True(cp.EksportCennikPozwol(null));
+			bool zgoda = false;
+			Assert.Equal("", Komunikaty(() => zgoda = cp.EksportCennikPozwol(null)));
+			Assert.True(zgoda);
 		}
 
 		[Fact]
