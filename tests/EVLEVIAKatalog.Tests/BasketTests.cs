@@ -25,7 +25,7 @@ namespace EVLEVIAKatalog.Tests
 
 		public BasketTests()
 		{
-			conn = new FbConnection("User=SYSDBA;Password=masterkey;Database=/var/lib/firebird/3.0/data/katalog.fdb;DataSource=localhost;Charset=WIN1250");
+			conn = new FbConnection("User=SYSDBA;Password=masterkey;Database=" + Program.Baza + ";DataSource=localhost;Charset=WIN1250");
 			conn.Open();
 			dir = Path.Combine(Path.GetTempPath(), "evl_kosz_" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(Path.Combine(dir, "lng"));

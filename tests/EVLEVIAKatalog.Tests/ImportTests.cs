@@ -200,6 +200,8 @@ namespace EVLEVIAKatalog.Tests
 			Sql(c, "DELETE FROM CEN WHERE TOWAR IN (SELECT ID FROM TOWAR WHERE KODTOW STARTING WITH 'TIMPC')");
 			Sql(c, "DELETE FROM CENNIK WHERE CN_TOWID IN (SELECT ID FROM TOWAR WHERE KODTOW STARTING WITH 'TIMPC')");
 			Sql(c, "DELETE FROM TOWAR WHERE KODTOW STARTING WITH 'TIMPC'");
+			// cennik IMPORT (zakłada go import): cendb wybiera pierwszy cennik z przyrostkiem języka ("pol")
+			Sql(c, "DELETE FROM CEN_CENNIK WHERE ID = 'IMPORT'");
 		}
 
 		static string PlikCennika(params string[] wiersze)

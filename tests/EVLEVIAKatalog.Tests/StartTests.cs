@@ -19,8 +19,20 @@ namespace EVLEVIAKatalog.Tests
 		{
 			string dir = Path.Combine(Path.GetTempPath(), "evl_" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(dir);
-			File.WriteAllLines(Path.Combine(dir, "Katalog.conf"), new[] { "DB_SERWER=localhost", "DB_PLIK=" + Baza, "DB_UZYTKOWNIK=SYSDBA", "DB_HASLO=masterkey" });
+			// Katalog.conf programu (mnożniki cen itd.), dalej baza testów i klucze testu (późniejszy klucz wygrywa)
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Katalog.conf"), Path.Combine(dir, "Katalog.conf"));
+			File.AppendAllLines(Path.Combine(dir, "Katalog.conf"), new[] { "", "DB_SERWER=localhost", "DB_PLIK=" + Baza, "DB_UZYTKOWNIK=SYSDBA", "DB_HASLO=masterkey" });
 			File.AppendAllLines(Path.Combine(dir, "Katalog.conf"), klucze);
+			// nowy program: nikt nie zalogowany, adresy serwisu tylko z tej konfiguracji (pola statyczne sellarex
+			// zostają po poprzednich testach: sesja innego zastępstwa serwisu, indeks adresu spoza nowej listy)
+			Type s = typeof(sellarex.sellarex);
+			BindingFlags st = BindingFlags.Static | BindingFlags.NonPublic;
+			s.GetField("K3AgBvB6oe", st).SetValue(null, "");
+			s.GetField("oUugnfDY8s", st).SetValue(null, "");
+			s.GetField("userData", st).SetValue(null, null);
+			s.GetField("userCompanyData", st).SetValue(null, null);
+			s.GetField("f2ugYHaZtC", st).SetValue(null, null);
+			s.GetField("currentUrlIndex", st).SetValue(null, 0);
 			katsam.katalog k = new katsam.katalog();
 			k.exefile = Path.Combine(dir, "EVLEVIAKatalog.exe");
 			k.katalogInit(true);
