@@ -294,7 +294,8 @@ SET TERM ; ^
 COMMIT;
 /* Import cennika (frmImpCennik): IMP_CENNIK - wiersze pliku "kod;nazwa;jm;nr katalogowy;cena",
    IMP_CENNIK_HIST - historia importów (otwarta: DATA_DO pusta). PP_CENNIK_Z_IMPORTU przenosi wiersze do
-   TOWAR, CENNIK (firma IMPORT) i CEN (cennik IMPORT, KOD IMPORTpol) i zamyka wpis historii. */
+   TOWAR, CENNIK (firma IMPORT), CEN (cennik IMPORT, KOD IMPORTpol) i TOWCEN (cena dla silnika cen) i zamyka
+   wpis historii. */
 CREATE TABLE IMP_CENNIK (
   KODTOW VARCHAR(25) NOT NULL,
   NAZWA VARCHAR(120),
@@ -340,6 +341,8 @@ BEGIN
     INSERT INTO CENNIK (CN_ID, CN_FIRKOD, CN_TOWID, CN_KOD3, CN_WARTIND) VALUES (:CN, 'IMPORT', :T, :K3, :C);
     P = P + 1;
     INSERT INTO CEN (ID, TOWAR, NUMER, CENA, DATA_OD) VALUES (:P, :T, 'IMPORT', :C, CURRENT_DATE);
+    /* cena towaru dla silnika cen sellarex (LoadPriceInfo czyta TOWCEN) */
+    UPDATE OR INSERT INTO TOWCEN (KOD, CENA, WAL, OPIS) VALUES (:K, :C, 'PLN', :N) MATCHING (KOD);
   END
   UPDATE IMP_CENNIK_HIST SET DATA_DO = CURRENT_TIMESTAMP, ILOSC = (SELECT COUNT(*) FROM IMP_CENNIK) WHERE DATA_DO IS NULL;
   UPDATE CEN_CENNIK SET NAZWA = (SELECT FIRST 1 OPIS FROM IMP_CENNIK_HIST ORDER BY DATA_OD DESC) WHERE ID = 'IMPORT';

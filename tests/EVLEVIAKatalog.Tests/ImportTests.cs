@@ -200,6 +200,7 @@ namespace EVLEVIAKatalog.Tests
 			Sql(c, "DELETE FROM CEN WHERE TOWAR IN (SELECT ID FROM TOWAR WHERE KODTOW STARTING WITH 'TIMPC')");
 			Sql(c, "DELETE FROM CENNIK WHERE CN_TOWID IN (SELECT ID FROM TOWAR WHERE KODTOW STARTING WITH 'TIMPC')");
 			Sql(c, "DELETE FROM TOWAR WHERE KODTOW STARTING WITH 'TIMPC'");
+			Sql(c, "DELETE FROM TOWCEN WHERE KOD STARTING WITH 'TIMPC'");
 			// cennik IMPORT (zakłada go import): cendb wybiera pierwszy cennik z przyrostkiem języka ("pol")
 			Sql(c, "DELETE FROM CEN_CENNIK WHERE ID = 'IMPORT'");
 		}
@@ -229,6 +230,9 @@ namespace EVLEVIAKatalog.Tests
 				Assert.Equal("Pasek O'Neil", w[1]["NAZWA"]);
 				Assert.Equal("FO-1", Convert.ToString(Wartosc(k.conn, "SELECT CN_KOD3 FROM CENNIK C JOIN TOWAR T ON T.ID = C.CN_TOWID WHERE T.KODTOW = 'TIMPC01'")));
 				Assert.Equal(99.9m, Convert.ToDecimal(Wartosc(k.conn, "SELECT P.CENA FROM CEN P JOIN TOWAR T ON T.ID = P.TOWAR WHERE P.NUMER = 'IMPORT' AND T.KODTOW = 'TIMPC02'")));
+				double netto = 0, brutto = 0;
+				k.cp.GetCenDetal("TIMPC01", "", "PLN", ref netto, ref brutto, 1d);
+				Assert.Equal(12.5, netto, 2);
 			} finally {
 				CzyscCennik(k.conn);
 				k.Dispose();
