@@ -47,16 +47,9 @@ namespace EVLEVIAKatalog.Tests
 			Sql("DELETE FROM ZAM WHERE KH_ODB STARTING WITH 'T6'", "DELETE FROM STANY WHERE FIRKOD = 'T6F'", "DELETE FROM FIR WHERE KOD = 'T6'");
 		}
 
-		void Sql(params string[] sqls)
-		{
-			foreach (string s in sqls)
-				using (FbCommand c = new FbCommand(s, conn)) c.ExecuteNonQuery();
-		}
+		void Sql(params string[] sqls) => Program.Sql(conn, sqls);
 
-		object Skalar(string sql)
-		{
-			using (FbCommand c = new FbCommand(sql, conn)) return c.ExecuteScalar();
-		}
+		object Skalar(string sql) => Program.Skalar(conn, sql);
 
 		static object Pole(object o, string nazwa)
 		{

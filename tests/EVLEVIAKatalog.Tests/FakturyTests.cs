@@ -119,11 +119,6 @@ namespace EVLEVIAKatalog.Tests
 			return c;
 		}
 
-		static void Sql(FbConnection c, string sql)
-		{
-			using (FbCommand cmd = new FbCommand(sql, c)) cmd.ExecuteNonQuery();
-		}
-
 		[Fact]
 		public void Lista_pozycje_i_filtr()
 		{
@@ -176,8 +171,8 @@ namespace EVLEVIAKatalog.Tests
 			using (Okna okna = new Okna())
 			using (sellarex.frmFaktury frm = Okno(okna, Katalog()))
 			{
-				Sql(c, "DELETE FROM FAKTRAPDOKUMENT WHERE NUMER = 'FV 7/2024'");
-				Sql(c, "INSERT INTO FAKTRAPDOKUMENT VALUES ('FV 7/2024', 'FV', 'MAG-KR', '2024-03-01', '2024-03-15', 'K0001A', 'EUR', 615.50)");
+				Program.Sql(c, "DELETE FROM FAKTRAPDOKUMENT WHERE NUMER = 'FV 7/2024'");
+				Program.Sql(c, "INSERT INTO FAKTRAPDOKUMENT VALUES ('FV 7/2024', 'FV', 'MAG-KR', '2024-03-01', '2024-03-15', 'K0001A', 'EUR', 615.50)");
 				try
 				{
 					typeof(sellarex.frmFaktury).GetField("polaczenie", BF).SetValue(null, c);
@@ -203,7 +198,7 @@ namespace EVLEVIAKatalog.Tests
 				}
 				finally
 				{
-					Sql(c, "DELETE FROM FAKTRAPDOKUMENT WHERE NUMER = 'FV 7/2024'");
+					Program.Sql(c, "DELETE FROM FAKTRAPDOKUMENT WHERE NUMER = 'FV 7/2024'");
 				}
 			}
 		}
@@ -245,8 +240,8 @@ namespace EVLEVIAKatalog.Tests
 			using (Okna okna = new Okna())
 			using (sellarex.frmFaktury frm = Okno(okna, kat))
 			{
-				Sql(c, "DELETE FROM EKSPORT_OPTIMA");
-				Sql(c, "INSERT INTO EKSPORT_OPTIMA VALUES ('Hurtownia Test', '1112223344', 'ul. Polna 1', '00-001 Warszawa', 'Sklep Odbiorca', 'ul. Leśna 2', '31-000 Kraków Nowa Huta')");
+				Program.Sql(c, "DELETE FROM EKSPORT_OPTIMA");
+				Program.Sql(c, "INSERT INTO EKSPORT_OPTIMA VALUES ('Hurtownia Test', '1112223344', 'ul. Polna 1', '00-001 Warszawa', 'Sklep Odbiorca', 'ul. Leśna 2', '31-000 Kraków Nowa Huta')");
 				try
 				{
 					typeof(sellarex.frmFaktury).GetField("polaczenie", BF).SetValue(null, c);
@@ -256,7 +251,7 @@ namespace EVLEVIAKatalog.Tests
 				}
 				finally
 				{
-					Sql(c, "DELETE FROM EKSPORT_OPTIMA");
+					Program.Sql(c, "DELETE FROM EKSPORT_OPTIMA");
 				}
 				ROOT root;
 				using (FileStream fs = File.OpenRead(okna.Plik)) root = (ROOT)new XmlSerializer(typeof(ROOT)).Deserialize(fs);

@@ -111,36 +111,26 @@ namespace EVLEVIAKatalog.Tests
 			return Program.Start(klucze);
 		}
 
-		static void Sql(FbConnection c, string sql)
-		{
-			using (FbCommand cmd = new FbCommand(sql, c)) cmd.ExecuteNonQuery();
-		}
-
-		static object Wartosc(FbConnection c, string sql)
-		{
-			using (FbCommand cmd = new FbCommand(sql, c)) return cmd.ExecuteScalar();
-		}
-
 		[Fact]
 		public void ImpStanyZArchiwum7zZapisujeStanyCzytaneWOpenStan()
 		{
 			katsam.katalog k = Start();
 			try {
-				Sql(k.conn, "DELETE FROM STANY WHERE FIRKOD = 'TESTIMP'");
+				Program.Sql(k.conn, "DELETE FROM STANY WHERE FIRKOD = 'TESTIMP'");
 				string plik = Path.Combine(Katalog(), "stany.7z");
 				File.WriteAllBytes(plik, Convert.FromBase64String(Stany7z));
 				using (Okienka o = new Okienka()) {
 					k.cp.ImpStany(plik);
 					Assert.True(o.Teksty.Count == 1 && o.Teksty[0] == "Stany: Import stanów zakończony", string.Join("\n", o.Teksty));
 				}
-				Assert.Equal(250, Convert.ToInt32(Wartosc(k.conn, "SELECT COUNT(*) FROM STANY WHERE FIRKOD = 'TESTIMP'")));
-				Assert.Equal(3m, Convert.ToDecimal(Wartosc(k.conn, "SELECT ILOSC FROM STANY WHERE FIRKOD = 'TESTIMP' AND TOWKOD = 'TIMP0002'")));
+				Assert.Equal(250, Convert.ToInt32(Program.Skalar(k.conn, "SELECT COUNT(*) FROM STANY WHERE FIRKOD = 'TESTIMP'")));
+				Assert.Equal(3m, Convert.ToDecimal(Program.Skalar(k.conn, "SELECT ILOSC FROM STANY WHERE FIRKOD = 'TESTIMP' AND TOWKOD = 'TIMP0002'")));
 				DataView dv = k.cp.OpenStan("TIMP0250", "TESTIMP");
 				Assert.Equal(1, dv.Count);
 				Assert.False(File.Exists(Path.Combine(plik + "_TMP", "stany.txt")));
 			} finally {
-				Sql(k.conn, "DELETE FROM STANY WHERE FIRKOD = 'TESTIMP'");
-				Sql(k.conn, "DELETE FROM STANY_ARCHIW WHERE GRUPA = 'TESTIMP'");
+				Program.Sql(k.conn, "DELETE FROM STANY WHERE FIRKOD = 'TESTIMP'");
+				Program.Sql(k.conn, "DELETE FROM STANY_ARCHIW WHERE GRUPA = 'TESTIMP'");
 				k.Dispose();
 			}
 		}
@@ -164,15 +154,15 @@ namespace EVLEVIAKatalog.Tests
 			}, null);
 			katsam.katalog k = Start();
 			try {
-				Sql(k.conn, "DELETE FROM STANY WHERE FIRKOD = 'TESTIMP'");
+				Program.Sql(k.conn, "DELETE FROM STANY WHERE FIRKOD = 'TESTIMP'");
 				using (Okienka o = new Okienka())
 					k.cp.ImpStanyFtp("http://127.0.0.1:" + port + "/stany/", "stany.7z");
-				Assert.Equal(250, Convert.ToInt32(Wartosc(k.conn, "SELECT COUNT(*) FROM STANY WHERE FIRKOD = 'TESTIMP'")));
-				Assert.Equal("TESTIMP", Convert.ToString(Wartosc(k.conn, "SELECT FIRST 1 GRUPA FROM STANY_ARCHIW WHERE GRUPA = 'TESTIMP'")));
+				Assert.Equal(250, Convert.ToInt32(Program.Skalar(k.conn, "SELECT COUNT(*) FROM STANY WHERE FIRKOD = 'TESTIMP'")));
+				Assert.Equal("TESTIMP", Convert.ToString(Program.Skalar(k.conn, "SELECT FIRST 1 GRUPA FROM STANY_ARCHIW WHERE GRUPA = 'TESTIMP'")));
 			} finally {
 				http.Close();
-				Sql(k.conn, "DELETE FROM STANY WHERE FIRKOD = 'TESTIMP'");
-				Sql(k.conn, "DELETE FROM STANY_ARCHIW WHERE GRUPA = 'TESTIMP'");
+				Program.Sql(k.conn, "DELETE FROM STANY WHERE FIRKOD = 'TESTIMP'");
+				Program.Sql(k.conn, "DELETE FROM STANY_ARCHIW WHERE GRUPA = 'TESTIMP'");
 				k.Dispose();
 			}
 		}
@@ -184,12 +174,12 @@ namespace EVLEVIAKatalog.Tests
 			try {
 				string plik = Path.Combine(Katalog(), "zle.7z");
 				File.WriteAllText(plik, "to nie jest archiwum");
-				long przed = Convert.ToInt64(Wartosc(k.conn, "SELECT COUNT(*) FROM STANY_ARCHIW"));
+				long przed = Convert.ToInt64(Program.Skalar(k.conn, "SELECT COUNT(*) FROM STANY_ARCHIW"));
 				using (Okienka o = new Okienka()) {
 					k.cp.ImpStany(plik);
 					Assert.Single(o.Teksty);
 				}
-				Assert.Equal(przed, Convert.ToInt64(Wartosc(k.conn, "SELECT COUNT(*) FROM STANY_ARCHIW")));
+				Assert.Equal(przed, Convert.ToInt64(Program.Skalar(k.conn, "SELECT COUNT(*) FROM STANY_ARCHIW")));
 			} finally {
 				k.Dispose();
 			}
@@ -197,12 +187,12 @@ namespace EVLEVIAKatalog.Tests
 
 		static void CzyscCennik(FbConnection c)
 		{
-			Sql(c, "DELETE FROM CEN WHERE TOWAR IN (SELECT ID FROM TOWAR WHERE KODTOW STARTING WITH 'TIMPC')");
-			Sql(c, "DELETE FROM CENNIK WHERE CN_TOWID IN (SELECT ID FROM TOWAR WHERE KODTOW STARTING WITH 'TIMPC')");
-			Sql(c, "DELETE FROM TOWAR WHERE KODTOW STARTING WITH 'TIMPC'");
-			Sql(c, "DELETE FROM TOWCEN WHERE KOD STARTING WITH 'TIMPC'");
+			Program.Sql(c, "DELETE FROM CEN WHERE TOWAR IN (SELECT ID FROM TOWAR WHERE KODTOW STARTING WITH 'TIMPC')");
+			Program.Sql(c, "DELETE FROM CENNIK WHERE CN_TOWID IN (SELECT ID FROM TOWAR WHERE KODTOW STARTING WITH 'TIMPC')");
+			Program.Sql(c, "DELETE FROM TOWAR WHERE KODTOW STARTING WITH 'TIMPC'");
+			Program.Sql(c, "DELETE FROM TOWCEN WHERE KOD STARTING WITH 'TIMPC'");
 			// cennik IMPORT (zakłada go import): cendb wybiera pierwszy cennik z przyrostkiem języka ("pol")
-			Sql(c, "DELETE FROM CEN_CENNIK WHERE ID = 'IMPORT'");
+			Program.Sql(c, "DELETE FROM CEN_CENNIK WHERE ID = 'IMPORT'");
 		}
 
 		static string PlikCennika(params string[] wiersze)
@@ -228,8 +218,8 @@ namespace EVLEVIAKatalog.Tests
 				Assert.Equal(2, w.Length);
 				Assert.Equal("Filtr oleju", w[0]["NAZWA"]);
 				Assert.Equal("Pasek O'Neil", w[1]["NAZWA"]);
-				Assert.Equal("FO-1", Convert.ToString(Wartosc(k.conn, "SELECT CN_KOD3 FROM CENNIK C JOIN TOWAR T ON T.ID = C.CN_TOWID WHERE T.KODTOW = 'TIMPC01'")));
-				Assert.Equal(99.9m, Convert.ToDecimal(Wartosc(k.conn, "SELECT P.CENA FROM CEN P JOIN TOWAR T ON T.ID = P.TOWAR WHERE P.NUMER = 'IMPORT' AND T.KODTOW = 'TIMPC02'")));
+				Assert.Equal("FO-1", Convert.ToString(Program.Skalar(k.conn, "SELECT CN_KOD3 FROM CENNIK C JOIN TOWAR T ON T.ID = C.CN_TOWID WHERE T.KODTOW = 'TIMPC01'")));
+				Assert.Equal(99.9m, Convert.ToDecimal(Program.Skalar(k.conn, "SELECT P.CENA FROM CEN P JOIN TOWAR T ON T.ID = P.TOWAR WHERE P.NUMER = 'IMPORT' AND T.KODTOW = 'TIMPC02'")));
 				double netto = 0, brutto = 0;
 				k.cp.GetCenDetal("TIMPC01", "", "PLN", ref netto, ref brutto, 1d);
 				Assert.Equal(12.5, netto, 2);
@@ -253,7 +243,7 @@ namespace EVLEVIAKatalog.Tests
 					Assert.Contains("'TIMPC04'", o.Teksty[0]);
 					Assert.Equal("Cennik: Dane cennikowe nie zostały zwalidowane. Skontaktuj się z serwisem w celu dalszego wyjaśnienia problemu.", o.Teksty[1]);
 				}
-				Assert.Equal(0, Convert.ToInt32(Wartosc(k.conn, "SELECT COUNT(*) FROM TOWAR WHERE KODTOW STARTING WITH 'TIMPC'")));
+				Assert.Equal(0, Convert.ToInt32(Program.Skalar(k.conn, "SELECT COUNT(*) FROM TOWAR WHERE KODTOW STARTING WITH 'TIMPC'")));
 			} finally {
 				CzyscCennik(k.conn);
 				k.Dispose();
@@ -272,7 +262,7 @@ namespace EVLEVIAKatalog.Tests
 					k.cp.ImportCennikFromFile(k, plik);
 					Assert.Equal(new[] { "Cennik: Import cennika został przerwany." }, o.Teksty);
 				}
-				Assert.True(Convert.ToInt32(Wartosc(k.conn, "SELECT COUNT(*) FROM TOWAR WHERE KODTOW STARTING WITH 'TIMPC'")) < 20000);
+				Assert.True(Convert.ToInt32(Program.Skalar(k.conn, "SELECT COUNT(*) FROM TOWAR WHERE KODTOW STARTING WITH 'TIMPC'")) < 20000);
 			} finally {
 				CzyscCennik(k.conn);
 				k.Dispose();

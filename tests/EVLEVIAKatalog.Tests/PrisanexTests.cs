@@ -64,16 +64,9 @@ namespace EVLEVIAKatalog.Tests
 			try { Directory.Delete(dir, true); } catch { }
 		}
 
-		private void Sql(params string[] sqls)
-		{
-			foreach (string s in sqls)
-				using (FbCommand c = new FbCommand(s, conn)) c.ExecuteNonQuery();
-		}
+		private void Sql(params string[] sqls) => Program.Sql(conn, sqls);
 
-		private object Skalar(string sql)
-		{
-			using (FbCommand c = new FbCommand(sql, conn)) return c.ExecuteScalar();
-		}
+		private object Skalar(string sql) => Program.Skalar(conn, sql);
 
 		private void Czysc()
 		{

@@ -14,6 +14,19 @@ namespace EVLEVIAKatalog.Tests
 	{
 		public static readonly string Baza = Environment.GetEnvironmentVariable("KATALOG_DB") ?? "/var/lib/firebird/3.0/data/katalog.fdb";
 
+		/// <summary>Wykonuje polecenia SQL na połączeniu testu.</summary>
+		public static void Sql(FirebirdSql.Data.FirebirdClient.FbConnection conn, params string[] sqls)
+		{
+			foreach (string s in sqls)
+				using (var c = new FirebirdSql.Data.FirebirdClient.FbCommand(s, conn)) c.ExecuteNonQuery();
+		}
+
+		/// <summary>Pierwsza wartość wyniku zapytania.</summary>
+		public static object Skalar(FirebirdSql.Data.FirebirdClient.FbConnection conn, string sql)
+		{
+			using (var c = new FirebirdSql.Data.FirebirdClient.FbCommand(sql, conn)) return c.ExecuteScalar();
+		}
+
 		/// <summary>Tworzy katalog programu z konfiguracją (dodatkowe wiersze klucz=wartość) i zwraca katalog po katalogInit.</summary>
 		public static katsam.katalog Start(params string[] klucze)
 		{
