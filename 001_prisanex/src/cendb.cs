@@ -32,7 +32,7 @@ namespace prisanex
         private int pAttIDGrupaParent;
         private string pAttTowarPublikujInternet;
         private Encoding TegiEnc = Encoding.GetEncoding(1250); //default
-        private Encoding PrzekazujaceEnc = Encoding.Default;
+        private Encoding PrzekazujaceEnc = Encoding.GetEncoding(1250);
         private FbDataReader lJuITGhw6;
         private sellarex.DatasetCennik Jr39oDaad = new sellarex.DatasetCennik();
         private int sU0kqcHAI;

@@ -43,11 +43,11 @@ namespace FenleTor
 			lvParametry.FullRowSelect = true;
 			lvParametry.GridLines = true;
 			lvParametry.Name = "lvParametry";
+			Name = "frmRepPreview";
 			lvParametry.Columns.Add(Tekst("colNazwa", "Parametr"), 160);
 			lvParametry.Columns.Add(Tekst("colWartosc", "Wartość"), 480);
 			ClientSize = new Size(760, 520);
 			Controls.Add(tabRaport);
-			Name = "frmRepPreview";
 			StartPosition = FormStartPosition.CenterScreen;
 			Text = "Podgląd wydruku";
 			ResumeLayout(false);

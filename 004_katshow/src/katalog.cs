@@ -128,7 +128,7 @@ namespace katsam
 			cLng = new FenleTor.clsLngForm(jezyk, workdir);
 			cp = new sellarex.sellarex(conn, cLng, "EVLEVIAKatalog", workdir);
 			cdb = new prisanex.cendb(this, conn);
-			cdb.Init((int)jezyk);
+			cdb.Init(JezykCennika());
 			if (test) this.Text += " [TEST]";
 			BudujMenu();
 			CennikPokaz();
@@ -148,6 +148,12 @@ namespace katsam
 			int fd = open(Path.Combine(Path.GetTempPath(), "EVLEVIAKatalog.lock"), 0x42, 438); // O_RDWR|O_CREAT, 0666
 			if (fd >= 0 && flock(fd, 6) != 0) przejety = false; // LOCK_EX|LOCK_NB
 			return przejety;
+		}
+
+		/// <summary>Numer języka cennika wg cendb.Init (0 pol, 1 eng, 3 cze, 4 ger, 8 rus; inne: cennik polski).</summary>
+		private int JezykCennika()
+		{
+			return jezyk switch { FenleTor.Lng.English => 1, FenleTor.Lng.Czech => 3, FenleTor.Lng.German => 4, FenleTor.Lng.Russian => 8, _ => 0 };
 		}
 
 		/// <summary>Pole listy filtra z etykietą w panelu filtra.</summary>
@@ -275,6 +281,7 @@ namespace katsam
 			Dodaj(mCennik, "Odśwież cennik", (s, e) => Siatka(cdb.CennikListaGetReader(-1, (string)conf["FIRMA"] ?? "", cp)));
 			Dodaj(mCennik, "Następna strona cennika", (s, e) => { cdb.CennikListaGetReaderNext(cp); Siatka(cdb.GetView()); });
 			Dodaj(mCennik, "Cennik wg ceny (lista PRICE)", (s, e) => Pokaz("Cennik wg ceny", cdb.CennikListaGet(-1, (string)conf["FIRMA"] ?? "")));
+			Dodaj(mCennik, "Pokaż panel filtrów", (s, e) => panelFiltr.Visible = true);
 			Dodaj(mCennik, "Listy filtrów: marki", (s, e) => Pokaz("Marki", cdb.CennikMarkaGet("")));
 			Dodaj(mCennik, "Listy filtrów: grupy", (s, e) => Pokaz("Grupy", cdb.CennikGrupaGet("")));
 			Dodaj(mCennik, "Listy filtrów: producenci", (s, e) => Pokaz("Producenci", cdb.CennikProducentGet()));
@@ -311,7 +318,7 @@ namespace katsam
 			// --- h002fak ---
 			Dodaj(mOkna, "Faktury", (s, e) => cp.FakturyShow(this));
 			// --- h002imp ---
-			Dodaj(mImport, "Import cennika z pliku...", (s, e) => { string f = Plik(false, "Cennik (*.txt;*.csv)|*.txt;*.csv|Wszystkie pliki|*.*"); if (f != null) cp.ImportCennikFromFile(this, f); });
+			Dodaj(mImport, "Import cennika z pliku...", (s, e) => { string f = Plik(false, "Cennik (*.txt;*.csv)|*.txt;*.csv|Wszystkie pliki|*.*"); if (f != null) { cp.ImportCennikFromFile(this, f); cdb.Init(JezykCennika()); CennikPokaz(); } });
 			Dodaj(mImport, "Import stanów z archiwum 7z...", (s, e) => { string f = Plik(false, "Stany (*.7z)|*.7z|Wszystkie pliki|*.*"); if (f != null) cp.ImpStany(f); });
 			Dodaj(mImport, "Import stanów z serwera", (s, e) => cp.ImpStanyFtp((string)conf["STANY_ADRES"], (string)conf["STANY_PLIK"]));
 			Dodaj(mOkna, "Umowy bonusowe", (s, e) => cp.UmowyBonusoweShow(this));

@@ -229,6 +229,56 @@ namespace EVLEVIAKatalog.Tests
 			}
 		}
 
+		/// <summary>Kliknięcie myszą w wiersz siatki (DataGrid.OnMouseDown/OnMouseUp).</summary>
+		static void Klik(DataGrid g, int wiersz)
+		{
+			System.Drawing.Rectangle r = g.GetCellBounds(wiersz, 0);
+			MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, r.X + 3, r.Y + 3, 0);
+			foreach (string m in new[] { "OnMouseDown", "OnMouseUp" })
+				typeof(Control).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { e });
+		}
+
+		/// <summary>Pozycja menu okna głównego o danym tekście.</summary>
+		static MenuItem Menu(katsam.katalog k, string tekst)
+		{
+			return k.Menu.MenuItems.Cast<MenuItem>().SelectMany(m => m.MenuItems.Cast<MenuItem>()).First(m => m.Text == tekst);
+		}
+
+		// Okno główne: import z menu pokazuje ceny nowego cennika od razu; po ponownym odczycie cennika (też Filtruj)
+		// kliknięty wiersz siatki jest zaznaczonym towarem.
+		[Fact]
+		public void ImportCennikaZMenuOknaGlownegoCenyIWyborWiersza()
+		{
+			using (FbConnection c = new FbConnection("User=SYSDBA;Password=masterkey;Database=" + Program.Baza + ";DataSource=localhost;Charset=WIN1250")) {
+				c.Open();
+				CzyscCennik(c);
+			}
+			katsam.katalog k = Start();
+			try {
+				string plik = PlikCennika("TIMPC01;Filtr oleju;szt;FO-1;12.50", "TIMPC02;Pasek;kpl;P-2;3", "TIMPC03;Klocki;kpl;K-3;7", "TIMPC04;Świeca;szt;S-4;9.99");
+				k.Show();
+				BindingFlags bf = BindingFlags.NonPublic | BindingFlags.Instance;
+				using (Okienka o = new Okienka(typeof(CommonDialog).GetNestedType("DialogForm", bf), f => {
+					FileDialog d = (FileDialog)f.GetType().GetField("owner", bf).GetValue(f);
+					((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", bf).GetValue(d)).Text = plik;
+					((Button)typeof(FileDialog).GetField("openSaveButton", bf).GetValue(d)).PerformClick();
+				}))
+					Menu(k, "Import cennika z pliku...").PerformClick();
+				DataGrid g = (DataGrid)typeof(katsam.katalog).GetField("grid", bf).GetValue(k);
+				DataView v = (DataView)g.DataSource;
+				Assert.Equal(12.5f, (float)v[v.Find("TIMPC01")]["CENANETTO"]);
+				Klik(g, v.Find("TIMPC04"));
+				Assert.Equal("TIMPC04", k.Wybrany("INDEKS"));
+				Control panel = (Control)typeof(katsam.katalog).GetField("panelFiltr", bf).GetValue(k);
+				panel.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().First(b => b.Text == "Filtruj").PerformClick();
+				Klik(g, v.Find("TIMPC02"));
+				Assert.Equal("TIMPC02", k.Wybrany("INDEKS"));
+			} finally {
+				CzyscCennik(k.conn);
+				k.Dispose();
+			}
+		}
+
 		[Fact]
 		public void ImportCennikaWierszZBrakujacymPolemZglaszaBladINicNieWczytuje()
 		{

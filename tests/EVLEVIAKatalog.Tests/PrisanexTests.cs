@@ -285,5 +285,21 @@ namespace EVLEVIAKatalog.Tests
 			Assert.Equal(5m, v.Cast<DataRowView>().First(r => (string)r["INDEKS"] == "PXF001")["FULLPRICE"]);
 			Assert.Equal(DBNull.Value, v.Cast<DataRowView>().First(r => (string)r["INDEKS"] == "PXF002")["FULLPRICE"]);
 		}
+
+		// Okno główne: język z konfiguracji (FenleTor.Lng) wybiera w cendb cennik tego języka (German -> cennik _GER),
+		// a konwersja strony kodowej (English) zostawia polskie nazwy.
+		[Fact]
+		public void J10_JezykOknaGlownegoWybieraCennikIZostawiaNazwy()
+		{
+			Sql("INSERT INTO CEN_CENNIK (ID, KOD, NAZWA, WAL_KOD) VALUES ('PX3', 'PXEXPORT_GER', 'Export DE', 'PLN')",
+				"INSERT INTO CEN (ID, TOWAR, NUMER, CENA) VALUES (99005, 99001, 'PX3', 7)",
+				"UPDATE TOWAR SET NAZWA = 'Świeca zapłonowa' WHERE ID = 99003");
+			katsam.katalog k = Program.Start("JEZYK=German");
+			Assert.Equal(7m, k.cdb.CennikListaGet(-1, "PXF").Cast<DataRowView>().First(r => (string)r["INDEKS"] == "PXF001")["FULLPRICE"]);
+			k.Dispose();
+			k = Program.Start("JEZYK=English");
+			Assert.Equal("Świeca zapłonowa", k.cdb.CennikListaGetReader(-1, "PXF", k.cp).Cast<DataRowView>().First(r => (string)r["INDEKS"] == "PXH001")["NAZWA"]);
+			k.Dispose();
+		}
 	}
 }

@@ -35,5 +35,15 @@ namespace FenleTor.Forms
             if (DataSource == null || BindingContext[DataSource, DataMember].Count == 0) return;
             base.OnEnter(e);
         }
+
+        /// <summary>
+        /// Pod Mono wyjątek w DataGrid przy zmianie listy zostawia ustawioną flagę setting_current_cell i kliknięcia
+        /// nie zmieniają już bieżącego wiersza: siatka wiązana od nowa zaczyna bez niej.
+        /// </summary>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            typeof(DataGrid).GetField("setting_current_cell", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.SetValue(this, false);
+            base.OnDataSourceChanged(e);
+        }
     }
 }
