@@ -325,7 +325,7 @@ namespace katsam
 			Dodaj(mOkna, "Rysunki towaru", (s, e) => { object p = Wybrany("IDP") ?? Wybrany("ID_PRODUCENTA"); cp.RysunkiOnLinePobierz(this, Convert.ToString(Wybrany("INDEKS")), Convert.ToString(Wybrany("NRK") ?? Wybrany("NR_KATALOGOWY")), p == null || p == DBNull.Value ? (short)-1 : Convert.ToInt16(p)); });
 			// --- h005 ---
 			kosz = kosz ?? new OrderReports.BasketForm(conn, ref cp, cLng, cdb);
-			Dodaj(mKoszyk, "Koszyk zamówień", (s, e) => kosz.OpenFrmKosz(this, "PLN", "B", (string)conf["FIRMA"] ?? ""));
+			Dodaj(mKoszyk, "Koszyk zamówień", (s, e) => kosz.OpenFrmKosz(this, "PLN", "B", (string)conf["ODBIORCA"] ?? ""));
 			Dodaj(mKoszyk, "Dodaj zaznaczony towar do koszyka", (s, e) => kosz.AddPoz(Convert.ToString(Wybrany("INDEKS")), 0, 0, Convert.ToString(Wybrany("INDEKS")), Convert.ToString(Wybrany("NAZWA")), Convert.ToString(Wybrany("JEDNOSTKA")), Convert.ToString(Wybrany("CENAVAT")), 0, 0));
 			Dodaj(mKoszyk, "Kopia koszyków do pliku...", (s, e) => { string f = Plik(true, "Kopia koszyków (*.xml)|*.xml"); if (f != null) kosz.CennikKoszBackupWrite(f); });
 			Dodaj(mKoszyk, "Odtworzenie koszyków z kopii...", (s, e) => { string f = Plik(false, "Kopia koszyków (*.xml)|*.xml"); if (f != null) kosz.CennikKoszBackupRead(f); });

@@ -166,7 +166,7 @@ namespace OrderReports
         astrParams[13] = StringTable.GetString(4758);
         strCommand = System.String.Concat(astrParams);
 
-        strCommand = strCommand + StringTable.GetString(5138) + extraValue + StringTable.GetString(5144);
+        strCommand = strCommand + StringTable.GetString(5138) + extraValue + StringTable.GetString(5138) + StringTable.GetString(4758) + StringTable.GetString(5138) + vatCode + StringTable.GetString(5144);
         strCommand = strCommand + StringTable.GetString(5152) + documentId.ToString();
 
         fbCmdNew = new FbCommand(strCommand, Connection);

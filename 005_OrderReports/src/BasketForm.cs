@@ -116,6 +116,7 @@ namespace OrderReports
 			InitializeColumns();
 			BuildGridColumns();
 			BuildColumnStyle();
+			UstLng();
 		}
 	}
 }

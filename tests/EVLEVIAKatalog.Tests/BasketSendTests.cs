@@ -281,12 +281,12 @@ namespace EVLEVIAKatalog.Tests
 					return;
 				}
 				ComboBox filia = (ComboBox)Pole(d, "filiaComboBox");
-				filia.SelectedValue = "F02";
+				filia.SelectedValue = "02";
 				((Button)Pole(d, "okButton")).PerformClick();
 			});
 			string nr = Convert.ToString(Skalar("SELECT DOK_ZA FROM ZAM WHERE ZAM_ID = " + id));
 			Assert.False(string.IsNullOrEmpty(nr));
-			Assert.Contains("<FILIA>F02</FILIA>", File.ReadAllText(f.Dane).Replace("&lt;", "<").Replace("&gt;", ">"));
+			Assert.Contains("<FILIA>02</FILIA>", File.ReadAllText(f.Dane).Replace("&lt;", "<").Replace("&gt;", ">"));
 			Assert.Equal(4, Convert.ToInt32(Skalar("SELECT ILOPOTW FROM ZAMPOT WHERE ZAM_ID = " + id + " AND TOWARID = '10-001'")));
 			Assert.Equal(0, Convert.ToInt32(Skalar("SELECT ILOPOTW FROM ZAMPOT WHERE ZAM_ID = " + id + " AND TOWARID = '10-002'")));
 			Assert.NotEqual(DBNull.Value, Skalar("SELECT DAT_WYS FROM ZAM WHERE ZAM_ID = " + id));
@@ -368,7 +368,7 @@ namespace EVLEVIAKatalog.Tests
 			{
 				Wolaj(okno, "OnTabActivated", null, EventArgs.Empty);
 				serwis = ((DataView)Pole(okno, "CachedView"))[0]["STAN"];
-			}, null, "F01");
+			}, null, "01");
 			Assert.Equal(7m, Convert.ToDecimal(lokalny));
 			Assert.Equal("12", serwis);
 		}

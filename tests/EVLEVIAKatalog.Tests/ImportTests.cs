@@ -279,6 +279,41 @@ namespace EVLEVIAKatalog.Tests
 			}
 		}
 
+		// Towar z importu dodany do koszyka z okna głównego ma cenę sprzedaży z silnika cen dla odbiorcy koszyka
+		// z konfiguracji programu (klient detaliczny), także gdy firma cennika jest pusta, i swoją jednostkę.
+		[Fact]
+		public void TowarZImportuDoKoszykaZOknaGlownegoZCenaSprzedazyIJednostka()
+		{
+			katsam.katalog k = Start();
+			long id = 0;
+			try {
+				CzyscCennik(k.conn);
+				using (Okienka o = new Okienka()) k.cp.ImportCennikFromFile(k, PlikCennika("TIMPC05;Pasek klinowy;kpl;PK-5;12.50"));
+				k.Dispose();
+				k = Start("FIRMA=");
+				id = Convert.ToInt64(Program.Skalar(k.conn, "SELECT GEN_ID(ZAM_ID, 1) FROM RDB$DATABASE"));
+				Program.Sql(k.conn, "INSERT INTO ZAM (ZAM_ID, WAL_KOD, NR_ODB, DAT_UTW, KH_ODB) VALUES (" + id + ", 'PLN', 'Import', CURRENT_DATE, '1')");
+				k.Show();
+				BindingFlags bf = BindingFlags.NonPublic | BindingFlags.Instance;
+				DataGrid g = (DataGrid)typeof(katsam.katalog).GetField("grid", bf).GetValue(k);
+				Klik(g, ((DataView)g.DataSource).Find("TIMPC05"));
+				using (Okienka o = new Okienka(typeof(OrderReports.BasketForm), f => f.Close()))
+					Menu(k, "Koszyk zamówień").PerformClick();
+				k.kosz.pCurrKosz = id;
+				using (Okienka o = new Okienka(typeof(OrderReports.BasketForm).Assembly.GetType("LanguageForms.LanguageEditDialog"), f => {
+					((TextBox)f.GetType().GetField("fromTextBox", bf).GetValue(f)).Text = "2";
+					((Button)f.GetType().GetField("okButton", bf).GetValue(f)).PerformClick();
+				}))
+					Menu(k, "Dodaj zaznaczony towar do koszyka").PerformClick();
+				Assert.Equal("kpl", Program.Skalar(k.conn, "SELECT JM FROM ZAM_POZ WHERE ZAM_ID = " + id));
+				Assert.Equal(12.5, Convert.ToDouble(Program.Skalar(k.conn, "SELECT SP_NETTO FROM ZAM_POZ WHERE ZAM_ID = " + id)), 2);
+			} finally {
+				Program.Sql(k.conn, "DELETE FROM ZAM WHERE ZAM_ID = " + id);
+				CzyscCennik(k.conn);
+				k.Dispose();
+			}
+		}
+
 		[Fact]
 		public void ImportCennikaWierszZBrakujacymPolemZglaszaBladINicNieWczytuje()
 		{

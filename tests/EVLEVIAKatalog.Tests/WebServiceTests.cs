@@ -174,7 +174,7 @@ namespace EVLEVIAKatalog.Tests
 			DataView dv = null;
 			Assert.Equal("", Komunikaty(() => dv = cp.OpenStanOn("10-001")));
 			Assert.Equal(2, dv.Count);
-			Assert.Equal("F01", dv[0]["FIRKOD"]);
+			Assert.Equal("01", dv[0]["FIRKOD"]);
 			Assert.Equal(12m, dv[0]["ILE"]);
 
 			DataTable t = new DataTable("towary");
@@ -214,8 +214,14 @@ namespace EVLEVIAKatalog.Tests
 				Assert.Equal(2, Convert.ToInt32(Sql("SELECT COUNT(*) FROM GCHSOFF WHERE VARMEKOD = 90001")));
 				Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM GCHSOFF WHERE VARMEKOD = 90002")));
 				Assert.Equal(44.0, Convert.ToDouble(Sql("SELECT CEN FROM OFE WHERE TW = '10-001' AND KOD = 'K0001'")));
+				// oferta bez grupy i narzutu (puste KOD_4, GC) zmienia cenę sprzedaży odbiorcy w silniku cen: 23,5 zamiast 24
+				Sql("UPDATE OR INSERT INTO TOWCEN (KOD, CENA, WAL) VALUES ('20-100', 24, 'PLN') MATCHING (KOD)");
+				Sql("UPDATE OR INSERT INTO CENKH (KOD, NAD, WAL, TAB) VALUES ('K0001', '', '*', '') MATCHING (KOD)");
+				double netto = 0, brutto = 0;
+				cp.GetCenSprz("20-100", "K0001", "PLN", ref netto, ref brutto, 1d);
+				Assert.Equal(23.5, netto, 2);
 			}
-			finally { UsunOferty(); }
+			finally { UsunOferty(); Sql("DELETE FROM TOWCEN WHERE KOD = '20-100'"); Sql("DELETE FROM CENKH WHERE KOD = 'K0001'"); }
 		}
 
 		[Fact]
