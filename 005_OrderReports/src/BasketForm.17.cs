@@ -266,6 +266,8 @@ namespace OrderReports
             }
             ds.Dispose();
             trans.Commit();
+            // generator ZAM_ID nie poniżej odtworzonych numerów: następny koszyk (AddKosz) dostaje wolny numer
+            DataAccess.GetScalar("SELECT GEN_ID(ZAM_ID, MAXVALUE(COALESCE(MAX(ZAM_ID), 0) - GEN_ID(ZAM_ID, 0), 0)) FROM ZAM");
             return true;
         }
 

@@ -287,6 +287,24 @@ namespace EVLEVIAKatalog.Tests
 			Assert.Equal("D1", Skalar("SELECT NR_DOST FROM ZAM_LOG WHERE ZAM_ID = " + id));
 		}
 
+		// J34 + J26: kopia z numerami powyżej generatora (nowa baza), po odtworzeniu nowy koszyk dostaje wolny numer.
+		[Fact]
+		public void NowyKoszykPoOdtworzeniuKopiiDoNowejBazy()
+		{
+			long id = NowyKoszyk("Kopia");
+			string plik = Path.Combine(dir, "kosz.xml");
+			Okno(f =>
+			{
+				Assert.True(f.CennikKoszBackupWrite(plik));
+				Sql("DELETE FROM ZAM_LOG", "DELETE FROM ZAMPOT", "DELETE FROM ZAM_POZ", "DELETE FROM ZAM", "SET GENERATOR ZAM_ID TO " + (id - 1));
+				Assert.True(f.CennikKoszBackupRead(plik));
+				odpowiedzi.Enqueue(Nazwa("Kosz M3"));
+				Przycisk(f, 0);
+				Assert.True(f.pCurrKosz > id);
+			});
+			Assert.Equal(2, Convert.ToInt32(Skalar("SELECT COUNT(*) FROM ZAM WHERE NR_ODB IN ('Kopia', 'Kosz M3')")));
+		}
+
 		// J35: teksty okna z pliku języka i podpowiedź z nagłówkiem kolumny po kliknięciu nagłówka.
 		[Fact]
 		public void TekstyOknaIPodpowiedziKolumn()
