@@ -46,7 +46,7 @@ namespace prisanex
                 if (pAttIDMarka.Length > 0) zapytanie += " AND T.MARKA = '" + EscapeSql(pAttIDMarka) + "' ";
                 if (pAttIDGrupa.Length > 0) zapytanie += " AND (G.KOD = '" + EscapeSql(pAttIDGrupa) + "' OR GN.KOD = '" + EscapeSql(pAttIDGrupa) + "') ";
                 if (pAttIDGrupaParent != -1) zapytanie += " AND (G.ID = " + pAttIDGrupaParent + " OR G.ID_NADRZ = " + pAttIDGrupaParent + ") ";
-                if (pAttTowarPublikujInternet.Length > 0) zapytanie += " AND G.POZIOM = '" + pAttTowarPublikujInternet + "' ";
+                if (pAttTowarPublikujInternet.Length > 0) zapytanie += " AND G.POZIOM = '" + EscapeSql(pAttTowarPublikujInternet) + "' ";
                 if (pAttIDProducent.Length > 0) zapytanie += " AND PR.NAZWA = '" + EscapeSql(pAttIDProducent) + "' ";
                 if (pAttKodNr.Length > 0) zapytanie += " AND T.KODTOW CONTAINING '" + EscapeSql(pAttKodNr) + "' ";
                 if (pAttKodNazwa.Length > 0) zapytanie += " AND T.NAZWA CONTAINING '" + EscapeSql(pAttKodNazwa) + "' ";

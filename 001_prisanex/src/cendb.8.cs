@@ -71,11 +71,11 @@ namespace prisanex
               strsql = strsql + " ,c.cond_hurt";
           strsql = strsql + ", c.MAG_REN_KOD";
           if (!IsFbird())
-              strsql = strsql + ", '" + Nb7flqxCv + "' AS CENNIK";
+              strsql = strsql + ", '" + (Nb7flqxCv ?? "").Replace("'", "''") + "' AS CENNIK";
           strsql = strsql + " FROM  mr_tw_new t";
           strsql = strsql + " INNER JOIN mr_magcennikinfo c ON (t.cennikref = c.id_cennik and ((t.nieaktywna IS NULL) or (t.nieaktywna = 0)) )";
           strsql = strsql + " INNER JOIN mr_tow x ON (t.towref=x.id_towary)";
-          strsql = strsql + " AND x.firkod = '" + RIAwOjXxw + "'";
+          strsql = strsql + " AND x.firkod = '" + (RIAwOjXxw ?? "").Replace("'", "''") + "'";
           strsql = strsql + " WHERE x.kod='" + (kodtow ?? "").Replace("'", "''") + "'";
 
           qry.SQLexecCom(strsql, "CENNIK_INFO", r1j2GOaEn, uHmsnJWMS);
@@ -193,17 +193,17 @@ namespace prisanex
 
           string strsql;
 
-          if (r1j2GOaEn.Tables["CENNIK_DATA_UTW"] != null)
-              r1j2GOaEn.Tables["CENNIK_DATA_UTW"].Clear();
+          if (r1j2GOaEn.Tables["CENNIK_WALUTY"] != null)
+              r1j2GOaEn.Tables["CENNIK_WALUTY"].Clear();
 
           strsql = "SELECT WAL_KOD AS KOD, NAZWA, KURS FROM CENNIK_WALUTY ORDER BY WAL_KOD";
 
-          qry.SQLexecCom(strsql, "CENNIK_DATA_UTW", r1j2GOaEn, uHmsnJWMS);
+          qry.SQLexecCom(strsql, "CENNIK_WALUTY", r1j2GOaEn, uHmsnJWMS);
 
           o = null;
 
-          if (r1j2GOaEn.Tables["CENNIK_DATA_UTW"] != null)
-              o = (DataView)DataAccess.DatabaseHelper.tableView(r1j2GOaEn.Tables["CENNIK_DATA_UTW"]);
+          if (r1j2GOaEn.Tables["CENNIK_WALUTY"] != null)
+              o = (DataView)DataAccess.DatabaseHelper.tableView(r1j2GOaEn.Tables["CENNIK_WALUTY"]);
 
           return o;
       }

@@ -97,7 +97,7 @@ namespace prisanex
                 break;
             case 3:
                 pAttPolTxt = "cze";
-                TegiEnc = Encoding.GetEncoding(1251);
+                TegiEnc = Encoding.GetEncoding(1250);
                 break;
             case 4:
                 pAttPolTxt = "ger";
@@ -117,7 +117,7 @@ namespace prisanex
                 break;
             case 8:
                 pAttPolTxt = "rus";
-                TegiEnc = Encoding.GetEncoding(1250);
+                TegiEnc = Encoding.GetEncoding(1251);
                 break;
             case 9:
                 pAttPolTxt = "";

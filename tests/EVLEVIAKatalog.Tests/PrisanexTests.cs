@@ -225,6 +225,9 @@ namespace EVLEVIAKatalog.Tests
 				Assert.Same(ceny, c.CennikKatalogArtGetTable());
 				Assert.Equal(2, c.CennikKatalogArtSkladGet(art, "PXF").Count);
 				Assert.Null(c.CennikKatalogArtGet(c.CennikArtFromKatalog("PXBRAK"), "PXF"));
+				// kod firmy z apostrofem: zapytanie o ceny działa (pusta lista, bez błędu SQL)
+				c.CennikListaGet(-1, "PX'F");
+				Assert.Equal(0, c.CennikInfoGet("PXF001").Count);
 				Assert.Empty(o.Teksty);
 			}
 		}
@@ -251,7 +254,11 @@ namespace EVLEVIAKatalog.Tests
 				Assert.Equal(1, c.CennikDBDataUtw().Count);
 				Assert.IsType<DateTime>(c.CennikDBDataUtw()[0]["DATA"]);
 				Assert.True(c.CennikStanyDataAkt().Count >= 1);
+				DataView baza = c.CennikDBDataUtw();
 				Assert.Contains("PXE", Kody(c.CennikWalutyLista(), "KOD"));
+				// lista walut nie miesza kolumn ani wierszy z listą dat bazy
+				Assert.False(c.CennikWalutyLista().Table.Columns.Contains("DATA"));
+				Assert.Equal(1, baza.Count);
 				Assert.Empty(o.Teksty);
 			}
 		}
@@ -299,6 +306,14 @@ namespace EVLEVIAKatalog.Tests
 			k.Dispose();
 			k = Program.Start("JEZYK=English");
 			Assert.Equal("Świeca zapłonowa", k.cdb.CennikListaGetReader(-1, "PXF", k.cp).Cast<DataRowView>().First(r => (string)r["INDEKS"] == "PXH001")["NAZWA"]);
+			k.Dispose();
+			// czeski: strona środkowoeuropejska (1250), nazwy bez zmian; rosyjski: bajty 1250 czytane jako cyrylica (1251)
+			k = Program.Start("JEZYK=Czech");
+			Assert.Equal("Świeca zapłonowa", k.cdb.CennikListaGetReader(-1, "PXF", k.cp).Cast<DataRowView>().First(r => (string)r["INDEKS"] == "PXH001")["NAZWA"]);
+			k.Dispose();
+			Sql("UPDATE TOWAR SET NAZWA = '" + System.Text.Encoding.GetEncoding(1250).GetString(System.Text.Encoding.GetEncoding(1251).GetBytes("Свеча")) + "' WHERE ID = 99003");
+			k = Program.Start("JEZYK=Russian");
+			Assert.Equal("Свеча", k.cdb.CennikListaGetReader(-1, "PXF", k.cp).Cast<DataRowView>().First(r => (string)r["INDEKS"] == "PXH001")["NAZWA"]);
 			k.Dispose();
 		}
 	}
