@@ -223,7 +223,7 @@ namespace sellarex
                             {
                                 imgRysunek.Dispose();
                             }
-                            imgRysunek = Image.FromStream(imgStream);
+                            using (Image obraz = Image.FromStream(imgStream)) imgRysunek = new Bitmap(obraz);
                             imgStream.Close();
                             bimg = null;
                             if (imgRysunek.Height > picRysunki.Height)
@@ -247,8 +247,12 @@ namespace sellarex
                     }
                 }
             }
-            catch
-            { }
+            catch (Exception err)
+            {
+                picRysunki.Image = null;
+                logTrace.Error("PokazRysunek " + err.Message);
+                MessageBox.Show(this, err.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         #region - zdarzenia -
@@ -322,6 +326,10 @@ namespace sellarex
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && imgRysunek != null)
+            {
+                imgRysunek.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -50,7 +50,7 @@ namespace sellarex
 			naglowek.PLATNIK.KONTRAHENT.ADRES = new KONTRAHENTTypeADRES();
 			naglowek.PLATNIK.KONTRAHENT.ADRES.ULICA = ustawienia["PLATNIK_ULICA"].ToString();
 			string platnikKodMiasto = ustawienia["PLATNIK_KOD_MIASTO"].ToString();
-			naglowek.PLATNIK.KONTRAHENT.ADRES.KOD_POCZTOWY = platnikKodMiasto.Substring(0, platnikKodMiasto.IndexOf(" "));
+			naglowek.PLATNIK.KONTRAHENT.ADRES.KOD_POCZTOWY = platnikKodMiasto.Substring(0, Math.Max(platnikKodMiasto.IndexOf(" "), 0));
 			naglowek.PLATNIK.KONTRAHENT.ADRES.MIASTO = platnikKodMiasto.Substring(platnikKodMiasto.IndexOf(" ") + 1, platnikKodMiasto.Length - platnikKodMiasto.IndexOf(" ") - 1);
 
 			naglowek.ODBIORCA = new DOKUMENTTypeNAGLOWEKODBIORCA();
@@ -60,7 +60,7 @@ namespace sellarex
 			naglowek.ODBIORCA.KONTRAHENT.ADRES = new KONTRAHENTTypeADRES();
 			naglowek.ODBIORCA.KONTRAHENT.ADRES.ULICA = ustawienia["ODBIORCA_ULICA"].ToString();
 			string odbiorcaKodMiasto = ustawienia["ODBIORCA_KOD_MIASTO"].ToString();
-			naglowek.ODBIORCA.KONTRAHENT.ADRES.KOD_POCZTOWY = odbiorcaKodMiasto.Substring(0, odbiorcaKodMiasto.IndexOf(" "));
+			naglowek.ODBIORCA.KONTRAHENT.ADRES.KOD_POCZTOWY = odbiorcaKodMiasto.Substring(0, Math.Max(odbiorcaKodMiasto.IndexOf(" "), 0));
 			naglowek.ODBIORCA.KONTRAHENT.ADRES.MIASTO = odbiorcaKodMiasto.Substring(odbiorcaKodMiasto.IndexOf(" ") + 1, odbiorcaKodMiasto.Length - odbiorcaKodMiasto.IndexOf(" ") - 1);
 
 			naglowek.WALUTA_N = new DOKUMENTTypeNAGLOWEKWALUTA_N();
@@ -118,10 +118,12 @@ namespace sellarex
 			catch (IOException ex)
 			{
 				logger.Error("Błąd '" + ex.Message + "'\n" + ex.StackTrace);
+				MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			catch (Exception ex)
 			{
 				logger.Error("Błąd '" + ex.Message + "'\n" + ex.StackTrace);
+				MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 	}

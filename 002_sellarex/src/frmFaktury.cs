@@ -112,9 +112,9 @@ namespace sellarex
             miPrnRWS.Text = m_cLng.Translate(this.Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3520), miPrnRWS.Text);
             miPrintA4.Text = m_cLng.Translate(this.Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3558), miPrintA4.Text);
             menuItemClearFilter.Text = m_cLng.Translate(this.Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3592), menuItemClearFilter.Text);
-            m_cLng.Translate(this.Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3642), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2898));
-            m_cLng.Translate(this.Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3666), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3042));
-            m_cLng.Translate(this.Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3696), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3116));
+            m_strDataSetPathXML = m_cLng.Translate(this.Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3642), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2898));
+            m_strFormSYMBOLFAKTURY = m_cLng.Translate(this.Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3666), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3042));
+            m_sFormIncorrectReportTemplatePath = m_cLng.Translate(this.Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3696), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3116));
         }
 
         /// <summary>

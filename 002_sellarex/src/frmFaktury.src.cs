@@ -38,6 +38,7 @@ namespace sellarex
             }
             catch (Exception ex)
             {
+                if (fs != null) fs.Close();
                 logger.Info(ex.Message + " --- " + ex.StackTrace);
                 logger.Error("Bład eksportu do pliku xml: " + exportOptimaFile);
             }
@@ -89,6 +90,7 @@ namespace sellarex
                 frmRepPreview frmRep = new frmRepPreview();
                 frmRep.ShowPreview(ReportDoc);
                 frmRep.ShowDialog();
+                frmRep.Dispose();
             }
         }
 
@@ -96,6 +98,7 @@ namespace sellarex
         {
             var dsFaktury = getCepikFaktury(new string[] { numer });
 
+            if (ReportDoc != null) ReportDoc.Dispose();
             ReportDoc = new ReportDocument();
             ReportDoc.Load(Application.StartupPath + @"\raporty\cepik_faktura.rpt");
             ReportDoc.SetDataSource(dsFaktury);

@@ -148,6 +148,8 @@ namespace sellarex
                 this.RygCfT5o0.Add(new frmNaleznosci.slcV6aEUlFc2bPCgRB(kodOdbiorcy, opisOdbiorcy));
                 foreach (DataRow row in this.pUzytkownikData.Tables[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2212)].Rows)
                 {
+                    kodOdbiorcy = "";
+                    opisOdbiorcy = "";
                     if (row[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2230)] != DBNull.Value)
                     {
                         kodOdbiorcy = row[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2230)].ToString();

@@ -24,6 +24,7 @@ namespace sellarex
 		private Label xWnXwPdsn;
 		private Panel panel2;
 		private DataGridView ql1eJLX5V;
+		private System.Drawing.Font czcionkaPogrubiona;
 		private TextBox ZOBJID;
 		private Label label1;
 		private Button btnZapisz;
@@ -80,6 +81,10 @@ namespace sellarex
 			if (disposing && components != null)
 			{
 				components.Dispose();
+			}
+			if (disposing && czcionkaPogrubiona != null)
+			{
+				czcionkaPogrubiona.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -170,7 +170,7 @@ namespace sellarex
                 sql = (string)kyKBKaBmuRb73UO5H8Q(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32096), e, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(13610));
                 ds = new DataSet();
                 cnms5xBKmI2Df6yY5no(YHQRt2oPtS, sql, ds);
-                jPtxplBcrUygWC0Gb4F(aEbNDYBxqZLcso7v9i1(mhPpiaBEBmy7Ovd4sa9(ds), 0));
+                return jPtxplBcrUygWC0Gb4F(aEbNDYBxqZLcso7v9i1(mhPpiaBEBmy7Ovd4sa9(ds), 0));
             }
 
             return System.DBNull.Value;

@@ -81,7 +81,7 @@ namespace sellarex
                 ss = ss + SqlSeparator + YHQRt2oPtS.FormatText(dvMain[i][Column5]);
                 ss = ss + SqlSeparator + YHQRt2oPtS.FormatText(dvMain[i][Column6]);
 
-                if (columnCount <= 7)
+                if (columnCount < 7)
                 {
                     ss = ss + SqlMissingValue;
                 }
@@ -90,7 +90,7 @@ namespace sellarex
                     ss = ss + SqlSeparator + YHQRt2oPtS.FormatText(dvMain[i][Column7]);
                 }
 
-                if (columnCount <= 8)
+                if (columnCount < 8)
                 {
                     ss = ss + SqlMissingMainValue;
                 }
@@ -131,8 +131,8 @@ namespace sellarex
             for (i = 0; i <= dvSecond.Count - 1; i++)
             {
                 ss = SqlSecondHead;
-                ss = ss + SqlValuesOpen + dvSecond[i][Column1].ToString();
-                ss = ss + SqlSeparator + dvSecond[i][Column2].ToString();
+                ss = ss + SqlValuesOpen + YHQRt2oPtS.FormatText(dvSecond[i][Column1]);
+                ss = ss + SqlSeparator + YHQRt2oPtS.FormatText(dvSecond[i][Column2]);
                 ss = ss + SqlSeparator + YHQRt2oPtS.FormatText(dvSecond[i][Column3]);
                 ss = ss + SqlSeparator + YHQRt2oPtS.FormatText(dvSecond[i][Column4]);
                 ss = ss + SqlSeparator + YHQRt2oPtS.FormatText(dvSecond[i][Column5]);

@@ -108,7 +108,7 @@ namespace sellarex
 			}
 			DataSet pRecord = new DataSet();
 			this.YHQRt2oPtS.FillDataSet(xOffSql, pRecord);
-			if (pRecord.Tables.Count != 0)
+			if (pView.Count != 0 && pRecord.Tables.Count != 0)
 			{
 				DataView pOffView = pRecord.Tables[0].DefaultView;
 				this.DeleteOffers(pOffView);

@@ -146,7 +146,10 @@ namespace sellarex
 				}
 
 				if (IUAZOao3arEtBneMjBA(YHQRt2oPtS, cmd) == false)
+				{
+					cmd.Dispose();
 					return false;
+				}
 			}
 			cmd.Dispose();
 

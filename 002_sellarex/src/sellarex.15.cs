@@ -202,11 +202,13 @@ namespace sellarex
             frmImpCennik frmM = new frmImpCennik(parent, JvJRwjBjwk, ugdRL6Vsp3);
             if (sFilePath == null || sFilePath.Length == 0)
             {
+                frmM.Dispose();
                 return;
             }
 
             frmM.CennikImport(sFilePath);
             System.Windows.Forms.DialogResult res = frmM.DialogResult;
+            frmM.Dispose();
             if (res == System.Windows.Forms.DialogResult.Abort)
             {
                 MessageBox.Show(parent,

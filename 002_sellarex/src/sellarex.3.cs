@@ -311,9 +311,11 @@ namespace sellarex
 
 			if (formImpStan.ShowDialog() == DialogResult.Cancel)
 			{
+				formImpStan.Dispose();
 				modMain.Syserr((string)modMain.DoTransLng(ugdRL6Vsp3, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(25344), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(25382)), modUtlis.DoTransLng(ugdRL6Vsp3, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(25344), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(25432)), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
+			formImpStan.Dispose();
 
 			modMain.Syserr((string)modMain.DoTransLng(ugdRL6Vsp3, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(25446), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(25484)), modUtlis.DoTransLng(ugdRL6Vsp3, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(25446), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(25432)), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}

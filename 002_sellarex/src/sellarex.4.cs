@@ -42,6 +42,10 @@ namespace sellarex
                 logger.Error(string.Concat("압축 파일 7zip이 깨졌음 ", e1.Message, " ", e1.StackTrace));
                 throw new Exception(e1.Message, e1);
             }
+            finally
+            {
+                if (sevenZipExtractor != null) sevenZipExtractor.Dispose();
+            }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

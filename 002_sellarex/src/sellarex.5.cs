@@ -136,12 +136,12 @@ namespace sellarex
 				this.j8ORMBbKm2 = l_ipReader["Price_Number"].ToString();
 			}
 
-			if (l_ipReader["SpecialTicketType"] != null && l_ipReader["SpecialTicketType"] != System.DBNull.Value)
+			if (l_ipReader.Row.Table.Columns.IndexOf("SpecialTicketType") != -1 && l_ipReader["SpecialTicketType"] != System.DBNull.Value)
 			{
 				this.E3JRXj3baR = l_ipReader["SpecialTicketType"].ToString();
 			}
 
-			if (l_ipReader["TransSequencenumber"] != null && l_ipReader["TransSequencenumber"] != System.DBNull.Value)
+			if (l_ipReader.Row.Table.Columns.IndexOf("TransSequencenumber") != -1 && l_ipReader["TransSequencenumber"] != System.DBNull.Value)
 			{
 				this.gMkRkG4Ntu = l_ipReader["TransSequencenumber"].ToString(); 
 			}
@@ -151,7 +151,7 @@ namespace sellarex
 				this.cjeRI2GjM9 = Convert.ToDouble(l_ipReader["Fare"]);
 			}
 
-			if (l_ipReader["Conn_Market"] != null && l_ipReader["Conn_Market"] != System.DBNull.Value)
+			if (l_ipReader.Row.Table.Columns.IndexOf("Conn_Market") != -1 && l_ipReader["Conn_Market"] != System.DBNull.Value)
 			{
 				this.XXuRTnMWat = Convert.ToDouble(l_ipReader["Conn_Market"]); 
 			}

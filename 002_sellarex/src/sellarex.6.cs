@@ -79,7 +79,7 @@ public sealed partial class sellarex
 		DataSet dsKody;
 		DataView dvKody;
 
-		SqlStr = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26452) + (j8ORMBbKm2 ?? "").Replace("'", "''") + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26522);
+		SqlStr = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26452) + (pKod ?? "").Replace("'", "''") + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26522);
 		dsKody = new DataSet();
 		YHQRt2oPtS.IJqgjeyd8m(SqlStr, dsKody);
 		dvKody = dsKody.Tables[0].DefaultView;
@@ -164,6 +164,7 @@ LoadCennik(pKhKod);
 
 		cenaNetto = Ar6aUAFr2U(YHQRt2oPtS.tYUH7QLZI9(row.idcennik), row.ZMODYF, pWalKod, "", "", VSER6sDWb7);
 		cenaNetto *= Nljg3qkdwM;
+		cenaNetto *= DlgRU8Oe96;
 		cenaBrutto = cenaNetto * (1 + YHQRt2oPtS.tYUH7QLZI9(row.MARZA) / 100);
 
 row.CENANETTO =

@@ -193,9 +193,9 @@ namespace sellarex
 				checkB = "";
 				if (mCwRNXOeCN != DBNull.Value && mCwRNXOeCN.ToString() != "")
 				{
-					checkA = "";
+					checkA = mCwRNXOeCN.ToString();
 				}
-				if (niOR9IZSgp == DBNull.Value)
+				if (niOR9IZSgp != DBNull.Value)
 				{
 					checkB = niOR9IZSgp.ToString();
 				}

@@ -112,9 +112,9 @@ namespace sellarex
 
             if (kw == 0)
             {
-                ql1eJLX5V[e.ColumnIndex, e.RowIndex].Style.Font = new Font(ql1eJLX5V.Font, FontStyle.Bold);
+                e.CellStyle.Font = czcionkaPogrubiona ?? (czcionkaPogrubiona = new Font(ql1eJLX5V.Font, FontStyle.Bold));
             }
-            ql1eJLX5V[e.ColumnIndex, e.RowIndex].Style.ForeColor = c1;
+            e.CellStyle.ForeColor = c1;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -274,6 +274,20 @@ namespace EVLEVIAKatalog.Tests
 				Assert.Null(root.DOKUMENT.POZYCJE[0].TOWAR.OPIS);
 				Assert.Equal(100m, p.CENY.PO_RABACIE_WAL_DOKUMENTU);
 				Assert.Equal(23m, p.STAWKA_VAT.STAWKA);
+
+				// kod pocztowy i miasto bez spacji: pusty kod, całość to miasto
+				Program.Sql(c, "INSERT INTO EKSPORT_OPTIMA VALUES ('Hurtownia Test', '1112223344', 'ul. Polna 1', 'Warszawa', 'Sklep Odbiorca', 'ul. Leśna 2', 'Kraków')");
+				try
+				{
+					okna.Plik = Path.Combine(kat, "optima2.xml");
+					Pole<Button>(frm, "buttonEksportOptima").PerformClick();
+				}
+				finally
+				{
+					Program.Sql(c, "DELETE FROM EKSPORT_OPTIMA");
+				}
+				using (FileStream fs = File.OpenRead(okna.Plik)) n = ((ROOT)new XmlSerializer(typeof(ROOT)).Deserialize(fs)).DOKUMENT.NAGLOWEK;
+				Assert.Equal(new[] { "", "Warszawa", "", "Kraków" }, new[] { n.PLATNIK.KONTRAHENT.ADRES.KOD_POCZTOWY, n.PLATNIK.KONTRAHENT.ADRES.MIASTO, n.ODBIORCA.KONTRAHENT.ADRES.KOD_POCZTOWY, n.ODBIORCA.KONTRAHENT.ADRES.MIASTO });
 			}
 		}
 

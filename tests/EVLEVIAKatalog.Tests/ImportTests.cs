@@ -358,6 +358,8 @@ namespace EVLEVIAKatalog.Tests
 		const string DrugiRysunek = "<rysunki><TOWKOD>10-001</TOWKOD><ART_NR>OC90</ART_NR><PRODUCENT_ID>7</PRODUCENT_ID><Opis>Filtr oleju - przekrój</Opis>" +
 			"<Rysunek>iVBORw0KGgoAAAANSUhEUgAAAAIAAAACCAIAAAD91JpzAAAAEElEQVR42mM4IScHRAwQCgAfJgQRSo6NIAAAAABJRU5ErkJggg==</Rysunek></rysunki>";
 
+		const string UszkodzonyRysunek = "<rysunki><TOWKOD>10-002</TOWKOD><ART_NR>X1</ART_NR><PRODUCENT_ID>7</PRODUCENT_ID><Opis>Uszkodzony</Opis><Rysunek>AAAAAAAA</Rysunek></rysunki>";
+
 		static void Zaloguj(Form f)
 		{
 			f.Controls["txtLogin"].Text = "jan";
@@ -398,7 +400,7 @@ namespace EVLEVIAKatalog.Tests
 		[Fact]
 		public void RysunkiTowaruPrzegladaneIZamykaneAWBrakuRysunkowKomunikat()
 		{
-			using (Serwis srv = new Serwis(d => d.Replace("</ServCennik>", DrugiRysunek + "</ServCennik>"))) {
+			using (Serwis srv = new Serwis(d => d.Replace("</ServCennik>", DrugiRysunek + UszkodzonyRysunek + "</ServCennik>"))) {
 				katsam.katalog k = Start("ADRESY=" + srv.Adres);
 				try {
 					using (Okienka o = new Okienka()) {
@@ -422,6 +424,14 @@ namespace EVLEVIAKatalog.Tests
 						Czekaj(() => !Application.OpenForms.OfType<sellarex.formRysunki>().Any());
 						Assert.Empty(Application.OpenForms.OfType<sellarex.formRysunki>());
 						Assert.Equal(new[] { "Rysunki: Brak rysunków dla artykułu." }, o.Teksty);
+
+						// uszkodzone dane rysunku: komunikat błędu i pusty obraz
+						k.cp.RysunkiOnLinePobierz(k, "10-002", "", -1);
+						f = Application.OpenForms.OfType<sellarex.formRysunki>().Single();
+						Czekaj(() => o.Teksty.Count > 1);
+						Assert.StartsWith("Błąd: ", o.Teksty[1]);
+						Assert.Null(((PictureBox)f.Controls["UCRysunki"].Controls["tlpRysunki"].Controls["picRysunki"]).Image);
+						f.Close();
 					}
 				} finally {
 					k.Dispose();

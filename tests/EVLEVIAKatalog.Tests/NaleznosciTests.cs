@@ -36,6 +36,8 @@ namespace EVLEVIAKatalog.Tests
 			o.Columns.Add("naz");
 			o.Rows.Add("1", "Centrala");
 			o.Rows.Add("2", "Oddział Radom");
+			o.Rows.Add(null, "Oddział Kielce");
+			o.Rows.Add("3", null);
 			return ds;
 		}
 
@@ -99,6 +101,10 @@ namespace EVLEVIAKatalog.Tests
 				Assert.Equal(new[] { "FV 7/2024", "FV 11/2024" }, Idy(g));
 				c.SelectedIndex = 0;
 				Assert.Equal(4, g.Rows.Count);
+				// odbiorca bez kodu albo bez opisu nie bierze ich z poprzedniego wiersza
+				frmNaleznosci.slcV6aEUlFc2bPCgRB[] o = c.Items.Cast<frmNaleznosci.slcV6aEUlFc2bPCgRB>().ToArray();
+				Assert.Equal(new[] { "", "1", "2", "", "3" }, o.Select(x => x.OdbiorcaKod));
+				Assert.Equal(new[] { "", "Centrala", "Oddział Radom", "Oddział Kielce", "" }, o.Select(x => x.ODBIORCA));
 			}
 		}
 
@@ -113,10 +119,12 @@ namespace EVLEVIAKatalog.Tests
 				bool[] pogrubione = new bool[4];
 				for (int w = 0; w < 4; w++)
 				{
-					Wywolaj(f, typeof(frmNaleznosci), "dGV_CellFormatting", g,
-						new DataGridViewCellFormattingEventArgs(kol, w, g[kol, w].Value, typeof(string), new DataGridViewCellStyle()));
-					kolory[w] = g[kol, w].Style.ForeColor;
-					pogrubione[w] = g[kol, w].Style.Font != null && g[kol, w].Style.Font.Bold;
+					DataGridViewCellFormattingEventArgs e = new DataGridViewCellFormattingEventArgs(kol, w, g[kol, w].Value, typeof(string), new DataGridViewCellStyle());
+					Wywolaj(f, typeof(frmNaleznosci), "dGV_CellFormatting", g, e);
+					kolory[w] = e.CellStyle.ForeColor;
+					pogrubione[w] = e.CellStyle.Font != null && e.CellStyle.Font.Bold;
+					// styl komórki zostaje bez zmian (zmiana stylu komórki wywołuje formatowanie od nowa)
+					Assert.True(g[kol, w].Style.ForeColor.IsEmpty);
 				}
 				// wiersze wg terminu: kwota 0, 7, 30, 5
 				Assert.Equal(new[] { Color.Red, Color.Purple, Color.Green, g.ForeColor }, kolory);

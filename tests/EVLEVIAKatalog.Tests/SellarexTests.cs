@@ -143,15 +143,32 @@ namespace EVLEVIAKatalog.Tests
 			typeof(sellarex.sellarex).GetMethod("ImportDataSet", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(s, new object[] { wczytany });
 
 			Assert.Equal(1, Convert.ToInt32(Skalar("SELECT COUNT(*) FROM STOK_OZEL WHERE VARMEKOD = 91003")));
+			Assert.Equal(0d, Convert.ToDouble(Skalar("SELECT FIAT1 FROM STOK_OZEL WHERE VARMEKOD = 91003")));   // ósma kolumna nagłówka
 			Assert.Equal(1, Convert.ToInt32(Skalar("SELECT COUNT(*) FROM FKHSOFF WHERE VARMEKOD = 91003")));
 			Assert.Equal(344.00, Cena(s, "SXT1", "91003", "PLN")[0]);   // 100*4,30*0,80
-			// nowy plik ofert zastępuje dotychczasowe oferty (DelWarOdb(kod, true) przed zapisem)
-			Assert.Equal(0, Convert.ToInt32(Skalar("SELECT COUNT(*) FROM GCHSOFF WHERE VARMEKOD = 91001")));
+			// plik ofert kontrahenta 91003 (DelWarOdb(kod, true) przed zapisem) nie usuwa ofert innych kontrahentów
+			Assert.Equal(1, Convert.ToInt32(Skalar("SELECT COUNT(*) FROM GCHSOFF WHERE VARMEKOD = 91001")));
 
 			s.DelWarOdb("91003");
 			Assert.Equal(0, Convert.ToInt32(Skalar("SELECT COUNT(*) FROM STOK_OZEL WHERE VARMEKOD = 91003")));
 			Assert.Equal(0, Convert.ToInt32(Skalar("SELECT COUNT(*) FROM GCHSOFF WHERE VARMEKOD = 91003")));
 			Assert.Equal(0, Convert.ToInt32(Skalar("SELECT COUNT(*) FROM FKHSOFF WHERE VARMEKOD = 91003")));
+		}
+
+		// Oferta ogólna (TW = '') dolicza rabat do rabatu towaru, chyba że ona albo oferta towaru ma ograniczenie (AD_5):
+		// 91004 - 10% na SXT1 i 5% ogólne: 100*4,30*0,85 = 365,50; z ograniczeniem oferty ogólnej (91005) albo oferty
+		// towaru (91006) tylko 10%: 387,00.
+		[Fact]
+		public void RabatOgolnyZOgraniczeniemNieLaczySieZRabatemTowaru()
+		{
+			foreach (string kh in new[] { "91004", "91005", "91006" })
+				Sql("INSERT INTO CENKH (KOD, NAD, WAL, TAB) VALUES ('" + kh + "', '', '*', 'SX')",
+					"INSERT INTO GCHSOFF (VARMEKOD, VARMEADI, CINS, BARKOD01, STOK_KODU, KOD_4, AD_5, ISKFIAT1) VALUES (" + kh + ", 1, '1', 'SXT1', '" + kh + "', '*', '" + (kh == "91006" ? "T" : "") + "', 10)",
+					"INSERT INTO GCHSOFF (VARMEKOD, VARMEADI, CINS, BARKOD01, STOK_KODU, KOD_4, AD_5, ISKFIAT1) VALUES (" + kh + ", 2, '1', '', '" + kh + "', '*', '" + (kh == "91005" ? "T" : "") + "', 5)");
+			sellarex.sellarex s = Silnik();
+			Assert.Equal(365.50, Cena(s, "SXT1", "91004", "PLN")[0]);
+			Assert.Equal(387.00, Cena(s, "SXT1", "91005", "PLN")[0]);
+			Assert.Equal(387.00, Cena(s, "SXT1", "91006", "PLN")[0]);
 		}
 
 		// J18: kopia ofert do pliku i odtworzenie po usunięciu.
