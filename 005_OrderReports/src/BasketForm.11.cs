@@ -137,7 +137,10 @@ namespace OrderReports
             {
                 return;
             }
-            FolderPicker.ShowDialog();
+            if (FolderPicker.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             katalog = FolderPicker.SelectedPath;
             komunikat1 = "";
             komunikat2 = "";

@@ -98,17 +98,17 @@ namespace OrderReports
                     {
                         SQL = StringTable.Myu82pVkmE(7458) + plik1 + StringTable.Myu82pVkmE(3386);
 
-                        SQL += StringTable.Myu82pVkmE(7486) + wiersz[StringTable.Myu82pVkmE(6230)].ToString() + StringTable.Myu82pVkmE(7506);
+                        SQL += StringTable.Myu82pVkmE(7486) + wiersz[StringTable.Myu82pVkmE(6230)].ToString().Replace("'", "''") + StringTable.Myu82pVkmE(7506);
 
                         SQL += ilosc1.ToString() + StringTable.Myu82pVkmE(7516);
 
-                        SQL += StringTable.Myu82pVkmE(5138) + wiersz[StringTable.Myu82pVkmE(7524)].ToString() + StringTable.Myu82pVkmE(7532);
+                        SQL += StringTable.Myu82pVkmE(5138) + wiersz[StringTable.Myu82pVkmE(7524)].ToString().Replace("'", "''") + StringTable.Myu82pVkmE(7532);
 
                         SQL += wiersz[StringTable.Myu82pVkmE(2998)].ToString().Replace(StringTable.Myu82pVkmE(4758), StringTable.Myu82pVkmE(4764)) + StringTable.Myu82pVkmE(7516);
 
                         SQL += wiersz[StringTable.Myu82pVkmE(3020)].ToString().Replace(StringTable.Myu82pVkmE(4758), StringTable.Myu82pVkmE(4764)) + StringTable.Myu82pVkmE(7516);
 
-                        SQL += StringTable.Myu82pVkmE(5138) + w3dODk60VW + StringTable.Myu82pVkmE(5138);
+                        SQL += StringTable.Myu82pVkmE(5138) + w3dODk60VW.Replace("'", "''") + StringTable.Myu82pVkmE(5138);
 
                         SQL += StringTable.Myu82pVkmE(7540);
 
@@ -125,17 +125,17 @@ namespace OrderReports
                     {
                         SQL = StringTable.Myu82pVkmE(7458) + plik2 + StringTable.Myu82pVkmE(3386);
 
-                        SQL += StringTable.Myu82pVkmE(7486) + wiersz[StringTable.Myu82pVkmE(6230)].ToString() + StringTable.Myu82pVkmE(7506);
+                        SQL += StringTable.Myu82pVkmE(7486) + wiersz[StringTable.Myu82pVkmE(6230)].ToString().Replace("'", "''") + StringTable.Myu82pVkmE(7506);
 
                         SQL += ilosc2.ToString() + StringTable.Myu82pVkmE(7516);
 
-                        SQL += StringTable.Myu82pVkmE(5138) + wiersz[StringTable.Myu82pVkmE(7524)].ToString() + StringTable.Myu82pVkmE(7532);
+                        SQL += StringTable.Myu82pVkmE(5138) + wiersz[StringTable.Myu82pVkmE(7524)].ToString().Replace("'", "''") + StringTable.Myu82pVkmE(7532);
 
                         SQL += wiersz[StringTable.Myu82pVkmE(2998)].ToString().Replace(StringTable.Myu82pVkmE(4758), StringTable.Myu82pVkmE(4764)) + StringTable.Myu82pVkmE(7516);
 
                         SQL += wiersz[StringTable.Myu82pVkmE(3020)].ToString().Replace(StringTable.Myu82pVkmE(4758), StringTable.Myu82pVkmE(4764)) + StringTable.Myu82pVkmE(7516);
 
-                        SQL += StringTable.Myu82pVkmE(5138) + w3dODk60VW + StringTable.Myu82pVkmE(5138);
+                        SQL += StringTable.Myu82pVkmE(5138) + w3dODk60VW.Replace("'", "''") + StringTable.Myu82pVkmE(5138);
 
                         SQL += StringTable.Myu82pVkmE(7540);
 

@@ -18,6 +18,7 @@ namespace OrderReports
 				string message = LanguageForm.GetMessage(Name + StringTable.Get(7024), StringTable.Get(7064));
 				string caption = LanguageForm.GetCaption(Name + StringTable.Get(7024), StringTable.Get(762));
 				MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				Cursor = Cursors.Default;
 				return false;
 			}
 

@@ -21,7 +21,8 @@ namespace OrderReports
             FbCommand v;
             string w;
 
-            this.IsValidCode(o);
+            if (!this.IsValidCode(o))
+                return;
 
             if (e == null)
                 return;
@@ -86,6 +87,7 @@ namespace OrderReports
             v.Parameters.Add(StringTable.Get(3838), FbDbType.Integer).Value = e;
 
             DataAccess.ExecuteCommand(v);
+            v.Dispose();
         }
 
         private bool IsValidCode(long e)

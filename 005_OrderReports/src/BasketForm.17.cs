@@ -149,6 +149,7 @@ namespace OrderReports
 
                         var itemState = new KoszItemState(lokId, ConfigFile, FallbackText, FilterText2);
                         itemState.ShowDialog();
+                        itemState.Dispose();
                         spMOpN5doc = -1;
                         SelectRow(BasketGrid.CurrentRowIndex);
                         FillRowValues(BasketGrid.CurrentRowIndex);

@@ -78,6 +78,7 @@ namespace OrderReports
 
                 if (!DataAccess.ExecuteCommand(command))
                 {
+                    command.Dispose();
                     return false;
                 }
             }

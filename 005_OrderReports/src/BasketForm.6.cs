@@ -36,7 +36,7 @@ namespace OrderReports
 
             LastRowId = 0L;
             LoadBasketData();
-            if (ItemsView.Count > 0)
+            if (ItemsView != null && ItemsView.Count > 0)
             {
                 row = 0;
                 if (LastRowId > 0L)

@@ -187,6 +187,7 @@ namespace OrderReports
         string strMsg = LanguageForm.GetCaption(vURONI8pA8 + StringTable.GetString(5432), @"Dodanie nowej pozycji");
         MessageBox.Show(str1Tek, strMsg, MessageBoxButtons.OK, MessageBoxIcon.Stop); 
       }
+      fbCmdNew.Dispose();
     }
     
     static long ValidateKey(long key)

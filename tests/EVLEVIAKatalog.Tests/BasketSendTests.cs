@@ -80,7 +80,7 @@ namespace EVLEVIAKatalog.Tests
 			{
 				string[] p = pozycje[i].Split('|'); // kod|nazwa|ILE|ILE_P
 				Sql("INSERT INTO ZAM_POZ (ZAM_ID, LP, TOWKOD, INDEKS, NAZWA, JM, ILE, ILE_P, DET_NETTO, DET_BRUTTO, SP_NETTO, SP_BRUTTO, VAT_KOD) VALUES ("
-					+ id + ", " + (i + 1) + ", '" + p[0] + "', '" + p[0] + "', '" + p[1] + "', 'szt', " + p[2] + ", " + p[3] + ", 62.5, 76.88, 50, 61.5, '23')");
+					+ id + ", " + (i + 1) + ", '" + p[0].Replace("'", "''") + "', '" + p[0].Replace("'", "''") + "', '" + p[1] + "', 'szt', " + p[2] + ", " + p[3] + ", 62.5, 76.88, 50, 61.5, '23')");
 			}
 			return id;
 		}
@@ -350,6 +350,30 @@ namespace EVLEVIAKatalog.Tests
 			Assert.Equal(naglowek + "\r\n" + l1 + "\r\n" + l2, schowek);
 			Okno(pusty, okno => Assert.False((bool)Wolaj(okno, "ExportRows", pusty.ToString(), dir, "", "")));
 			Assert.Contains("Zamówienie nie ma pozycji", komunikaty);
+
+			// indeks z apostrofem trafia do tabeli eksportu ODBC
+			long apostrof = Koszyk("T69", "O'R-10|Pierścień|2|0");
+			Okno(apostrof, okno =>
+			{
+				object[] arg = { apostrof.ToString(), dir, "", "" };
+				okno.GetType().GetMethod("ExecuteOdbcBatch", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, arg);
+				a = (string)arg[2];
+			});
+			using (OdbcConnection c = new OdbcConnection("Driver=SQLite3;Database=" + a))
+			{
+				c.Open();
+				Assert.Equal("O'R-10", new OdbcCommand("SELECT INDEKS FROM " + Plik(apostrof, "A"), c).ExecuteScalar());
+			}
+
+			// anulowany wybór katalogu nie eksportuje do katalogu wybranego wcześniej
+			string stary = Path.Combine(dir, "stary");
+			Directory.CreateDirectory(stary);
+			Okno(id, okno =>
+			{
+				((FolderBrowserDialog)Pole(okno, "FolderPicker")).SelectedPath = stary;
+				Wolaj(okno, "SelectTrashFolder", "DBF");
+			}, d => d.DialogResult = DialogResult.Cancel);
+			Assert.Empty(Directory.GetFiles(stary));
 		}
 
 		[Fact]
