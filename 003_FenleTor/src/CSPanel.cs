@@ -102,6 +102,7 @@ namespace FenleTor
 				{
 					components.Dispose();
 				}
+				DisposeButtonImages();
 			}
 			base.Dispose(disposing);
 		}
@@ -113,6 +114,7 @@ namespace FenleTor
 			base.OnPaint(e);
 			Pen pBorderPen = new Pen(clrBorderColor, 1);
 			e.Graphics.DrawRectangle(pBorderPen, 0, 0, this.Width - 1, this.Height - 1);
+			pBorderPen.Dispose();
 		}
 		protected override void OnResize(EventArgs e)
 		{
@@ -123,6 +125,7 @@ namespace FenleTor
 		{
 			System.Drawing.Drawing2D.LinearGradientBrush hBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Point(1, 0), new Point(1, pnlHeader.Height), clrHeaderBackColor, clrHeaderFadeColor);
 			g.Graphics.FillRectangle(hBrush, 0, 0, pnlHeader.Width, pnlHeader.Height);
+			hBrush.Dispose();
 		}
 		#endregion
 
@@ -324,7 +327,7 @@ namespace FenleTor
 				{
 					if (cStatus)
 						Expand();
-					else
+					else if (oldStatus)
 						Collapse();
 					this.Invalidate();
 					this.Update();
@@ -477,6 +480,7 @@ namespace FenleTor
 			Color clrTransparent = Color.Transparent;
 			Pen pBorderPen = new Pen(clrButtonBorderColor, 1);
 
+			DisposeButtonImages();
 			expandup = new Bitmap(14, 14, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 			Graphics g = Graphics.FromImage(expandup);
 			g.Clear(clrTransparent);
@@ -510,6 +514,16 @@ namespace FenleTor
 				btnExpand.Image = expanddown;
 
 			btnClose.Image = closeimg;
+			pBorderPen.Dispose();
+		}
+		private void DisposeButtonImages()
+		{
+			if (expandup != null)
+			{
+				expandup.Dispose();
+				expanddown.Dispose();
+				closeimg.Dispose();
+			}
 		}
 		#endregion
 	}

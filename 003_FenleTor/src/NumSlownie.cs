@@ -26,7 +26,7 @@ namespace FenleTor
 			int zloty = 0;
 
 			if(t != 0)
-				zloty = Convert.ToInt32(ValNum.ToString().Substring(0, t));
+				zloty = Convert.ToInt32(grosze.ToString("000").Substring(0, t));
 
 			//Pennies
 			result = "zł " + grosze.ToString("000").Substring(grosze.ToString("000").Length - 2, 2) + "/100";

@@ -49,6 +49,7 @@ namespace FenleTor
 
 				oRtfDisplayStream		= cLng.GetStream("frmShowRtf.rtf");
 				m_rtfDisplay.LoadFile(oRtfDisplayStream, RichTextBoxStreamType.RichText);
+				oRtfDisplayStream.Close();
 			}
 		}
 		/// <summary>

@@ -53,6 +53,9 @@ namespace EVLEVIAKatalog.Tests
 			Assert.Equal("dwadzieścia dwa tysiące zł 00/100", new NumSlownie().GetNumStr(22000));
 			Assert.Equal("czterdzieści zł 00/100", new NumSlownie().GetNumStr(40));
 			Assert.Equal("zero zł 29/100", new NumSlownie().GetNumStr(0.29));
+			// grosze zaokrąglone do pełnego złotego
+			Assert.Equal("dziesięć zł 00/100", new NumSlownie().GetNumStr(9.999));
+			Assert.Equal("jeden zł 00/100", new NumSlownie().GetNumStr(0.999));
 		}
 
 		[Fact]

@@ -124,7 +124,7 @@ namespace FenleTor.dataset {
 						arttypid,
 						kritid,
 						artid,
-						parentGenGruKritValTableRowByGenGruKritValTable_GenGruKritArtTable[0]};
+						(parentGenGruKritValTableRowByGenGruKritValTable_GenGruKritArtTable != null ? parentGenGruKritValTableRowByGenGruKritValTable_GenGruKritArtTable[0] : null)};
 				rowGenGruKritArtTableRow.ItemArray = columnValuesArray;
 				this.Rows.Add(rowGenGruKritArtTableRow);
 				return rowGenGruKritArtTableRow;

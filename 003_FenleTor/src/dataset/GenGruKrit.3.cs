@@ -268,7 +268,7 @@ namespace FenleTor.dataset {
 
             public GenGruKritValTableRow AddGenGruKritValTableRow(int id_krit, GenGruKritTableRow parentGenGruKritTableRow, string wartosc) {
                 GenGruKritValTableRow row = ((GenGruKritValTableRow)(this.NewRow()));
-                row.ItemArray = new object[] { id_krit, parentGenGruKritTableRow[0], wartosc };
+                row.ItemArray = new object[] { id_krit, parentGenGruKritTableRow != null ? parentGenGruKritTableRow[0] : null, wartosc };
                 this.Rows.Add(row);
                 return row;
             }
