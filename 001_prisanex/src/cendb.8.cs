@@ -71,11 +71,11 @@ namespace prisanex
               strsql = strsql + " ,c.cond_hurt";
           strsql = strsql + ", c.MAG_REN_KOD";
           if (!IsFbird())
-              strsql = strsql + ", '" + (Nb7flqxCv ?? "").Replace("'", "''") + "' AS CENNIK";
+              strsql = strsql + ", '" + EscapeSql(Nb7flqxCv) + "' AS CENNIK";
           strsql = strsql + " FROM  mr_tw_new t";
           strsql = strsql + " INNER JOIN mr_magcennikinfo c ON (t.cennikref = c.id_cennik and ((t.nieaktywna IS NULL) or (t.nieaktywna = 0)) )";
           strsql = strsql + " INNER JOIN mr_tow x ON (t.towref=x.id_towary)";
-          strsql = strsql + " AND x.firkod = '" + (RIAwOjXxw ?? "").Replace("'", "''") + "'";
+          strsql = strsql + " AND x.firkod = '" + EscapeSql(RIAwOjXxw) + "'";
           strsql = strsql + " WHERE x.kod='" + (kodtow ?? "").Replace("'", "''") + "'";
 
           qry.SQLexecCom(strsql, "CENNIK_INFO", r1j2GOaEn, uHmsnJWMS);
