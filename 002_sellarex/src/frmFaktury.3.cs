@@ -4,13 +4,13 @@ public partial class frmFaktury : System.Windows.Forms.Form
 {
 		private void SetDetailsColumnWeights()
 		{
-			this.Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4006)].FillWeight = 19f;
-			this.Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4030)].FillWeight = 70f;
-			this.Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4058)].FillWeight = 230f;
-			this.Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4090)].FillWeight = 25f;
-			this.Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4130)].FillWeight = 45f;
-			this.Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4174)].FillWeight = 45f;
-			this.Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4226)].FillWeight = 45f;
+			this.Y30HYmR1Um.Columns[Resources.StringTable.GetString(4006)].FillWeight = 19f;
+			this.Y30HYmR1Um.Columns[Resources.StringTable.GetString(4030)].FillWeight = 70f;
+			this.Y30HYmR1Um.Columns[Resources.StringTable.GetString(4058)].FillWeight = 230f;
+			this.Y30HYmR1Um.Columns[Resources.StringTable.GetString(4090)].FillWeight = 25f;
+			this.Y30HYmR1Um.Columns[Resources.StringTable.GetString(4130)].FillWeight = 45f;
+			this.Y30HYmR1Um.Columns[Resources.StringTable.GetString(4174)].FillWeight = 45f;
+			this.Y30HYmR1Um.Columns[Resources.StringTable.GetString(4226)].FillWeight = 45f;
 		}
 
 		private void ClearDetails()
@@ -28,7 +28,7 @@ public partial class frmFaktury : System.Windows.Forms.Form
 			System.Data.DataRowView dataRowView = (System.Data.DataRowView)this.xypH7r09Wk.Rows[e.RowIndex].DataBoundItem;
 			if (dataRowView != null)
 			{
-				long invoiceId = System.Convert.ToInt64(dataRowView[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4640)]);
+				long invoiceId = System.Convert.ToInt64(dataRowView[Resources.StringTable.GetString(4640)]);
 				this.LoadInvoiceDetails(invoiceId);
 			}
 			this.Cursor = System.Windows.Forms.Cursors.Default;

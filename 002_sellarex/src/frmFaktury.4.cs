@@ -312,7 +312,7 @@ namespace sellarex
                 ClearGrid();
             else
             {
-                m_dvFaktury.Sort = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3870) + ", " + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3742);
+                m_dvFaktury.Sort = Resources.StringTable.GetString(3870) + ", " + Resources.StringTable.GetString(3742);
                 xypH7r09Wk.DataSource = m_dvFaktury;
             }
             panel9.Enabled = m_dvFaktury != null && m_dvFaktury.Count > 0;
@@ -322,11 +322,11 @@ namespace sellarex
         /// <summary>Pozycje klikniętej faktury.</summary>
         private void LoadInvoiceDetails(long invoiceId)
         {
-            string idCol = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4640);
+            string idCol = Resources.StringTable.GetString(4640);
             string warunek = idCol + " = " + invoiceId;
             m_dvFaktura = new System.Data.DataView(m_DataSet.Tables["faktury"], warunek, "", System.Data.DataViewRowState.CurrentRows);
             m_dvPozycje = m_DataSet.Tables.Contains("pozycje")
-                ? new System.Data.DataView(m_DataSet.Tables["pozycje"], warunek, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4006), System.Data.DataViewRowState.CurrentRows)
+                ? new System.Data.DataView(m_DataSet.Tables["pozycje"], warunek, Resources.StringTable.GetString(4006), System.Data.DataViewRowState.CurrentRows)
                 : null;
             Y30HYmR1Um.DataSource = m_dvPozycje;
         }
@@ -350,7 +350,7 @@ namespace sellarex
                 {
                     if (filtr.Length > 0)
                         filtr += " OR ";
-                    filtr += "Convert(" + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(id) + ", 'System.String') LIKE '%" + t + "%'";
+                    filtr += "Convert(" + Resources.StringTable.GetString(id) + ", 'System.String') LIKE '%" + t + "%'";
                 }
             }
             m_dvFaktury.RowFilter = filtr;
@@ -397,7 +397,7 @@ namespace sellarex
                 return;
             try
             {
-                run(m_dvFaktura[0][I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(6380)].ToString());
+                run(m_dvFaktura[0][Resources.StringTable.GetString(6380)].ToString());
             }
             catch (System.IO.FileNotFoundException ex)
             {

@@ -13,16 +13,16 @@ namespace sellarex
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string GetRowText(DataRowView e)
 		{
-			string text = (string)J6byCnp1JAvaGaHIEfA(aChaPp4nnxmAfES2YUB(e, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(5678)).ToString(), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(5686));
-			text = (string)lrLDECwnWpvWQL5fs26(text, aChaPp4nnxmAfES2YUB(e, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4030)).ToString(), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(5686));
-			text = (string)lrLDECwnWpvWQL5fs26(text, aChaPp4nnxmAfES2YUB(e, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4058)).ToString(), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(5686));
-			text = (string)lrLDECwnWpvWQL5fs26(text, aChaPp4nnxmAfES2YUB(e, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4090)).ToString(), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(5686));
-			text = (string)lrLDECwnWpvWQL5fs26(text, sMXMwTwHdSE4Igj4iDq(aChaPp4nnxmAfES2YUB(e, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4130))).ToString(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(1646)), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(5686));
-			text = (string)lrLDECwnWpvWQL5fs26(text, sMXMwTwHdSE4Igj4iDq(aChaPp4nnxmAfES2YUB(e, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4174))).ToString(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(1646)), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(5686));
-			text = (string)lrLDECwnWpvWQL5fs26(text, aChaPp4nnxmAfES2YUB(e, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(5488)).ToString(), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(5686));
-			text = (string)lrLDECwnWpvWQL5fs26(text, aChaPp4nnxmAfES2YUB(e, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(5692)).ToString(), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(5686));
-			text = (string)lrLDECwnWpvWQL5fs26(text, aChaPp4nnxmAfES2YUB(e, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(5710)).ToString(), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(5686));
-			text = (string)lrLDECwnWpvWQL5fs26(text, aChaPp4nnxmAfES2YUB(e, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(5724)).ToString(), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(5686));
+			string text = (string)J6byCnp1JAvaGaHIEfA(aChaPp4nnxmAfES2YUB(e, Resources.StringTable.GetString(5678)).ToString(), Resources.StringTable.GetString(5686));
+			text = (string)lrLDECwnWpvWQL5fs26(text, aChaPp4nnxmAfES2YUB(e, Resources.StringTable.GetString(4030)).ToString(), Resources.StringTable.GetString(5686));
+			text = (string)lrLDECwnWpvWQL5fs26(text, aChaPp4nnxmAfES2YUB(e, Resources.StringTable.GetString(4058)).ToString(), Resources.StringTable.GetString(5686));
+			text = (string)lrLDECwnWpvWQL5fs26(text, aChaPp4nnxmAfES2YUB(e, Resources.StringTable.GetString(4090)).ToString(), Resources.StringTable.GetString(5686));
+			text = (string)lrLDECwnWpvWQL5fs26(text, sMXMwTwHdSE4Igj4iDq(aChaPp4nnxmAfES2YUB(e, Resources.StringTable.GetString(4130))).ToString(Resources.StringTable.GetString(1646)), Resources.StringTable.GetString(5686));
+			text = (string)lrLDECwnWpvWQL5fs26(text, sMXMwTwHdSE4Igj4iDq(aChaPp4nnxmAfES2YUB(e, Resources.StringTable.GetString(4174))).ToString(Resources.StringTable.GetString(1646)), Resources.StringTable.GetString(5686));
+			text = (string)lrLDECwnWpvWQL5fs26(text, aChaPp4nnxmAfES2YUB(e, Resources.StringTable.GetString(5488)).ToString(), Resources.StringTable.GetString(5686));
+			text = (string)lrLDECwnWpvWQL5fs26(text, aChaPp4nnxmAfES2YUB(e, Resources.StringTable.GetString(5692)).ToString(), Resources.StringTable.GetString(5686));
+			text = (string)lrLDECwnWpvWQL5fs26(text, aChaPp4nnxmAfES2YUB(e, Resources.StringTable.GetString(5710)).ToString(), Resources.StringTable.GetString(5686));
+			text = (string)lrLDECwnWpvWQL5fs26(text, aChaPp4nnxmAfES2YUB(e, Resources.StringTable.GetString(5724)).ToString(), Resources.StringTable.GetString(5686));
 			return text;
 		}
 

@@ -2,6 +2,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using sellarex.Resources;
 #pragma warning restore
 namespace sellarex
 {
@@ -20,8 +21,8 @@ namespace sellarex
             }
 
             System.Windows.Forms.SaveFileDialog dialog = new System.Windows.Forms.SaveFileDialog();
-            GoxW6qwOKGcRTkXNAJ5(dialog, strings.HnHgrbybWy(5740));
-            Q6uu33wlNJTIT07uH3V(dialog, strings.HnHgrbybWy(5750));
+            GoxW6qwOKGcRTkXNAJ5(dialog, StringTable.GetString(5740));
+            Q6uu33wlNJTIT07uH3V(dialog, StringTable.GetString(5750));
             dialog.ShowDialog();
             string fileName = (string)dialog.FileName;
             if (fileName.Length == 0)
@@ -29,85 +30,85 @@ namespace sellarex
                 return;
             }
 
-            System.Data.DataSet dataSet = new System.Data.DataSet(strings.HnHgrbybWy(5790));
+            System.Data.DataSet dataSet = new System.Data.DataSet(StringTable.GetString(5790));
 
-            System.Data.DataTable headerTable = dataSet.Tables.Add(strings.HnHgrbybWy(5808));
-            headerTable.Columns.Add(strings.HnHgrbybWy(5818), Type.GetType(strings.HnHgrbybWy(5842)));
-            headerTable.Columns.Add(strings.HnHgrbybWy(5872), Type.GetType(strings.HnHgrbybWy(5842)));
-            headerTable.Columns.Add(strings.HnHgrbybWy(5896), Type.GetType(strings.HnHgrbybWy(5842)));
-            headerTable.Columns.Add(strings.HnHgrbybWy(5920), Type.GetType(strings.HnHgrbybWy(5842)));
-            headerTable.Columns.Add(strings.HnHgrbybWy(5942), Type.GetType(strings.HnHgrbybWy(5842)));
-            headerTable.Columns.Add(strings.HnHgrbybWy(5960), Type.GetType(strings.HnHgrbybWy(5968)));
-            headerTable.Columns.Add(strings.HnHgrbybWy(6000), Type.GetType(strings.HnHgrbybWy(6014)));
-            headerTable.Columns.Add(strings.HnHgrbybWy(6048), Type.GetType(strings.HnHgrbybWy(6014)));
-            headerTable.Columns.Add(strings.HnHgrbybWy(6064), Type.GetType(strings.HnHgrbybWy(5968)));
-            headerTable.Columns.Add(strings.HnHgrbybWy(6078), Type.GetType(strings.HnHgrbybWy(5968)));
-            headerTable.Columns.Add(strings.HnHgrbybWy(6092), Type.GetType(strings.HnHgrbybWy(5968)));
-            headerTable.Columns.Add(strings.HnHgrbybWy(6106), Type.GetType(strings.HnHgrbybWy(5968)));
-            headerTable.Columns.Add(strings.HnHgrbybWy(6124), Type.GetType(strings.HnHgrbybWy(5968)));
-            headerTable.Columns.Add(strings.HnHgrbybWy(6140), Type.GetType(strings.HnHgrbybWy(5968)));
-            headerTable.Columns.Add(strings.HnHgrbybWy(6160), Type.GetType(strings.HnHgrbybWy(5842)));
+            System.Data.DataTable headerTable = dataSet.Tables.Add(StringTable.GetString(5808));
+            headerTable.Columns.Add(StringTable.GetString(5818), Type.GetType(StringTable.GetString(5842)));
+            headerTable.Columns.Add(StringTable.GetString(5872), Type.GetType(StringTable.GetString(5842)));
+            headerTable.Columns.Add(StringTable.GetString(5896), Type.GetType(StringTable.GetString(5842)));
+            headerTable.Columns.Add(StringTable.GetString(5920), Type.GetType(StringTable.GetString(5842)));
+            headerTable.Columns.Add(StringTable.GetString(5942), Type.GetType(StringTable.GetString(5842)));
+            headerTable.Columns.Add(StringTable.GetString(5960), Type.GetType(StringTable.GetString(5968)));
+            headerTable.Columns.Add(StringTable.GetString(6000), Type.GetType(StringTable.GetString(6014)));
+            headerTable.Columns.Add(StringTable.GetString(6048), Type.GetType(StringTable.GetString(6014)));
+            headerTable.Columns.Add(StringTable.GetString(6064), Type.GetType(StringTable.GetString(5968)));
+            headerTable.Columns.Add(StringTable.GetString(6078), Type.GetType(StringTable.GetString(5968)));
+            headerTable.Columns.Add(StringTable.GetString(6092), Type.GetType(StringTable.GetString(5968)));
+            headerTable.Columns.Add(StringTable.GetString(6106), Type.GetType(StringTable.GetString(5968)));
+            headerTable.Columns.Add(StringTable.GetString(6124), Type.GetType(StringTable.GetString(5968)));
+            headerTable.Columns.Add(StringTable.GetString(6140), Type.GetType(StringTable.GetString(5968)));
+            headerTable.Columns.Add(StringTable.GetString(6160), Type.GetType(StringTable.GetString(5842)));
 
-            System.Data.DataTable itemsTable = dataSet.Tables.Add(strings.HnHgrbybWy(6184));
-            itemsTable.Columns.Add(strings.HnHgrbybWy(5678), Type.GetType(strings.HnHgrbybWy(5968)));
-            itemsTable.Columns.Add(strings.HnHgrbybWy(6194), Type.GetType(strings.HnHgrbybWy(5842)));
-            itemsTable.Columns.Add(strings.HnHgrbybWy(6212), Type.GetType(strings.HnHgrbybWy(5968)));
-            itemsTable.Columns.Add(strings.HnHgrbybWy(6230), Type.GetType(strings.HnHgrbybWy(5968)));
-            itemsTable.Columns.Add(strings.HnHgrbybWy(6248), Type.GetType(strings.HnHgrbybWy(5842)));
-            itemsTable.Columns.Add(strings.HnHgrbybWy(6262), Type.GetType(strings.HnHgrbybWy(5842)));
-            itemsTable.Columns.Add(strings.HnHgrbybWy(6278), Type.GetType(strings.HnHgrbybWy(5842)));
-            itemsTable.Columns.Add(strings.HnHgrbybWy(6292), Type.GetType(strings.HnHgrbybWy(5842)));
-            itemsTable.Columns.Add(strings.HnHgrbybWy(6306), Type.GetType(strings.HnHgrbybWy(5842)));
-            itemsTable.Columns.Add(strings.HnHgrbybWy(6318), Type.GetType(strings.HnHgrbybWy(5968)));
-            itemsTable.Columns.Add(strings.HnHgrbybWy(6332), Type.GetType(strings.HnHgrbybWy(5968)));
-            itemsTable.Columns.Add(strings.HnHgrbybWy(6344), Type.GetType(strings.HnHgrbybWy(5968)));
-            itemsTable.Columns.Add(strings.HnHgrbybWy(6354), Type.GetType(strings.HnHgrbybWy(5842)));
-            itemsTable.Columns.Add(strings.HnHgrbybWy(6364), Type.GetType(strings.HnHgrbybWy(5842)));
+            System.Data.DataTable itemsTable = dataSet.Tables.Add(StringTable.GetString(6184));
+            itemsTable.Columns.Add(StringTable.GetString(5678), Type.GetType(StringTable.GetString(5968)));
+            itemsTable.Columns.Add(StringTable.GetString(6194), Type.GetType(StringTable.GetString(5842)));
+            itemsTable.Columns.Add(StringTable.GetString(6212), Type.GetType(StringTable.GetString(5968)));
+            itemsTable.Columns.Add(StringTable.GetString(6230), Type.GetType(StringTable.GetString(5968)));
+            itemsTable.Columns.Add(StringTable.GetString(6248), Type.GetType(StringTable.GetString(5842)));
+            itemsTable.Columns.Add(StringTable.GetString(6262), Type.GetType(StringTable.GetString(5842)));
+            itemsTable.Columns.Add(StringTable.GetString(6278), Type.GetType(StringTable.GetString(5842)));
+            itemsTable.Columns.Add(StringTable.GetString(6292), Type.GetType(StringTable.GetString(5842)));
+            itemsTable.Columns.Add(StringTable.GetString(6306), Type.GetType(StringTable.GetString(5842)));
+            itemsTable.Columns.Add(StringTable.GetString(6318), Type.GetType(StringTable.GetString(5968)));
+            itemsTable.Columns.Add(StringTable.GetString(6332), Type.GetType(StringTable.GetString(5968)));
+            itemsTable.Columns.Add(StringTable.GetString(6344), Type.GetType(StringTable.GetString(5968)));
+            itemsTable.Columns.Add(StringTable.GetString(6354), Type.GetType(StringTable.GetString(5842)));
+            itemsTable.Columns.Add(StringTable.GetString(6364), Type.GetType(StringTable.GetString(5842)));
 
             System.Data.DataRow headerRow = (System.Data.DataRow)headerTable.NewRow();
             NiBlOewyjocQejNp7gu(headerRow);
-            headerRow[strings.HnHgrbybWy(5818)] = invoices[0][strings.HnHgrbybWy(6380)];
-            headerRow[strings.HnHgrbybWy(5872)] = invoices[0][strings.HnHgrbybWy(5872)];
-            headerRow[strings.HnHgrbybWy(5896)] = "";
-            headerRow[strings.HnHgrbybWy(5920)] = "";
-            headerRow[strings.HnHgrbybWy(5942)] = invoices[0][strings.HnHgrbybWy(5942)];
-            headerRow[strings.HnHgrbybWy(5960)] = invoices[0][strings.HnHgrbybWy(5960)];
-            headerRow[strings.HnHgrbybWy(6000)] = invoices[0][strings.HnHgrbybWy(6000)];
-            headerRow[strings.HnHgrbybWy(6048)] = invoices[0][strings.HnHgrbybWy(6048)];
-            headerRow[strings.HnHgrbybWy(6064)] = invoices[0][strings.HnHgrbybWy(6064)];
-            headerRow[strings.HnHgrbybWy(6078)] = invoices[0][strings.HnHgrbybWy(6078)];
-            headerRow[strings.HnHgrbybWy(6092)] = invoices[0][strings.HnHgrbybWy(6092)];
-            headerRow[strings.HnHgrbybWy(6106)] = (object)0d;
-            headerRow[strings.HnHgrbybWy(6124)] = invoices[0][strings.HnHgrbybWy(6078)];
-            headerRow[strings.HnHgrbybWy(6140)] = (object)0d;
-            headerRow[strings.HnHgrbybWy(6160)] = invoices[0][strings.HnHgrbybWy(6396)];
+            headerRow[StringTable.GetString(5818)] = invoices[0][StringTable.GetString(6380)];
+            headerRow[StringTable.GetString(5872)] = invoices[0][StringTable.GetString(5872)];
+            headerRow[StringTable.GetString(5896)] = "";
+            headerRow[StringTable.GetString(5920)] = "";
+            headerRow[StringTable.GetString(5942)] = invoices[0][StringTable.GetString(5942)];
+            headerRow[StringTable.GetString(5960)] = invoices[0][StringTable.GetString(5960)];
+            headerRow[StringTable.GetString(6000)] = invoices[0][StringTable.GetString(6000)];
+            headerRow[StringTable.GetString(6048)] = invoices[0][StringTable.GetString(6048)];
+            headerRow[StringTable.GetString(6064)] = invoices[0][StringTable.GetString(6064)];
+            headerRow[StringTable.GetString(6078)] = invoices[0][StringTable.GetString(6078)];
+            headerRow[StringTable.GetString(6092)] = invoices[0][StringTable.GetString(6092)];
+            headerRow[StringTable.GetString(6106)] = (object)0d;
+            headerRow[StringTable.GetString(6124)] = invoices[0][StringTable.GetString(6078)];
+            headerRow[StringTable.GetString(6140)] = (object)0d;
+            headerRow[StringTable.GetString(6160)] = invoices[0][StringTable.GetString(6396)];
             BmuSiKw1hWFif4NoWw7(headerRow);
             headerTable.Rows.Add(headerRow);
 
             for (int index = 0; index < items.Count; index++)
             {
                 System.Data.DataRow itemRow = (System.Data.DataRow)itemsTable.NewRow();
-                itemRow[strings.HnHgrbybWy(5678)] = items[index][strings.HnHgrbybWy(5678)];
-                itemRow[strings.HnHgrbybWy(6194)] = "";
-                itemRow[strings.HnHgrbybWy(6212)] = (object)0;
-                itemRow[strings.HnHgrbybWy(6230)] = (object)0;
-                itemRow[strings.HnHgrbybWy(6248)] = "";
-                itemRow[strings.HnHgrbybWy(6262)] = items[index][strings.HnHgrbybWy(6422)];
-                itemRow[strings.HnHgrbybWy(6278)] = "";
-                itemRow[strings.HnHgrbybWy(6292)] = items[index][strings.HnHgrbybWy(6436)];
-                itemRow[strings.HnHgrbybWy(6306)] = "";
-                itemRow[strings.HnHgrbybWy(6318)] = items[index][strings.HnHgrbybWy(6454)];
-                itemRow[strings.HnHgrbybWy(6332)] = items[index][strings.HnHgrbybWy(6464)];
-                itemRow[strings.HnHgrbybWy(6344)] = items[index][strings.HnHgrbybWy(6344)];
-                if (items[index][strings.HnHgrbybWy(6482)] == (object)System.DBNull.Value)
+                itemRow[StringTable.GetString(5678)] = items[index][StringTable.GetString(5678)];
+                itemRow[StringTable.GetString(6194)] = "";
+                itemRow[StringTable.GetString(6212)] = (object)0;
+                itemRow[StringTable.GetString(6230)] = (object)0;
+                itemRow[StringTable.GetString(6248)] = "";
+                itemRow[StringTable.GetString(6262)] = items[index][StringTable.GetString(6422)];
+                itemRow[StringTable.GetString(6278)] = "";
+                itemRow[StringTable.GetString(6292)] = items[index][StringTable.GetString(6436)];
+                itemRow[StringTable.GetString(6306)] = "";
+                itemRow[StringTable.GetString(6318)] = items[index][StringTable.GetString(6454)];
+                itemRow[StringTable.GetString(6332)] = items[index][StringTable.GetString(6464)];
+                itemRow[StringTable.GetString(6344)] = items[index][StringTable.GetString(6344)];
+                if (items[index][StringTable.GetString(6482)] == (object)System.DBNull.Value)
                 {
-                    itemRow[strings.HnHgrbybWy(6354)] = "";
+                    itemRow[StringTable.GetString(6354)] = "";
                 }
                 else
                 {
-                    itemRow[strings.HnHgrbybWy(6354)] = items[index][strings.HnHgrbybWy(6482)];
+                    itemRow[StringTable.GetString(6354)] = items[index][StringTable.GetString(6482)];
                 }
-                itemRow[strings.HnHgrbybWy(6364)] = "";
+                itemRow[StringTable.GetString(6364)] = "";
                 itemsTable.Rows.Add(itemRow);
             }
 

@@ -40,55 +40,55 @@ namespace sellarex
             var column6 = new DataGridViewTextBoxColumn();
             var column7 = new DataGridViewTextBoxColumn();
 
-            column1.HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3998);
-            column1.DataPropertyName = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4006);
-            column1.Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4006);
+            column1.HeaderText = Resources.StringTable.GetString(3998);
+            column1.DataPropertyName = Resources.StringTable.GetString(4006);
+            column1.Name = Resources.StringTable.GetString(4006);
             column1.DefaultCellStyle.Format = "";
             column1.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             column1.Width = 50;
 
-            column2.HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4014);
-            column2.DataPropertyName = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4030);
-            column2.Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4030);
+            column2.HeaderText = Resources.StringTable.GetString(4014);
+            column2.DataPropertyName = Resources.StringTable.GetString(4030);
+            column2.Name = Resources.StringTable.GetString(4030);
             column2.DefaultCellStyle.Format = "";
             column2.Width = 75;
 
-            column3.HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4044);
-            column3.DataPropertyName = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4058);
-            column3.Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4058);
+            column3.HeaderText = Resources.StringTable.GetString(4044);
+            column3.DataPropertyName = Resources.StringTable.GetString(4058);
+            column3.Name = Resources.StringTable.GetString(4058);
             column3.DefaultCellStyle.Format = "";
             column3.Width = 100;
 
-            column4.HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4076);
-            column4.DataPropertyName = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4090);
-            column4.Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4090);
-            column4.DefaultCellStyle.Format = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4100);
+            column4.HeaderText = Resources.StringTable.GetString(4076);
+            column4.DataPropertyName = Resources.StringTable.GetString(4090);
+            column4.Name = Resources.StringTable.GetString(4090);
+            column4.DefaultCellStyle.Format = Resources.StringTable.GetString(4100);
             column4.Width = 50;
-            column4.DefaultCellStyle.NullValue = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4100);
+            column4.DefaultCellStyle.NullValue = Resources.StringTable.GetString(4100);
             column4.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
-            column5.HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4106);
-            column5.DataPropertyName = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4130);
-            column5.Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4130);
-            column5.DefaultCellStyle.Format = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(1634);
+            column5.HeaderText = Resources.StringTable.GetString(4106);
+            column5.DataPropertyName = Resources.StringTable.GetString(4130);
+            column5.Name = Resources.StringTable.GetString(4130);
+            column5.DefaultCellStyle.Format = Resources.StringTable.GetString(1634);
             column5.Width = 50;
-            column5.DefaultCellStyle.NullValue = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(1646);
+            column5.DefaultCellStyle.NullValue = Resources.StringTable.GetString(1646);
             column5.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
-            column6.HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4148);
-            column6.DataPropertyName = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4174);
-            column6.Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4174);
-            column6.DefaultCellStyle.Format = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(1634);
+            column6.HeaderText = Resources.StringTable.GetString(4148);
+            column6.DataPropertyName = Resources.StringTable.GetString(4174);
+            column6.Name = Resources.StringTable.GetString(4174);
+            column6.DefaultCellStyle.Format = Resources.StringTable.GetString(1634);
             column6.Width = 50;
-            column6.DefaultCellStyle.NullValue = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(1646);
+            column6.DefaultCellStyle.NullValue = Resources.StringTable.GetString(1646);
             column6.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
-            column7.HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4194);
-            column7.DataPropertyName = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4226);
-            column7.Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4226);
-            column7.DefaultCellStyle.Format = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(1634);
+            column7.HeaderText = Resources.StringTable.GetString(4194);
+            column7.DataPropertyName = Resources.StringTable.GetString(4226);
+            column7.Name = Resources.StringTable.GetString(4226);
+            column7.DefaultCellStyle.Format = Resources.StringTable.GetString(1634);
             column7.Width = 100;
-            column7.DefaultCellStyle.NullValue = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(1646);
+            column7.DefaultCellStyle.NullValue = Resources.StringTable.GetString(1646);
             column7.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
             Y30HYmR1Um.Columns.AddRange(new DataGridViewColumn[] { column1, column2, column3, column4, column5, column6, column7 });
@@ -100,39 +100,39 @@ namespace sellarex
                 Y30HYmR1Um.Font = Smo1Sx0CGx.Font;
 
             if (Smo1Sx0CGx != null)
-                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4006)].HeaderText = Smo1Sx0CGx.GetText(Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4246), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3998));
+                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4006)].HeaderText = Smo1Sx0CGx.GetText(Name + Resources.StringTable.GetString(4246), Resources.StringTable.GetString(3998));
             else
-                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4006)].HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3998);
+                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4006)].HeaderText = Resources.StringTable.GetString(3998);
 
             if (Smo1Sx0CGx != null)
-                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4030)].HeaderText = Smo1Sx0CGx.GetText(Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4294), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4014));
+                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4030)].HeaderText = Smo1Sx0CGx.GetText(Name + Resources.StringTable.GetString(4294), Resources.StringTable.GetString(4014));
             else
-                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4030)].HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4014);
+                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4030)].HeaderText = Resources.StringTable.GetString(4014);
 
             if (Smo1Sx0CGx != null)
-                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4058)].HeaderText = Smo1Sx0CGx.GetText(Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4342), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4044));
+                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4058)].HeaderText = Smo1Sx0CGx.GetText(Name + Resources.StringTable.GetString(4342), Resources.StringTable.GetString(4044));
             else
-                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4058)].HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4044);
+                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4058)].HeaderText = Resources.StringTable.GetString(4044);
 
             if (Smo1Sx0CGx != null)
-                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4090)].HeaderText = Smo1Sx0CGx.GetText(Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4390), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4076));
+                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4090)].HeaderText = Smo1Sx0CGx.GetText(Name + Resources.StringTable.GetString(4390), Resources.StringTable.GetString(4076));
             else
-                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4090)].HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4076);
+                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4090)].HeaderText = Resources.StringTable.GetString(4076);
 
             if (Smo1Sx0CGx != null)
-                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4130)].HeaderText = Smo1Sx0CGx.GetText(Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4466), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4438));
+                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4130)].HeaderText = Smo1Sx0CGx.GetText(Name + Resources.StringTable.GetString(4466), Resources.StringTable.GetString(4438));
             else
-                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4130)].HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4438);
+                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4130)].HeaderText = Resources.StringTable.GetString(4438);
 
             if (Smo1Sx0CGx != null)
-                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4174)].HeaderText = Smo1Sx0CGx.GetText(Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4544), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4514));
+                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4174)].HeaderText = Smo1Sx0CGx.GetText(Name + Resources.StringTable.GetString(4544), Resources.StringTable.GetString(4514));
             else
-                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4174)].HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4514);
+                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4174)].HeaderText = Resources.StringTable.GetString(4514);
 
             if (Smo1Sx0CGx != null)
-                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4226)].HeaderText = Smo1Sx0CGx.GetText(Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4592), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3948));
+                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4226)].HeaderText = Smo1Sx0CGx.GetText(Name + Resources.StringTable.GetString(4592), Resources.StringTable.GetString(3948));
             else
-                Y30HYmR1Um.Columns[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4226)].HeaderText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3948);
+                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4226)].HeaderText = Resources.StringTable.GetString(3948);
         }
     }
 }

@@ -28,9 +28,9 @@ namespace sellarex
         private FenleTor.clsLngForm m_cLng;
         private System.Data.DataSet m_DataSet;
         public static Logger logger = LogManager.GetCurrentClassLogger();
-        private string m_strDataSetPathXML = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2898);
-        private string m_strFormSYMBOLFAKTURY = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3042);
-        private string m_sFormIncorrectReportTemplatePath = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3116);
+        private string m_strDataSetPathXML = Resources.StringTable.GetString(2898);
+        private string m_strFormSYMBOLFAKTURY = Resources.StringTable.GetString(3042);
+        private string m_sFormIncorrectReportTemplatePath = Resources.StringTable.GetString(3116);
         private System.Drawing.Color m_ColorBackground = Color.FromArgb(240, 240, 230);
         private System.Drawing.Color m_ColorOdd = Color.FromArgb(255, 255, 200);
         private System.Drawing.Color m_ColorEven = Color.FromArgb(200, 200, 170);
@@ -53,7 +53,7 @@ namespace sellarex
         private System.Windows.Forms.DataGridView Y30HYmR1Um;
         private System.Windows.Forms.MenuItem miPrintA4;
         private string m_strWorkDir;
-        private string m_strFormCHOOSEINVOICE = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3304);
+        private string m_strFormCHOOSEINVOICE = Resources.StringTable.GetString(3304);
 
         public frmFaktury(FenleTor.clsLngForm cLng, System.Drawing.Color ColorOdd, System.Drawing.Color ColorEven, System.Drawing.Color ColorBackground, System.Drawing.Color ColorGridLine, string workdir)
 
@@ -85,7 +85,7 @@ namespace sellarex
 
             pictureBox7.Image = m_cLng.GetImage(11);
             this.Text = m_cLng.Translate(this.Name, this.Text);
-            labelLogoText7.Text = m_cLng.Translate(this.Name, this.Text) + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2082);
+            labelLogoText7.Text = m_cLng.Translate(this.Name, this.Text) + Resources.StringTable.GetString(2082);
             labelLogoText7.Font = m_cLng.FontLogo;
             dateTimePickerOkresOd.Font = m_cLng.FontControls;
             dateTimePickerOkresDo.Font = m_cLng.FontControls;
@@ -99,22 +99,22 @@ namespace sellarex
             label7.Font = m_cLng.FontLabels;
             labelCounterInvoices.Text = m_cLng.Translate(this.Name + labelCounterInvoices.Name, labelCounterInvoices.Text);
             labelCounterInvoices.Font = m_cLng.FontLabels;
-            buttonPrzelicz.Text = m_cLng.Translate(this.Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(506), buttonPrzelicz.Text);
+            buttonPrzelicz.Text = m_cLng.Translate(this.Name + Resources.StringTable.GetString(506), buttonPrzelicz.Text);
             buttonPrzelicz.Font = m_cLng.FontControls;
-            toolTip1.SetToolTip(buttonPrzelicz, m_cLng.TranslateToolTip(this.Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(506), toolTip1.GetToolTip(buttonPrzelicz)));
+            toolTip1.SetToolTip(buttonPrzelicz, m_cLng.TranslateToolTip(this.Name + Resources.StringTable.GetString(506), toolTip1.GetToolTip(buttonPrzelicz)));
             buttonKoniec.Text = m_cLng.Translate(this.Name + buttonKoniec.Name, buttonKoniec.Text);
             buttonKoniec.Font = m_cLng.FontControls;
-            toolTip1.SetToolTip(buttonKoniec, m_cLng.TranslateToolTip(this.Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3460), toolTip1.GetToolTip(buttonKoniec)));
+            toolTip1.SetToolTip(buttonKoniec, m_cLng.TranslateToolTip(this.Name + Resources.StringTable.GetString(3460), toolTip1.GetToolTip(buttonKoniec)));
             buttonDrukuj.Text = m_cLng.Translate(this.Name + buttonDrukuj.Name, buttonDrukuj.Text);
             buttonDrukuj.Font = m_cLng.FontControls;
             toolTip1.SetToolTip(buttonDrukuj, m_cLng.TranslateToolTip(this.Name + buttonDrukuj.Name, toolTip1.GetToolTip(buttonDrukuj)));
-            miPrnFVS.Text = m_cLng.Translate(this.Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3482), miPrnFVS.Text);
-            miPrnRWS.Text = m_cLng.Translate(this.Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3520), miPrnRWS.Text);
-            miPrintA4.Text = m_cLng.Translate(this.Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3558), miPrintA4.Text);
-            menuItemClearFilter.Text = m_cLng.Translate(this.Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3592), menuItemClearFilter.Text);
-            m_strDataSetPathXML = m_cLng.Translate(this.Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3642), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2898));
-            m_strFormSYMBOLFAKTURY = m_cLng.Translate(this.Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3666), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3042));
-            m_sFormIncorrectReportTemplatePath = m_cLng.Translate(this.Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3696), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(3116));
+            miPrnFVS.Text = m_cLng.Translate(this.Name + Resources.StringTable.GetString(3482), miPrnFVS.Text);
+            miPrnRWS.Text = m_cLng.Translate(this.Name + Resources.StringTable.GetString(3520), miPrnRWS.Text);
+            miPrintA4.Text = m_cLng.Translate(this.Name + Resources.StringTable.GetString(3558), miPrintA4.Text);
+            menuItemClearFilter.Text = m_cLng.Translate(this.Name + Resources.StringTable.GetString(3592), menuItemClearFilter.Text);
+            m_strDataSetPathXML = m_cLng.Translate(this.Name + Resources.StringTable.GetString(3642), Resources.StringTable.GetString(2898));
+            m_strFormSYMBOLFAKTURY = m_cLng.Translate(this.Name + Resources.StringTable.GetString(3666), Resources.StringTable.GetString(3042));
+            m_sFormIncorrectReportTemplatePath = m_cLng.Translate(this.Name + Resources.StringTable.GetString(3696), Resources.StringTable.GetString(3116));
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using sellarex.Resources;
 using System.Data.SqlClient;
 
 namespace sellarex
@@ -51,77 +52,77 @@ namespace sellarex
 			colCheck.ThreeState = false;
 
 			colText1.HeaderText = "Header1";
-			colText1.Name = Napisy.Pobierz(1416);
-			colText1.DataPropertyName = Napisy.Pobierz(1416);
+			colText1.Name = StringTable.GetString(1416);
+			colText1.DataPropertyName = StringTable.GetString(1416);
 			colText1.DefaultCellStyle.Format = "";
 			colText1.Width = 75;
 			colText1.ReadOnly = true;
 
 			colText2.HeaderText = "Header2";
-			colText2.Name = Napisy.Pobierz(1468);
-			colText2.DataPropertyName = Napisy.Pobierz(1468);
+			colText2.Name = StringTable.GetString(1468);
+			colText2.DataPropertyName = StringTable.GetString(1468);
 			colText2.DefaultCellStyle.Format = "";
 			colText2.Width = 75;
 			colText2.ReadOnly = true;
 
 			colText3.HeaderText = "Header3";
-			colText3.Name = Napisy.Pobierz(1516);
-			colText3.DataPropertyName = Napisy.Pobierz(1516);
+			colText3.Name = StringTable.GetString(1516);
+			colText3.DataPropertyName = StringTable.GetString(1516);
 			colText3.DefaultCellStyle.Format = "";
 			colText3.Width = 75;
 			colText2.DefaultCellStyle.Format = "";
 			colText3.ReadOnly = true;
 
 			colText4.HeaderText = "Header4";
-			colText4.Name = Napisy.Pobierz(1566);
-			colText4.DataPropertyName = Napisy.Pobierz(1566);
+			colText4.Name = StringTable.GetString(1566);
+			colText4.DataPropertyName = StringTable.GetString(1566);
 			colText4.DefaultCellStyle.Format = "";
 			colText4.Width = 75;
 			colText4.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 			colText4.ReadOnly = true;
 
 			colText5.HeaderText = "Header5";
-			colText5.Name = Napisy.Pobierz(1616);
-			colText5.DataPropertyName = Napisy.Pobierz(1616);
-			colText5.DefaultCellStyle.Format = Napisy.Pobierz(1634);
+			colText5.Name = StringTable.GetString(1616);
+			colText5.DataPropertyName = StringTable.GetString(1616);
+			colText5.DefaultCellStyle.Format = StringTable.GetString(1634);
 			colText5.Width = 100;
-			colText5.DefaultCellStyle.NullValue = Napisy.Pobierz(1646);
+			colText5.DefaultCellStyle.NullValue = StringTable.GetString(1646);
 			colText5.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 			colText5.ReadOnly = true;
 
 			colText6.HeaderText = "Header6";
-			colText6.Name = Napisy.Pobierz(1688);
-			colText6.DataPropertyName = Napisy.Pobierz(1688);
-			colText6.DefaultCellStyle.Format = Napisy.Pobierz(1634);
+			colText6.Name = StringTable.GetString(1688);
+			colText6.DataPropertyName = StringTable.GetString(1688);
+			colText6.DefaultCellStyle.Format = StringTable.GetString(1634);
 			colText6.Width = 100;
-			colText6.DefaultCellStyle.NullValue = Napisy.Pobierz(1646);
+			colText6.DefaultCellStyle.NullValue = StringTable.GetString(1646);
 			colText6.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 			colText6.ReadOnly = true;
 
 			colText7.HeaderText = "Header7";
-			colText7.Name = Napisy.Pobierz(1706);
-			colText7.DataPropertyName = Napisy.Pobierz(1706);
-			colText7.DefaultCellStyle.Format = Napisy.Pobierz(1634);
+			colText7.Name = StringTable.GetString(1706);
+			colText7.DataPropertyName = StringTable.GetString(1706);
+			colText7.DefaultCellStyle.Format = StringTable.GetString(1634);
 			colText7.Width = 100;
-			colText7.DefaultCellStyle.NullValue = Napisy.Pobierz(1646);
+			colText7.DefaultCellStyle.NullValue = StringTable.GetString(1646);
 			colText7.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 			colText7.ReadOnly = true;
 
 			colText8.HeaderText = "Header8";
-			colText8.Name = Napisy.Pobierz(1738);
-			colText8.DataPropertyName = Napisy.Pobierz(1738);
-			colText8.DefaultCellStyle.Format = Napisy.Pobierz(1634);
+			colText8.Name = StringTable.GetString(1738);
+			colText8.DataPropertyName = StringTable.GetString(1738);
+			colText8.DefaultCellStyle.Format = StringTable.GetString(1634);
 			colText8.Width = 75;
-			colText8.DefaultCellStyle.NullValue = Napisy.Pobierz(1646);
+			colText8.DefaultCellStyle.NullValue = StringTable.GetString(1646);
 			colText8.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 			colText8.ReadOnly = true;
 
 			colText9.HeaderText = "Header5";
 			colText9.Name = "Column9";
 			colText9.DataPropertyName = "Column9";
-			colText9.DefaultCellStyle.Format = Napisy.Pobierz(1634);
+			colText9.DefaultCellStyle.Format = StringTable.GetString(1634);
 			colText9.Width = 100;
-			colText9.DefaultCellStyle.NullValue = Napisy.Pobierz(1646);
+			colText9.DefaultCellStyle.NullValue = StringTable.GetString(1646);
 			colText9.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 			colText9.ReadOnly = true;
 

@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using sellarex.Resources;
 using FenleTor;
 
 namespace sellarex
@@ -51,13 +52,13 @@ namespace sellarex
             hITP7jAVC.Font = Ft8x7cPHS.Czcionka2;
 
             this.Text                = Ft8x7cPHS.Tekst(this.Name, this.Text);
-            xWnXwPdsn.Text           = Ft8x7cPHS.Tekst(this.Name + Napisy.Pobierz(2058), xWnXwPdsn.Text) + Napisy.Pobierz(2082);
+            xWnXwPdsn.Text           = Ft8x7cPHS.Tekst(this.Name + StringTable.GetString(2058), xWnXwPdsn.Text) + StringTable.GetString(2082);
             fiF82NpSm.Text           = Ft8x7cPHS.Tekst(this.Name + fiF82NpSm.Name, fiF82NpSm.Text);
-            SZdl23HbO.Text           = Ft8x7cPHS.Tekst(this.Name + Napisy.Pobierz(1032), SZdl23HbO.Text);
+            SZdl23HbO.Text           = Ft8x7cPHS.Tekst(this.Name + StringTable.GetString(1032), SZdl23HbO.Text);
             TVWmwDHFD.Text           = Ft8x7cPHS.Tekst(this.Name + TVWmwDHFD.Name, TVWmwDHFD.Text);
             hVj2oP273.Text           = Ft8x7cPHS.Tekst(this.Name + hVj2oP273.Name, hVj2oP273.Text);
             i7hbjajiC.Text           = Ft8x7cPHS.Tekst(this.Name + i7hbjajiC.Name, i7hbjajiC.Text);
-            Cd9qiENF4.Text           = Ft8x7cPHS.Tekst(this.Name + Napisy.Pobierz(852), Cd9qiENF4.Text);
+            Cd9qiENF4.Text           = Ft8x7cPHS.Tekst(this.Name + StringTable.GetString(852), Cd9qiENF4.Text);
             LXqE2iwHr.Text           = Ft8x7cPHS.Tekst(this.Name + LXqE2iwHr.Name, LXqE2iwHr.Text);
             Dt0FcmTgC.Text           = Ft8x7cPHS.Tekst(this.Name + Dt0FcmTgC.Name, Dt0FcmTgC.Text);
             T6MweYVRl.Text           = Ft8x7cPHS.Tekst(this.Name + T6MweYVRl.Name, T6MweYVRl.Text);
@@ -82,14 +83,14 @@ namespace sellarex
             if (Ft8x7cPHS != null)
                 ql1eJLX5V.Font = Ft8x7cPHS.CzcionkaSiatki;
 
-            UstNaglowek(Napisy.Pobierz(1416), Napisy.Pobierz(1770), Napisy.Pobierz(1386));
-            UstNaglowek(Napisy.Pobierz(1468), Napisy.Pobierz(1806), Napisy.Pobierz(1432));
-            UstNaglowek(Napisy.Pobierz(1516), Napisy.Pobierz(1842), Napisy.Pobierz(1484));
-            UstNaglowek(Napisy.Pobierz(1566), Napisy.Pobierz(1878), Napisy.Pobierz(1534));
-            UstNaglowek(Napisy.Pobierz(1616), Napisy.Pobierz(1914), Napisy.Pobierz(1586));
-            UstNaglowek(Napisy.Pobierz(1688), Napisy.Pobierz(1950), Napisy.Pobierz(1658));
-            UstNaglowek(Napisy.Pobierz(1706), Napisy.Pobierz(1986), Napisy.Pobierz(364));
-            UstNaglowek(Napisy.Pobierz(1738), Napisy.Pobierz(2022), Napisy.Pobierz(1720));
+            UstNaglowek(StringTable.GetString(1416), StringTable.GetString(1770), StringTable.GetString(1386));
+            UstNaglowek(StringTable.GetString(1468), StringTable.GetString(1806), StringTable.GetString(1432));
+            UstNaglowek(StringTable.GetString(1516), StringTable.GetString(1842), StringTable.GetString(1484));
+            UstNaglowek(StringTable.GetString(1566), StringTable.GetString(1878), StringTable.GetString(1534));
+            UstNaglowek(StringTable.GetString(1616), StringTable.GetString(1914), StringTable.GetString(1586));
+            UstNaglowek(StringTable.GetString(1688), StringTable.GetString(1950), StringTable.GetString(1658));
+            UstNaglowek(StringTable.GetString(1706), StringTable.GetString(1986), StringTable.GetString(364));
+            UstNaglowek(StringTable.GetString(1738), StringTable.GetString(2022), StringTable.GetString(1720));
         }
 
         private void UstNaglowek(string kolumna, string klucz, string domyslny)
@@ -101,14 +102,14 @@ namespace sellarex
 
         private void UstSzerokosci()
         {
-            ql1eJLX5V.Columns[Napisy.Pobierz(1416)].FillWeight = 200f;
-            ql1eJLX5V.Columns[Napisy.Pobierz(1468)].FillWeight = 125f;
-            ql1eJLX5V.Columns[Napisy.Pobierz(1516)].FillWeight = 125f;
-            ql1eJLX5V.Columns[Napisy.Pobierz(1566)].FillWeight = 75f;
-            ql1eJLX5V.Columns[Napisy.Pobierz(1616)].FillWeight = 100f;
-            ql1eJLX5V.Columns[Napisy.Pobierz(1688)].FillWeight = 100f;
-            ql1eJLX5V.Columns[Napisy.Pobierz(1706)].FillWeight = 100f;
-            ql1eJLX5V.Columns[Napisy.Pobierz(1738)].FillWeight = 100f;
+            ql1eJLX5V.Columns[StringTable.GetString(1416)].FillWeight = 200f;
+            ql1eJLX5V.Columns[StringTable.GetString(1468)].FillWeight = 125f;
+            ql1eJLX5V.Columns[StringTable.GetString(1516)].FillWeight = 125f;
+            ql1eJLX5V.Columns[StringTable.GetString(1566)].FillWeight = 75f;
+            ql1eJLX5V.Columns[StringTable.GetString(1616)].FillWeight = 100f;
+            ql1eJLX5V.Columns[StringTable.GetString(1688)].FillWeight = 100f;
+            ql1eJLX5V.Columns[StringTable.GetString(1706)].FillWeight = 100f;
+            ql1eJLX5V.Columns[StringTable.GetString(1738)].FillWeight = 100f;
         }
         void CzyscSiatke()
         {

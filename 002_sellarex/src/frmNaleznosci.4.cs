@@ -86,53 +86,53 @@ namespace sellarex
                 dataRow = this.pUzytkownikData.Tables[0].Rows[0];
                 if (dataRow != null)
                 {
-                    if (dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2092)] != DBNull.Value)
+                    if (dataRow[Resources.StringTable.GetString(2092)] != DBNull.Value)
                     {
-                        kod = dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2092)].ToString();
+                        kod = dataRow[Resources.StringTable.GetString(2092)].ToString();
                     }
                     else
                     {
                         kod = "";
                     }
-                    if (dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2112)] != DBNull.Value)
+                    if (dataRow[Resources.StringTable.GetString(2112)] != DBNull.Value)
                     {
-                        this.QKQ52CwSA.Text = dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2112)].ToString();
+                        this.QKQ52CwSA.Text = dataRow[Resources.StringTable.GetString(2112)].ToString();
                     }
                     else
                     {
                         this.QKQ52CwSA.Text = "";
                     }
-                    if (dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2130)] != DBNull.Value)
+                    if (dataRow[Resources.StringTable.GetString(2130)] != DBNull.Value)
                     {
-                        this.mXpO4WjjW.Text = dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2130)].ToString();
+                        this.mXpO4WjjW.Text = dataRow[Resources.StringTable.GetString(2130)].ToString();
                     }
                     else
                     {
                         this.mXpO4WjjW.Text = "";
                     }
-                    if (dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2152)] != DBNull.Value)
+                    if (dataRow[Resources.StringTable.GetString(2152)] != DBNull.Value)
                     {
-                        this.z4dVLFC3g.Text = dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2152)].ToString();
+                        this.z4dVLFC3g.Text = dataRow[Resources.StringTable.GetString(2152)].ToString();
                     }
                     else
                     {
                         this.z4dVLFC3g.Text = "";
                     }
-                    if (dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2170)] != DBNull.Value)
+                    if (dataRow[Resources.StringTable.GetString(2170)] != DBNull.Value)
                     {
-                        this.z4n40tRMM.Text = dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2170)].ToString() + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2188);
+                        this.z4n40tRMM.Text = dataRow[Resources.StringTable.GetString(2170)].ToString() + Resources.StringTable.GetString(2188);
                     }
                     else
                     {
                         this.z4n40tRMM.Text = "";
                     }
-                    if (dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2194)] != DBNull.Value)
+                    if (dataRow[Resources.StringTable.GetString(2194)] != DBNull.Value)
                     {
-                        this.z4n40tRMM.Text = this.z4n40tRMM.Text + dataRow[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2194)].ToString();
+                        this.z4n40tRMM.Text = this.z4n40tRMM.Text + dataRow[Resources.StringTable.GetString(2194)].ToString();
                     }
                 }
             }
-            if (this.pUzytkownikData != null && this.pUzytkownikData.Tables.IndexOf(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2212)) != -1 && this.pUzytkownikData.Tables[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2212)] != null)
+            if (this.pUzytkownikData != null && this.pUzytkownikData.Tables.IndexOf(Resources.StringTable.GetString(2212)) != -1 && this.pUzytkownikData.Tables[Resources.StringTable.GetString(2212)] != null)
             {
                 this.hITP7jAVC.BindingContext[this.RygCfT5o0, ""].SuspendBinding();
                 if (this.RygCfT5o0 == null)
@@ -146,17 +146,17 @@ namespace sellarex
                 kodOdbiorcy = "";
                 opisOdbiorcy = "";
                 this.RygCfT5o0.Add(new frmNaleznosci.slcV6aEUlFc2bPCgRB(kodOdbiorcy, opisOdbiorcy));
-                foreach (DataRow row in this.pUzytkownikData.Tables[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2212)].Rows)
+                foreach (DataRow row in this.pUzytkownikData.Tables[Resources.StringTable.GetString(2212)].Rows)
                 {
                     kodOdbiorcy = "";
                     opisOdbiorcy = "";
-                    if (row[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2230)] != DBNull.Value)
+                    if (row[Resources.StringTable.GetString(2230)] != DBNull.Value)
                     {
-                        kodOdbiorcy = row[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2230)].ToString();
+                        kodOdbiorcy = row[Resources.StringTable.GetString(2230)].ToString();
                     }
-                    if (row[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2240)] != DBNull.Value)
+                    if (row[Resources.StringTable.GetString(2240)] != DBNull.Value)
                     {
-                        opisOdbiorcy = row[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2240)].ToString();
+                        opisOdbiorcy = row[Resources.StringTable.GetString(2240)].ToString();
                     }
                     this.RygCfT5o0.Add(new frmNaleznosci.slcV6aEUlFc2bPCgRB(kodOdbiorcy, opisOdbiorcy));
                 }
@@ -194,7 +194,7 @@ namespace sellarex
         {
             if (this.hITP7jAVC.SelectedIndex != -1 && this.hITP7jAVC.SelectedValue != DBNull.Value && !this.hITP7jAVC.SelectedValue.Equals(""))
             {
-                table.RowFilter = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2250) + this.hITP7jAVC.SelectedValue.ToString() + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2278);
+                table.RowFilter = Resources.StringTable.GetString(2250) + this.hITP7jAVC.SelectedValue.ToString() + Resources.StringTable.GetString(2278);
             }
             else
             {

@@ -22,65 +22,65 @@ namespace sellarex
 
             args = new object[6];
             args[0] = sqlStr;
-            args[1] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29672);
+            args[1] = Resources.StringTable.GetString(29672);
             args[2] = citRdj22TY;
-            args[3] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29920);
+            args[3] = Resources.StringTable.GetString(29920);
             args[4] = j8ORMBbKm2;
-            args[5] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(27246);
+            args[5] = Resources.StringTable.GetString(27246);
             sqlStr = (string)PenWlDB6KCHmjtBZP86(args);
-            sqlStr = (string)kCYZHWBqqPZnPJW9ujj(sqlStr, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29010));
+            sqlStr = (string)kCYZHWBqqPZnPJW9ujj(sqlStr, Resources.StringTable.GetString(29010));
 
             args = new object[8];
             args[0] = sqlStr;
-            args[1] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29956);
+            args[1] = Resources.StringTable.GetString(29956);
             args[2] = citRdj22TY;
-            args[3] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28622);
+            args[3] = Resources.StringTable.GetString(28622);
             args[4] = code;
-            args[5] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28622);
+            args[5] = Resources.StringTable.GetString(28622);
             args[6] = grupa;
-            args[7] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(30332);
+            args[7] = Resources.StringTable.GetString(30332);
             sqlStr = (string)PenWlDB6KCHmjtBZP86(args);
-            sqlStr = (string)kCYZHWBqqPZnPJW9ujj(sqlStr, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29010));
+            sqlStr = (string)kCYZHWBqqPZnPJW9ujj(sqlStr, Resources.StringTable.GetString(29010));
 
             args = new object[6];
             args[0] = sqlStr;
-            args[1] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(30424);
+            args[1] = Resources.StringTable.GetString(30424);
             args[2] = citRdj22TY;
-            args[3] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(30716);
+            args[3] = Resources.StringTable.GetString(30716);
             args[4] = grupa;
-            args[5] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28636);
+            args[5] = Resources.StringTable.GetString(28636);
             sqlStr = (string)PenWlDB6KCHmjtBZP86(args);
-            sqlStr = (string)kCYZHWBqqPZnPJW9ujj(sqlStr, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29010));
+            sqlStr = (string)kCYZHWBqqPZnPJW9ujj(sqlStr, Resources.StringTable.GetString(29010));
 
             args = new object[6];
             args[0] = sqlStr;
-            args[1] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(30770);
+            args[1] = Resources.StringTable.GetString(30770);
             args[2] = citRdj22TY;
-            args[3] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28622);
+            args[3] = Resources.StringTable.GetString(28622);
             args[4] = code;
-            args[5] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(31146);
+            args[5] = Resources.StringTable.GetString(31146);
             sqlStr = (string)PenWlDB6KCHmjtBZP86(args);
-            sqlStr = (string)kCYZHWBqqPZnPJW9ujj(sqlStr, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29010));
+            sqlStr = (string)kCYZHWBqqPZnPJW9ujj(sqlStr, Resources.StringTable.GetString(29010));
 
             args = new object[8];
             args[0] = sqlStr;
-            args[1] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(31278);
+            args[1] = Resources.StringTable.GetString(31278);
             args[2] = citRdj22TY;
-            args[3] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28622);
+            args[3] = Resources.StringTable.GetString(28622);
             args[4] = code;
-            args[5] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(31654);
+            args[5] = Resources.StringTable.GetString(31654);
             args[6] = ost;
-            args[7] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(31708);
+            args[7] = Resources.StringTable.GetString(31708);
             sqlStr = (string)PenWlDB6KCHmjtBZP86(args);
-            sqlStr = (string)kCYZHWBqqPZnPJW9ujj(sqlStr, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29010));
+            sqlStr = (string)kCYZHWBqqPZnPJW9ujj(sqlStr, Resources.StringTable.GetString(29010));
 
             args = new object[6];
             args[0] = sqlStr;
-            args[1] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(31760);
+            args[1] = Resources.StringTable.GetString(31760);
             args[2] = citRdj22TY;
-            args[3] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28622);
+            args[3] = Resources.StringTable.GetString(28622);
             args[4] = ost;
-            args[5] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(13610);
+            args[5] = Resources.StringTable.GetString(13610);
             sqlStr = (string)PenWlDB6KCHmjtBZP86(args);
 
             ds = new DataSet();
@@ -89,12 +89,12 @@ namespace sellarex
 
             for (jj = 0; jj < tmgLN0Bl1MVjhoTD2RZ(dv); jj++)
             {
-                idx = pLEc2Xori8hG9aAL95c(tChiyIoubhP4KvR4mHu(YHQRt2oPtS, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29628))));
-                qWERuMGJf1[idx] = tChiyIoubhP4KvR4mHu(YHQRt2oPtS, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32052)));
-                jHURzJEP3X[idx] = tChiyIoubhP4KvR4mHu(YHQRt2oPtS, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32062)));
+                idx = pLEc2Xori8hG9aAL95c(tChiyIoubhP4KvR4mHu(YHQRt2oPtS, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), Resources.StringTable.GetString(29628))));
+                qWERuMGJf1[idx] = tChiyIoubhP4KvR4mHu(YHQRt2oPtS, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), Resources.StringTable.GetString(32052)));
+                jHURzJEP3X[idx] = tChiyIoubhP4KvR4mHu(YHQRt2oPtS, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), Resources.StringTable.GetString(32062)));
 
-                wart = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32080));
-                if (wart != (object)System.DBNull.Value && dabsusBM6GRJA3cJmoy(wart.ToString(), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(4100)))
+                wart = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), Resources.StringTable.GetString(32080));
+                if (wart != (object)System.DBNull.Value && dabsusBM6GRJA3cJmoy(wart.ToString(), Resources.StringTable.GetString(4100)))
                 {
                     G2ug0I7HZs[idx] = D05QJcojVNaOIN2XAgd(DWxo17oGKkoXuQhN2rV(H2PgfgZBpn, wart.ToString())) * 0.001d;
                 }
@@ -103,7 +103,7 @@ namespace sellarex
                     G2ug0I7HZs[idx] = 0d;
                 }
 
-                yqJg1SD9ca[idx] = tChiyIoubhP4KvR4mHu(YHQRt2oPtS, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29604)));
+                yqJg1SD9ca[idx] = tChiyIoubhP4KvR4mHu(YHQRt2oPtS, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), Resources.StringTable.GetString(29604)));
             }
         }
 
@@ -130,7 +130,7 @@ namespace sellarex
         {
             if (e == (object)System.DBNull.Value)
             {
-                return I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23702);
+                return Resources.StringTable.GetString(23702);
             }
             return e.ToString();
         }
@@ -150,7 +150,7 @@ namespace sellarex
 
             if (ah2Rx1ng0q != (object)System.DBNull.Value)
             {
-                res = (string)kCYZHWBqqPZnPJW9ujj(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32090), ah2Rx1ng0q.ToString());
+                res = (string)kCYZHWBqqPZnPJW9ujj(Resources.StringTable.GetString(32090), ah2Rx1ng0q.ToString());
             }
             else
             {
@@ -167,7 +167,7 @@ namespace sellarex
 
             if (SqCaysBudQiiDDhCH9C(e) != 0)
             {
-                sql = (string)kyKBKaBmuRb73UO5H8Q(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32096), e, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(13610));
+                sql = (string)kyKBKaBmuRb73UO5H8Q(Resources.StringTable.GetString(32096), e, Resources.StringTable.GetString(13610));
                 ds = new DataSet();
                 cnms5xBKmI2Df6yY5no(YHQRt2oPtS, sql, ds);
                 return jPtxplBcrUygWC0Gb4F(aEbNDYBxqZLcso7v9i1(mhPpiaBEBmy7Ovd4sa9(ds), 0));
@@ -181,7 +181,7 @@ namespace sellarex
             DataSet ds;
             string msg;
 
-            lBmarWBWPsVF7Rb6JV2(logger, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32164));
+            lBmarWBWPsVF7Rb6JV2(logger, Resources.StringTable.GetString(32164));
             ds = new DataSet();
 
             try
@@ -190,15 +190,15 @@ namespace sellarex
             }
             catch (System.Exception ex)
             {
-                YFj9T6BGwsv5Q7Afe6D(logger, kCYZHWBqqPZnPJW9ujj(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32234), Lopq4wBaVaKdWE3p57p(ex)));
+                YFj9T6BGwsv5Q7Afe6D(logger, kCYZHWBqqPZnPJW9ujj(Resources.StringTable.GetString(32234), Lopq4wBaVaKdWE3p57p(ex)));
                 aie5B2B0Ri8aPd9ICQp(Lopq4wBaVaKdWE3p57p(ex), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 return;
             }
 
             aYbR1s5qve(ds);
 
-            msg = (string)TDuDaTBnG1aMZyDxjJh(ugdRL6Vsp3, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32264), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32296));
-            lBmarWBWPsVF7Rb6JV2(logger, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32372));
+            msg = (string)TDuDaTBnG1aMZyDxjJh(ugdRL6Vsp3, Resources.StringTable.GetString(32264), Resources.StringTable.GetString(32296));
+            lBmarWBWPsVF7Rb6JV2(logger, Resources.StringTable.GetString(32372));
             aie5B2B0Ri8aPd9ICQp(msg, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -208,13 +208,13 @@ namespace sellarex
             string snt;
             string msg;
 
-            lBmarWBWPsVF7Rb6JV2(logger, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32476));
+            lBmarWBWPsVF7Rb6JV2(logger, Resources.StringTable.GetString(32476));
             if (!UserZalogowany(parent))
             {
                 return;
             }
 
-            lBmarWBWPsVF7Rb6JV2(logger, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32552));
+            lBmarWBWPsVF7Rb6JV2(logger, Resources.StringTable.GetString(32552));
             ds = new DataSet();
             snt = "";
 
@@ -223,31 +223,31 @@ namespace sellarex
                 global::sellarex.WebCennik.ServCennik serwCen = new global::sellarex.WebCennik.ServCennik();
                 if (!ujLaXm1Xa8(serwCen, c4XRRvF0nd, ref snt))
                 {
-                    YFj9T6BGwsv5Q7Afe6D(logger, kCYZHWBqqPZnPJW9ujj(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32630), snt));
+                    YFj9T6BGwsv5Q7Afe6D(logger, kCYZHWBqqPZnPJW9ujj(Resources.StringTable.GetString(32630), snt));
                     aie5B2B0Ri8aPd9ICQp(snt, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     return;
                 }
 
-                Qucj4IoW7uY0qQZ6JKV(logger, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32658), IFr0JyB9n113v6ofhZm(serwCen));
+                Qucj4IoW7uY0qQZ6JKV(logger, Resources.StringTable.GetString(32658), IFr0JyB9n113v6ofhZm(serwCen));
 
                 if (!serwCen.GenOfeKh(ref ds, ref snt, K3AgBvB6oe, oUugnfDY8s))
                 {
-                    YFj9T6BGwsv5Q7Afe6D(logger, kCYZHWBqqPZnPJW9ujj(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32630), snt));
+                    YFj9T6BGwsv5Q7Afe6D(logger, kCYZHWBqqPZnPJW9ujj(Resources.StringTable.GetString(32630), snt));
                     CpD9LBod79IR7PDJhuQ(parent, snt, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     return;
                 }
             }
             catch (Exception e)
             {
-                YFj9T6BGwsv5Q7Afe6D(logger, kCYZHWBqqPZnPJW9ujj(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32630), Lopq4wBaVaKdWE3p57p(e)));
+                YFj9T6BGwsv5Q7Afe6D(logger, kCYZHWBqqPZnPJW9ujj(Resources.StringTable.GetString(32630), Lopq4wBaVaKdWE3p57p(e)));
                 CpD9LBod79IR7PDJhuQ(parent, Lopq4wBaVaKdWE3p57p(e), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 return;
             }
 
             aYbR1s5qve(ds);
 
-            msg = (string)TDuDaTBnG1aMZyDxjJh(ugdRL6Vsp3, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32264), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32296));
-            lBmarWBWPsVF7Rb6JV2(logger, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32720));
+            msg = (string)TDuDaTBnG1aMZyDxjJh(ugdRL6Vsp3, Resources.StringTable.GetString(32264), Resources.StringTable.GetString(32296));
+            lBmarWBWPsVF7Rb6JV2(logger, Resources.StringTable.GetString(32720));
             CpD9LBod79IR7PDJhuQ(parent, msg, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
         }
     }

@@ -15,7 +15,7 @@ namespace sellarex
         public void UserLogin(System.Windows.Forms.Control parent, string pInfo)
         {
             U8ZxLDeNIa0Al6eKBO usrLog;
-            logger.Info(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(35014));
+            logger.Info(Resources.StringTable.GetString(35014));
             usrLog = new U8ZxLDeNIa0Al6eKBO(ugdRL6Vsp3, c4XRRvF0nd);
             usrLog.inf6Now(pInfo);     //np. komunikat o ostatnim uruchomieniu
             usrLog.UruchomF(Qm4RaKS4hp);
@@ -34,12 +34,12 @@ namespace sellarex
 	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool UserZalogowany(System.Windows.Forms.Control parent)
         {
-            logger.Info(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(35086));
+            logger.Info(Resources.StringTable.GetString(35086));
 
             if ("" == K3AgBvB6oe || "" == oUugnfDY8s)
             {
-                logger.Info(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(35184));
-                UserLogin(parent, ugdRL6Vsp3.MsgL(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(35262), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(35300)));
+                logger.Info(Resources.StringTable.GetString(35184));
+                UserLogin(parent, ugdRL6Vsp3.MsgL(Resources.StringTable.GetString(35262), Resources.StringTable.GetString(35300)));
 
                 if ("" == K3AgBvB6oe)
                     return false;
@@ -54,10 +54,10 @@ namespace sellarex
         {
             string cInfo;
 
-            logger.Info(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(35354));
+            logger.Info(Resources.StringTable.GetString(35354));
             if (!UserZalogowany(parent))
                 return false;
-            logger.Info(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(35442));
+            logger.Info(Resources.StringTable.GetString(35442));
 
             cInfo = "";
             try
@@ -67,7 +67,7 @@ namespace sellarex
 
                 if (!Func4Set_Wsdl_Timeout(srv, c4XRRvF0nd, ref cInfo))
                 {
-                    logger.Error(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(35540) + cInfo);
+                    logger.Error(Resources.StringTable.GetString(35540) + cInfo);
                     MessageBox.Show(cInfo, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
@@ -76,16 +76,16 @@ namespace sellarex
                 //--=== potwierdzenia zamówień WEB ==---
                 if (!srv.OpenPotwZam33(ref dsPotw, ref cInfo, DokZaList, K3AgBvB6oe, oUugnfDY8s, pDokZaGuid))
                 {
-                    logger.Error(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(35540) + cInfo);
+                    logger.Error(Resources.StringTable.GetString(35540) + cInfo);
                     MessageBox.Show(cInfo, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
-                logger.Debug(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(35540) + cInfo);
+                logger.Debug(Resources.StringTable.GetString(35540) + cInfo);
                 ErrKom = cInfo;
             }
             catch (Exception e)
             {
-                logger.Error(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(35540) + e.Message);
+                logger.Error(Resources.StringTable.GetString(35540) + e.Message);
                 MessageBox.Show(e.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
@@ -101,10 +101,10 @@ namespace sellarex
             string cInfo;
 
             cInfo = "";
-            logger.Info(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(35744));
+            logger.Info(Resources.StringTable.GetString(35744));
             if (!UserZalogowany(parent))
                 return false;
-            logger.Info(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(35824));
+            logger.Info(Resources.StringTable.GetString(35824));
 
             try
             {
@@ -113,24 +113,24 @@ namespace sellarex
                 if (!Func4Set_Wsdl_Timeout(srv, c4XRRvF0nd, ref cInfo))
                 {
                     ErrKom = cInfo;
-                    logger.Error(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(35914) + ErrKom);
+                    logger.Error(Resources.StringTable.GetString(35914) + ErrKom);
                     return false;
                 }
                 srv.Timeout = 240000;
-                logger.Info(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(35940), srv.Timeout);
+                logger.Info(Resources.StringTable.GetString(35940), srv.Timeout);
 
                 if (!srv.AddZamow(ref dsZamow, ref cInfo, K3AgBvB6oe, oUugnfDY8s))
                 {
-                    logger.Error(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(35914) + cInfo);
+                    logger.Error(Resources.StringTable.GetString(35914) + cInfo);
                     ErrKom = cInfo;
                     return false;
                 }
-                logger.Debug(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(35914) + cInfo);
+                logger.Debug(Resources.StringTable.GetString(35914) + cInfo);
                 ErrKom = cInfo;
             }
             catch (Exception ex)
             {
-                logger.Error(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(35914) + ex.Message);
+                logger.Error(Resources.StringTable.GetString(35914) + ex.Message);
                 ErrKom = ex.Message;
                 return false;
             }
@@ -147,35 +147,35 @@ namespace sellarex
 
             dsTmp = new DataSet();
 
-            if (dsTmp.Tables[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32902)] != null)
-                dsTmp.Tables[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32902)].Clear();
-            cFlName = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(36102);
-            YHQRt2oPtS.aaPs3DU3U(cFlName, dsTmp, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(32902));
+            if (dsTmp.Tables[Resources.StringTable.GetString(32902)] != null)
+                dsTmp.Tables[Resources.StringTable.GetString(32902)].Clear();
+            cFlName = Resources.StringTable.GetString(36102);
+            YHQRt2oPtS.aaPs3DU3U(cFlName, dsTmp, Resources.StringTable.GetString(32902));
 
-            if (dsTmp.Tables[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(33358)] != null)
-                dsTmp.Tables[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(33358)].Clear();
-            cFlName = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(36184);
-            YHQRt2oPtS.aaPs3DU3U(cFlName, dsTmp, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(33358));
+            if (dsTmp.Tables[Resources.StringTable.GetString(33358)] != null)
+                dsTmp.Tables[Resources.StringTable.GetString(33358)].Clear();
+            cFlName = Resources.StringTable.GetString(36184);
+            YHQRt2oPtS.aaPs3DU3U(cFlName, dsTmp, Resources.StringTable.GetString(33358));
 
-            if (dsTmp.Tables[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(33148)] != null)
-                dsTmp.Tables[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(33148)].Clear();
-            cFlName = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(36222);
-            YHQRt2oPtS.aaPs3DU3U(cFlName, dsTmp, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(33148));
+            if (dsTmp.Tables[Resources.StringTable.GetString(33148)] != null)
+                dsTmp.Tables[Resources.StringTable.GetString(33148)].Clear();
+            cFlName = Resources.StringTable.GetString(36222);
+            YHQRt2oPtS.aaPs3DU3U(cFlName, dsTmp, Resources.StringTable.GetString(33148));
 
-            if (dsTmp.Tables[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(33812)] != null)
-                dsTmp.Tables[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(33812)].Clear();
-            cFlName = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(36260);
-            YHQRt2oPtS.aaPs3DU3U(cFlName, dsTmp, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(33812));
+            if (dsTmp.Tables[Resources.StringTable.GetString(33812)] != null)
+                dsTmp.Tables[Resources.StringTable.GetString(33812)].Clear();
+            cFlName = Resources.StringTable.GetString(36260);
+            YHQRt2oPtS.aaPs3DU3U(cFlName, dsTmp, Resources.StringTable.GetString(33812));
 
-            if (dsTmp.Tables[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(33918)] != null)
-                dsTmp.Tables[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(33918)].Clear();
-            cFlName = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(36298);
-            YHQRt2oPtS.aaPs3DU3U(cFlName, dsTmp, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(33918));
+            if (dsTmp.Tables[Resources.StringTable.GetString(33918)] != null)
+                dsTmp.Tables[Resources.StringTable.GetString(33918)].Clear();
+            cFlName = Resources.StringTable.GetString(36298);
+            YHQRt2oPtS.aaPs3DU3U(cFlName, dsTmp, Resources.StringTable.GetString(33918));
 
-            if (dsTmp.Tables[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(36336)] != null)
-                dsTmp.Tables[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(36336)].Clear();
-            cFlName = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(36346);
-            YHQRt2oPtS.aaPs3DU3U(cFlName, dsTmp, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(36336));
+            if (dsTmp.Tables[Resources.StringTable.GetString(36336)] != null)
+                dsTmp.Tables[Resources.StringTable.GetString(36336)].Clear();
+            cFlName = Resources.StringTable.GetString(36346);
+            YHQRt2oPtS.aaPs3DU3U(cFlName, dsTmp, Resources.StringTable.GetString(36336));
 
             try
             {

@@ -123,16 +123,16 @@ namespace sellarex
         public string pUsrFirKod { get { 
             string result = "";
             if (pUsrData == null
-                || Hx52D1BDhcCPYBT69cl(mhPpiaBEBmy7Ovd4sa9(pUsrData), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(6540)) == -1
-                || qCqRIOBYVw6E0VxuVO7(mhPpiaBEBmy7Ovd4sa9(pUsrData), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(6540)) == null
-                || xRgZDOB4FlhFVZpMR1N(Jic482Bp8iF9DWeANjv(qCqRIOBYVw6E0VxuVO7(mhPpiaBEBmy7Ovd4sa9(pUsrData), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(6540)))) <= 0
-                || fEM5PIBwQUsUTDZ3Y7c(ECC0mhBiNOWEUnP7WEy(Jic482Bp8iF9DWeANjv(qCqRIOBYVw6E0VxuVO7(mhPpiaBEBmy7Ovd4sa9(pUsrData), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(6540))), 0), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22916)) == (object) DBNull.Value)
+                || Hx52D1BDhcCPYBT69cl(mhPpiaBEBmy7Ovd4sa9(pUsrData), Resources.StringTable.GetString(6540)) == -1
+                || qCqRIOBYVw6E0VxuVO7(mhPpiaBEBmy7Ovd4sa9(pUsrData), Resources.StringTable.GetString(6540)) == null
+                || xRgZDOB4FlhFVZpMR1N(Jic482Bp8iF9DWeANjv(qCqRIOBYVw6E0VxuVO7(mhPpiaBEBmy7Ovd4sa9(pUsrData), Resources.StringTable.GetString(6540)))) <= 0
+                || fEM5PIBwQUsUTDZ3Y7c(ECC0mhBiNOWEUnP7WEy(Jic482Bp8iF9DWeANjv(qCqRIOBYVw6E0VxuVO7(mhPpiaBEBmy7Ovd4sa9(pUsrData), Resources.StringTable.GetString(6540))), 0), Resources.StringTable.GetString(22916)) == (object) DBNull.Value)
             {
-                YFj9T6BGwsv5Q7Afe6D(logger, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22934));
+                YFj9T6BGwsv5Q7Afe6D(logger, Resources.StringTable.GetString(22934));
             }
             else
             {
-                result = fEM5PIBwQUsUTDZ3Y7c(ECC0mhBiNOWEUnP7WEy(Jic482Bp8iF9DWeANjv(qCqRIOBYVw6E0VxuVO7(mhPpiaBEBmy7Ovd4sa9(pUsrData), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(6540))), 0), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22916)).ToString();
+                result = fEM5PIBwQUsUTDZ3Y7c(ECC0mhBiNOWEUnP7WEy(Jic482Bp8iF9DWeANjv(qCqRIOBYVw6E0VxuVO7(mhPpiaBEBmy7Ovd4sa9(pUsrData), Resources.StringTable.GetString(6540))), 0), Resources.StringTable.GetString(22916)).ToString();
             }
             return result;
         } }
@@ -173,7 +173,7 @@ namespace sellarex
       
       if (f2ugYHaZtC == null || f2ugYHaZtC.Length == 0 || SqCaysBudQiiDDhCH9C(f2ugYHaZtC[0]) == 0)
       {
-        errorText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23028);
+        errorText = Resources.StringTable.GetString(23028);
         return result;
       }
 
@@ -199,7 +199,7 @@ namespace sellarex
           }
         }
         if (!result)
-          errorText = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23110);
+          errorText = Resources.StringTable.GetString(23110);
       }
 
       return result;
@@ -229,10 +229,10 @@ namespace sellarex
         catch (Exception ex) {
           IsOk = false;
           YFj9T6BGwsv5Q7Afe6D(logger, PenWlDB6KCHmjtBZP86(new object[] {
-            I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23166), e,
-            I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23210), ljjRPEVovC,
-            I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23236), Lopq4wBaVaKdWE3p57p(ex),
-            I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(6816), ptS5BjBbagqFGCR8YjV(ex) }));
+            Resources.StringTable.GetString(23166), e,
+            Resources.StringTable.GetString(23210), ljjRPEVovC,
+            Resources.StringTable.GetString(23236), Lopq4wBaVaKdWE3p57p(ex),
+            Resources.StringTable.GetString(6816), ptS5BjBbagqFGCR8YjV(ex) }));
           return IsOk;
         }
       }
@@ -246,23 +246,23 @@ namespace sellarex
     {
       System.Net.IWebProxy result = null;
       
-      J1W9NbcnGiqdxJw1Ey.s9JqvRNj2mJqj59q0V httpuri = new J1W9NbcnGiqdxJw1Ey.s9JqvRNj2mJqj59q0V((string) e, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23246));
-      if (If70RTBCb96fsca1mQp(httpuri, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23264)) != 0)
+      J1W9NbcnGiqdxJw1Ey.s9JqvRNj2mJqj59q0V httpuri = new J1W9NbcnGiqdxJw1Ey.s9JqvRNj2mJqj59q0V((string) e, Resources.StringTable.GetString(23246));
+      if (If70RTBCb96fsca1mQp(httpuri, Resources.StringTable.GetString(23264)) != 0)
       {
-        if (If70RTBCb96fsca1mQp(httpuri, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23282)) == 1)
+        if (If70RTBCb96fsca1mQp(httpuri, Resources.StringTable.GetString(23282)) == 1)
         {
           result = System.Net.WebRequest.DefaultWebProxy;
           if (result != null)
             result.Credentials = System.Net.CredentialCache.DefaultNetworkCredentials;
-          lBmarWBWPsVF7Rb6JV2(logger, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23312));
+          lBmarWBWPsVF7Rb6JV2(logger, Resources.StringTable.GetString(23312));
         }
-        else if (If70RTBCb96fsca1mQp(httpuri, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23440)) == 1)
+        else if (If70RTBCb96fsca1mQp(httpuri, Resources.StringTable.GetString(23440)) == 1)
         {
-          result = new System.Net.WebProxy((string) QJBogxBdbkKGC9aj5rh(httpuri, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23474)));
-          if (SqCaysBudQiiDDhCH9C(QJBogxBdbkKGC9aj5rh(httpuri, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23500))) != 0)
-            result.Credentials = new System.Net.NetworkCredential((string) QJBogxBdbkKGC9aj5rh(httpuri, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23526)), (string) QJBogxBdbkKGC9aj5rh(httpuri, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23550)), (string) QJBogxBdbkKGC9aj5rh(httpuri, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23500)));
-          else result.Credentials = new System.Net.NetworkCredential((string) QJBogxBdbkKGC9aj5rh(httpuri, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23526)), (string) QJBogxBdbkKGC9aj5rh(httpuri, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23550)));
-          lBmarWBWPsVF7Rb6JV2(logger, kCYZHWBqqPZnPJW9ujj(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23572), QJBogxBdbkKGC9aj5rh(httpuri, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23474))));
+          result = new System.Net.WebProxy((string) QJBogxBdbkKGC9aj5rh(httpuri, Resources.StringTable.GetString(23474)));
+          if (SqCaysBudQiiDDhCH9C(QJBogxBdbkKGC9aj5rh(httpuri, Resources.StringTable.GetString(23500))) != 0)
+            result.Credentials = new System.Net.NetworkCredential((string) QJBogxBdbkKGC9aj5rh(httpuri, Resources.StringTable.GetString(23526)), (string) QJBogxBdbkKGC9aj5rh(httpuri, Resources.StringTable.GetString(23550)), (string) QJBogxBdbkKGC9aj5rh(httpuri, Resources.StringTable.GetString(23500)));
+          else result.Credentials = new System.Net.NetworkCredential((string) QJBogxBdbkKGC9aj5rh(httpuri, Resources.StringTable.GetString(23526)), (string) QJBogxBdbkKGC9aj5rh(httpuri, Resources.StringTable.GetString(23550)));
+          lBmarWBWPsVF7Rb6JV2(logger, kCYZHWBqqPZnPJW9ujj(Resources.StringTable.GetString(23572), QJBogxBdbkKGC9aj5rh(httpuri, Resources.StringTable.GetString(23474))));
         }
       }
       
@@ -284,11 +284,11 @@ namespace sellarex
       NhpRC9pTQK = fkVCs0BNOfMR63kfD8I(180, 180, 180);
       VsFRSuxLET = fkVCs0BNOfMR63kfD8I(255, 255, 200);
       jmrRvUDYbM = fkVCs0BNOfMR63kfD8I(200, 200, 170);
-      nM5Ry5ICml = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(13034);    
-      wxxRpvO4Px = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23702);  
+      nM5Ry5ICml = Resources.StringTable.GetString(13034);    
+      wxxRpvO4Px = Resources.StringTable.GetString(23702);  
       DlgRU8Oe96 = 1;
       rijRKFTDZV = 999;
-      ocjRjsyFep = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23702);
+      ocjRjsyFep = Resources.StringTable.GetString(23702);
       DlgRU8Oe96 = GetDisplayRatio();
 
       System.Net.ServicePointManager.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(TrustAllCertificateCallback);

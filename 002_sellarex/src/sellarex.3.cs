@@ -8,7 +8,6 @@ using System.Timers;
 using FirebirdSql.Data.FirebirdClient;
 using sellarex.WebCennik;
 using csUtility;
-using frmImpStany = mGPy0lSyFgP66Bs4Lv.PC75Rr0GM3UmxKwNW5;
 
 namespace sellarex
 {
@@ -21,15 +20,15 @@ namespace sellarex
 			string tstrExC;
 			NumberFormatInfo tNFormatInfo;
 
-			conf = new clsConf(c4XRRvF0nd, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23246));
+			conf = new clsConf(c4XRRvF0nd, Resources.StringTable.GetString(23246));
 
-			tstrExC = (string)conf[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23712)];
+			tstrExC = (string)conf[Resources.StringTable.GetString(23712)];
 			if (((tstrExC != null)) && (tstrExC.Length > 0))
 			{
 				f2ugYHaZtC = tstrExC.Split(new char[] { ';' });
 			}
 
-			if (object.Equals(conf[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23728)], I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23748)))
+			if (object.Equals(conf[Resources.StringTable.GetString(23728)], Resources.StringTable.GetString(23748)))
 			{
 				jCZgoy1BVC = false;
 			}
@@ -39,11 +38,11 @@ namespace sellarex
 			}
 
 			tNFormatInfo = new NumberFormatInfo();
-			tNFormatInfo.NumberDecimalSeparator = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(13566);
+			tNFormatInfo.NumberDecimalSeparator = Resources.StringTable.GetString(13566);
 
 			try
 			{
-				Nljg3qkdwM = Convert.ToDouble(conf[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23754)], tNFormatInfo);
+				Nljg3qkdwM = Convert.ToDouble(conf[Resources.StringTable.GetString(23754)], tNFormatInfo);
 			}
 			catch
 			{
@@ -52,14 +51,14 @@ namespace sellarex
 
 			try
 			{
-				es4gciLSmx = Convert.ToDouble(conf[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23778)], tNFormatInfo);
+				es4gciLSmx = Convert.ToDouble(conf[Resources.StringTable.GetString(23778)], tNFormatInfo);
 			}
 			catch
 			{
 				es4gciLSmx = 1;
 			}
 
-			ljjRPEVovC = conf.GetInt(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23804));
+			ljjRPEVovC = conf.GetInt(Resources.StringTable.GetString(23804));
 
 			if (ljjRPEVovC == -1)
 			{
@@ -81,13 +80,13 @@ namespace sellarex
 
 			for (i = 0; i <= (dvTow.Count - 1); i++)
 			{
-				tstrStanP = dvTow[i][I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23828)].ToString();
+				tstrStanP = dvTow[i][Resources.StringTable.GetString(23828)].ToString();
 				tdvStan = OpenStan(tstrStanP, pFirKod);
 				if ((tdvStan != null) && (tdvStan.Count > 0))
 				{
-					if ((tdvStan[0][I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(6454)] != System.DBNull.Value))
+					if ((tdvStan[0][Resources.StringTable.GetString(6454)] != System.DBNull.Value))
 					{
-						tstrStan = tdvStan[0][I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(6454)].ToString();
+						tstrStan = tdvStan[0][Resources.StringTable.GetString(6454)].ToString();
 					}
 					else
 					{
@@ -98,7 +97,7 @@ namespace sellarex
 				{
 					tstrStan = "";
 				}
-				dvTow[i][I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23844)] = tstrStan;
+				dvTow[i][Resources.StringTable.GetString(23844)] = tstrStan;
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -124,7 +123,7 @@ namespace sellarex
 				{
 					if (string.IsNullOrEmpty(strEr))
 					{
-						strEr = (string)modMain.DoTransLng(ugdRL6Vsp3, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23856), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23900));
+						strEr = (string)modMain.DoTransLng(ugdRL6Vsp3, Resources.StringTable.GetString(23856), Resources.StringTable.GetString(23900));
 					}
 
 					modMain.Syserr(strEr, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -152,30 +151,30 @@ namespace sellarex
 
 			try
 			{
-				logger.Debug(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23958));
+				logger.Debug(Resources.StringTable.GetString(23958));
 				objServ = new ServCennik();
 				if ((OpenConn(objServ, c4XRRvF0nd, ref strEr) == false))
 				{
 					modMain.Syserr(strEr, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return null;
 				}
-				logger.Debug(string.Concat(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(24048), objServ.Url, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(14070)));
+				logger.Debug(string.Concat(Resources.StringTable.GetString(24048), objServ.Url, Resources.StringTable.GetString(14070)));
 				if ((objServ.OpenStany(ref objDS, ref strEr, pTowKod, "") == false))
 				{
-					logger.Error(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(24394), strEr);
+					logger.Error(Resources.StringTable.GetString(24394), strEr);
 					modMain.Syserr(strEr, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return null;
 				}
-				logger.Debug(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(24182));
-				objDS.Tables[0].TableName = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(24276);
+				logger.Debug(Resources.StringTable.GetString(24182));
+				objDS.Tables[0].TableName = Resources.StringTable.GetString(24276);
 				dvCen = (DataView)(objDS.Tables[0].DefaultView);
-				dvCen.Sort = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(24290);
-				logger.Debug(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(24306));
+				dvCen.Sort = Resources.StringTable.GetString(24290);
+				logger.Debug(Resources.StringTable.GetString(24306));
 			}
 			catch (Exception e)
 			{
-				logger.Debug(string.Concat(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(24478), e.ToString()));
-				logger.Error(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(24530), e.ToString());
+				logger.Debug(string.Concat(Resources.StringTable.GetString(24478), e.ToString()));
+				logger.Error(Resources.StringTable.GetString(24530), e.ToString());
 				modMain.Syserr(e.ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				dvCen = null;
 			}
@@ -196,7 +195,7 @@ namespace sellarex
 
 			try
 			{
-				logger.Debug(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(24588));
+				logger.Debug(Resources.StringTable.GetString(24588));
 				objServ = new ServCennik();
 				if ((OpenConn(objServ, c4XRRvF0nd, ref strEr) == false))
 				{
@@ -204,21 +203,21 @@ namespace sellarex
 					return null;
 				}
 
-				logger.Debug(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(24680));
+				logger.Debug(Resources.StringTable.GetString(24680));
 
 				if ((objServ.OpenStany(ref objDS, ref strEr, pTowKod, pFirKod) == false))
 				{
-					logger.Error(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(24868), strEr);
+					logger.Error(Resources.StringTable.GetString(24868), strEr);
 					modMain.Syserr(strEr, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return null;
 				}
 
-				logger.Debug(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(24810));
+				logger.Debug(Resources.StringTable.GetString(24810));
 				dvCen = (DataView)(objDS.Tables[0].DefaultView);
 			}
 			catch (Exception e)
 			{
-				logger.Error(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(24954), e.ToString());
+				logger.Error(Resources.StringTable.GetString(24954), e.ToString());
 				modMain.Syserr(e.ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				dvCen = null;
 			}
@@ -237,15 +236,15 @@ namespace sellarex
 			string str;
 			DataSet objDS;
 
-			str = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(25014);
-			str = string.Concat(str, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(25188), EscapeSql(pTowKod), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(25266));
+			str = Resources.StringTable.GetString(25014);
+			str = string.Concat(str, Resources.StringTable.GetString(25188), EscapeSql(pTowKod), Resources.StringTable.GetString(25266));
 
 			if ((pFirKod != ""))
 			{
-				str = string.Concat(str, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(25274), EscapeSql(pFirKod), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2278));
+				str = string.Concat(str, Resources.StringTable.GetString(25274), EscapeSql(pFirKod), Resources.StringTable.GetString(2278));
 			}
 
-			str = string.Concat(str, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(25306));
+			str = string.Concat(str, Resources.StringTable.GetString(25306));
 
 			objDS = new DataSet();
 
@@ -256,7 +255,7 @@ namespace sellarex
 				return null;
 			}
 
-			objDS.Tables[0].TableName = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(24276);
+			objDS.Tables[0].TableName = Resources.StringTable.GetString(24276);
 			return (DataView)(objDS.Tables[0].DefaultView);
 		}
 
@@ -312,12 +311,12 @@ namespace sellarex
 			if (formImpStan.ShowDialog() == DialogResult.Cancel)
 			{
 				formImpStan.Dispose();
-				modMain.Syserr((string)modMain.DoTransLng(ugdRL6Vsp3, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(25344), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(25382)), modUtlis.DoTransLng(ugdRL6Vsp3, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(25344), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(25432)), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				modMain.Syserr((string)modMain.DoTransLng(ugdRL6Vsp3, Resources.StringTable.GetString(25344), Resources.StringTable.GetString(25382)), modUtlis.DoTransLng(ugdRL6Vsp3, Resources.StringTable.GetString(25344), Resources.StringTable.GetString(25432)), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 			formImpStan.Dispose();
 
-			modMain.Syserr((string)modMain.DoTransLng(ugdRL6Vsp3, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(25446), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(25484)), modUtlis.DoTransLng(ugdRL6Vsp3, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(25446), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(25432)), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			modMain.Syserr((string)modMain.DoTransLng(ugdRL6Vsp3, Resources.StringTable.GetString(25446), Resources.StringTable.GetString(25484)), modUtlis.DoTransLng(ugdRL6Vsp3, Resources.StringTable.GetString(25446), Resources.StringTable.GetString(25432)), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 	}
 }

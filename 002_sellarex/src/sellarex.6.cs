@@ -14,7 +14,7 @@ public sealed partial class sellarex
 		DataTable dtCennik;
 		DataRow drCennik;
 
-		SqlStr = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26340) + (pKhKod ?? "").Replace("'", "''") + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2278);
+		SqlStr = Resources.StringTable.GetString(26340) + (pKhKod ?? "").Replace("'", "''") + Resources.StringTable.GetString(2278);
 		dsCennik = new DataSet();
 		YHQRt2oPtS.IJqgjeyd8m(SqlStr, dsCennik);
 
@@ -22,10 +22,10 @@ public sealed partial class sellarex
 
 		FVWRZOBOLp = pKhKod;
 		nMYREOHnSa = pKhKod;
-		QFoRF9Hqbi = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16984);
-		VSER6sDWb7 = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26406);
-		aBXROdq4Ya = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(13034);
-		MyhR5iFL9H = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(13034);
+		QFoRF9Hqbi = Resources.StringTable.GetString(16984);
+		VSER6sDWb7 = Resources.StringTable.GetString(26406);
+		aBXROdq4Ya = Resources.StringTable.GetString(13034);
+		MyhR5iFL9H = Resources.StringTable.GetString(13034);
 		m4sR4Prwkr = 0;
 		ONgRleLyNd = 0;
 
@@ -33,14 +33,14 @@ public sealed partial class sellarex
 		{
 			drCennik = dtCennik.Rows[0];
 
-			if (!drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26412)].Equals(DBNull.Value)) FVWRZOBOLp = drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26412)].ToString();
-			if (!drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26422)].Equals(DBNull.Value)) nMYREOHnSa = drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26422)].ToString(); else nMYREOHnSa = FVWRZOBOLp;
-			if (!drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26432)].Equals(DBNull.Value)) QFoRF9Hqbi = drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26432)].ToString();
-			if (!drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16872)].Equals(DBNull.Value)) aBXROdq4Ya = drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16872)].ToString();
-			if (!drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26442)].Equals(DBNull.Value)) VSER6sDWb7 = drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26442)].ToString();
-			if (!drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16918)].Equals(DBNull.Value)) MyhR5iFL9H = drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16918)].ToString();
-			if (!drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16928)].Equals(DBNull.Value)) m4sR4Prwkr = nNRaMKUDGn(drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16928)]);
-			if (!drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16938)].Equals(DBNull.Value)) ONgRleLyNd = Convert.ToInt32(drCennik[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16938)]);
+			if (!drCennik[Resources.StringTable.GetString(26412)].Equals(DBNull.Value)) FVWRZOBOLp = drCennik[Resources.StringTable.GetString(26412)].ToString();
+			if (!drCennik[Resources.StringTable.GetString(26422)].Equals(DBNull.Value)) nMYREOHnSa = drCennik[Resources.StringTable.GetString(26422)].ToString(); else nMYREOHnSa = FVWRZOBOLp;
+			if (!drCennik[Resources.StringTable.GetString(26432)].Equals(DBNull.Value)) QFoRF9Hqbi = drCennik[Resources.StringTable.GetString(26432)].ToString();
+			if (!drCennik[Resources.StringTable.GetString(16872)].Equals(DBNull.Value)) aBXROdq4Ya = drCennik[Resources.StringTable.GetString(16872)].ToString();
+			if (!drCennik[Resources.StringTable.GetString(26442)].Equals(DBNull.Value)) VSER6sDWb7 = drCennik[Resources.StringTable.GetString(26442)].ToString();
+			if (!drCennik[Resources.StringTable.GetString(16918)].Equals(DBNull.Value)) MyhR5iFL9H = drCennik[Resources.StringTable.GetString(16918)].ToString();
+			if (!drCennik[Resources.StringTable.GetString(16928)].Equals(DBNull.Value)) m4sR4Prwkr = nNRaMKUDGn(drCennik[Resources.StringTable.GetString(16928)]);
+			if (!drCennik[Resources.StringTable.GetString(16938)].Equals(DBNull.Value)) ONgRleLyNd = Convert.ToInt32(drCennik[Resources.StringTable.GetString(16938)]);
 		}
 
 		QuPaPheRiQ(VSER6sDWb7);
@@ -48,12 +48,12 @@ public sealed partial class sellarex
 
 	private void UstawZTablicy(System.Array pArrOdb, int pArrNr)
 	{
-		FVWRZOBOLp = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26150);
-		nMYREOHnSa = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26150);
-		QFoRF9Hqbi = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16984);
-		VSER6sDWb7 = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26406);
-		aBXROdq4Ya = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(13034);
-		MyhR5iFL9H = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(13034);
+		FVWRZOBOLp = Resources.StringTable.GetString(26150);
+		nMYREOHnSa = Resources.StringTable.GetString(26150);
+		QFoRF9Hqbi = Resources.StringTable.GetString(16984);
+		VSER6sDWb7 = Resources.StringTable.GetString(26406);
+		aBXROdq4Ya = Resources.StringTable.GetString(13034);
+		MyhR5iFL9H = Resources.StringTable.GetString(13034);
 		m4sR4Prwkr = 0;
 		ONgRleLyNd = 0;
 
@@ -79,7 +79,7 @@ public sealed partial class sellarex
 		DataSet dsKody;
 		DataView dvKody;
 
-		SqlStr = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26452) + (pKod ?? "").Replace("'", "''") + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26522);
+		SqlStr = Resources.StringTable.GetString(26452) + (pKod ?? "").Replace("'", "''") + Resources.StringTable.GetString(26522);
 		dsKody = new DataSet();
 		YHQRt2oPtS.IJqgjeyd8m(SqlStr, dsKody);
 		dvKody = dsKody.Tables[0].DefaultView;
@@ -88,18 +88,18 @@ public sealed partial class sellarex
 		{
 			if (lista.Length > 0)
 			{
-				lista += I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(13566);
+				lista += Resources.StringTable.GetString(13566);
 			}
 
-			if (!dvKody[i][I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26422)].Equals(DBNull.Value))
+			if (!dvKody[i][Resources.StringTable.GetString(26422)].Equals(DBNull.Value))
 			{
-				lista += I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2278) + dvKody[i][I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26422)].ToString() + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2278);
+				lista += Resources.StringTable.GetString(2278) + dvKody[i][Resources.StringTable.GetString(26422)].ToString() + Resources.StringTable.GetString(2278);
 			}
 		}
 
 		if (lista.Length == 0)
 		{
-			lista = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26564);
+			lista = Resources.StringTable.GetString(26564);
 		}
 
 		return lista;
@@ -130,7 +130,7 @@ LoadCennik(pKhKod);
 			cenaBrutto = cenaNetto * (1 + YHQRt2oPtS.tYUH7QLZI9(dvTow[i]["MARZA"]) / 100);
 
 			dvTow[i]["CENANETTO"] = Math.Round(cenaNetto, 2);
-			dvTow[i][I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26580)] = Math.Round(cenaBrutto, 2);
+			dvTow[i][Resources.StringTable.GetString(26580)] = Math.Round(cenaBrutto, 2);
 
 		}
 
@@ -222,7 +222,7 @@ lU1a6JQgv3(TowKod, dvTow);
 		}
 UstawZTablicy(pArrOdb, pArrNr);
 
-		if (FVWRZOBOLp != I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26150))
+		if (FVWRZOBOLp != Resources.StringTable.GetString(26150))
 		{
 			nCenNetto =
 

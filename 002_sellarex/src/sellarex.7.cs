@@ -12,7 +12,7 @@ namespace sellarex
         #region pobranie cen sprzedazy
         public void GetCenSprz(DataRowView row, int pArrNr, Array pArrOdb, string pWalKod, ref double nCenNetto, ref double nCenBrut, double kursUzytkownika)
         {
-            string towKod = row[I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23828)].ToString();
+            string towKod = row[Resources.StringTable.GetString(23828)].ToString();
             if (j8ORMBbKm2 != towKod)
             {
                 vYoaOsP8Ob(towKod, row);
@@ -161,23 +161,23 @@ namespace sellarex
             int row = OxngHdKmV0.Find(walKod);
             if (row > -1)
             {
-                return tChiyIoubhP4KvR4mHu(YHQRt2oPtS, OxngHdKmV0[row][I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16872)]);
+                return tChiyIoubhP4KvR4mHu(YHQRt2oPtS, OxngHdKmV0[row][Resources.StringTable.GetString(16872)]);
             }
 
-            if (walKod != I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23702))
+            if (walKod != Resources.StringTable.GetString(23702))
             {
-                logger.Info(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26588) + walKod);
+                logger.Info(Resources.StringTable.GetString(26588) + walKod);
             }
 
             return 0.0;
         }
         private void WczytajKursy(string wartosc)
         {
-            string sql = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26706) + (wartosc ?? "").Replace("'", "''") + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2278);
+            string sql = Resources.StringTable.GetString(26706) + (wartosc ?? "").Replace("'", "''") + Resources.StringTable.GetString(2278);
             DataSet ds = new DataSet();
             cnms5xBKmI2Df6yY5no(YHQRt2oPtS, sql, ds);
             OxngHdKmV0 = ds.Tables[0].DefaultView;
-            OxngHdKmV0.Sort = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26432);
+            OxngHdKmV0.Sort = Resources.StringTable.GetString(26432);
         }
 
         #endregion cennik_detaliczny
@@ -210,12 +210,12 @@ namespace sellarex
             kursAkt = !string.IsNullOrEmpty(walAkt) ? PobierzKurs(walAkt) : 0.0;
             kursWyn = !string.IsNullOrEmpty(walWyn) ? PobierzKurs(walWyn) : 0.0;
 
-            if (kursAkt == 0.0 && walAkt != I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23702))
+            if (kursAkt == 0.0 && walAkt != Resources.StringTable.GetString(23702))
             {
                 return cena;
             }
 
-            if (kursWyn == 0.0 && walWyn != I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23702))
+            if (kursWyn == 0.0 && walWyn != Resources.StringTable.GetString(23702))
             {
                 return cena;
             }
@@ -251,7 +251,7 @@ namespace sellarex
         #region czyszczenie zmiennych
         private void CzyscZmienne()
         {
-            this.wxxRpvO4Px = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23702);
+            this.wxxRpvO4Px = Resources.StringTable.GetString(23702);
             this.qWERuMGJf1 = new double[6];
             this.jHURzJEP3X = new double[6];
             this.G2ug0I7HZs = new double[6];
@@ -266,25 +266,25 @@ namespace sellarex
             this.cFsRsYKNgE = 0.0;
             this.citRdj22TY = 0;
             this.rijRKFTDZV = 999;
-            this.ocjRjsyFep = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(23702);
-            this.nM5Ry5ICml = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(13034);
+            this.ocjRjsyFep = Resources.StringTable.GetString(23702);
+            this.nM5Ry5ICml = Resources.StringTable.GetString(13034);
         }
         #endregion czyszczenie_zmiennych
         #region sprawdzenie pegi dla waluty
         private string ZapytaniePegWaluty(string walKod, string zakresOd, string zakresDo)
         {
-            string sql = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(26786);
+            string sql = Resources.StringTable.GetString(26786);
             string poczatek;
             string[] czesci;
-            sql = sql + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(27004) + (walKod ?? "").Replace("'", "''") + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(27034);
+            sql = sql + Resources.StringTable.GetString(27004) + (walKod ?? "").Replace("'", "''") + Resources.StringTable.GetString(27034);
             poczatek = sql;
             czesci = new string[6];
             czesci[0] = poczatek;
-            czesci[3] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(27210);
-            czesci[1] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(27152);
+            czesci[3] = Resources.StringTable.GetString(27210);
+            czesci[1] = Resources.StringTable.GetString(27152);
             czesci[2] = (zakresOd ?? "").Replace("'", "''");
             czesci[4] = (zakresDo ?? "").Replace("'", "''");
-            czesci[5] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(27246);
+            czesci[5] = Resources.StringTable.GetString(27246);
             sql = string.Concat(czesci);
             return sql;
         }

@@ -16,21 +16,21 @@ namespace sellarex
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		int LoadItemValue(int itemId)
 		{
-			string firstPart = (string)kyKBKaBmuRb73UO5H8Q(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28150), okNRWH9aWj, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(2278));
-			string secondPart = (string)kyKBKaBmuRb73UO5H8Q(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28176), DDNRek4Bot, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(13610));
+			string firstPart = (string)kyKBKaBmuRb73UO5H8Q(Resources.StringTable.GetString(28150), okNRWH9aWj, Resources.StringTable.GetString(2278));
+			string secondPart = (string)kyKBKaBmuRb73UO5H8Q(Resources.StringTable.GetString(28176), DDNRek4Bot, Resources.StringTable.GetString(13610));
 
-			string query = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29032);
-			query = (string)jyHiYCBfxQSChaAUtpb(query, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29240), itemId.ToString(), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29290));
-			query = (string)jyHiYCBfxQSChaAUtpb(query, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28762), firstPart, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28768));
-			query = (string)jyHiYCBfxQSChaAUtpb(query, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28856), secondPart, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28868));
+			string query = Resources.StringTable.GetString(29032);
+			query = (string)jyHiYCBfxQSChaAUtpb(query, Resources.StringTable.GetString(29240), itemId.ToString(), Resources.StringTable.GetString(29290));
+			query = (string)jyHiYCBfxQSChaAUtpb(query, Resources.StringTable.GetString(28762), firstPart, Resources.StringTable.GetString(28768));
+			query = (string)jyHiYCBfxQSChaAUtpb(query, Resources.StringTable.GetString(28856), secondPart, Resources.StringTable.GetString(28868));
 
 			string[] parts = new string[6];
 			parts[0] = query;
-			parts[1] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28856);
+			parts[1] = Resources.StringTable.GetString(28856);
 			parts[2] = secondPart;
-			parts[3] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(28622);
+			parts[3] = Resources.StringTable.GetString(28622);
 			parts[4] = firstPart;
-			parts[5] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29308);
+			parts[5] = Resources.StringTable.GetString(29308);
 			query = (string)I5qKQXoCJNHSijC6Bgl(parts);
 
 			DataSet dsPrice = new DataSet();
@@ -59,28 +59,28 @@ namespace sellarex
 				return;
 			}
 
-			UpdateFilteredRows(code, group, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29356));
-			FindOriginalRow(code, group, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29356));
+			UpdateFilteredRows(code, group, Resources.StringTable.GetString(29356));
+			FindOriginalRow(code, group, Resources.StringTable.GetString(29356));
 			if (dabsusBM6GRJA3cJmoy(code, otherCode))
 			{
-				UpdateFilteredRows(otherCode, group, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29356));
-				FindOriginalRow(otherCode, group, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29356));
+				UpdateFilteredRows(otherCode, group, Resources.StringTable.GetString(29356));
+				FindOriginalRow(otherCode, group, Resources.StringTable.GetString(29356));
 			}
 
-			UpdateFilteredRows(code, group, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29362));
-			FindOriginalRow(code, group, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29362));
+			UpdateFilteredRows(code, group, Resources.StringTable.GetString(29362));
+			FindOriginalRow(code, group, Resources.StringTable.GetString(29362));
 			if (dabsusBM6GRJA3cJmoy(code, otherCode))
 			{
-				UpdateFilteredRows(otherCode, group, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29362));
-				FindOriginalRow(otherCode, group, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29362));
+				UpdateFilteredRows(otherCode, group, Resources.StringTable.GetString(29362));
+				FindOriginalRow(otherCode, group, Resources.StringTable.GetString(29362));
 			}
 
-			UpdateFilteredRows("", group, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29368));
-			FindOriginalRow("", group, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29368));
+			UpdateFilteredRows("", group, Resources.StringTable.GetString(29368));
+			FindOriginalRow("", group, Resources.StringTable.GetString(29368));
 
-			if (PiuRG6j3UE == (object)System.DBNull.Value && citRdj22TY == 0 && dabsusBM6GRJA3cJmoy(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16984), group))
+			if (PiuRG6j3UE == (object)System.DBNull.Value && citRdj22TY == 0 && dabsusBM6GRJA3cJmoy(Resources.StringTable.GetString(16984), group))
 			{
-				ApplyPrices(code, otherCode, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(16984));
+				ApplyPrices(code, otherCode, Resources.StringTable.GetString(16984));
 			}
 		}
 
@@ -96,12 +96,12 @@ namespace sellarex
 			if (original)
 			{
 				dvOfeOg = (DataView)jPtxplBcrUygWC0Gb4F(aEbNDYBxqZLcso7v9i1(mhPpiaBEBmy7Ovd4sa9(ds), 0));
-				Q0ASjCBRkauuqtX3sif(dvOfeOg, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29374));
+				Q0ASjCBRkauuqtX3sif(dvOfeOg, Resources.StringTable.GetString(29374));
 			}
 			else
 			{
 				dvOfe = (DataView)jPtxplBcrUygWC0Gb4F(aEbNDYBxqZLcso7v9i1(mhPpiaBEBmy7Ovd4sa9(ds), 0));
-				Q0ASjCBRkauuqtX3sif(dvOfe, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29404));
+				Q0ASjCBRkauuqtX3sif(dvOfe, Resources.StringTable.GetString(29404));
 			}
 		}
 
@@ -115,13 +115,13 @@ namespace sellarex
 
 			DataView view = dvOfe;
 			string[] filter = new string[8];
-			filter[0] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29454);
+			filter[0] = Resources.StringTable.GetString(29454);
 			filter[1] = type;
-			filter[2] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29472);
+			filter[2] = Resources.StringTable.GetString(29472);
 			filter[3] = code;
-			filter[4] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29502);
+			filter[4] = Resources.StringTable.GetString(29502);
 			filter[5] = group;
-			filter[6] = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29532);
+			filter[6] = Resources.StringTable.GetString(29532);
 			filter[7] = rijRKFTDZV.ToString();
 			JyFUPJoHW5WFifMH2E0(view, I5qKQXoCJNHSijC6Bgl(filter));
 
@@ -132,27 +132,27 @@ namespace sellarex
 			{
 				for (int i = 0; i < tmgLN0Bl1MVjhoTD2RZ(dvOfe); i++)
 				{
-					object current = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29560));
+					object current = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, i), Resources.StringTable.GetString(29560));
 					if (current == (object)System.DBNull.Value || current.Equals((object)0))
 					{
-						mnj5nXBQ9F19aSxCe5U(SyidIIBTbSipIVJXEtP(dvOfe, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29560), (object)LoadItemValue(j2BasDbJli(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29570)))));
+						mnj5nXBQ9F19aSxCe5U(SyidIIBTbSipIVJXEtP(dvOfe, i), Resources.StringTable.GetString(29560), (object)LoadItemValue(j2BasDbJli(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, i), Resources.StringTable.GetString(29570)))));
 					}
 					else
 					{
-						mnj5nXBQ9F19aSxCe5U(SyidIIBTbSipIVJXEtP(dvOfe, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29560), (object)(M8nLkeo2OCAG2nyL7Hx(current) + LoadItemValue(j2BasDbJli(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29570))))));
+						mnj5nXBQ9F19aSxCe5U(SyidIIBTbSipIVJXEtP(dvOfe, i), Resources.StringTable.GetString(29560), (object)(M8nLkeo2OCAG2nyL7Hx(current) + LoadItemValue(j2BasDbJli(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, i), Resources.StringTable.GetString(29570))))));
 					}
 				}
 			}
 
 			Q0ASjCBRkauuqtX3sif(dvOfe, sort);
 
-			if (tmgLN0Bl1MVjhoTD2RZ(dvOfe) > 0 && clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29570)) != (object)System.DBNull.Value)
+			if (tmgLN0Bl1MVjhoTD2RZ(dvOfe) > 0 && clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29570)) != (object)System.DBNull.Value)
 			{
-				citRdj22TY = j2BasDbJli(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29570)));
-				rijRKFTDZV = FDKahZOc5D(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29584)));
-				ocjRjsyFep = IvVapIULS0(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29594)));
-				nM5Ry5ICml = KHOaulyxk5(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29604)));
-				mCwRNXOeCN = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29614));
+				citRdj22TY = j2BasDbJli(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29570)));
+				rijRKFTDZV = FDKahZOc5D(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29584)));
+				ocjRjsyFep = IvVapIULS0(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29594)));
+				nM5Ry5ICml = KHOaulyxk5(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29604)));
+				mCwRNXOeCN = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29614));
 			}
 
 			JyFUPJoHW5WFifMH2E0(dvOfe, "");
@@ -172,30 +172,30 @@ namespace sellarex
 
 			for (int i = 0; i < tmgLN0Bl1MVjhoTD2RZ(dvOfeOg); i++)
 			{
-				if (!mVCQK9Ben8cWqF0UHTV(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29628)).ToString(), type))
+				if (!mVCQK9Ben8cWqF0UHTV(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), Resources.StringTable.GetString(29628)).ToString(), type))
 				{
 					continue;
 				}
-				if (!mVCQK9Ben8cWqF0UHTV(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29638)).ToString(), code))
+				if (!mVCQK9Ben8cWqF0UHTV(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), Resources.StringTable.GetString(29638)).ToString(), code))
 				{
 					continue;
 				}
-				if (!mVCQK9Ben8cWqF0UHTV(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29648)).ToString(), group))
+				if (!mVCQK9Ben8cWqF0UHTV(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), Resources.StringTable.GetString(29648)).ToString(), group))
 				{
 					continue;
 				}
 
-				PiuRG6j3UE = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29570));
-				niOR9IZSgp = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29614));
+				PiuRG6j3UE = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), Resources.StringTable.GetString(29570));
+				niOR9IZSgp = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), Resources.StringTable.GetString(29614));
 
-				if (clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29658)) == (object)System.DBNull.Value)
+				if (clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), Resources.StringTable.GetString(29658)) == (object)System.DBNull.Value)
 				{
 					mnYRJ8p78r = 0d;
 					return;
 				}
 				try
 				{
-					mnYRJ8p78r = xrLchmNzG0MbT6ZmnYT(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(29658)));
+					mnYRJ8p78r = xrLchmNzG0MbT6ZmnYT(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), Resources.StringTable.GetString(29658)));
 				}
 				catch
 				{

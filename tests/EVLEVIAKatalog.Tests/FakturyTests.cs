@@ -159,7 +159,7 @@ namespace EVLEVIAKatalog.Tests
 				okna.Komunikaty.Clear();
 				Pole<TextBox>(frm, "textBoxSymbolFaktury").Text = "FV 1";
 				Pole<Button>(frm, "buttonPrzelicz").PerformClick();
-				Assert.Equal(new[] { csUtility.Global.HnHgrbybWy(3042) }, okna.Komunikaty);
+				Assert.Equal(new[] { sellarex.Resources.StringTable.GetString(3042) }, okna.Komunikaty);
 				Assert.Equal(2, Pole<DataGridView>(frm, "xypH7r09Wk").Rows.Count);
 			}
 		}
@@ -178,7 +178,7 @@ namespace EVLEVIAKatalog.Tests
 					typeof(sellarex.frmFaktury).GetField("polaczenie", BF).SetValue(null, c);
 					// bez wybranej faktury: komunikat, bez wydruku
 					Pole<MenuItem>(frm, "miPrnFVS").PerformClick();
-					Assert.Equal(csUtility.Global.HnHgrbybWy(3304), okna.Komunikaty.Last());
+					Assert.Equal(sellarex.Resources.StringTable.GetString(3304), okna.Komunikaty.Last());
 					Assert.Null(okna.Podglad);
 
 					// szablon szukany obok programu uruchamiającego (tu: host testów)

@@ -5,9 +5,9 @@ using System.IO;
 using System.Windows.Forms;
 using FenleTor;
 
-namespace mGPy0lSyFgP66Bs4Lv
+namespace sellarex
 {
-    internal partial class PC75Rr0GM3UmxKwNW5 : Form
+    internal partial class frmImpStany : Form
     {
         private IContainer components;
         private ProgressBar progressBar;
@@ -41,30 +41,30 @@ namespace mGPy0lSyFgP66Bs4Lv
 
         private string BuildLineStatement(string line)
         {
-            string o = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(21988);
-            o += I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22060) + EscapeSql(line) + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(13610); return o;
+            string o = Resources.StringTable.GetString(21988);
+            o += Resources.StringTable.GetString(22060) + EscapeSql(line) + Resources.StringTable.GetString(13610); return o;
         }
 
         private void CompleteImport()
         {
-            database.hZe3JBFoiH(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22080));
-            database.hZe3JBFoiH(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22156));
+            database.hZe3JBFoiH(Resources.StringTable.GetString(22080));
+            database.hZe3JBFoiH(Resources.StringTable.GetString(22156));
         }
 
         private bool PrepareImport()
         {
             string e;
-            if (!database.hZe3JBFoiH(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22246)))
+            if (!database.hZe3JBFoiH(Resources.StringTable.GetString(22246)))
             {
                 return false;
             }
             e = "";
-            e += I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22278);
-            e += I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22318);
-            e += I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22354);
-            e += I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22390);
-            e += I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22426);
-            e += I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22462);
+            e += Resources.StringTable.GetString(22278);
+            e += Resources.StringTable.GetString(22318);
+            e += Resources.StringTable.GetString(22354);
+            e += Resources.StringTable.GetString(22390);
+            e += Resources.StringTable.GetString(22426);
+            e += Resources.StringTable.GetString(22462);
             if (database.hZe3JBFoiH(e))
             {
                 return true;
@@ -75,9 +75,8 @@ namespace mGPy0lSyFgP66Bs4Lv
             }
         }
 
-        internal PC75Rr0GM3UmxKwNW5(FirebirdSql.Data.FirebirdClient.FbConnection connection, FenleTor.clsLngForm languageForm)
+        internal frmImpStany(FirebirdSql.Data.FirebirdClient.FbConnection connection, FenleTor.clsLngForm languageForm)
         {
-            pvyYuWOW9upJDsPndH.oU853IgfpPIshN62uv.JwgkoMXzgm8uo();
             currentGroup = "";
             currentItem = "";
             c69HfTIQ1uTLvLL0k8Y(this);
@@ -98,21 +97,21 @@ namespace mGPy0lSyFgP66Bs4Lv
                 return;
             }
             Text = language.GetText(Name, Text);
-            labelTitle.Text = language.GetText(Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22498), labelTitle.Text);
+            labelTitle.Text = language.GetText(Name + Resources.StringTable.GetString(22498), labelTitle.Text);
             labelTitle.Font = language.pFontNormalBold;
-            labelItem.Text = language.GetText(Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22522), labelItem.Text);
+            labelItem.Text = language.GetText(Name + Resources.StringTable.GetString(22522), labelItem.Text);
             labelItem.Font = language.pFontNormal;
-            labelCountCaption.Text = language.GetText(Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(11546), labelCountCaption.Text);
+            labelCountCaption.Text = language.GetText(Name + Resources.StringTable.GetString(11546), labelCountCaption.Text);
             labelCountCaption.Font = language.pFontNormal;
-            labelCount.Text = language.GetText(Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22544), labelCount.Text);
+            labelCount.Text = language.GetText(Name + Resources.StringTable.GetString(22544), labelCount.Text);
             labelCount.Font = language.pFontNormal;
-            labelGroup.Text = language.GetText(Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22560), labelGroup.Text);
+            labelGroup.Text = language.GetText(Name + Resources.StringTable.GetString(22560), labelGroup.Text);
             labelGroup.Font = language.pFontNormal;
-            labelGroupCaption.Text = language.GetText(Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22578), labelGroupCaption.Text);
+            labelGroupCaption.Text = language.GetText(Name + Resources.StringTable.GetString(22578), labelGroupCaption.Text);
             labelGroupCaption.Font = language.pFontNormal;
-            buttonCancel.Text = language.GetText(Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(11370), buttonCancel.Text);
+            buttonCancel.Text = language.GetText(Name + Resources.StringTable.GetString(11370), buttonCancel.Text);
             buttonCancel.Font = language.pFontNormal;
-            toolTip.SetToolTip(buttonCancel, language.GetDescription(Name + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(11370), toolTip.GetToolTip(buttonCancel)));
+            toolTip.SetToolTip(buttonCancel, language.GetDescription(Name + Resources.StringTable.GetString(11370), toolTip.GetToolTip(buttonCancel)));
             PlaceCancelButton();
         }
 
@@ -150,7 +149,7 @@ namespace mGPy0lSyFgP66Bs4Lv
                     currentGroup = line.Substring(60);
                     lineCount = Convert.ToInt32(line.Substring(50, 10));
                     totalLines = lineCount + 1;
-                    string statement = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22606) + EscapeSql(currentGroup) + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22656);
+                    string statement = Resources.StringTable.GetString(22606) + EscapeSql(currentGroup) + Resources.StringTable.GetString(22656);
                     database.hZe3JBFoiH(statement);
                 }
                 else
@@ -209,7 +208,7 @@ namespace mGPy0lSyFgP66Bs4Lv
         private void InitializeComponent()
         {
             components = new Container();
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(PC75Rr0GM3UmxKwNW5));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(frmImpStany));
             progressBar = new ProgressBar();
             labelTitle = new Label();
             labelItem = new Label();
@@ -224,62 +223,62 @@ namespace mGPy0lSyFgP66Bs4Lv
             ((ISupportInitialize)pictureBox).BeginInit();
             SuspendLayout();
             progressBar.Location = new Point(10, 81);
-            progressBar.Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22708);
+            progressBar.Name = Resources.StringTable.GetString(22708);
             progressBar.Size = new Size(422, 26);
             progressBar.Step = 5;
             progressBar.TabIndex = 0;
-            labelTitle.Font = new Font(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(7366), 10F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(238)));
+            labelTitle.Font = new Font(Resources.StringTable.GetString(7366), 10F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(238)));
             labelTitle.Location = new Point(10, 18);
-            labelTitle.Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22498);
+            labelTitle.Name = Resources.StringTable.GetString(22498);
             labelTitle.Size = new Size(355, 27);
             labelTitle.TabIndex = 2;
-            labelTitle.Text = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22746);
-            labelItem.Font = new Font(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(7366), 10F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(238)));
+            labelTitle.Text = Resources.StringTable.GetString(22746);
+            labelItem.Font = new Font(Resources.StringTable.GetString(7366), 10F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(238)));
             labelItem.Location = new Point(10, 55);
-            labelItem.Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22522);
+            labelItem.Name = Resources.StringTable.GetString(22522);
             labelItem.Size = new Size(355, 27);
             labelItem.TabIndex = 3;
             buttonCancel.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
             buttonCancel.DialogResult = DialogResult.Cancel;
             buttonCancel.FlatStyle = FlatStyle.System;
             buttonCancel.Location = new Point(262, 172);
-            buttonCancel.Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(11370);
+            buttonCancel.Name = Resources.StringTable.GetString(11370);
             buttonCancel.Size = new Size(90, 27);
             buttonCancel.TabIndex = 4;
-            buttonCancel.Text = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(11392);
+            buttonCancel.Text = Resources.StringTable.GetString(11392);
             buttonCancel.Click += new EventHandler(buttonCancel_Click);
-            pictureBox.Image = ((Image)(resources.GetObject(I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(11408))));
+            pictureBox.Image = ((Image)(resources.GetObject(Resources.StringTable.GetString(11408))));
             pictureBox.Location = new Point(19, 175);
-            pictureBox.Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(654);
+            pictureBox.Name = Resources.StringTable.GetString(654);
             pictureBox.Size = new Size(48, 48);
             pictureBox.SizeMode = PictureBoxSizeMode.AutoSize;
             pictureBox.TabIndex = 5;
             pictureBox.TabStop = false;
             labelGroupCaption.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
             labelGroupCaption.Location = new Point(5, 115);
-            labelGroupCaption.Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22578);
+            labelGroupCaption.Name = Resources.StringTable.GetString(22578);
             labelGroupCaption.Size = new Size(192, 27);
             labelGroupCaption.TabIndex = 6;
-            labelGroupCaption.Text = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22794);
+            labelGroupCaption.Text = Resources.StringTable.GetString(22794);
             labelGroupCaption.TextAlign = ContentAlignment.MiddleRight;
             labelGroup.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
             labelGroup.Location = new Point(226, 115);
-            labelGroup.Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22560);
+            labelGroup.Name = Resources.StringTable.GetString(22560);
             labelGroup.Size = new Size(144, 27);
             labelGroup.TabIndex = 7;
             labelGroup.TextAlign = ContentAlignment.MiddleLeft;
             labelCount.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
             labelCount.Location = new Point(226, 143);
-            labelCount.Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22544);
+            labelCount.Name = Resources.StringTable.GetString(22544);
             labelCount.Size = new Size(144, 25);
             labelCount.TabIndex = 9;
             labelCount.TextAlign = ContentAlignment.MiddleLeft;
             labelCountCaption.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
             labelCountCaption.Location = new Point(5, 143);
-            labelCountCaption.Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(11546);
+            labelCountCaption.Name = Resources.StringTable.GetString(11546);
             labelCountCaption.Size = new Size(192, 25);
             labelCountCaption.TabIndex = 8;
-            labelCountCaption.Text = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22824);
+            labelCountCaption.Text = Resources.StringTable.GetString(22824);
             labelCountCaption.TextAlign = ContentAlignment.MiddleRight;
             backgroundWorker.WorkerReportsProgress = true;
             backgroundWorker.WorkerSupportsCancellation = true;
@@ -301,10 +300,10 @@ namespace mGPy0lSyFgP66Bs4Lv
             Controls.Add(labelTitle);
             Controls.Add(progressBar);
             FormBorderStyle = FormBorderStyle.FixedDialog;
-            Name = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22864);
+            Name = Resources.StringTable.GetString(22864);
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
-            Text = I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(22886);
+            Text = Resources.StringTable.GetString(22886);
             ((ISupportInitialize)pictureBox).EndInit();
             ResumeLayout(false);
             PerformLayout();
@@ -333,14 +332,14 @@ namespace mGPy0lSyFgP66Bs4Lv
                 labelGroup.Text = currentGroup;
             }
             progressBar.Value = e.ProgressPercentage;
-            labelCount.Text = processedLines.ToString() + I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(7360) + totalLines.ToString();
+            labelCount.Text = processedLines.ToString() + Resources.StringTable.GetString(7360) + totalLines.ToString();
         }
 
         private void backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             if (e.Error != null)
             {
-                MessageBox.Show(e.Error.Message, I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(6930), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(e.Error.Message, Resources.StringTable.GetString(6930), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             else if (e.Cancelled)
             {

@@ -1,31 +1,26 @@
 using System.Collections.Generic;
 
-namespace I2r0dN93DJO8htB6qA
+namespace sellarex.Resources
 {
 	/// <summary>
-	/// Tablica napisów 002_sellarex. Id to przesunięcie w utraconym bloku (4 bajty długości + tekst UTF-16),
-	/// więc napis o id n ma (m - n - 4) / 2 znaków, gdzie m to następne użyte id.
-	/// Każdy pomocnik dopisuje swoje id w swoim bloku (D(id, "tekst");).
+	/// Tablica napisów sellarex. Id to przesunięcie napisu w bloku napisów (4 bajty długości + tekst UTF-16).
 	/// </summary>
-	internal static class aQekSyK4IlAhxciKi9
+	public static class StringTable
 	{
 		private static readonly Dictionary<int, string> t = new Dictionary<int, string>();
 
 		private static void D(int n, string s) { t[n] = s; }
 
-		public static string HnHgrbybWy(int n)
+		public static string GetString(int n)
 		{
 			string s;
 			if (t.TryGetValue(n, out s)) return s;
 			throw new KeyNotFoundException("Brak napisu 002 o id " + n);
 		}
 
-		internal static IDictionary<int, string> Wszystkie() { return t; }
-
-		static aQekSyK4IlAhxciKi9()
+		static StringTable()
 		{
-			// --- core ---
-			// sellarex.2-15 i wspólne. Ceny: TOWCEN (cena towaru), CENKH (cennik kontrahenta), KURSY,
+			// sellarex. Ceny: TOWCEN (cena towaru), CENKH (cennik kontrahenta), KURSY,
 			// OFE (widok ofert na GCHSOFF). "--" kończy zapytanie: dalsze części doklejane w tej samej linii
 			// (puste warunki w CalculateCost, kolejne UNION w WarAkp) są komentarzem.
 			D(2278, "'");
@@ -196,12 +191,7 @@ namespace I2r0dN93DJO8htB6qA
 			D(36298, "SELECT * FROM TEXSIP");
 			D(36336, "CENTWP");
 			D(36346, "SELECT * FROM CENTWP");
-			// --- core end ---
-			// --- web ---
-			// --- web end ---
-			// --- receivables ---
-			// frmNaleznosci (.2/.3/.4). 364, 852, 1032: następne użyte id daleko (między nimi nieużyte wpisy),
-			// długość nieznana. 1634, 1646, 2082 także frmFaktury. Kolumny siatki = kolumny tabeli "naleznosci";
+			// frmNaleznosci; 1634, 1646, 2082 także frmFaktury. Kolumny siatki = kolumny tabeli "naleznosci";
 			// 2092-2194 kolumny pUsrData.Tables[0], 2212 tabela odbiorców w pUsrData (2230 kod, 2240 nazwa).
 			D(364, "Do terminu (30 - ponad 7 dni, 7 - do 7 dni, 0 - po terminie)");
 			D(852, "lblOdbiorca");
@@ -244,10 +234,7 @@ namespace I2r0dN93DJO8htB6qA
 			D(2230, "kod");
 			D(2240, "naz");
 			D(2250, "Uzytkownik='");
-			// --- receivables end ---
-			// --- invoices ---
-			// frmFaktury. 506, 2898, 4640, 5488, 6482: następne użyte id daleko (między nimi wpisy utraconego kodu),
-			// długość nieznana. Kolumny: usługa GetFaktury (tabele faktury i pozycje), eksport XML (FAKTURA: NAG, POZ).
+			// frmFaktury. Kolumny: usługa GetFaktury (tabele faktury i pozycje), eksport XML (FAKTURA: NAG, POZ).
 			D(506, "buttonPrzelicz");
 			D(2898, "faktury.xml");
 			D(3042, "Podaj symbol faktury do wyszukania.");
@@ -348,10 +335,7 @@ namespace I2r0dN93DJO8htB6qA
 			D(6436, "NAZWATW");
 			D(6464, "CENANET");
 			D(6482, "PKWIU");
-			// --- invoices end ---
-			// --- imports ---
-			// frmImpStany (PC75). 654, 6930, 7366, 11408, 11546: następne użyte id daleko (między nimi
-			// nieużyte wpisy), długość nieznana.
+			// frmImpStany.
 			D(654, "pbImage");
 			D(6930, "Błąd");
 			D(7360, "/");
@@ -384,31 +368,6 @@ namespace I2r0dN93DJO8htB6qA
 			D(22824, "Przetworzone linie");
 			D(22864, "frmImport");
 			D(22886, "Import stanów");
-			// --- imports end ---
 		}
-	}
-}
-
-namespace csUtility
-{
-	/// <summary>Druga nazwa tablicy napisów 002 (csUtility.Global.HnHgrbybWy).</summary>
-	public static class Global
-	{
-		public static string HnHgrbybWy(int n) { return I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(n); }
-	}
-}
-
-namespace sellarex
-{
-	/// <summary>Trzecia nazwa tablicy napisów 002 (frmFaktury.6).</summary>
-	internal static class strings
-	{
-		public static string HnHgrbybWy(int n) { return I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(n); }
-	}
-
-	/// <summary>Czwarta nazwa tablicy napisów 002 (frmNaleznosci.3).</summary>
-	internal static class Napisy
-	{
-		public static string Pobierz(int n) { return I2r0dN93DJO8htB6qA.aQekSyK4IlAhxciKi9.HnHgrbybWy(n); }
 	}
 }
