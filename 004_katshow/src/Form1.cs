@@ -21,11 +21,11 @@ namespace katshow
 		/// <summary>
 		/// Informacja czy flaga Mutex ma zostać przejęta przy tworzeniu.
 		/// </summary>
-		private static Boolean timeout=true; 
+		private static Boolean mutexInitiallyOwned=true; 
 		/// <summary>
 		/// Informacja czy flaga Mutex została przejęta.
 		/// </summary>
-		private static Boolean timeout2;
+		private static Boolean mutexCreated;
 		/// <summary>
 		/// Aktualny katalog pracy.
 		/// </summary>
@@ -50,8 +50,8 @@ namespace katshow
 		/// <summary>
 		/// Flaga informująca czy aplikacja jest uruchomiona.
 		/// </summary>
-		public static System.Threading.Mutex mut = new System.Threading.Mutex(timeout,"EVLEVIAKatalog",out timeout2);
-		private static Boolean blokada = katsam.katalog.JednaInstancja(ref timeout2);
+		public static System.Threading.Mutex mut = new System.Threading.Mutex(mutexInitiallyOwned,"EVLEVIAKatalog",out mutexCreated);
+		private static Boolean blokada = katsam.katalog.JednaInstancja(ref mutexCreated);
 		/// <summary>
 		/// Obsługa do zapisu zdarzeń w aplikacji.
 		/// </summary>
@@ -125,7 +125,7 @@ namespace katshow
 				, NLog.LogLevel.Debug);
 			try {
 				// Sprawdzanie czy aplikacja jest już uruchomiona.
-				if (!timeout || !timeout2) {
+				if (!mutexInitiallyOwned || !mutexCreated) {
 					logger.Info("Main - Aplikacja EVLEVIAKatalog jest już uruchomiona.");
 					// Wyświetlam MessageBox o starcie aplikacji.
 					MessageBox.Show("Aplikacja EVLEVIAKatalog jest już uruchomiona.", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -201,7 +201,6 @@ namespace katshow
 			try {
 				// Sprawdzam czy mam w katalogu pliki z rozszerzeniem *.DLL.
 				if (File.Exists(Path.Combine(workdir, "7z.dll"))) {
-					SevenZipBase.SetLibraryPath(Path.Combine(workdir, "7z.dll"));
 					SevenZipBase.SetLibraryPath(Path.Combine(workdir, "7z.dll"));
 				} else {
 				// Informuje, że nie ma pliku *.DLL.

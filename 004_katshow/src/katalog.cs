@@ -277,7 +277,6 @@ namespace katsam
 		/// <summary>Pozycje menu: po jednej na pracę programu.</summary>
 		private void BudujMenu()
 		{
-			// --- h001 ---
 			Dodaj(mCennik, "Odśwież cennik", (s, e) => Siatka(cdb.CennikListaGetReader(-1, (string)conf["FIRMA"] ?? "", cp)));
 			Dodaj(mCennik, "Następna strona cennika", (s, e) => { cdb.CennikListaGetReaderNext(cp); Siatka(cdb.GetView()); });
 			Dodaj(mCennik, "Cennik wg ceny (lista PRICE)", (s, e) => Pokaz("Cennik wg ceny", cdb.CennikListaGet(-1, (string)conf["FIRMA"] ?? "")));
@@ -299,37 +298,30 @@ namespace katsam
 			Dodaj(mCennik, "Waluty", (s, e) => Pokaz("Waluty", cdb.CennikWalutyLista()));
 			Dodaj(mCennik, "Kopia cennika do pliku...", (s, e) => { string f = Plik(true, "Kopia cennika (*.xml)|*.xml"); if (f != null) cdb.CennikKoszBackupWrite(f); });
 			Dodaj(mCennik, "Odtworzenie cennika z kopii...", (s, e) => { string f = Plik(false, "Kopia cennika (*.xml)|*.xml"); if (f != null) cdb.CennikKoszBackupRead(f); });
-			// --- h002core ---
 			Dodaj(mCeny, "Cena zaznaczonego towaru (kontrahenci i waluty)", (s, e) => { DataTable t = new DataTable(); foreach (string c in new[] { "KONTRAHENT", "WALUTA", "NETTO", "BRUTTO" }) t.Columns.Add(c); DataSet k = new DataSet(); new DataGateway.DataAccessLayer(conn).FillDataSet("SELECT C.KOD, K.WAL FROM CENKH C JOIN KURSY K ON K.TAB = C.TAB UNION SELECT KOD, 'PLN' FROM CENKH", k); foreach (DataRow r in k.Tables[0].Rows) { double n = 0, b = 0; cp.GetCenSprz(Convert.ToString(Wybrany("INDEKS")), r[0].ToString(), r[1].ToString(), ref n, ref b, 1d); t.Rows.Add(r[0], r[1], n, b); } Pokaz("Ceny " + Wybrany("INDEKS"), t); });
 			Dodaj(mCeny, "Stan lokalny zaznaczonego towaru", (s, e) => Pokaz("Stan " + Wybrany("INDEKS"), cp.OpenStan(Convert.ToString(Wybrany("INDEKS")))));
 			Dodaj(mImport, "Import ofert z pliku XML...", (s, e) => { string f = Plik(false, "Oferty (*.xml)|*.xml|Wszystkie pliki|*.*"); if (f != null) cp.UpdWarFile(f); });
 			Dodaj(mImport, "Usuń oferty kontrahenta", (s, e) => { DataSet k = new DataSet(); new DataGateway.DataAccessLayer(conn).FillDataSet("SELECT DISTINCT VARMEKOD FROM STOK_OZEL", k); foreach (DataRow r in k.Tables[0].Rows) if (MessageBox.Show(this, "Usunąć oferty kontrahenta " + r[0] + "?", "Oferty", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) cp.DelWarOdb(r[0].ToString()); });
 			Dodaj(mImport, "Kopia ofert do pliku...", (s, e) => { string f = Plik(true, "Kopia ofert (*.xml)|*.xml"); if (f != null) cp.CennikOfertyBackupWrite(f); });
 			Dodaj(mImport, "Odtworzenie ofert z kopii...", (s, e) => { string f = Plik(false, "Kopia ofert (*.xml)|*.xml"); if (f != null) cp.CennikOfertyBackupRead(f); });
-			// --- h002web ---
 			Dodaj(mSerwis, "Zaloguj do serwisu", (s, e) => cp.UserLogin(this));
 			Dodaj(mCeny, "Cena sprzedaży on-line", (s, e) => { double n = 0, b = 0; cp.GetCenSprzOnLine(this, Convert.ToString(Wybrany("INDEKS")), "PLN", ref n, ref b); Pokaz("Cena sprzedaży on-line", "netto " + n + ", brutto " + b); });
 			Dodaj(mCeny, "Ceny towaru z serwisu", (s, e) => Pokaz("Ceny towaru z serwisu", cp.CennikTowaryWebInfoShow(this, Convert.ToString(Wybrany("INDEKS")), "PLN")));
 			Dodaj(mSerwis, "Stany on-line", (s, e) => Pokaz("Stany on-line", cp.OpenStanOn(Convert.ToString(Wybrany("INDEKS")))));
 			Dodaj(mSerwis, "Oferty i rabaty z serwisu", (s, e) => cp.UpdWarWww(this));
 			Dodaj(mSerwis, "Zgoda na eksport cennika", (s, e) => Pokaz("Eksport cennika", cp.EksportCennikPozwol(this) ? "Eksport cennika dozwolony" : "Eksport cennika niedozwolony"));
-			// --- h002nal ---
 			Dodaj(mOkna, "Należności", (s, e) => cp.NaleznosciShow(this, "EVLEVIAKatalog"));
-			// --- h002fak ---
 			Dodaj(mOkna, "Faktury", (s, e) => cp.FakturyShow(this));
-			// --- h002imp ---
 			Dodaj(mImport, "Import cennika z pliku...", (s, e) => { string f = Plik(false, "Cennik (*.txt;*.csv)|*.txt;*.csv|Wszystkie pliki|*.*"); if (f != null) { cp.ImportCennikFromFile(this, f); cdb.Init(JezykCennika()); CennikPokaz(); } });
 			Dodaj(mImport, "Import stanów z archiwum 7z...", (s, e) => { string f = Plik(false, "Stany (*.7z)|*.7z|Wszystkie pliki|*.*"); if (f != null) cp.ImpStany(f); });
 			Dodaj(mImport, "Import stanów z serwera", (s, e) => cp.ImpStanyFtp((string)conf["STANY_ADRES"], (string)conf["STANY_PLIK"]));
 			Dodaj(mOkna, "Umowy bonusowe", (s, e) => cp.UmowyBonusoweShow(this));
 			Dodaj(mOkna, "Rysunki towaru", (s, e) => { object p = Wybrany("IDP") ?? Wybrany("ID_PRODUCENTA"); cp.RysunkiOnLinePobierz(this, Convert.ToString(Wybrany("INDEKS")), Convert.ToString(Wybrany("NRK") ?? Wybrany("NR_KATALOGOWY")), p == null || p == DBNull.Value ? (short)-1 : Convert.ToInt16(p)); });
-			// --- h005 ---
 			kosz = kosz ?? new OrderReports.BasketForm(conn, ref cp, cLng, cdb);
 			Dodaj(mKoszyk, "Koszyk zamówień", (s, e) => kosz.OpenFrmKosz(this, "PLN", "B", (string)conf["ODBIORCA"] ?? ""));
 			Dodaj(mKoszyk, "Dodaj zaznaczony towar do koszyka", (s, e) => kosz.AddPoz(Convert.ToString(Wybrany("INDEKS")), 0, 0, Convert.ToString(Wybrany("INDEKS")), Convert.ToString(Wybrany("NAZWA")), Convert.ToString(Wybrany("JEDNOSTKA")), Convert.ToString(Wybrany("CENAVAT")), 0, 0));
 			Dodaj(mKoszyk, "Kopia koszyków do pliku...", (s, e) => { string f = Plik(true, "Kopia koszyków (*.xml)|*.xml"); if (f != null) kosz.CennikKoszBackupWrite(f); });
 			Dodaj(mKoszyk, "Odtworzenie koszyków z kopii...", (s, e) => { string f = Plik(false, "Kopia koszyków (*.xml)|*.xml"); if (f != null) kosz.CennikKoszBackupRead(f); });
-			// --- h003 ---
 			Dodaj(mPomoc, "Pomoc", (s, e) => new FenleTor.frmShowRtf(cLng, cLng.GetText(Name + "Pomoc", "Pomoc")).ShowDialog(this));
 			Dodaj(mPomoc, "Zamknij", (s, e) => Close());
 		}
