@@ -34,9 +34,9 @@ namespace prisanex
             SQL = SQL + "and dtod <= 'NOW')";
             SQL = SQL + ") tbl2 on (tbl3.id = tbl2.id) ";
             SQL = SQL + " join cen tbl1 on (tbl1.techind = tbl2.techind) ";
-            SQL = SQL + " where tbl1.numer = '" + Nb7flqxCv + "' ";
+            SQL = SQL + " where tbl1.numer = '" + pAttIDCennik + "' ";
             SQL = SQL + " and tbl3.kodtow = '" + kodtowList.Replace("'", "''") + "'";
-            dp.PerformStartP(SQL, "kodtow;", ds, uHmsnJWMS);
+            dp.FillTable(SQL, "kodtow", ds, fbConnection);
             if (ds.Tables.IndexOf("kodtow") != -1 && ds.Tables["kodtow"] != null)
             {
                 dwResult = ds.Tables["kodtow"].DefaultView;
@@ -75,7 +75,7 @@ namespace prisanex
             {
                 SQL = SQL + " AND 1 = 0";
             }
-            dp.PerformStartP(SQL, "ZAM;", ds, uHmsnJWMS);
+            dp.FillTable(SQL, "ZAM", ds, fbConnection);
             if (ds.Tables.IndexOf("ZAM") != -1 && ds.Tables["ZAM"] != null)
             {
                 dwResult = ds.Tables["ZAM"].DefaultView;
@@ -100,7 +100,7 @@ namespace prisanex
             SQL = SQL + ",decode('" + rodzaj + "', 'B', DET_BRUTTO, DET_NETTO) * (coalesce(ILE, 0) + coalesce(ILE_P, 0)) as WAR_DET ";
             SQL = SQL + ",VAT_KOD from ZAM_POZ WHERE ";
             SQL = SQL + "ZAM_ID = " + zamowienieid;
-            dp.PerformStartP(SQL, "ZAM_POZ;", ds, uHmsnJWMS);
+            dp.FillTable(SQL, "ZAM_POZ", ds, fbConnection);
             if (ds.Tables.IndexOf("ZAM_POZ") != -1 && ds.Tables["ZAM_POZ"] != null)
             {
                 dwResult = ds.Tables["ZAM_POZ"].DefaultView;
@@ -123,7 +123,7 @@ namespace prisanex
 
             string SQL = "select * from ZAMPOT WHERE ZAM_ID = " + zamowienieid;
 
-            dp.PerformStartP(SQL, "ZAMPOT;", ds, uHmsnJWMS);
+            dp.FillTable(SQL, "ZAMPOT", ds, fbConnection);
             if (ds.Tables.IndexOf("ZAMPOT") != -1 && ds.Tables["ZAMPOT"] != null)
             {
                 dwResult = ds.Tables["ZAMPOT"].DefaultView;
@@ -141,10 +141,10 @@ namespace prisanex
 
             SQL = "select Z.*, Z.DOK_ZA as DOKZALIST from ZAM Z WHERE ";
             SQL = SQL + "Z.ZAM_ID = '" + id + "'";
-            dp.PerformStartP(SQL, "NAGL;", ds, uHmsnJWMS);
+            dp.FillTable(SQL, "NAGL", ds, fbConnection);
             e = "select * from ZAM_POZ WHERE ";
             e = e + "ZAM_ID = '" + id + "' order by LP";
-            dp.PerformStartP(e, "POZ;", ds, uHmsnJWMS);
+            dp.FillTable(e, "POZ", ds, fbConnection);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -7,24 +7,10 @@ namespace prisanex
     public partial class cendb
     {
         //! czy teksty z bazy pokazywac bez konwersji strony kodowej (jezyk polski)
-        private bool hVJb93MEY()
+        private bool NoTextConversion()
         {
-            return wNR8lnxIV == 0;
+            return jezykNr == 0;
         }
-
-        private bool NoTextConversion() { return hVJb93MEY(); }
-
-        private bool IsFbird() { return hVJb93MEY(); }
-
-        //! konwersja tekstu z bazy na strone kodowa wybranego jezyka
-        private string uLlNCDRki(string o)
-        {
-            return KonwertujTekst(o);
-        }
-
-        private string ConvertText(string o) { return uLlNCDRki(o); }
-
-        private string StrToUniCode(string o) { return uLlNCDRki(o); }
 
         private static void DirFileDelete(string file)
         {
@@ -39,15 +25,15 @@ namespace prisanex
         //! widok biezacej listy cennika (dla koszyka)
         public DataView GetView()
         {
-            return Jr39oDaad.CENNIK.DefaultView;
+            return datasetCennik.CENNIK.DefaultView;
         }
 
         //! cena, waluta i marza wiersza dla sellarex.GetCenRow
         private void CennikCenaSet(sellarex.DatasetCennik.CENNIKRow row)
         {
-            row.idcennik = Convert.ToDouble(lJuITGhw6["IDCENNIK"]);
-            row.ZMODYF = lJuITGhw6["ZMODYF"].ToString();
-            row.MARZA = Convert.ToDouble(lJuITGhw6["MARZA"]);
+            row.idcennik = Convert.ToDouble(cennikReader["IDCENNIK"]);
+            row.ZMODYF = cennikReader["ZMODYF"].ToString();
+            row.MARZA = Convert.ToDouble(cennikReader["MARZA"]);
         }
     }
 }

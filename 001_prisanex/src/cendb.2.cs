@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using NLog;
-using cendbclass = DataAccess.DatabaseHelper;
+using DataAccess;
 
 using sellarex;
 
@@ -14,7 +14,7 @@ namespace prisanex
             string zapytanie = "";
 
             {
-                RIAwOjXxw = firkod;
+                ostatniFirkod = firkod;
                 zapytanie += "SELECT ";
                 zapytanie += "  T.KODTOW AS INDEKS, T.KODTOW AS INDEKS1, T.KODTOW AS KODTOW, C.CN_KOD3 AS KOD, ";
                 zapytanie += "  T.NAZWA AS NAZWA, T.NAZWA AS NAZWA1, T.OPIS AS OPIS, T.UWAGI AS UWAGI, ";
@@ -38,7 +38,7 @@ namespace prisanex
                 zapytanie += "  LEFT JOIN GRUPA G ON (G.ID = T.ID_GRUPY) ";
                 zapytanie += "  LEFT JOIN GRUPA GN ON (GN.ID = G.ID_NADRZ) ";
                 zapytanie += "  LEFT JOIN PRODUCENT PR ON (PR.ID = T.ID_PRODUCENTA) ";
-                zapytanie += "  LEFT JOIN CEN P ON (P.TOWAR = T.ID AND P.NUMER = '" + EscapeSql(Nb7flqxCv) + "') ";
+                zapytanie += "  LEFT JOIN CEN P ON (P.TOWAR = T.ID AND P.NUMER = '" + EscapeSql(pAttIDCennik) + "') ";
                 zapytanie += "  LEFT JOIN CEN_CENNIK CC ON (CC.ID = P.NUMER) ";
                 zapytanie += "  LEFT JOIN STANY S ON (S.TOWKOD = T.KODTOW AND S.FIRKOD = C.CN_FIRKOD) ";
                 zapytanie += "WHERE 1 = 1 ";
@@ -46,7 +46,7 @@ namespace prisanex
                 if (pAttIDMarka.Length > 0) zapytanie += " AND T.MARKA = '" + EscapeSql(pAttIDMarka) + "' ";
                 if (pAttIDGrupa.Length > 0) zapytanie += " AND (G.KOD = '" + EscapeSql(pAttIDGrupa) + "' OR GN.KOD = '" + EscapeSql(pAttIDGrupa) + "') ";
                 if (pAttIDGrupaParent != -1) zapytanie += " AND (G.ID = " + pAttIDGrupaParent + " OR G.ID_NADRZ = " + pAttIDGrupaParent + ") ";
-                if (pAttTowarPublikujInternet.Length > 0) zapytanie += " AND G.POZIOM = '" + EscapeSql(pAttTowarPublikujInternet) + "' ";
+                if (pAttGrupaPoziom.Length > 0) zapytanie += " AND G.POZIOM = '" + EscapeSql(pAttGrupaPoziom) + "' ";
                 if (pAttIDProducent.Length > 0) zapytanie += " AND PR.NAZWA = '" + EscapeSql(pAttIDProducent) + "' ";
                 if (pAttKodNr.Length > 0) zapytanie += " AND T.KODTOW CONTAINING '" + EscapeSql(pAttKodNr) + "' ";
                 if (pAttKodNazwa.Length > 0) zapytanie += " AND T.NAZWA CONTAINING '" + EscapeSql(pAttKodNazwa) + "' ";
@@ -66,14 +66,14 @@ namespace prisanex
         {
             {
 
-                cendbclass mydb = new cendbclass(in2EQwGX2);
+                DatabaseHelper mydb = new DatabaseHelper(parentControl);
 
                 string zapytanie = CennikListaGetSqlString(-1, firkod);
 
-                rowsCount = mydb.GetQueryResultCount(zapytanie, uHmsnJWMS);
+                rowsCount = mydb.GetIntValue(zapytanie, fbConnection);
                 if (rowsCount < 1) return null;
 
-                return (FirebirdSql.Data.FirebirdClient.FbDataReader)mydb.QueryWithReturn(zapytanie, uHmsnJWMS);
+                return mydb.ExecuteReader(zapytanie, fbConnection);
 
             }
         }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.Odbc;
 using sellarex;
-using FBSqlToSet = DataAccess.DatabaseHelper;
+using DataAccess;
 
 namespace prisanex
 {
@@ -12,38 +12,38 @@ namespace prisanex
 	    public System.Data.DataView CennikListaGet(int ilosc, string firkod)
 	    {
 	    	DataView dv = null;
-			FBSqlToSet sqlToSet = new FBSqlToSet(this.in2EQwGX2);
+			DatabaseHelper sqlToSet = new DatabaseHelper(this.parentControl);
 
-			if (this.r1j2GOaEn.Tables["PRICE"] != null)
+			if (this.dataSet.Tables["PRICE"] != null)
 			{
-				this.r1j2GOaEn.Tables["PRICE"].Clear();
-				this.r1j2GOaEn.Tables["PRICE"].DefaultView.RowFilter = "";
-				this.r1j2GOaEn.Tables["PRICE"].DefaultView.Sort = "";
-				this.r1j2GOaEn.Tables["PRICE"].Columns.Clear();
-				OhRLDIYNy = false;
+				this.dataSet.Tables["PRICE"].Clear();
+				this.dataSet.Tables["PRICE"].DefaultView.RowFilter = "";
+				this.dataSet.Tables["PRICE"].DefaultView.Sort = "";
+				this.dataSet.Tables["PRICE"].Columns.Clear();
+				cennikWczytany = false;
 			}
 
             string SQLSting = CennikListaGetSqlString(ilosc, firkod);
 
-			sqlToSet.sqltodataset(SQLSting, "PRICE", this.r1j2GOaEn, this.uHmsnJWMS);
+			sqlToSet.FillTable(SQLSting, "PRICE", this.dataSet, this.fbConnection);
 			int j = 0;
-			if (this.r1j2GOaEn.Tables["PRICE"] == null)
+			if (this.dataSet.Tables["PRICE"] == null)
 	        {
 	        	///nothing to return
-		        OhRLDIYNy = false;
+		        cennikWczytany = false;
 		       	return dv;
 	        }
-		    dv = this.r1j2GOaEn.Tables["PRICE"].DefaultView;
-			if (!hVJb93MEY())
+		    dv = this.dataSet.Tables["PRICE"].DefaultView;
+			if (!NoTextConversion())
 	        {
 				for (j = 0; j < dv.Count; j++)
 				{
-					dv[j]["CENTRALA"] = uLlNCDRki(dv[j]["CENTRALA"].ToString());
-					dv[j]["FIRMA"] = uLlNCDRki(dv[j]["FIRMA"].ToString());
+					dv[j]["CENTRALA"] = ConvertText(dv[j]["CENTRALA"].ToString());
+					dv[j]["FIRMA"] = ConvertText(dv[j]["FIRMA"].ToString());
 				}
 	        }
 			dv.Sort = "FULLPRICE ASC";
-	        OhRLDIYNy = true;
+	        cennikWczytany = true;
 			return dv;
 	    }
 	}

@@ -1,5 +1,5 @@
 using sellarex;
-using xukyaaa1g1OlPRk9tm = DataAccess.DatabaseHelper;
+using DataAccess;
 using FirebirdSql.Data.FirebirdClient;
 using System;
 using System.Data;
@@ -11,175 +11,175 @@ namespace prisanex
 		public DataView CennikListaGetReader(int ilosc, string firkod, sellarex.sellarex cp)
 		{
 			string str = null;
-			xukyaaa1g1OlPRk9tm SQLCtrl = null;
+			DatabaseHelper SQLCtrl = null;
 			int num = 0;
 			sellarex.DatasetCennik.CENNIKRow row = null;
 			DataView dataView = null;
 
-			SQLCtrl = new xukyaaa1g1OlPRk9tm(this.in2EQwGX2);
-			this.sU0kqcHAI = 0;
-			if (this.Jr39oDaad.CENNIK != null)
+			SQLCtrl = new DatabaseHelper(this.parentControl);
+			this.wczytaneWiersze = 0;
+			if (this.datasetCennik.CENNIK != null)
 			{
-				this.Jr39oDaad.CENNIK.Clear();
-				this.Jr39oDaad.CENNIK.DefaultView.RowFilter = "";
-				this.Jr39oDaad.CENNIK.DefaultView.Sort = "";
-				this.OhRLDIYNy = false;
+				this.datasetCennik.CENNIK.Clear();
+				this.datasetCennik.CENNIK.DefaultView.RowFilter = "";
+				this.datasetCennik.CENNIK.DefaultView.Sort = "";
+				this.cennikWczytany = false;
 			}
 
 			str = this.CennikListaGetSqlString(ilosc, firkod);
-			this.lJuITGhw6 = (FbDataReader)SQLCtrl.GetReader(str, this.uHmsnJWMS);
+			this.cennikReader = SQLCtrl.ExecuteReader(str, this.fbConnection);
 
-			if (this.lJuITGhw6.HasRows)
+			if (this.cennikReader.HasRows)
 			{
 				if (cp != null)
 				{
 					cp.SetUPSFile("");
 				}
 				num = 0;
-				this.Jr39oDaad.CENNIK.BeginLoadData();
-				while (num < 200 && this.lJuITGhw6.Read())
+				this.datasetCennik.CENNIK.BeginLoadData();
+				while (num < 200 && this.cennikReader.Read())
 				{
-					row = (sellarex.DatasetCennik.CENNIKRow)this.Jr39oDaad.CENNIK.NewRow();
-					row.INDEKS = this.lJuITGhw6["INDEKS"].ToString();
-					row.NAZWA = this.lJuITGhw6["NAZWA"].ToString();
+					row = (sellarex.DatasetCennik.CENNIKRow)this.datasetCennik.CENNIK.NewRow();
+					row.INDEKS = this.cennikReader["INDEKS"].ToString();
+					row.NAZWA = this.cennikReader["NAZWA"].ToString();
 					row.RABAT_PROCENT = 0f;
-					if (this.lJuITGhw6["KOD_EAN"] != DBNull.Value)
+					if (this.cennikReader["KOD_EAN"] != DBNull.Value)
 					{
-						row.KOD_EAN = this.lJuITGhw6["KOD_EAN"].ToString();
+						row.KOD_EAN = this.cennikReader["KOD_EAN"].ToString();
 					}
 					row.RABAT_OST1 = 0f;
 					row.CENAVAT = 0f;
-					if (this.lJuITGhw6["CENAVAT"] != DBNull.Value)
+					if (this.cennikReader["CENAVAT"] != DBNull.Value)
 					{
-						row.CENAVAT = Convert.ToSingle(this.lJuITGhw6["CENAVAT"]);
+						row.CENAVAT = Convert.ToSingle(this.cennikReader["CENAVAT"]);
 					}
-					if (this.lJuITGhw6["FIRMA"] != DBNull.Value)
+					if (this.cennikReader["FIRMA"] != DBNull.Value)
 					{
-						row.FIRMA = this.lJuITGhw6["FIRMA"].ToString();
+						row.FIRMA = this.cennikReader["FIRMA"].ToString();
 					}
-					if (this.lJuITGhw6["ILOSC"] != DBNull.Value)
+					if (this.cennikReader["ILOSC"] != DBNull.Value)
 					{
-						row.ILOSC = Convert.ToSingle(this.lJuITGhw6["ILOSC"]);
+						row.ILOSC = Convert.ToSingle(this.cennikReader["ILOSC"]);
 					}
 					row.CENA_NETTO = 0f;
-					if (this.lJuITGhw6["JEDNOSTKA"] != DBNull.Value)
+					if (this.cennikReader["JEDNOSTKA"] != DBNull.Value)
 					{
-						row.JEDNOSTKA = this.lJuITGhw6["JEDNOSTKA"].ToString();
+						row.JEDNOSTKA = this.cennikReader["JEDNOSTKA"].ToString();
 					}
-					if (this.lJuITGhw6["ILOSC_OPAK"] != DBNull.Value)
+					if (this.cennikReader["ILOSC_OPAK"] != DBNull.Value)
 					{
-						row.ILOSC_OPAK = this.lJuITGhw6["ILOSC_OPAK"].ToString();
+						row.ILOSC_OPAK = this.cennikReader["ILOSC_OPAK"].ToString();
 					}
 					row.FLAGA_OPC2 = 1;
-					if (this.lJuITGhw6["POZYCJA"] != DBNull.Value)
+					if (this.cennikReader["POZYCJA"] != DBNull.Value)
 					{
-						row.POZYCJA = this.lJuITGhw6["POZYCJA"].ToString();
+						row.POZYCJA = this.cennikReader["POZYCJA"].ToString();
 					}
-					if (this.lJuITGhw6["GRUPACENNOWA"] != DBNull.Value)
+					if (this.cennikReader["GRUPACENNOWA"] != DBNull.Value)
 					{
-						row.GRUPACENNOWA = this.lJuITGhw6["GRUPACENNOWA"].ToString();
+						row.GRUPACENNOWA = this.cennikReader["GRUPACENNOWA"].ToString();
 					}
-					if (this.lJuITGhw6["CENA_DETALICZNA"] != DBNull.Value)
+					if (this.cennikReader["CENA_DETALICZNA"] != DBNull.Value)
 					{
-						row.CENA_DETALICZNA = this.lJuITGhw6["CENA_DETALICZNA"].ToString();
+						row.CENA_DETALICZNA = this.cennikReader["CENA_DETALICZNA"].ToString();
 					}
-					if (this.lJuITGhw6["VECT"] != DBNull.Value)
+					if (this.cennikReader["VECT"] != DBNull.Value)
 					{
-						row.VECT = this.lJuITGhw6["VECT"].ToString();
+						row.VECT = this.cennikReader["VECT"].ToString();
 					}
-					if (this.lJuITGhw6["PROMOCJA"] != DBNull.Value)
+					if (this.cennikReader["PROMOCJA"] != DBNull.Value)
 					{
-						row.PROMOCJA = this.lJuITGhw6["PROMOCJA"].ToString();
+						row.PROMOCJA = this.cennikReader["PROMOCJA"].ToString();
 					}
-					if (this.lJuITGhw6["OPCJA"] != DBNull.Value)
+					if (this.cennikReader["OPCJA"] != DBNull.Value)
 					{
-						row.OPCJA = this.lJuITGhw6["OPCJA"].ToString();
+						row.OPCJA = this.cennikReader["OPCJA"].ToString();
 					}
-					if (this.lJuITGhw6["DATA_OD"] != DBNull.Value)
+					if (this.cennikReader["DATA_OD"] != DBNull.Value)
 					{
-						row.OKRES_CENY_OD = Convert.ToDateTime(this.lJuITGhw6["DATA_OD"]);
+						row.OKRES_CENY_OD = Convert.ToDateTime(this.cennikReader["DATA_OD"]);
 					}
-					if (this.lJuITGhw6["DATA_DO"] != DBNull.Value)
+					if (this.cennikReader["DATA_DO"] != DBNull.Value)
 					{
-						row.OKRES_CENY_DO = Convert.ToDateTime(this.lJuITGhw6["DATA_DO"]);
+						row.OKRES_CENY_DO = Convert.ToDateTime(this.cennikReader["DATA_DO"]);
 					}
-					if (this.lJuITGhw6["DO_ZAMOWIENIA"] != DBNull.Value)
+					if (this.cennikReader["DO_ZAMOWIENIA"] != DBNull.Value)
 					{
-						row.DO_ZAMOWIENIA = this.lJuITGhw6["DO_ZAMOWIENIA"].ToString();
+						row.DO_ZAMOWIENIA = this.cennikReader["DO_ZAMOWIENIA"].ToString();
 					}
-					if (this.lJuITGhw6["ILOSC_NA_MAGAZYNIE"] != DBNull.Value)
+					if (this.cennikReader["ILOSC_NA_MAGAZYNIE"] != DBNull.Value)
 					{
-						row.ILOSC_NA_MAGAZYNIE = Convert.ToSingle(this.lJuITGhw6["ILOSC_NA_MAGAZYNIE"]);
+						row.ILOSC_NA_MAGAZYNIE = Convert.ToSingle(this.cennikReader["ILOSC_NA_MAGAZYNIE"]);
 					}
-					if (this.lJuITGhw6["JM"] != DBNull.Value)
+					if (this.cennikReader["JM"] != DBNull.Value)
 					{
-						row.JMDODATKOWA = this.lJuITGhw6["JM"].ToString();
+						row.JMDODATKOWA = this.cennikReader["JM"].ToString();
 					}
-					if (this.lJuITGhw6["KOD"] != DBNull.Value)
+					if (this.cennikReader["KOD"] != DBNull.Value)
 					{
-						row.INDEKSDODATKOWY = this.lJuITGhw6["KOD"].ToString();
+						row.INDEKSDODATKOWY = this.cennikReader["KOD"].ToString();
 					}
-					if (this.lJuITGhw6["REMANENT"] != DBNull.Value)
+					if (this.cennikReader["REMANENT"] != DBNull.Value)
 					{
-						row.REMANENT = Convert.ToBoolean(this.lJuITGhw6["REMANENT"]);
+						row.REMANENT = Convert.ToBoolean(this.cennikReader["REMANENT"]);
 					}
-					if (this.lJuITGhw6["Nazwa_aktywnosci"] != DBNull.Value)
+					if (this.cennikReader["Nazwa_aktywnosci"] != DBNull.Value)
 					{
-						row.NAZWADODATKOWA = this.lJuITGhw6["Nazwa_aktywnosci"].ToString();
+						row.NAZWADODATKOWA = this.cennikReader["Nazwa_aktywnosci"].ToString();
 					}
-					if (this.lJuITGhw6["NIETYKALNE"] != DBNull.Value)
+					if (this.cennikReader["NIETYKALNE"] != DBNull.Value)
 					{
-						row.NIETYKALNE = Convert.ToBoolean(this.lJuITGhw6["NIETYKALNE"]);
+						row.NIETYKALNE = Convert.ToBoolean(this.cennikReader["NIETYKALNE"]);
 					}
-					if (this.lJuITGhw6["Data_aktywnosci"] != DBNull.Value)
+					if (this.cennikReader["Data_aktywnosci"] != DBNull.Value)
 					{
-						row.DATADODATKOWA = this.lJuITGhw6["Data_aktywnosci"].ToString();
+						row.DATADODATKOWA = this.cennikReader["Data_aktywnosci"].ToString();
 					}
-					if (this.lJuITGhw6["REMANENT_DATA"] != DBNull.Value)
+					if (this.cennikReader["REMANENT_DATA"] != DBNull.Value)
 					{
-						row.REMANENT_DATA = this.lJuITGhw6["REMANENT_DATA"].ToString();
+						row.REMANENT_DATA = this.cennikReader["REMANENT_DATA"].ToString();
 					}
-					if (this.lJuITGhw6["DATA_PZ"] != DBNull.Value)
+					if (this.cennikReader["DATA_PZ"] != DBNull.Value)
 					{
-						row.DATADOSTAWY_DATE = Convert.ToDateTime(this.lJuITGhw6["DATA_PZ"]);
+						row.DATADOSTAWY_DATE = Convert.ToDateTime(this.cennikReader["DATA_PZ"]);
 					}
-					if (this.lJuITGhw6["CENA_SPRZEDAZY_DO"] != DBNull.Value)
+					if (this.cennikReader["CENA_SPRZEDAZY_DO"] != DBNull.Value)
 					{
-						row.CENA_SPRZEDAZY_DO = Convert.ToSingle(this.lJuITGhw6["CENA_SPRZEDAZY_DO"]);
+						row.CENA_SPRZEDAZY_DO = Convert.ToSingle(this.cennikReader["CENA_SPRZEDAZY_DO"]);
 					}
-					if (this.lJuITGhw6["wartosc1"] != DBNull.Value)
+					if (this.cennikReader["wartosc1"] != DBNull.Value)
 					{
-						row.OPERACJA = this.lJuITGhw6["wartosc1"].ToString();
+						row.OPERACJA = this.cennikReader["wartosc1"].ToString();
 					}
 					this.CennikCenaSet(row);
 					if (cp != null)
 					{
 						cp.GetCenRow(ref row, "CENA_DETALICZNA");
 					}
-					this.Jr39oDaad.CENNIK.Rows.Add(row);
+					this.datasetCennik.CENNIK.Rows.Add(row);
 					num++;
 				}
-				this.Jr39oDaad.AcceptChanges();
-				this.sU0kqcHAI = 200;
+				this.datasetCennik.AcceptChanges();
+				this.wczytaneWiersze = 200;
 			}
 
 			dataView = null;
-			if (this.Jr39oDaad.CENNIK == null)
+			if (this.datasetCennik.CENNIK == null)
 			{
-				this.OhRLDIYNy = false;
+				this.cennikWczytany = false;
 				return dataView;
 			}
-			dataView = this.Jr39oDaad.CENNIK.DefaultView;
-			if (!this.hVJb93MEY())
+			dataView = this.datasetCennik.CENNIK.DefaultView;
+			if (!this.NoTextConversion())
 			{
 				for (int i = 0; i < dataView.Count; i++)
 				{
-					dataView[i]["NAZWA"] = this.uLlNCDRki(dataView[i]["NAZWA"].ToString());
-					dataView[i]["FIRMA"] = this.uLlNCDRki(dataView[i]["FIRMA"].ToString());
+					dataView[i]["NAZWA"] = this.ConvertText(dataView[i]["NAZWA"].ToString());
+					dataView[i]["FIRMA"] = this.ConvertText(dataView[i]["FIRMA"].ToString());
 				}
 			}
 			dataView.Sort = "INDEKS";
-			this.OhRLDIYNy = true;
+			this.cennikWczytany = true;
 			return dataView;
 		}
 	}

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Runtime.CompilerServices;
+using prisanex.Resources;
 
 namespace prisanex
 {
@@ -15,19 +16,19 @@ namespace prisanex
             sellarex.DatasetCennik.CENNIKRow row = null;
             int index = 0;
 
-            if (lJuITGhw6 == null)
+            if (cennikReader == null)
             {
                 return;
             }
 
-            if (lJuITGhw6.HasRows)
+            if (cennikReader.HasRows)
             {
                 chunk = 0;
-                Jr39oDaad.CENNIK.Clear();
-                while (chunk < 100 && lJuITGhw6.Read())
+                datasetCennik.CENNIK.Clear();
+                while (chunk < 100 && cennikReader.Read())
                 {
                     //! utworzenie wiersza listy cennik
-                    row = Jr39oDaad.CENNIK.NewCENNIKRow();
+                    row = datasetCennik.CENNIK.NewCENNIKRow();
                     row.SYMBOL = CennikField(3010).ToString();
                     row.NAZWA = CennikField(3026).ToString();
                     row.CENA = 0f;
@@ -144,34 +145,34 @@ namespace prisanex
                     if (cp != null)
                     {
                         //! pobranie wiersza bazy na podstawie danych z cennika
-                        cp.GetCenRow(ref row, StringResources.Get(3324));
+                        cp.GetCenRow(ref row, StringTable.GetString(3324));
                     }
-                    Jr39oDaad.CENNIK.AddCENNIKRow(row);
+                    datasetCennik.CENNIK.AddCENNIKRow(row);
                     chunk = chunk + 1;
                 }
-                Jr39oDaad.AcceptChanges();
-                sU0kqcHAI = sU0kqcHAI + 100;
+                datasetCennik.AcceptChanges();
+                wczytaneWiersze = wczytaneWiersze + 100;
             }
 
             view = null;
-            if (Jr39oDaad.CENNIK == null)
+            if (datasetCennik.CENNIK == null)
             {
                 return;
             }
-            view = Jr39oDaad.CENNIK.DefaultView;
+            view = datasetCennik.CENNIK.DefaultView;
             if (!NoTextConversion())
             {
                 for (index = 0; index < view.Count; index++)
                 {
-                    view[index][StringResources.Get(3334)] = ConvertText(view[index][StringResources.Get(3334)].ToString());
-                    view[index][StringResources.Get(3348)] = ConvertText(view[index][StringResources.Get(3348)].ToString());
+                    view[index][StringTable.GetString(3334)] = ConvertText(view[index][StringTable.GetString(3334)].ToString());
+                    view[index][StringTable.GetString(3348)] = ConvertText(view[index][StringTable.GetString(3348)].ToString());
                 }
             }
         }
 
         private object CennikField(int id)
         {
-            return lJuITGhw6[StringResources.Get(id)];
+            return cennikReader[StringTable.GetString(id)];
         }
 
         //! pobranie listy cennik w postaci DataView
@@ -179,11 +180,11 @@ namespace prisanex
         public DataView CennikListaGetTable()
         {
             DataView view = null;
-            if (r1j2GOaEn.Tables[StringResources.Get(2948)] == null)
+            if (dataSet.Tables[StringTable.GetString(2948)] == null)
             {
                 return view;
             }
-            view = r1j2GOaEn.Tables[StringResources.Get(2948)].DefaultView;
+            view = dataSet.Tables[StringTable.GetString(2948)].DefaultView;
             return view;
         }
 
@@ -191,11 +192,11 @@ namespace prisanex
         public DataView CennikListaShow()
         {
             DataView view = null;
-            if (!OhRLDIYNy)
+            if (!cennikWczytany)
             {
                 return view;
             }
-            view = r1j2GOaEn.Tables[StringResources.Get(2948)].DefaultView;
+            view = dataSet.Tables[StringTable.GetString(2948)].DefaultView;
             return view;
         }
     }

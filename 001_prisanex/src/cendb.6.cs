@@ -4,7 +4,7 @@ using FirebirdSql.Data.FirebirdClient;
 
 namespace prisanex
 {
-    using prisanex = DataAccess.DatabaseHelper;
+    using DataAccess;
     /// <summary>
     /// Lista Cennika
     /// </summary>
@@ -25,8 +25,8 @@ namespace prisanex
         {
             DataView Temp = null;
 
-            prisanex Query = new prisanex(in2EQwGX2);
-            if (r1j2GOaEn.Tables["DCPP_CENNIKMARKAGET"] != null) r1j2GOaEn.Tables["DCPP_CENNIKMARKAGET"].Clear();
+            DatabaseHelper Query = new DatabaseHelper(parentControl);
+            if (dataSet.Tables["DCPP_CENNIKMARKAGET"] != null) dataSet.Tables["DCPP_CENNIKMARKAGET"].Clear();
             string Zapytanie = "SELECT * FROM PP_CENNIKMARKAGET(";
 
             if (kodmarka.Length > 0)
@@ -34,11 +34,11 @@ namespace prisanex
             else
                 Zapytanie = Zapytanie + "NULL";
 
-            Query.ExecuteQuery(Zapytanie + ")", "DCPP_CENNIKMARKAGET", r1j2GOaEn, uHmsnJWMS);
+            Query.FillTable(Zapytanie + ")", "DCPP_CENNIKMARKAGET", dataSet, fbConnection);
 
-            if (r1j2GOaEn.Tables["DCPP_CENNIKMARKAGET"] != null)
+            if (dataSet.Tables["DCPP_CENNIKMARKAGET"] != null)
             {
-                Temp = (DataView)(r1j2GOaEn.Tables["DCPP_CENNIKMARKAGET"].DefaultView);
+                Temp = (DataView)(dataSet.Tables["DCPP_CENNIKMARKAGET"].DefaultView);
                 Temp.Sort = "LP";
             }
             return Temp;
@@ -52,32 +52,32 @@ namespace prisanex
         public DataView CennikGrupaGet(string kodgrupa)
         {
             DataView Temp = null;
-            prisanex Query = new prisanex(in2EQwGX2);
-            if (r1j2GOaEn.Tables["DCPP_CENNIKGRUPAGET"] != null)
+            DatabaseHelper Query = new DatabaseHelper(parentControl);
+            if (dataSet.Tables["DCPP_CENNIKGRUPAGET"] != null)
             {
-                r1j2GOaEn.Tables["DCPP_CENNIKGRUPAGET"].Clear();
-                r1j2GOaEn.Tables["DCPP_CENNIKGRUPAGET"].DefaultView.Sort = "";
+                dataSet.Tables["DCPP_CENNIKGRUPAGET"].Clear();
+                dataSet.Tables["DCPP_CENNIKGRUPAGET"].DefaultView.Sort = "";
             }
             string Zapytanie = "SELECT * FROM PP_CENNIKGRUPAGET(";
 
-            Zapytanie = Zapytanie + "\'" + EscapeSql(RIAwOjXxw) + "\'";
+            Zapytanie = Zapytanie + "\'" + EscapeSql(ostatniFirkod) + "\'";
 
             if (kodgrupa.Length > 0)
                 Zapytanie = Zapytanie + ",\'" + EscapeSql(kodgrupa) + "\'";
             else
                 Zapytanie = Zapytanie + ",NULL";
 
-            Query.ExecuteQuery(Zapytanie + ")", "DCPP_CENNIKGRUPAGET", r1j2GOaEn, uHmsnJWMS);
+            Query.FillTable(Zapytanie + ")", "DCPP_CENNIKGRUPAGET", dataSet, fbConnection);
 
-            if (r1j2GOaEn.Tables["DCPP_CENNIKGRUPAGET"] != null)
+            if (dataSet.Tables["DCPP_CENNIKGRUPAGET"] != null)
             {
-                Temp = (DataView)(r1j2GOaEn.Tables["DCPP_CENNIKGRUPAGET"].DefaultView);
+                Temp = (DataView)(dataSet.Tables["DCPP_CENNIKGRUPAGET"].DefaultView);
 
-                if (wNR8lnxIV != 0)
+                if (jezykNr != 0)
                 {
                     int I;
                     for (I = 0; I < Temp.Count; I++)
-                        Temp[I]["LP"] = uLlNCDRki(Temp[I]["LP"].ToString());
+                        Temp[I]["LP"] = ConvertText(Temp[I]["LP"].ToString());
 
                     Temp.Sort = "LP";
                 }
@@ -94,18 +94,18 @@ namespace prisanex
         public DataView CennikProducentGet()
         {
             DataView Temp = null;
-            prisanex Query = new prisanex(in2EQwGX2);
-            if (r1j2GOaEn.Tables["DCPP_CENNIKPRODUCENTGET"] != null)
+            DatabaseHelper Query = new DatabaseHelper(parentControl);
+            if (dataSet.Tables["DCPP_CENNIKPRODUCENTGET"] != null)
             {
-                r1j2GOaEn.Tables["DCPP_CENNIKPRODUCENTGET"].Clear();
-                r1j2GOaEn.Tables["DCPP_CENNIKPRODUCENTGET"].DefaultView.RowFilter = "";
+                dataSet.Tables["DCPP_CENNIKPRODUCENTGET"].Clear();
+                dataSet.Tables["DCPP_CENNIKPRODUCENTGET"].DefaultView.RowFilter = "";
             }
             string Zapytanie = "SELECT * FROM PP_CENNIKPRODUCENTGET ";
-            Query.ExecuteQuery(Zapytanie, "DCPP_CENNIKPRODUCENTGET", r1j2GOaEn, uHmsnJWMS);
+            Query.FillTable(Zapytanie, "DCPP_CENNIKPRODUCENTGET", dataSet, fbConnection);
 
-            if (r1j2GOaEn.Tables["DCPP_CENNIKPRODUCENTGET"] != null)
+            if (dataSet.Tables["DCPP_CENNIKPRODUCENTGET"] != null)
             {
-                Temp = (DataView)(r1j2GOaEn.Tables["DCPP_CENNIKPRODUCENTGET"].DefaultView);
+                Temp = (DataView)(dataSet.Tables["DCPP_CENNIKPRODUCENTGET"].DefaultView);
                 Temp.Sort = "NAZWA";
             }
             return Temp;
@@ -120,31 +120,31 @@ namespace prisanex
         public DataView CennikZamiennikiGet(string kodtow, string firkod)
         {
             DataView Temp = null;
-            prisanex Query = new prisanex(in2EQwGX2);
-            if (r1j2GOaEn.Tables["DCPP_CENNIKZAMIENNIKIGET"] != null)
+            DatabaseHelper Query = new DatabaseHelper(parentControl);
+            if (dataSet.Tables["DCPP_CENNIKZAMIENNIKIGET"] != null)
             {
-                r1j2GOaEn.Tables["DCPP_CENNIKZAMIENNIKIGET"].Clear();
-                r1j2GOaEn.Tables["DCPP_CENNIKZAMIENNIKIGET"].Columns.Clear();
+                dataSet.Tables["DCPP_CENNIKZAMIENNIKIGET"].Clear();
+                dataSet.Tables["DCPP_CENNIKZAMIENNIKIGET"].Columns.Clear();
             }
             string Zapytanie = "SELECT * FROM PP_CENNIKZAMIENNIKIGET(";
 
             Zapytanie = Zapytanie + ("\'" + EscapeSql(kodtow) + "\'");
-            if (!hVJb93MEY()) Zapytanie = Zapytanie + (",\'" + EscapeSql(Nb7flqxCv) + "\'");
+            if (!NoTextConversion()) Zapytanie = Zapytanie + (",\'" + EscapeSql(pAttIDCennik) + "\'");
             Zapytanie = Zapytanie + (",\'" + EscapeSql(firkod) + "\'");
 
-            Query.ExecuteQuery(Zapytanie + ")", "DCPP_CENNIKZAMIENNIKIGET", r1j2GOaEn, uHmsnJWMS);
+            Query.FillTable(Zapytanie + ")", "DCPP_CENNIKZAMIENNIKIGET", dataSet, fbConnection);
 
-            if (r1j2GOaEn.Tables["DCPP_CENNIKZAMIENNIKIGET"] != null)
+            if (dataSet.Tables["DCPP_CENNIKZAMIENNIKIGET"] != null)
             {
-                Temp = (DataView)(r1j2GOaEn.Tables["DCPP_CENNIKZAMIENNIKIGET"].DefaultView);
+                Temp = (DataView)(dataSet.Tables["DCPP_CENNIKZAMIENNIKIGET"].DefaultView);
 
-                if (!hVJb93MEY())
+                if (!NoTextConversion())
                 {
                     int I;
                     for (I = 0; I < Temp.Count; I++)
                     {
-                        Temp[I]["LP"] = uLlNCDRki(Temp[I]["LP"].ToString());
-                        Temp[I]["LPZAM"] = uLlNCDRki(Temp[I]["LPZAM"].ToString());
+                        Temp[I]["LP"] = ConvertText(Temp[I]["LP"].ToString());
+                        Temp[I]["LPZAM"] = ConvertText(Temp[I]["LPZAM"].ToString());
                     }
                 }
             }
@@ -158,9 +158,9 @@ namespace prisanex
         public DataView CennikZamiennikiGetTable()
         {
             DataView Temp = null;
-            if (r1j2GOaEn.Tables["DCPP_CENNIKZAMIENNIKIGET"] != null)
+            if (dataSet.Tables["DCPP_CENNIKZAMIENNIKIGET"] != null)
             {
-                Temp = (DataView)(r1j2GOaEn.Tables["DCPP_CENNIKZAMIENNIKIGET"].DefaultView);
+                Temp = (DataView)(dataSet.Tables["DCPP_CENNIKZAMIENNIKIGET"].DefaultView);
             }
             return Temp;
         }
@@ -174,17 +174,17 @@ namespace prisanex
         public DataView CennikInneNrGet(string kodtow, string excludenr)
         {
             DataView Temp = null;
-            prisanex Query = new prisanex(in2EQwGX2);
-            if (r1j2GOaEn.Tables["DCPP_CENNIKINNENRGET"] != null) r1j2GOaEn.Tables["DCPP_CENNIKINNENRGET"].Clear();
+            DatabaseHelper Query = new DatabaseHelper(parentControl);
+            if (dataSet.Tables["DCPP_CENNIKINNENRGET"] != null) dataSet.Tables["DCPP_CENNIKINNENRGET"].Clear();
             string Zapytanie = "SELECT * FROM PP_CENNIKINNENRGET(";
 
             Zapytanie = Zapytanie + ("\'" + EscapeSql(kodtow) + "\'");
             if (excludenr.Length > 0) Zapytanie = Zapytanie + (",\'" + EscapeSql(excludenr) + "\'");
 
-            Query.ExecuteQuery(Zapytanie + ")", "DCPP_CENNIKINNENRGET", r1j2GOaEn, uHmsnJWMS);
+            Query.FillTable(Zapytanie + ")", "DCPP_CENNIKINNENRGET", dataSet, fbConnection);
 
-            if (r1j2GOaEn.Tables["DCPP_CENNIKINNENRGET"] != null)
-                Temp = (DataView)(r1j2GOaEn.Tables["DCPP_CENNIKINNENRGET"].DefaultView);
+            if (dataSet.Tables["DCPP_CENNIKINNENRGET"] != null)
+                Temp = (DataView)(dataSet.Tables["DCPP_CENNIKINNENRGET"].DefaultView);
             return Temp;
         }
     }

@@ -15,7 +15,7 @@ using FirebirdSql.Data.FirebirdClient;
 namespace prisanex
 {
     using sellarex;
-    using loger = DataAccess.DatabaseHelper;
+    using DataAccess;
 
     #region dbo.ceceny
     public partial class cendb
@@ -25,34 +25,34 @@ namespace prisanex
         {
             DataView dt = null;
 
-            loger msg = new loger(this.in2EQwGX2);
+            DatabaseHelper msg = new DatabaseHelper(this.parentControl);
 
             string sql = "";
             int i = 0;
 
-            if (this.r1j2GOaEn.Tables["CENNIK_STATUS"] != null)
-                this.r1j2GOaEn.Tables["CENNIK_STATUS"].Clear();
+            if (this.dataSet.Tables["CENNIK_STATUS"] != null)
+                this.dataSet.Tables["CENNIK_STATUS"].Clear();
 
             sql = @"SELECT ''  AS J FROM RDB$DATABASE" +
                   @" UNION" +
                   @" SELECT TRIM(CN_STATUS) AS J" +
                   @" FROM CENNIK";
             sql = sql + " WHERE CN_STATUS IS NOT NULL";
-            sql = sql + " AND CN_FIRKOD='" + EscapeSql(this.RIAwOjXxw) + "'";
+            sql = sql + " AND CN_FIRKOD='" + EscapeSql(this.ostatniFirkod) + "'";
 
-            msg.DrDataAdapterFill(sql, "CENNIK_STATUS", this.r1j2GOaEn, this.uHmsnJWMS);
+            msg.FillTable(sql, "CENNIK_STATUS", this.dataSet, this.fbConnection);
 
-            if (this.r1j2GOaEn.Tables["CENNIK_STATUS"] == null)
+            if (this.dataSet.Tables["CENNIK_STATUS"] == null)
                 return dt;
 
-            dt = this.r1j2GOaEn.Tables["CENNIK_STATUS"].DefaultView;
+            dt = this.dataSet.Tables["CENNIK_STATUS"].DefaultView;
 
-            if (this.wNR8lnxIV == 0)
+            if (this.jezykNr == 0)
                 return dt;
 
             for (i = 0; i < dt.Count; i++)
             {
-                dt[i]["J"] = uLlNCDRki(dt[i]["J"].ToString());
+                dt[i]["J"] = ConvertText(dt[i]["J"].ToString());
             }
 
             return dt;
@@ -64,31 +64,31 @@ namespace prisanex
         {
             DataView dt = null;
 
-            loger msg = new loger(this.in2EQwGX2);
+            DatabaseHelper msg = new DatabaseHelper(this.parentControl);
 
             string sql = "";
             int i = 0;
 
-            if (this.r1j2GOaEn.Tables["CENNIK"] != null)
-                this.r1j2GOaEn.Tables["CENNIK"].Clear();
+            if (this.dataSet.Tables["CENNIK"] != null)
+                this.dataSet.Tables["CENNIK"].Clear();
 
             sql = "         SELECT ''  AS J FROM RDB$DATABASE" + " UNION" + " SELECT TRIM(CN_KOD3) AS J" + " FROM cennik";
             sql = sql + " WHERE CN_KOD3 IS NOT NULL";
-            sql = sql + " AND CN_FIRKOD='" + EscapeSql(this.RIAwOjXxw) + "'";
+            sql = sql + " AND CN_FIRKOD='" + EscapeSql(this.ostatniFirkod) + "'";
 
-            msg.DrDataAdapterFill(sql, "CENNIK", this.r1j2GOaEn, this.uHmsnJWMS);
+            msg.FillTable(sql, "CENNIK", this.dataSet, this.fbConnection);
 
-            if (this.r1j2GOaEn.Tables["CENNIK"] == null)
+            if (this.dataSet.Tables["CENNIK"] == null)
                 return dt;
 
-            dt = this.r1j2GOaEn.Tables["CENNIK"].DefaultView;
+            dt = this.dataSet.Tables["CENNIK"].DefaultView;
 
-            if (this.wNR8lnxIV == 0)
+            if (this.jezykNr == 0)
                 return dt;
 
             for (i = 0; i < dt.Count; i++)
             {
-                dt[i]["J"] = uLlNCDRki(dt[i]["J"].ToString());
+                dt[i]["J"] = ConvertText(dt[i]["J"].ToString());
             }
 
             return dt;
@@ -100,12 +100,12 @@ namespace prisanex
         {
             DataView dt = null;
 
-            loger msg = new loger(this.in2EQwGX2);
+            DatabaseHelper msg = new DatabaseHelper(this.parentControl);
 
             string sql = "";
 
-            if (this.r1j2GOaEn.Tables["CENNIK_STLOKCO"] != null)
-                this.r1j2GOaEn.Tables["CENNIK_STLOKCO"].Clear();
+            if (this.dataSet.Tables["CENNIK_STLOKCO"] != null)
+                this.dataSet.Tables["CENNIK_STLOKCO"].Clear();
 
             sql = @"         SELECT J FROM (SELECT ''  AS J FROM RDB$DATABASE" +
                   " UNION" +
@@ -116,12 +116,12 @@ namespace prisanex
                   " ORDER BY J" +
                   " COLLATE PXW_POLSK";
 
-            msg.DrDataAdapterFill(sql, "CENNIK_STLOKCO", this.r1j2GOaEn, this.uHmsnJWMS);
+            msg.FillTable(sql, "CENNIK_STLOKCO", this.dataSet, this.fbConnection);
 
-            if (this.r1j2GOaEn.Tables["CENNIK_STLOKCO"] == null)
+            if (this.dataSet.Tables["CENNIK_STLOKCO"] == null)
                 return dt;
 
-            dt = this.r1j2GOaEn.Tables["CENNIK_STLOKCO"].DefaultView;
+            dt = this.dataSet.Tables["CENNIK_STLOKCO"].DefaultView;
 
             return dt;
         }
@@ -140,14 +140,14 @@ namespace prisanex
 
             string sql = "";
 
-            loger msg = new loger(this.in2EQwGX2);
+            DatabaseHelper msg = new DatabaseHelper(this.parentControl);
 
-            if (this.r1j2GOaEn.Tables[tableName] != null)
+            if (this.dataSet.Tables[tableName] != null)
             {
-                this.r1j2GOaEn.Tables[tableName].Clear();
-                this.r1j2GOaEn.Tables[tableName].DefaultView.RowFilter = "";
-                this.r1j2GOaEn.Tables[tableName].DefaultView.Sort = "";
-                this.r1j2GOaEn.Tables[tableName].Columns.Clear();
+                this.dataSet.Tables[tableName].Clear();
+                this.dataSet.Tables[tableName].DefaultView.RowFilter = "";
+                this.dataSet.Tables[tableName].DefaultView.Sort = "";
+                this.dataSet.Tables[tableName].Columns.Clear();
             }
 
             if (katart.Count <= 0)
@@ -202,7 +202,7 @@ namespace prisanex
             sql = sql + ", CN_INDIWGR";
             sql = sql + ", PXZLNOTGKAT";
 
-            if (!hVJb93MEY())
+            if (!NoTextConversion())
                 sql = sql + ", CN_STLOKCO";
 
             sql = sql + " FROM cennik";
@@ -213,23 +213,23 @@ namespace prisanex
             sql = sql + " AND CN_INDIWGR IS NOT NULL";
             sql = sql + " AND CN_FIRKOD='" + EscapeSql(firkod) + "'";
 
-            if (!hVJb93MEY())
-                sql = sql + " AND CN_STLOKCO='" + EscapeSql(this.Nb7flqxCv) + "'";
+            if (!NoTextConversion())
+                sql = sql + " AND CN_STLOKCO='" + EscapeSql(this.pAttIDCennik) + "'";
 
-            msg.DrDataAdapterFill(sql, tableName, this.r1j2GOaEn, this.uHmsnJWMS);
+            msg.FillTable(sql, tableName, this.dataSet, this.fbConnection);
 
-            if (this.r1j2GOaEn.Tables[tableName] == null)
+            if (this.dataSet.Tables[tableName] == null)
                 return dt;
 
-            dt = this.r1j2GOaEn.Tables[tableName].DefaultView;
+            dt = this.dataSet.Tables[tableName].DefaultView;
 
-            if (hVJb93MEY())
+            if (NoTextConversion())
                 return dt;
 
             for (j = 0; j < dt.Count; j++)
             {
-                dt[j]["CN_KOD3"] = uLlNCDRki(dt[j]["CN_KOD3"].ToString());
-                dt[j]["CN_WARTIND"] = uLlNCDRki(dt[j]["CN_WARTIND"].ToString());
+                dt[j]["CN_KOD3"] = ConvertText(dt[j]["CN_KOD3"].ToString());
+                dt[j]["CN_WARTIND"] = ConvertText(dt[j]["CN_WARTIND"].ToString());
             }
 
             return dt;
@@ -254,10 +254,10 @@ namespace prisanex
         {
             DataView dt = null;
 
-            if (this.r1j2GOaEn.Tables["CCENYM"] == null)
+            if (this.dataSet.Tables["CCENYM"] == null)
                 return dt;
 
-            dt = this.r1j2GOaEn.Tables["CCENYM"].DefaultView;
+            dt = this.dataSet.Tables["CCENYM"].DefaultView;
             dt.RowFilter = "";
 
             return dt;

@@ -14,9 +14,9 @@ namespace prisanex
       {
           DataView o = null;
 
-          if (r1j2GOaEn.Tables["CENNIK_KAT_ART"] != null)
+          if (dataSet.Tables["CENNIK_KAT_ART"] != null)
           {
-              o = (DataView)DataAccess.DatabaseHelper.tableView(r1j2GOaEn.Tables["CENNIK_KAT_ART"]);
+              o = dataSet.Tables["CENNIK_KAT_ART"].DefaultView;
               o.RowFilter = "";
           }
 
@@ -30,21 +30,21 @@ namespace prisanex
       {
           DataView o = null;
 
-          DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(in2EQwGX2);
+          DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(parentControl);
           
           string strsql;
 
-          if (r1j2GOaEn.Tables["CENNIK_KAT_ART"] != null)
-              r1j2GOaEn.Tables["CENNIK_KAT_ART"].Clear();
+          if (dataSet.Tables["CENNIK_KAT_ART"] != null)
+              dataSet.Tables["CENNIK_KAT_ART"].Clear();
 
           strsql = "SELECT K.KA_KOD, K.PXZLNOTGKAT, K.KA_NAZWA, K.KA_ILOSC FROM KATALOG_ART K JOIN TOWAR T ON (T.ID = K.TOWAR) WHERE T.KODTOW = '" + (towkod ?? "").Replace("'", "''") + "'";
 
-          qry.SQLexecCom(strsql, "CENNIK_KAT_ART", r1j2GOaEn, uHmsnJWMS);
+          qry.FillTable(strsql, "CENNIK_KAT_ART", dataSet, fbConnection);
 
           o = null;
 
-          if (r1j2GOaEn.Tables["CENNIK_KAT_ART"] != null)
-              o = (DataView)DataAccess.DatabaseHelper.tableView(r1j2GOaEn.Tables["CENNIK_KAT_ART"]);
+          if (dataSet.Tables["CENNIK_KAT_ART"] != null)
+              o = dataSet.Tables["CENNIK_KAT_ART"].DefaultView;
 
           return o;
       }
@@ -56,42 +56,42 @@ namespace prisanex
       {
           DataView o = null;
 
-          DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(in2EQwGX2);
+          DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(parentControl);
 
           string strsql;
 
-          if (r1j2GOaEn.Tables["CENNIK_INFO"] != null)
+          if (dataSet.Tables["CENNIK_INFO"] != null)
           {
-              r1j2GOaEn.Tables["CENNIK_INFO"].Clear();
-              r1j2GOaEn.Tables["CENNIK_INFO"].Columns.Clear();
+              dataSet.Tables["CENNIK_INFO"].Clear();
+              dataSet.Tables["CENNIK_INFO"].Columns.Clear();
           }
 
           strsql = "SELECT t.nazwa AS MAGKOD, t.cenas, t.prg_min, t.prg_max, c.ren_kod , c.nazwa AS RENNAZWA";
-          if (!IsFbird())
+          if (!NoTextConversion())
               strsql = strsql + " ,c.cond_hurt";
           strsql = strsql + ", c.MAG_REN_KOD";
-          if (!IsFbird())
-              strsql = strsql + ", '" + EscapeSql(Nb7flqxCv) + "' AS CENNIK";
+          if (!NoTextConversion())
+              strsql = strsql + ", '" + EscapeSql(pAttIDCennik) + "' AS CENNIK";
           strsql = strsql + " FROM  mr_tw_new t";
           strsql = strsql + " INNER JOIN mr_magcennikinfo c ON (t.cennikref = c.id_cennik and ((t.nieaktywna IS NULL) or (t.nieaktywna = 0)) )";
           strsql = strsql + " INNER JOIN mr_tow x ON (t.towref=x.id_towary)";
-          strsql = strsql + " AND x.firkod = '" + EscapeSql(RIAwOjXxw) + "'";
+          strsql = strsql + " AND x.firkod = '" + EscapeSql(ostatniFirkod) + "'";
           strsql = strsql + " WHERE x.kod='" + (kodtow ?? "").Replace("'", "''") + "'";
 
-          qry.SQLexecCom(strsql, "CENNIK_INFO", r1j2GOaEn, uHmsnJWMS);
+          qry.FillTable(strsql, "CENNIK_INFO", dataSet, fbConnection);
 
           o = null;
 
-          if (r1j2GOaEn.Tables["CENNIK_INFO"] != null)
+          if (dataSet.Tables["CENNIK_INFO"] != null)
           {
-              o = (DataView)DataAccess.DatabaseHelper.tableView(r1j2GOaEn.Tables["CENNIK_INFO"]);
+              o = dataSet.Tables["CENNIK_INFO"].DefaultView;
 
-              if (!IsFbird())
+              if (!NoTextConversion())
               {
                   int max = o.Count;
                   for (int i = 0; i < max; i++)
                   {
-                      o[i]["MAGKOD"] = StrToUniCode((o[i]["MAGKOD"]).ToString());
+                      o[i]["MAGKOD"] = ConvertText((o[i]["MAGKOD"]).ToString());
                   }
               }
           }
@@ -107,21 +107,21 @@ namespace prisanex
       {
           DataView o = null;
 
-          DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(in2EQwGX2);
+          DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(parentControl);
 
           string strsql;
 
-          if (r1j2GOaEn.Tables["CENNIK_KONTRAH"] != null)
-              r1j2GOaEn.Tables["CENNIK_KONTRAH"].Clear();
+          if (dataSet.Tables["CENNIK_KONTRAH"] != null)
+              dataSet.Tables["CENNIK_KONTRAH"].Clear();
 
           strsql = "SELECT FIRST " + ilosc + " K.KOD, K.NAZWA, K.CENNIK, C.NAZWA AS CENNIK_NAZWA, K.RABAT FROM CENNIK_KONTRAH K LEFT JOIN CEN_CENNIK C ON (C.ID = K.CENNIK) ORDER BY K.NAZWA";
 
-          qry.SQLexecCom(strsql, "CENNIK_KONTRAH", r1j2GOaEn, uHmsnJWMS);
+          qry.FillTable(strsql, "CENNIK_KONTRAH", dataSet, fbConnection);
 
           o = null;
 
-          if (r1j2GOaEn.Tables["CENNIK_KONTRAH"] != null)
-              o = (DataView)DataAccess.DatabaseHelper.tableView(r1j2GOaEn.Tables["CENNIK_KONTRAH"]);
+          if (dataSet.Tables["CENNIK_KONTRAH"] != null)
+              o = dataSet.Tables["CENNIK_KONTRAH"].DefaultView;
 
           return o;
       }
@@ -135,21 +135,21 @@ namespace prisanex
           DataView o = null;
 
 
-          DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(in2EQwGX2);
+          DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(parentControl);
 
           string strsql;
 
-          if (r1j2GOaEn.Tables["CENNIK_DATA_UTW"] != null)
-              r1j2GOaEn.Tables["CENNIK_DATA_UTW"].Clear();
+          if (dataSet.Tables["CENNIK_DATA_UTW"] != null)
+              dataSet.Tables["CENNIK_DATA_UTW"].Clear();
 
           strsql = "SELECT MON$DATABASE_NAME AS NAZWA, MON$CREATION_DATE AS DATA FROM MON$DATABASE";
 
-          qry.SQLexecCom(strsql, "CENNIK_DATA_UTW", r1j2GOaEn, uHmsnJWMS);
+          qry.FillTable(strsql, "CENNIK_DATA_UTW", dataSet, fbConnection);
 
           o = null;
 
-          if (r1j2GOaEn.Tables["CENNIK_DATA_UTW"] != null)
-              o = (DataView)DataAccess.DatabaseHelper.tableView(r1j2GOaEn.Tables["CENNIK_DATA_UTW"]);
+          if (dataSet.Tables["CENNIK_DATA_UTW"] != null)
+              o = dataSet.Tables["CENNIK_DATA_UTW"].DefaultView;
 
           return o;
       }
@@ -161,21 +161,21 @@ namespace prisanex
           DataView o = null;
 
 
-          DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(in2EQwGX2);
+          DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(parentControl);
 
           string strsql;
 
-          if (r1j2GOaEn.Tables["CENNIK_DATA_UTW"] != null)
-              r1j2GOaEn.Tables["CENNIK_DATA_UTW"].Clear();
+          if (dataSet.Tables["CENNIK_DATA_UTW"] != null)
+              dataSet.Tables["CENNIK_DATA_UTW"].Clear();
 
           strsql = "SELECT GRUPA AS NAZWA, DATA_AKT AS DATA FROM IMPN UNION SELECT GRUPA, DATA_AKT FROM STANY_ARCHIW ORDER BY 2 DESC";
 
-          qry.SQLexecCom(strsql, "CENNIK_DATA_UTW", r1j2GOaEn, uHmsnJWMS);
+          qry.FillTable(strsql, "CENNIK_DATA_UTW", dataSet, fbConnection);
 
           o = null;
 
-          if (r1j2GOaEn.Tables["CENNIK_DATA_UTW"] != null)
-              o = (DataView)DataAccess.DatabaseHelper.tableView(r1j2GOaEn.Tables["CENNIK_DATA_UTW"]);
+          if (dataSet.Tables["CENNIK_DATA_UTW"] != null)
+              o = dataSet.Tables["CENNIK_DATA_UTW"].DefaultView;
 
           return o;
       }
@@ -189,21 +189,21 @@ namespace prisanex
       {
           DataView o = null;
 
-          DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(in2EQwGX2);
+          DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(parentControl);
 
           string strsql;
 
-          if (r1j2GOaEn.Tables["CENNIK_WALUTY"] != null)
-              r1j2GOaEn.Tables["CENNIK_WALUTY"].Clear();
+          if (dataSet.Tables["CENNIK_WALUTY"] != null)
+              dataSet.Tables["CENNIK_WALUTY"].Clear();
 
           strsql = "SELECT WAL_KOD AS KOD, NAZWA, KURS FROM CENNIK_WALUTY ORDER BY WAL_KOD";
 
-          qry.SQLexecCom(strsql, "CENNIK_WALUTY", r1j2GOaEn, uHmsnJWMS);
+          qry.FillTable(strsql, "CENNIK_WALUTY", dataSet, fbConnection);
 
           o = null;
 
-          if (r1j2GOaEn.Tables["CENNIK_WALUTY"] != null)
-              o = (DataView)DataAccess.DatabaseHelper.tableView(r1j2GOaEn.Tables["CENNIK_WALUTY"]);
+          if (dataSet.Tables["CENNIK_WALUTY"] != null)
+              o = dataSet.Tables["CENNIK_WALUTY"].DefaultView;
 
           return o;
       }
@@ -217,7 +217,7 @@ namespace prisanex
           DataSet ds = new DataSet();
 
 
-          DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(in2EQwGX2);
+          DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(parentControl);
 
           string strsql;
 
@@ -227,7 +227,7 @@ namespace prisanex
               ds.Tables["CENNIK_BRUT"].Clear();
 
           strsql = "SELECT * FROM CENNIK_BRUT";
-          qry.SQLexecCom(strsql, "CENNIK_BRUT", ds, uHmsnJWMS);
+          qry.FillTable(strsql, "CENNIK_BRUT", ds, fbConnection);
 
           //backup CENNIKINSTRUKCJA max!
 
@@ -236,7 +236,7 @@ namespace prisanex
 
           strsql = "SELECT * FROM CENNIK_INSTRUKCJA";
 
-          qry.SQLexecCom(strsql, "CENNIK_INSTRUKCJA", ds, uHmsnJWMS);
+          qry.FillTable(strsql, "CENNIK_INSTRUKCJA", ds, fbConnection);
 
           //DODANIE TABELI PRZEWAL
 
@@ -245,7 +245,7 @@ namespace prisanex
 
           strsql = "SELECT * FROM CENNIK_PRZEWAL";
 
-          qry.SQLexecCom(strsql, "CENNIK_PRZEWAL", ds, uHmsnJWMS);
+          qry.FillTable(strsql, "CENNIK_PRZEWAL", ds, fbConnection);
 
           try
           {

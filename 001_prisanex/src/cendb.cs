@@ -5,20 +5,20 @@ using System.Text;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using NLog;
-using TSqlClientData = DataAccess.DatabaseHelper;
+using DataAccess;
 
 namespace prisanex
 {
     public partial class cendb
     {
         public Logger logger;
-        private FbConnection uHmsnJWMS;
-        private Control in2EQwGX2;
-        private DataSet r1j2GOaEn;
-        private bool OhRLDIYNy;
-        private int wNR8lnxIV;
+        private FbConnection fbConnection;
+        private Control parentControl;
+        private DataSet dataSet;
+        private bool cennikWczytany;
+        private int jezykNr;
         private string pAttPolTxt;
-        private string Nb7flqxCv;
+        private string pAttIDCennik;
         private string pAttIDMarka;
         private string pAttIDGrupa;
         private string pAttIDProducent;
@@ -30,19 +30,19 @@ namespace prisanex
         private string pAttKodAsort;
         private string pAttMiejscePrz;
         private int pAttIDGrupaParent;
-        private string pAttTowarPublikujInternet;
-        private Encoding TegiEnc = Encoding.GetEncoding(1250); //default
-        private Encoding PrzekazujaceEnc = Encoding.GetEncoding(1250);
-        private FbDataReader lJuITGhw6;
-        private sellarex.DatasetCennik Jr39oDaad = new sellarex.DatasetCennik();
-        private int sU0kqcHAI;
-        private string RIAwOjXxw = ""; // kod firmy ostatnio czytanego cennika
+        private string pAttGrupaPoziom;
+        private Encoding jezykEnc = Encoding.GetEncoding(1250); //default
+        private Encoding bazaEnc = Encoding.GetEncoding(1250);
+        private FbDataReader cennikReader;
+        private sellarex.DatasetCennik datasetCennik = new sellarex.DatasetCennik();
+        private int wczytaneWiersze;
+        private string ostatniFirkod = ""; // kod firmy ostatnio czytanego cennika
 
         private bool pCennikTowOszacuj
         {
             get
             {
-                if (Nb7flqxCv.Length > 0 && pAttPolTxt == "pol")
+                if (pAttIDCennik.Length > 0 && pAttPolTxt == "pol")
                 {
                     return false;
                 }
@@ -54,14 +54,14 @@ namespace prisanex
         public cendb(Control parent, FbConnection conn)
         {
             logger = LogManager.GetLogger("db");
-            in2EQwGX2 = parent;
-            uHmsnJWMS = conn;
-            OhRLDIYNy = false;
-            r1j2GOaEn = new DataSet();
+            parentControl = parent;
+            fbConnection = conn;
+            cennikWczytany = false;
+            dataSet = new DataSet();
             pAttIDMarka = "";
             pAttIDGrupa = "";
             pAttIDGrupaParent = -1;
-            pAttTowarPublikujInternet = "";
+            pAttGrupaPoziom = "";
             pAttIDProducent = "";
             pAttKodNr = "";
             pAttKodNazwa = "";
@@ -71,61 +71,61 @@ namespace prisanex
             pAttKodStatus = "";
             pAttKodAsort = "";
             pAttPolTxt = "";
-            Nb7flqxCv = "";
+            pAttIDCennik = "";
         }
 
         public void Init(int lang)
         {
-            wNR8lnxIV = lang;
-            SetLang(wNR8lnxIV);
+            jezykNr = lang;
+            SetLang(jezykNr);
         }
 
-        private void SetLang(int o)
+        private void SetLang(int lang)
         {
-            switch (o) {
+            switch (lang) {
             case 0:
                 pAttPolTxt = "pol";
-                TegiEnc = Encoding.GetEncoding(1250);
+                jezykEnc = Encoding.GetEncoding(1250);
                 break;
             case 1:
                 pAttPolTxt = "eng";
-                TegiEnc = Encoding.GetEncoding(1250);
+                jezykEnc = Encoding.GetEncoding(1250);
                 break;
             case 2:
                 pAttPolTxt = "svk";
-                TegiEnc = Encoding.GetEncoding(1250);
+                jezykEnc = Encoding.GetEncoding(1250);
                 break;
             case 3:
                 pAttPolTxt = "cze";
-                TegiEnc = Encoding.GetEncoding(1250);
+                jezykEnc = Encoding.GetEncoding(1250);
                 break;
             case 4:
                 pAttPolTxt = "ger";
-                TegiEnc = Encoding.GetEncoding(1250);
+                jezykEnc = Encoding.GetEncoding(1250);
                 break;
             case 5:
                 pAttPolTxt = "lit";
-                TegiEnc = Encoding.GetEncoding(1250);
+                jezykEnc = Encoding.GetEncoding(1250);
                 break;
             case 6:
                 pAttPolTxt = "she";
-                TegiEnc = Encoding.GetEncoding(1250);
+                jezykEnc = Encoding.GetEncoding(1250);
                 break;
             case 7:
                 pAttPolTxt = "chi";
-                TegiEnc = Encoding.GetEncoding(1250);
+                jezykEnc = Encoding.GetEncoding(1250);
                 break;
             case 8:
                 pAttPolTxt = "rus";
-                TegiEnc = Encoding.GetEncoding(1251);
+                jezykEnc = Encoding.GetEncoding(1251);
                 break;
             case 9:
                 pAttPolTxt = "";
-                TegiEnc = Encoding.GetEncoding(1250);
+                jezykEnc = Encoding.GetEncoding(1250);
                 break;
             default: //default
                 pAttPolTxt = "pol";
-                TegiEnc = Encoding.GetEncoding(1250);
+                jezykEnc = Encoding.GetEncoding(1250);
                 break;
             }
 
@@ -134,42 +134,43 @@ namespace prisanex
 
         private void CennikTextSet()
         {
-            TSqlClientData query = new TSqlClientData(in2EQwGX2);
+            DatabaseHelper query = new DatabaseHelper(parentControl);
             DataView view;
 
-            if (r1j2GOaEn.Tables["Cennik"] != null)
+            if (dataSet.Tables["Cennik"] != null)
             {
-                r1j2GOaEn.Tables["Cennik"].Clear();
+                dataSet.Tables["Cennik"].Clear();
             }
 
             string sql = String.Format(
                 "SELECT FIRST(1) B.ID FROM CEN_CENNIK B WHERE (RIGHT(UPPER(B.KOD), 3) = UPPER('{0}'))", pAttPolTxt);
 
-            query.Select(sql, "Cennik", r1j2GOaEn, uHmsnJWMS);
+            query.FillTable(sql, "Cennik", dataSet, fbConnection);
             view = null;
 
-            if (r1j2GOaEn.Tables["Cennik"] != null && r1j2GOaEn.Tables["Cennik"].DefaultView.Count > 0)
+            if (dataSet.Tables["Cennik"] != null && dataSet.Tables["Cennik"].DefaultView.Count > 0)
             {
-                view = r1j2GOaEn.Tables["Cennik"].DefaultView;
-                Nb7flqxCv = view[0][0].ToString();
+                view = dataSet.Tables["Cennik"].DefaultView;
+                pAttIDCennik = view[0][0].ToString();
                 return;
             }
 
-            Nb7flqxCv = "";
+            pAttIDCennik = "";
         }
 
-        private string KonwertujTekst(string o)
+        //! konwersja tekstu z bazy na strone kodowa wybranego jezyka
+        private string ConvertText(string tekst)
         {
-            string x = "";
+            string wynik = "";
 
-            byte[] tegiBytes;
-            char[] tegiChars = null;
+            byte[] bajty;
+            char[] znaki = null;
 
-            tegiBytes = PrzekazujaceEnc.GetBytes(o);
-            tegiChars = TegiEnc.GetChars(tegiBytes);
-            x = new string(tegiChars);
+            bajty = bazaEnc.GetBytes(tekst);
+            znaki = jezykEnc.GetChars(bajty);
+            wynik = new string(znaki);
 
-            return x;
+            return wynik;
         }
 
         public void CennikTowMarkaSet(string kodmarka)
@@ -181,7 +182,7 @@ namespace prisanex
         {
             pAttIDGrupa = kodgrupa;
             pAttIDGrupaParent = -1;
-            pAttTowarPublikujInternet = "";
+            pAttGrupaPoziom = "";
         }
 
         public void CennikTowGrupaSet(int idgrupa, int level)
@@ -190,37 +191,37 @@ namespace prisanex
             pAttIDGrupaParent = idgrupa;
             switch (level) {
             case 0:
-                pAttTowarPublikujInternet = "woj";
+                pAttGrupaPoziom = "woj";
                 break;
             case 1:  // klientowo
-                pAttTowarPublikujInternet = "kli";
+                pAttGrupaPoziom = "kli";
                 break;
             case 2:  //powiat
-                pAttTowarPublikujInternet = "pow";
+                pAttGrupaPoziom = "pow";
                 break;
             case 3:  //gmina
-                pAttTowarPublikujInternet = "gmi";
+                pAttGrupaPoziom = "gmi";
                 break;
             case 4:  //miasto
-                pAttTowarPublikujInternet = "mto";
+                pAttGrupaPoziom = "mto";
                 break;
             case 5:   //ulica
-                pAttTowarPublikujInternet = "uli";
+                pAttGrupaPoziom = "uli";
                 break;
             case 6:   //przedsiebiorstwo
-                pAttTowarPublikujInternet = "int";
+                pAttGrupaPoziom = "int";
                 break;
             case 7:   //dzial
-                pAttTowarPublikujInternet = "dzi";
+                pAttGrupaPoziom = "dzi";
                 break;
             case 8:
-                pAttTowarPublikujInternet = "id";
+                pAttGrupaPoziom = "id";
                 break;
             case 9:
-                pAttTowarPublikujInternet = "";
+                pAttGrupaPoziom = "";
                 break;
             default:
-                pAttTowarPublikujInternet = "";
+                pAttGrupaPoziom = "";
                 break;
             }
         }     

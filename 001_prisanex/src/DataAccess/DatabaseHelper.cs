@@ -6,100 +6,99 @@ using FirebirdSql.Data.FirebirdClient;
 
 namespace DataAccess
 {
+    using Resources = prisanex.Resources;
+
     internal partial class DatabaseHelper
     {
-        internal DatabaseHelper(Control o)
+        internal DatabaseHelper(Control parent)
         {
-            InitializeRuntime();
-            UXBoc3jylrrwVqQpiH(this);
-            owner = o;
+            owner = parent;
         }
         private static Logger log;
         private FbDataAdapter adapter;
         private Control owner;
         static DatabaseHelper()
         {
-            XuTGhw26xr3oDaadwU.BcQGE2ESrZwLemtX45.uSQgj9qzMCHdi();
-            log = LogManager.GetLogger(r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(100));
+            log = LogManager.GetLogger(Resources.StringTable.GetString(100));
         }
-        internal void ExecuteNonQuery(string o, FbConnection v)
+        internal void ExecuteNonQuery(string sql, FbConnection connection)
         {
-            using (FbCommand w = (new FbCommand(o, v)))
+            using (FbCommand command = (new FbCommand(sql, connection)))
             {
                 try
                 {
-                    CommandExecuteNonQuery(w);
+                    CommandExecuteNonQuery(command);
                 }
                 catch (FbException ex)
                 {
-                    log.Error(r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(0) + ExceptionMessage(ex) + r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(30) + ExceptionStackTrace(ex));
+                    log.Error(Resources.StringTable.GetString(0) + ExceptionMessage(ex) + Resources.StringTable.GetString(30) + ExceptionStackTrace(ex));
                     ShowMessage(owner, ExceptionMessage(ex));
                 }
             }
         }
-        internal void FillDataSet(string o, DataSet v, FbConnection w)
+        internal void FillDataSet(string sql, DataSet dataSet, FbConnection connection)
         {
-            using (FbCommand x = (new FbCommand(o, w)))
+            using (FbCommand command = (new FbCommand(sql, connection)))
             {
                 using (adapter = (new FbDataAdapter()))
                 {
-                    AdapterSetSelectCommand(adapter, x);
+                    AdapterSetSelectCommand(adapter, command);
                     try
                     {
-                        AdapterFill(adapter, v);
+                        AdapterFill(adapter, dataSet);
                     }
                     catch (FbException ex)
                     {
-                        log.Error(r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(0) + ExceptionMessage(ex) + r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(30) + ExceptionStackTrace(ex));
+                        log.Error(Resources.StringTable.GetString(0) + ExceptionMessage(ex) + Resources.StringTable.GetString(30) + ExceptionStackTrace(ex));
                         ShowMessage(owner, ExceptionMessage(ex));
                     }
                 }
             }
         }
-        internal void FillTable(string o, string v, DataSet w, FbConnection x)
+        internal void FillTable(string sql, string tableName, DataSet dataSet, FbConnection connection)
         {
-            using (FbCommand y = (new FbCommand(o, x)))
+            using (FbCommand command = (new FbCommand(sql, connection)))
             {
                 using (adapter = (new FbDataAdapter()))
                 {
-                    AdapterSetSelectCommand(adapter, y);
+                    AdapterSetSelectCommand(adapter, command);
                     try
                     {
-                        AdapterFillTable(adapter, w, v);
+                        AdapterFillTable(adapter, dataSet, tableName);
                     }
                     catch (FbException ex)
                     {
-                        log.Error(r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(0) + ExceptionMessage(ex) + r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(30) + ExceptionStackTrace(ex));
+                        log.Error(Resources.StringTable.GetString(0) + ExceptionMessage(ex) + Resources.StringTable.GetString(30) + ExceptionStackTrace(ex));
                         ShowMessage(owner, ExceptionMessage(ex));
                     }
                 }
             }
         }
-        internal FbDataReader ExecuteReader(string o, FbConnection v)
+        internal FbDataReader ExecuteReader(string sql, FbConnection connection)
         {
-            FbCommand w = (new FbCommand(o, v));
-            FbDataReader x;
+            FbCommand command = (new FbCommand(sql, connection));
+            FbDataReader reader;
             try
             {
-                x = ((FbDataReader)(CommandExecuteReader(w)));
+                reader = ((FbDataReader)(CommandExecuteReader(command)));
             }
             catch (FbException ex)
             {
-                x = (null);
-                log.Error(r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(0) + ExceptionMessage(ex) + r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(30) + ExceptionStackTrace(ex));
+                reader = (null);
+                log.Error(Resources.StringTable.GetString(0) + ExceptionMessage(ex) + Resources.StringTable.GetString(30) + ExceptionStackTrace(ex));
                 ShowMessage(owner, ExceptionMessage(ex));
             }
-            return x;
+            return reader;
         }
-        internal int GetIntValue(string o, FbConnection v)
+        internal int GetIntValue(string sql, FbConnection connection)
         {
             int result = -1;
-            o = ((string)(Concat3(r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(36), o, r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(94))));
-            using (FbCommand w = (new FbCommand(o, v)))
+            sql = ((string)(Concat3(Resources.StringTable.GetString(36), sql, Resources.StringTable.GetString(94))));
+            using (FbCommand command = (new FbCommand(sql, connection)))
             {
                 try
                 {
-                    object value = CommandExecuteScalar(w);
+                    object value = CommandExecuteScalar(command);
                     if (value != System.DBNull.Value)
                     {
                         result = ToInt32(value);
@@ -108,7 +107,7 @@ namespace DataAccess
                 catch (FbException ex)
                 {
                     result = -1;
-                    log.Error(r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(0) + ExceptionMessage(ex) + r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(30) + ExceptionStackTrace(ex));
+                    log.Error(Resources.StringTable.GetString(0) + ExceptionMessage(ex) + Resources.StringTable.GetString(30) + ExceptionStackTrace(ex));
                     ShowMessage(owner, ExceptionMessage(ex));
                 }
             }
@@ -137,10 +136,6 @@ namespace DataAccess
         internal static DialogResult ShowMessage(object o, object v)
         {
             return System.Windows.Forms.MessageBox.Show((System.Windows.Forms.IWin32Window)o, (string)v);
-        }
-        internal static void InitializeRuntime()
-        {
-            XuTGhw26xr3oDaadwU.BcQGE2ESrZwLemtX45.uSQgj9qzMCHdi();
         }
         internal static void DisposeComponent(object o)
         {

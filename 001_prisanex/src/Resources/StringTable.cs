@@ -1,9 +1,11 @@
 using System.Collections.Generic;
 
-namespace r1jGOaSEnyhRDIYNyK
+namespace prisanex.Resources
 {
-	// Tablica napisow 001 (prisanex); id = przesuniecie w utraconym bloku napisow.
-	internal static class wVHmnJmWMSSn2QwGX2
+	/// <summary>
+	/// Tablica napisów prisanex (nazwy kolumn i tabel, części zapytań SQL, komunikaty dziennika) wg numeru napisu.
+	/// </summary>
+	internal static class StringTable
 	{
 		private static readonly Dictionary<int, string> napisy = new Dictionary<int, string>
 		{
@@ -68,21 +70,9 @@ namespace r1jGOaSEnyhRDIYNyK
 			{ 9476, "P" },
 		};
 
-		internal static string EhIYyYpvZ(int id)
+		internal static string GetString(int id)
 		{
 			return napisy[id];
-		}
-	}
-}
-
-namespace prisanex
-{
-	// Ta sama tablica pod nazwa uzywana w cendb.5.cs
-	internal static class StringResources
-	{
-		internal static string Get(int id)
-		{
-			return r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(id);
 		}
 	}
 }
