@@ -134,7 +134,7 @@ namespace prisanex
         [MethodImpl(MethodImplOptions.NoInlining)]
 		public void ZamowienieDanePobierz(Control parent, ref DataSet ds, string zamowienieListaId)
         {
-            string e;
+            string sqlPoz;
             string SQL;
             DataAccess.DatabaseHelper dp = new DataAccess.DatabaseHelper(parent);
             string id = (zamowienieListaId ?? "").Replace("'", "''");
@@ -142,15 +142,15 @@ namespace prisanex
             SQL = "select Z.*, Z.DOK_ZA as DOKZALIST from ZAM Z WHERE ";
             SQL = SQL + "Z.ZAM_ID = '" + id + "'";
             dp.FillTable(SQL, "NAGL", ds, fbConnection);
-            e = "select * from ZAM_POZ WHERE ";
-            e = e + "ZAM_ID = '" + id + "' order by LP";
-            dp.FillTable(e, "POZ", ds, fbConnection);
+            sqlPoz = "select * from ZAM_POZ WHERE ";
+            sqlPoz = sqlPoz + "ZAM_ID = '" + id + "' order by LP";
+            dp.FillTable(sqlPoz, "POZ", ds, fbConnection);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int TekstDlugosc(object o)
+		internal static int TekstDlugosc(object tekst)
         {
-            return ((string)o).Length;
+            return ((string)tekst).Length;
         }
         
     }

@@ -12,7 +12,7 @@ namespace prisanex
 	    public System.Data.DataView CennikListaGet(int ilosc, string firkod)
 	    {
 	    	DataView dv = null;
-			DatabaseHelper sqlToSet = new DatabaseHelper(this.parentControl);
+			DatabaseHelper query = new DatabaseHelper(this.parentControl);
 
 			if (this.dataSet.Tables["PRICE"] != null)
 			{
@@ -23,9 +23,9 @@ namespace prisanex
 				cennikWczytany = false;
 			}
 
-            string SQLSting = CennikListaGetSqlString(ilosc, firkod);
+            string sql = CennikListaGetSqlString(ilosc, firkod);
 
-			sqlToSet.FillTable(SQLSting, "PRICE", this.dataSet, this.fbConnection);
+			query.FillTable(sql, "PRICE", this.dataSet, this.fbConnection);
 			int j = 0;
 			if (this.dataSet.Tables["PRICE"] == null)
 	        {

@@ -10,13 +10,13 @@ namespace prisanex
 	{
 		public DataView CennikListaGetReader(int ilosc, string firkod, sellarex.sellarex cp)
 		{
-			string str = null;
-			DatabaseHelper SQLCtrl = null;
+			string sql = null;
+			DatabaseHelper query = null;
 			int num = 0;
 			sellarex.DatasetCennik.CENNIKRow row = null;
 			DataView dataView = null;
 
-			SQLCtrl = new DatabaseHelper(this.parentControl);
+			query = new DatabaseHelper(this.parentControl);
 			this.wczytaneWiersze = 0;
 			if (this.datasetCennik.CENNIK != null)
 			{
@@ -26,8 +26,8 @@ namespace prisanex
 				this.cennikWczytany = false;
 			}
 
-			str = this.CennikListaGetSqlString(ilosc, firkod);
-			this.cennikReader = SQLCtrl.ExecuteReader(str, this.fbConnection);
+			sql = this.CennikListaGetSqlString(ilosc, firkod);
+			this.cennikReader = query.ExecuteReader(sql, this.fbConnection);
 
 			if (this.cennikReader.HasRows)
 			{

@@ -25,7 +25,7 @@ namespace prisanex
         {
             DataView Temp = null;
 
-            DatabaseHelper Query = new DatabaseHelper(parentControl);
+            DatabaseHelper query = new DatabaseHelper(parentControl);
             if (dataSet.Tables["DCPP_CENNIKMARKAGET"] != null) dataSet.Tables["DCPP_CENNIKMARKAGET"].Clear();
             string Zapytanie = "SELECT * FROM PP_CENNIKMARKAGET(";
 
@@ -34,11 +34,11 @@ namespace prisanex
             else
                 Zapytanie = Zapytanie + "NULL";
 
-            Query.FillTable(Zapytanie + ")", "DCPP_CENNIKMARKAGET", dataSet, fbConnection);
+            query.FillTable(Zapytanie + ")", "DCPP_CENNIKMARKAGET", dataSet, fbConnection);
 
             if (dataSet.Tables["DCPP_CENNIKMARKAGET"] != null)
             {
-                Temp = (DataView)(dataSet.Tables["DCPP_CENNIKMARKAGET"].DefaultView);
+                Temp = dataSet.Tables["DCPP_CENNIKMARKAGET"].DefaultView;
                 Temp.Sort = "LP";
             }
             return Temp;
@@ -52,7 +52,7 @@ namespace prisanex
         public DataView CennikGrupaGet(string kodgrupa)
         {
             DataView Temp = null;
-            DatabaseHelper Query = new DatabaseHelper(parentControl);
+            DatabaseHelper query = new DatabaseHelper(parentControl);
             if (dataSet.Tables["DCPP_CENNIKGRUPAGET"] != null)
             {
                 dataSet.Tables["DCPP_CENNIKGRUPAGET"].Clear();
@@ -67,11 +67,11 @@ namespace prisanex
             else
                 Zapytanie = Zapytanie + ",NULL";
 
-            Query.FillTable(Zapytanie + ")", "DCPP_CENNIKGRUPAGET", dataSet, fbConnection);
+            query.FillTable(Zapytanie + ")", "DCPP_CENNIKGRUPAGET", dataSet, fbConnection);
 
             if (dataSet.Tables["DCPP_CENNIKGRUPAGET"] != null)
             {
-                Temp = (DataView)(dataSet.Tables["DCPP_CENNIKGRUPAGET"].DefaultView);
+                Temp = dataSet.Tables["DCPP_CENNIKGRUPAGET"].DefaultView;
 
                 if (jezykNr != 0)
                 {
@@ -94,18 +94,18 @@ namespace prisanex
         public DataView CennikProducentGet()
         {
             DataView Temp = null;
-            DatabaseHelper Query = new DatabaseHelper(parentControl);
+            DatabaseHelper query = new DatabaseHelper(parentControl);
             if (dataSet.Tables["DCPP_CENNIKPRODUCENTGET"] != null)
             {
                 dataSet.Tables["DCPP_CENNIKPRODUCENTGET"].Clear();
                 dataSet.Tables["DCPP_CENNIKPRODUCENTGET"].DefaultView.RowFilter = "";
             }
             string Zapytanie = "SELECT * FROM PP_CENNIKPRODUCENTGET ";
-            Query.FillTable(Zapytanie, "DCPP_CENNIKPRODUCENTGET", dataSet, fbConnection);
+            query.FillTable(Zapytanie, "DCPP_CENNIKPRODUCENTGET", dataSet, fbConnection);
 
             if (dataSet.Tables["DCPP_CENNIKPRODUCENTGET"] != null)
             {
-                Temp = (DataView)(dataSet.Tables["DCPP_CENNIKPRODUCENTGET"].DefaultView);
+                Temp = dataSet.Tables["DCPP_CENNIKPRODUCENTGET"].DefaultView;
                 Temp.Sort = "NAZWA";
             }
             return Temp;
@@ -120,7 +120,7 @@ namespace prisanex
         public DataView CennikZamiennikiGet(string kodtow, string firkod)
         {
             DataView Temp = null;
-            DatabaseHelper Query = new DatabaseHelper(parentControl);
+            DatabaseHelper query = new DatabaseHelper(parentControl);
             if (dataSet.Tables["DCPP_CENNIKZAMIENNIKIGET"] != null)
             {
                 dataSet.Tables["DCPP_CENNIKZAMIENNIKIGET"].Clear();
@@ -132,11 +132,11 @@ namespace prisanex
             if (!NoTextConversion()) Zapytanie = Zapytanie + (",\'" + EscapeSql(pAttIDCennik) + "\'");
             Zapytanie = Zapytanie + (",\'" + EscapeSql(firkod) + "\'");
 
-            Query.FillTable(Zapytanie + ")", "DCPP_CENNIKZAMIENNIKIGET", dataSet, fbConnection);
+            query.FillTable(Zapytanie + ")", "DCPP_CENNIKZAMIENNIKIGET", dataSet, fbConnection);
 
             if (dataSet.Tables["DCPP_CENNIKZAMIENNIKIGET"] != null)
             {
-                Temp = (DataView)(dataSet.Tables["DCPP_CENNIKZAMIENNIKIGET"].DefaultView);
+                Temp = dataSet.Tables["DCPP_CENNIKZAMIENNIKIGET"].DefaultView;
 
                 if (!NoTextConversion())
                 {
@@ -160,7 +160,7 @@ namespace prisanex
             DataView Temp = null;
             if (dataSet.Tables["DCPP_CENNIKZAMIENNIKIGET"] != null)
             {
-                Temp = (DataView)(dataSet.Tables["DCPP_CENNIKZAMIENNIKIGET"].DefaultView);
+                Temp = dataSet.Tables["DCPP_CENNIKZAMIENNIKIGET"].DefaultView;
             }
             return Temp;
         }
@@ -174,17 +174,17 @@ namespace prisanex
         public DataView CennikInneNrGet(string kodtow, string excludenr)
         {
             DataView Temp = null;
-            DatabaseHelper Query = new DatabaseHelper(parentControl);
+            DatabaseHelper query = new DatabaseHelper(parentControl);
             if (dataSet.Tables["DCPP_CENNIKINNENRGET"] != null) dataSet.Tables["DCPP_CENNIKINNENRGET"].Clear();
             string Zapytanie = "SELECT * FROM PP_CENNIKINNENRGET(";
 
             Zapytanie = Zapytanie + ("\'" + EscapeSql(kodtow) + "\'");
             if (excludenr.Length > 0) Zapytanie = Zapytanie + (",\'" + EscapeSql(excludenr) + "\'");
 
-            Query.FillTable(Zapytanie + ")", "DCPP_CENNIKINNENRGET", dataSet, fbConnection);
+            query.FillTable(Zapytanie + ")", "DCPP_CENNIKINNENRGET", dataSet, fbConnection);
 
             if (dataSet.Tables["DCPP_CENNIKINNENRGET"] != null)
-                Temp = (DataView)(dataSet.Tables["DCPP_CENNIKINNENRGET"].DefaultView);
+                Temp = dataSet.Tables["DCPP_CENNIKINNENRGET"].DefaultView;
             return Temp;
         }
     }

@@ -25,7 +25,7 @@ namespace prisanex
         {
             DataView dt = null;
 
-            DatabaseHelper msg = new DatabaseHelper(this.parentControl);
+            DatabaseHelper query = new DatabaseHelper(this.parentControl);
 
             string sql = "";
             int i = 0;
@@ -40,7 +40,7 @@ namespace prisanex
             sql = sql + " WHERE CN_STATUS IS NOT NULL";
             sql = sql + " AND CN_FIRKOD='" + EscapeSql(this.ostatniFirkod) + "'";
 
-            msg.FillTable(sql, "CENNIK_STATUS", this.dataSet, this.fbConnection);
+            query.FillTable(sql, "CENNIK_STATUS", this.dataSet, this.fbConnection);
 
             if (this.dataSet.Tables["CENNIK_STATUS"] == null)
                 return dt;
@@ -64,7 +64,7 @@ namespace prisanex
         {
             DataView dt = null;
 
-            DatabaseHelper msg = new DatabaseHelper(this.parentControl);
+            DatabaseHelper query = new DatabaseHelper(this.parentControl);
 
             string sql = "";
             int i = 0;
@@ -76,7 +76,7 @@ namespace prisanex
             sql = sql + " WHERE CN_KOD3 IS NOT NULL";
             sql = sql + " AND CN_FIRKOD='" + EscapeSql(this.ostatniFirkod) + "'";
 
-            msg.FillTable(sql, "CENNIK", this.dataSet, this.fbConnection);
+            query.FillTable(sql, "CENNIK", this.dataSet, this.fbConnection);
 
             if (this.dataSet.Tables["CENNIK"] == null)
                 return dt;
@@ -100,7 +100,7 @@ namespace prisanex
         {
             DataView dt = null;
 
-            DatabaseHelper msg = new DatabaseHelper(this.parentControl);
+            DatabaseHelper query = new DatabaseHelper(this.parentControl);
 
             string sql = "";
 
@@ -116,7 +116,7 @@ namespace prisanex
                   " ORDER BY J" +
                   " COLLATE PXW_POLSK";
 
-            msg.FillTable(sql, "CENNIK_STLOKCO", this.dataSet, this.fbConnection);
+            query.FillTable(sql, "CENNIK_STLOKCO", this.dataSet, this.fbConnection);
 
             if (this.dataSet.Tables["CENNIK_STLOKCO"] == null)
                 return dt;
@@ -140,7 +140,7 @@ namespace prisanex
 
             string sql = "";
 
-            DatabaseHelper msg = new DatabaseHelper(this.parentControl);
+            DatabaseHelper query = new DatabaseHelper(this.parentControl);
 
             if (this.dataSet.Tables[tableName] != null)
             {
@@ -216,7 +216,7 @@ namespace prisanex
             if (!NoTextConversion())
                 sql = sql + " AND CN_STLOKCO='" + EscapeSql(this.pAttIDCennik) + "'";
 
-            msg.FillTable(sql, tableName, this.dataSet, this.fbConnection);
+            query.FillTable(sql, tableName, this.dataSet, this.fbConnection);
 
             if (this.dataSet.Tables[tableName] == null)
                 return dt;

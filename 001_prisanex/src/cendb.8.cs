@@ -12,15 +12,15 @@ namespace prisanex
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public DataView CennikKatalogArtSkladGetTable()
       {
-          DataView o = null;
+          DataView view = null;
 
           if (dataSet.Tables["CENNIK_KAT_ART"] != null)
           {
-              o = dataSet.Tables["CENNIK_KAT_ART"].DefaultView;
-              o.RowFilter = "";
+              view = dataSet.Tables["CENNIK_KAT_ART"].DefaultView;
+              view.RowFilter = "";
           }
 
-          return o;
+          return view;
       }
 
 
@@ -28,7 +28,7 @@ namespace prisanex
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public DataView CennikArtFromKatalog(string towkod)
       {
-          DataView o = null;
+          DataView view = null;
 
           DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(parentControl);
           
@@ -41,12 +41,12 @@ namespace prisanex
 
           qry.FillTable(strsql, "CENNIK_KAT_ART", dataSet, fbConnection);
 
-          o = null;
+          view = null;
 
           if (dataSet.Tables["CENNIK_KAT_ART"] != null)
-              o = dataSet.Tables["CENNIK_KAT_ART"].DefaultView;
+              view = dataSet.Tables["CENNIK_KAT_ART"].DefaultView;
 
-          return o;
+          return view;
       }
 
 
@@ -54,7 +54,7 @@ namespace prisanex
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public DataView CennikInfoGet(string kodtow)
       {
-          DataView o = null;
+          DataView view = null;
 
           DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(parentControl);
 
@@ -80,23 +80,23 @@ namespace prisanex
 
           qry.FillTable(strsql, "CENNIK_INFO", dataSet, fbConnection);
 
-          o = null;
+          view = null;
 
           if (dataSet.Tables["CENNIK_INFO"] != null)
           {
-              o = dataSet.Tables["CENNIK_INFO"].DefaultView;
+              view = dataSet.Tables["CENNIK_INFO"].DefaultView;
 
               if (!NoTextConversion())
               {
-                  int max = o.Count;
+                  int max = view.Count;
                   for (int i = 0; i < max; i++)
                   {
-                      o[i]["MAGKOD"] = ConvertText((o[i]["MAGKOD"]).ToString());
+                      view[i]["MAGKOD"] = ConvertText((view[i]["MAGKOD"]).ToString());
                   }
               }
           }
 
-          return o;
+          return view;
            
       }
 
@@ -105,7 +105,7 @@ namespace prisanex
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public DataView CennikKontrahGet(int ilosc)
       {
-          DataView o = null;
+          DataView view = null;
 
           DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(parentControl);
 
@@ -118,12 +118,12 @@ namespace prisanex
 
           qry.FillTable(strsql, "CENNIK_KONTRAH", dataSet, fbConnection);
 
-          o = null;
+          view = null;
 
           if (dataSet.Tables["CENNIK_KONTRAH"] != null)
-              o = dataSet.Tables["CENNIK_KONTRAH"].DefaultView;
+              view = dataSet.Tables["CENNIK_KONTRAH"].DefaultView;
 
-          return o;
+          return view;
       }
 
 
@@ -132,7 +132,7 @@ namespace prisanex
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public DataView CennikDBDataUtw()
       {
-          DataView o = null;
+          DataView view = null;
 
 
           DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(parentControl);
@@ -146,19 +146,19 @@ namespace prisanex
 
           qry.FillTable(strsql, "CENNIK_DATA_UTW", dataSet, fbConnection);
 
-          o = null;
+          view = null;
 
           if (dataSet.Tables["CENNIK_DATA_UTW"] != null)
-              o = dataSet.Tables["CENNIK_DATA_UTW"].DefaultView;
+              view = dataSet.Tables["CENNIK_DATA_UTW"].DefaultView;
 
-          return o;
+          return view;
       }
 
       ///lista stanow danych aktualny stan + lista stanow archiwalnych - z datami
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public DataView CennikStanyDataAkt()
       {
-          DataView o = null;
+          DataView view = null;
 
 
           DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(parentControl);
@@ -172,12 +172,12 @@ namespace prisanex
 
           qry.FillTable(strsql, "CENNIK_DATA_UTW", dataSet, fbConnection);
 
-          o = null;
+          view = null;
 
           if (dataSet.Tables["CENNIK_DATA_UTW"] != null)
-              o = dataSet.Tables["CENNIK_DATA_UTW"].DefaultView;
+              view = dataSet.Tables["CENNIK_DATA_UTW"].DefaultView;
 
-          return o;
+          return view;
       }
 
 
@@ -187,7 +187,7 @@ namespace prisanex
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public DataView CennikWalutyLista()
       {
-          DataView o = null;
+          DataView view = null;
 
           DataAccess.DatabaseHelper qry = new DataAccess.DatabaseHelper(parentControl);
 
@@ -200,12 +200,12 @@ namespace prisanex
 
           qry.FillTable(strsql, "CENNIK_WALUTY", dataSet, fbConnection);
 
-          o = null;
+          view = null;
 
           if (dataSet.Tables["CENNIK_WALUTY"] != null)
-              o = dataSet.Tables["CENNIK_WALUTY"].DefaultView;
+              view = dataSet.Tables["CENNIK_WALUTY"].DefaultView;
 
-          return o;
+          return view;
       }
 
 

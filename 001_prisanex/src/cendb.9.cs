@@ -13,13 +13,13 @@ namespace prisanex {
   public partial class cendb {
     //
     public bool CennikKoszBackupRead(string file) {
-      DataSet w = new DataSet();
+      DataSet ds = new DataSet();
       //
-      if (w.Tables[StringTable.GetString(4010)] != null) w.Tables[StringTable.GetString(4010)].Clear();
-      if (w.Tables[StringTable.GetString(8556)] != null) w.Tables[StringTable.GetString(8556)].Clear();
-      if (w.Tables[StringTable.GetString(8620)] != null) w.Tables[StringTable.GetString(8620)].Clear();
+      if (ds.Tables[StringTable.GetString(4010)] != null) ds.Tables[StringTable.GetString(4010)].Clear();
+      if (ds.Tables[StringTable.GetString(8556)] != null) ds.Tables[StringTable.GetString(8556)].Clear();
+      if (ds.Tables[StringTable.GetString(8620)] != null) ds.Tables[StringTable.GetString(8620)].Clear();
       //
-      try { w.ReadXml(file, XmlReadMode.ReadSchema); logger.Info(string.Concat(StringTable.GetString(8844), file)); }
+      try { ds.ReadXml(file, XmlReadMode.ReadSchema); logger.Info(string.Concat(StringTable.GetString(8844), file)); }
       catch (FileLoadException ex) {
         logger.Error(string.Concat(StringTable.GetString(8956), ex.Message, StringTable.GetString(30), ex.StackTrace));
         MessageBox.Show(parentControl, ex.Message);
@@ -30,42 +30,42 @@ namespace prisanex {
         return false;
       }
       //
-      if (w.Tables[StringTable.GetString(4010)] != null) {
-        if (!TableInsert(StringTable.GetString(4010), w.Tables[StringTable.GetString(4010)])) return false;
-        if (w.Tables[StringTable.GetString(8556)] != null) {
-          if (!TableInsert(StringTable.GetString(8556), w.Tables[StringTable.GetString(8556)])) return false;
+      if (ds.Tables[StringTable.GetString(4010)] != null) {
+        if (!TableInsert(StringTable.GetString(4010), ds.Tables[StringTable.GetString(4010)])) return false;
+        if (ds.Tables[StringTable.GetString(8556)] != null) {
+          if (!TableInsert(StringTable.GetString(8556), ds.Tables[StringTable.GetString(8556)])) return false;
         }
-        if (w.Tables[StringTable.GetString(8620)] != null) {
-          if (!TableInsert(StringTable.GetString(8620), w.Tables[StringTable.GetString(8620)])) return false;
+        if (ds.Tables[StringTable.GetString(8620)] != null) {
+          if (!TableInsert(StringTable.GetString(8620), ds.Tables[StringTable.GetString(8620)])) return false;
         }
       }
-      w.Clear();
+      ds.Clear();
       return true;
     }
     //
-    bool TableInsert(string tableName, DataTable wTable) {
-      DatabaseHelper w = new DatabaseHelper(parentControl);
-      string lk, rl;
-      for (int n = 0; n < wTable.Rows.Count; n++) {
-        lk = string.Concat(StringTable.GetString(9006), tableName, StringTable.GetString(9034));
-        rl = StringTable.GetString(9042);
-        for (int x = 0; x < wTable.Columns.Count; x++) {
-          object o = wTable.DefaultView[n][x];
-          if (o == DBNull.Value) continue;
-          lk = lk + wTable.Columns[x].ColumnName;
-          if (wTable.Columns[x].DataType == Type.GetType(StringTable.GetString(9048)) || wTable.Columns[x].DataType == Type.GetType(StringTable.GetString(9078)))
-            rl = string.Concat(rl, StringTable.GetString(312), Esc(o.ToString()), StringTable.GetString(312));
+    bool TableInsert(string tableName, DataTable table) {
+      DatabaseHelper query = new DatabaseHelper(parentControl);
+      string kolumny, wartosci;
+      for (int wiersz = 0; wiersz < table.Rows.Count; wiersz++) {
+        kolumny = string.Concat(StringTable.GetString(9006), tableName, StringTable.GetString(9034));
+        wartosci = StringTable.GetString(9042);
+        for (int kolumna = 0; kolumna < table.Columns.Count; kolumna++) {
+          object wartosc = table.DefaultView[wiersz][kolumna];
+          if (wartosc == DBNull.Value) continue;
+          kolumny = kolumny + table.Columns[kolumna].ColumnName;
+          if (table.Columns[kolumna].DataType == Type.GetType(StringTable.GetString(9048)) || table.Columns[kolumna].DataType == Type.GetType(StringTable.GetString(9078)))
+            wartosci = string.Concat(wartosci, StringTable.GetString(312), EscapeSql(wartosc.ToString()), StringTable.GetString(312));
           else
-            rl = rl + o.ToString().Replace(',', '.');
-          lk = lk + StringTable.GetString(6108);
-          rl = rl + StringTable.GetString(6108);
+            wartosci = wartosci + wartosc.ToString().Replace(',', '.');
+          kolumny = kolumny + StringTable.GetString(6108);
+          wartosci = wartosci + StringTable.GetString(6108);
         }
-        lk = lk.Remove(lk.Length - 1, 1);//delete last character comma
-        rl = rl.Remove(rl.Length - 1, 1);
-        lk = lk + StringTable.GetString(9112);
-        rl = rl + StringTable.GetString(94);
+        kolumny = kolumny.Remove(kolumny.Length - 1, 1);//delete last character comma
+        wartosci = wartosci.Remove(wartosci.Length - 1, 1);
+        kolumny = kolumny + StringTable.GetString(9112);
+        wartosci = wartosci + StringTable.GetString(94);
         //
-        try { w.ExecuteNonQuery(lk + rl, fbConnection); }
+        try { query.ExecuteNonQuery(kolumny + wartosci, fbConnection); }
         catch (SqlException ex) {
           logger.Error(string.Concat(StringTable.GetString(9134), ex.Message, StringTable.GetString(30), ex.StackTrace));
           MessageBox.Show(parentControl, ex.Message);
@@ -75,53 +75,47 @@ namespace prisanex {
       return true;
     }
     //
-    static string Esc(string s) {
-      string q = StringTable.GetString(312);
-      if (string.IsNullOrEmpty(s) || string.IsNullOrEmpty(q)) return s;
-      return s.Replace(q, q + q);
-    }
-    //
     public DataView CennikZastosWSamLoad(string kodtow){
-      DataView wen = null;
-      DatabaseHelper k = new DatabaseHelper(parentControl);
-      string a;
+      DataView view = null;
+      DatabaseHelper query = new DatabaseHelper(parentControl);
+      string sql;
       //
       if (dataSet.Tables[StringTable.GetString(9188)] != null) dataSet.Tables[StringTable.GetString(9188)].Clear();
-      a = StringTable.GetString(9208);
-      a = a + StringTable.GetString(9304);
-      a = a + StringTable.GetString(9332);
-      a = string.Concat(a, StringTable.GetString(9406), Esc(kodtow), StringTable.GetString(312));
-      k.FillTable(a, StringTable.GetString(9188), dataSet, fbConnection);
+      sql = StringTable.GetString(9208);
+      sql = sql + StringTable.GetString(9304);
+      sql = sql + StringTable.GetString(9332);
+      sql = string.Concat(sql, StringTable.GetString(9406), EscapeSql(kodtow), StringTable.GetString(312));
+      query.FillTable(sql, StringTable.GetString(9188), dataSet, fbConnection);
       //
-      if (dataSet.Tables[StringTable.GetString(9188)] == null) return wen;
-      wen = dataSet.Tables[StringTable.GetString(9188)].DefaultView;
-      wen.RowFilter = StringTable.GetString(9444);
-      return wen;
+      if (dataSet.Tables[StringTable.GetString(9188)] == null) return view;
+      view = dataSet.Tables[StringTable.GetString(9188)].DefaultView;
+      view.RowFilter = StringTable.GetString(9444);
+      return view;
     }
     
     public DataView CennikZastosWSamGet(string kodmarka) {
-      DataView wen = null;
+      DataView view = null;
       //
-      if (dataSet.Tables[StringTable.GetString(9188)] == null) return wen;
-      wen = dataSet.Tables[StringTable.GetString(9188)].DefaultView;
-      wen.RowFilter = string.Concat(StringTable.GetString(9466), Esc(kodmarka), StringTable.GetString(312));
-      return wen;
+      if (dataSet.Tables[StringTable.GetString(9188)] == null) return view;
+      view = dataSet.Tables[StringTable.GetString(9188)].DefaultView;
+      view.RowFilter = string.Concat(StringTable.GetString(9466), EscapeSql(kodmarka), StringTable.GetString(312));
+      return view;
     }
     //
     public bool CennikZastosWSamChildIs(string kodmarka) {
-      DataView wen; string filter, sort; bool wi = false; int wit;
+      DataView view; string filter, sort; bool jest = false; int index;
       //
-      if (dataSet.Tables[StringTable.GetString(9188)] == null) return wi;
-      wen = dataSet.Tables[StringTable.GetString(9188)].DefaultView;
-      filter = wen.RowFilter;
-      wen.RowFilter = "";
-      sort = wen.Sort;
-      wen.Sort = StringTable.GetString(9476);
-      wit = wen.Find(kodmarka);
-      if (wit <= -1) wi = false; else wi = true;
-      wen.RowFilter = filter;
-      wen.Sort = sort;
-      return wi;
+      if (dataSet.Tables[StringTable.GetString(9188)] == null) return jest;
+      view = dataSet.Tables[StringTable.GetString(9188)].DefaultView;
+      filter = view.RowFilter;
+      view.RowFilter = "";
+      sort = view.Sort;
+      view.Sort = StringTable.GetString(9476);
+      index = view.Find(kodmarka);
+      if (index <= -1) jest = false; else jest = true;
+      view.RowFilter = filter;
+      view.Sort = sort;
+      return jest;
     }
     //
   }
