@@ -17,7 +17,7 @@ namespace prisanex
         private DataSet dataSet;
         private bool cennikWczytany;
         private int jezykNr;
-        private string pAttPolTxt;
+        private string pAttJezykKod;
         private string pAttIDCennik;
         private string pAttIDMarka;
         private string pAttIDGrupa;
@@ -42,7 +42,7 @@ namespace prisanex
         {
             get
             {
-                if (pAttIDCennik.Length > 0 && pAttPolTxt == "pol")
+                if (pAttIDCennik.Length > 0 && pAttJezykKod == "pol")
                 {
                     return false;
                 }
@@ -70,7 +70,7 @@ namespace prisanex
             pAttKodNrKatalogowy = "";
             pAttKodStatus = "";
             pAttKodAsort = "";
-            pAttPolTxt = "";
+            pAttJezykKod = "";
             pAttIDCennik = "";
         }
 
@@ -84,47 +84,47 @@ namespace prisanex
         {
             switch (lang) {
             case 0:
-                pAttPolTxt = "pol";
+                pAttJezykKod = "pol";
                 jezykEnc = Encoding.GetEncoding(1250);
                 break;
             case 1:
-                pAttPolTxt = "eng";
+                pAttJezykKod = "eng";
                 jezykEnc = Encoding.GetEncoding(1250);
                 break;
             case 2:
-                pAttPolTxt = "svk";
+                pAttJezykKod = "svk";
                 jezykEnc = Encoding.GetEncoding(1250);
                 break;
             case 3:
-                pAttPolTxt = "cze";
+                pAttJezykKod = "cze";
                 jezykEnc = Encoding.GetEncoding(1250);
                 break;
             case 4:
-                pAttPolTxt = "ger";
+                pAttJezykKod = "ger";
                 jezykEnc = Encoding.GetEncoding(1250);
                 break;
             case 5:
-                pAttPolTxt = "lit";
+                pAttJezykKod = "lit";
                 jezykEnc = Encoding.GetEncoding(1250);
                 break;
             case 6:
-                pAttPolTxt = "she";
+                pAttJezykKod = "she";
                 jezykEnc = Encoding.GetEncoding(1250);
                 break;
             case 7:
-                pAttPolTxt = "chi";
+                pAttJezykKod = "chi";
                 jezykEnc = Encoding.GetEncoding(1250);
                 break;
             case 8:
-                pAttPolTxt = "rus";
+                pAttJezykKod = "rus";
                 jezykEnc = Encoding.GetEncoding(1251);
                 break;
             case 9:
-                pAttPolTxt = "";
+                pAttJezykKod = "";
                 jezykEnc = Encoding.GetEncoding(1250);
                 break;
             default: //default
-                pAttPolTxt = "pol";
+                pAttJezykKod = "pol";
                 jezykEnc = Encoding.GetEncoding(1250);
                 break;
             }
@@ -143,7 +143,7 @@ namespace prisanex
             }
 
             string sql = String.Format(
-                "SELECT FIRST(1) B.ID FROM CEN_CENNIK B WHERE (RIGHT(UPPER(B.KOD), 3) = UPPER('{0}'))", pAttPolTxt);
+                "SELECT FIRST(1) B.ID FROM CEN_CENNIK B WHERE (RIGHT(UPPER(B.KOD), 3) = UPPER('{0}'))", pAttJezykKod);
 
             query.FillTable(sql, "Cennik", dataSet, fbConnection);
             view = null;
