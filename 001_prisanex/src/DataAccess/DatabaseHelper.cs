@@ -6,177 +6,112 @@ using FirebirdSql.Data.FirebirdClient;
 
 namespace DataAccess
 {
+    using Resources = prisanex.Resources;
+
     internal partial class DatabaseHelper
     {
-        internal DatabaseHelper(Control o)
+        internal DatabaseHelper(Control parent)
         {
-            InitializeRuntime();
-            UXBoc3jylrrwVqQpiH(this);
-            owner = o;
+            owner = parent;
         }
         private static Logger log;
         private FbDataAdapter adapter;
         private Control owner;
         static DatabaseHelper()
         {
-            XuTGhw26xr3oDaadwU.BcQGE2ESrZwLemtX45.uSQgj9qzMCHdi();
-            log = LogManager.GetLogger(r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(100));
+            log = LogManager.GetLogger(Resources.StringTable.GetString(100));
         }
-        internal void ExecuteNonQuery(string o, FbConnection v)
+        internal void ExecuteNonQuery(string sql, FbConnection connection)
         {
-            using (FbCommand w = (new FbCommand(o, v)))
+            using (FbCommand command = new FbCommand(sql, connection))
             {
                 try
                 {
-                    CommandExecuteNonQuery(w);
+                    command.ExecuteNonQuery();
                 }
                 catch (FbException ex)
                 {
-                    log.Error(r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(0) + ExceptionMessage(ex) + r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(30) + ExceptionStackTrace(ex));
-                    ShowMessage(owner, ExceptionMessage(ex));
+                    log.Error(Resources.StringTable.GetString(0) + ex.Message + Resources.StringTable.GetString(30) + ex.StackTrace);
+                    MessageBox.Show(owner, ex.Message);
                 }
             }
         }
-        internal void FillDataSet(string o, DataSet v, FbConnection w)
+        internal void FillDataSet(string sql, DataSet dataSet, FbConnection connection)
         {
-            using (FbCommand x = (new FbCommand(o, w)))
+            using (FbCommand command = new FbCommand(sql, connection))
             {
-                using (adapter = (new FbDataAdapter()))
+                using (adapter = new FbDataAdapter())
                 {
-                    AdapterSetSelectCommand(adapter, x);
+                    adapter.SelectCommand = command;
                     try
                     {
-                        AdapterFill(adapter, v);
+                        adapter.Fill(dataSet);
                     }
                     catch (FbException ex)
                     {
-                        log.Error(r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(0) + ExceptionMessage(ex) + r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(30) + ExceptionStackTrace(ex));
-                        ShowMessage(owner, ExceptionMessage(ex));
+                        log.Error(Resources.StringTable.GetString(0) + ex.Message + Resources.StringTable.GetString(30) + ex.StackTrace);
+                        MessageBox.Show(owner, ex.Message);
                     }
                 }
             }
         }
-        internal void FillTable(string o, string v, DataSet w, FbConnection x)
+        internal void FillTable(string sql, string tableName, DataSet dataSet, FbConnection connection)
         {
-            using (FbCommand y = (new FbCommand(o, x)))
+            using (FbCommand command = new FbCommand(sql, connection))
             {
-                using (adapter = (new FbDataAdapter()))
+                using (adapter = new FbDataAdapter())
                 {
-                    AdapterSetSelectCommand(adapter, y);
+                    adapter.SelectCommand = command;
                     try
                     {
-                        AdapterFillTable(adapter, w, v);
+                        adapter.Fill(dataSet, tableName);
                     }
                     catch (FbException ex)
                     {
-                        log.Error(r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(0) + ExceptionMessage(ex) + r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(30) + ExceptionStackTrace(ex));
-                        ShowMessage(owner, ExceptionMessage(ex));
+                        log.Error(Resources.StringTable.GetString(0) + ex.Message + Resources.StringTable.GetString(30) + ex.StackTrace);
+                        MessageBox.Show(owner, ex.Message);
                     }
                 }
             }
         }
-        internal FbDataReader ExecuteReader(string o, FbConnection v)
+        internal FbDataReader ExecuteReader(string sql, FbConnection connection)
         {
-            FbCommand w = (new FbCommand(o, v));
-            FbDataReader x;
+            FbCommand command = new FbCommand(sql, connection);
+            FbDataReader reader;
             try
             {
-                x = ((FbDataReader)(CommandExecuteReader(w)));
+                reader = command.ExecuteReader();
             }
             catch (FbException ex)
             {
-                x = (null);
-                log.Error(r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(0) + ExceptionMessage(ex) + r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(30) + ExceptionStackTrace(ex));
-                ShowMessage(owner, ExceptionMessage(ex));
+                reader = null;
+                log.Error(Resources.StringTable.GetString(0) + ex.Message + Resources.StringTable.GetString(30) + ex.StackTrace);
+                MessageBox.Show(owner, ex.Message);
             }
-            return x;
+            return reader;
         }
-        internal int GetIntValue(string o, FbConnection v)
+        internal int GetIntValue(string sql, FbConnection connection)
         {
             int result = -1;
-            o = ((string)(Concat3(r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(36), o, r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(94))));
-            using (FbCommand w = (new FbCommand(o, v)))
+            sql = string.Concat(Resources.StringTable.GetString(36), sql, Resources.StringTable.GetString(94));
+            using (FbCommand command = new FbCommand(sql, connection))
             {
                 try
                 {
-                    object value = CommandExecuteScalar(w);
+                    object value = command.ExecuteScalar();
                     if (value != System.DBNull.Value)
                     {
-                        result = ToInt32(value);
+                        result = Convert.ToInt32(value);
                     }
                 }
                 catch (FbException ex)
                 {
                     result = -1;
-                    log.Error(r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(0) + ExceptionMessage(ex) + r1jGOaSEnyhRDIYNyK.wVHmnJmWMSSn2QwGX2.EhIYyYpvZ(30) + ExceptionStackTrace(ex));
-                    ShowMessage(owner, ExceptionMessage(ex));
+                    log.Error(Resources.StringTable.GetString(0) + ex.Message + Resources.StringTable.GetString(30) + ex.StackTrace);
+                    MessageBox.Show(owner, ex.Message);
                 }
             }
             return result;
-        }
-        internal static int CommandExecuteNonQuery(object o)
-        {
-            return ((System.Data.Common.DbCommand)o).ExecuteNonQuery();
-        }
-        internal static object ExceptionMessage(object o)
-        {
-            return ((System.Exception)o).Message;
-        }
-        internal static object ExceptionStackTrace(object o)
-        {
-            return ((System.Exception)o).StackTrace;
-        }
-        internal static object Concat4(object o, object v, object w, object x)
-        {
-            return string.Concat((string)o, (string)v, (string)w, (string)x);
-        }
-        internal static void LogError(object o, object v)
-        {
-            ((NLog.Logger)o).Error((string)v);
-        }
-        internal static DialogResult ShowMessage(object o, object v)
-        {
-            return System.Windows.Forms.MessageBox.Show((System.Windows.Forms.IWin32Window)o, (string)v);
-        }
-        internal static void InitializeRuntime()
-        {
-            XuTGhw26xr3oDaadwU.BcQGE2ESrZwLemtX45.uSQgj9qzMCHdi();
-        }
-        internal static void DisposeComponent(object o)
-        {
-            ((System.ComponentModel.Component)o).Dispose();
-        }
-        internal static void AdapterSetSelectCommand(object o, object v)
-        {
-            ((FbDataAdapter)o).SelectCommand = (FbCommand)v;
-        }
-        internal static int AdapterFill(object o, object v)
-        {
-            return ((System.Data.Common.DataAdapter)o).Fill((System.Data.DataSet)v);
-        }
-        internal static int AdapterFillTable(object o, object v, object w)
-        {
-            return ((System.Data.Common.DbDataAdapter)o).Fill((System.Data.DataSet)v, (string)w);
-        }
-        internal static object CommandExecuteReader(object o)
-        {
-            return ((FbCommand)o).ExecuteReader();
-        }
-        internal static object Concat3(object o, object v, object w)
-        {
-            return string.Concat((string)o, (string)v, (string)w);
-        }
-        internal static object CommandExecuteScalar(object o)
-        {
-            return ((System.Data.Common.DbCommand)o).ExecuteScalar();
-        }
-        internal static int ToInt32(object o)
-        {
-            return System.Convert.ToInt32(o);
-        }
-        internal static object GetLogger(object o)
-        {
-            return LogManager.GetLogger((string)o);
         }
     }
 }
