@@ -18,7 +18,7 @@ namespace FenleTor
 
 			if(grosze == 0)
 			{
-				result = Resources.StringTable.rmPoF3af4y(8390);
+				result = Resources.StringTable.GetString(8390);
 				return result;
 			}
 
@@ -47,14 +47,14 @@ namespace FenleTor
 				case 0:
 					break;
 				case 1:
-					result = Resources.StringTable.rmPoF3af4y(8446) + result;
+					result = Resources.StringTable.GetString(8446) + result;
 					ValNum = 0;
 					break;
 				case 2: case 3: case 4:
-					result = Resources.StringTable.rmPoF3af4y(8464) + result;
+					result = Resources.StringTable.GetString(8464) + result;
 					break;
 				default:
-					result = Resources.StringTable.rmPoF3af4y(8484) + result;
+					result = Resources.StringTable.GetString(8484) + result;
 					break;
 			}
 
@@ -69,14 +69,14 @@ namespace FenleTor
 			switch(Odmiana(Convert.ToInt32(ValNum)))
 			{
 				case 1:
-					result = Resources.StringTable.rmPoF3af4y(8504) + result;
+					result = Resources.StringTable.GetString(8504) + result;
 					ValNum = 0;
 					break;
 				case 2: case 3: case 4:
-					result = Resources.StringTable.rmPoF3af4y(8522) + result;
+					result = Resources.StringTable.GetString(8522) + result;
 					break;
 				default:
-					result = Resources.StringTable.rmPoF3af4y(8542) + result;
+					result = Resources.StringTable.GetString(8542) + result;
 					break;
 			}
 
@@ -102,7 +102,7 @@ namespace FenleTor
 			int whole;
 			double cents;
 			int val;
-			string separator = Resources.StringTable.rmPoF3af4y(640);
+			string separator = Resources.StringTable.GetString(640);
 
 			cents = Math.Round(value * 100);
 			value = Math.Round(value, 2);

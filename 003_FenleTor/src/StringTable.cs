@@ -27,14 +27,9 @@ namespace Resources
 			{ 8542, "milionów " },
 		};
 
-		public static string rmPoF3af4y(int id)
-		{
-			return napisy[id];
-		}
-
 		public static string GetString(int id)
 		{
-			return rmPoF3af4y(id);
+			return napisy[id];
 		}
 	}
 }
