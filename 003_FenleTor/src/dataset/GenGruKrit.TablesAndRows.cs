@@ -1,20 +1,20 @@
 #pragma warning disable 1591
 
-// Uzupełnienie zbioru danych GenGruKrit (grupy kryteriów -> wartości kryteriów -> artykuły):
-// pola, konstruktor, tabele, wiersze, zdarzenia i relacje, których brakowało w trzech plikach.
+// Zbiór danych GenGruKrit (grupy kryteriów -> wartości kryteriów -> artykuły):
+// pola, konstruktor, tabele, wiersze, zdarzenia i relacje.
 namespace FenleTor.dataset {
 
     public partial class GenGruKrit {
 
-        private GenGruKritTableDataTable criteriaTable;
+        private GenGruKritTableDataTable tableGenGruKritTable;
 
-        private GenGruKritValTableDataTable aoCNTautrM;
+        private GenGruKritValTableDataTable tableGenGruKritValTable;
 
-        private GenGruKritArtTableDataTable h7MNotXT0u;
+        private GenGruKritArtTableDataTable tableGenGruKritArtTable;
 
-        private global::System.Data.DataRelation articleRelation;
+        private global::System.Data.DataRelation relationFK_Gen_GenGruKrit_GenGruKritVal;
 
-        private global::System.Data.DataRelation middleToLeafRelation;
+        private global::System.Data.DataRelation relationFK_GenGruKrit_GenGruKritArt;
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public GenGruKrit() {
@@ -27,15 +27,15 @@ namespace FenleTor.dataset {
         }
 
         public GenGruKritTableDataTable GenGruKritTable {
-            get { return this.criteriaTable; }
+            get { return this.tableGenGruKritTable; }
         }
 
         public GenGruKritValTableDataTable GenGruKritValTable {
-            get { return this.aoCNTautrM; }
+            get { return this.tableGenGruKritValTable; }
         }
 
         public GenGruKritArtTableDataTable GenGruKritArtTable {
-            get { return this.h7MNotXT0u; }
+            get { return this.tableGenGruKritArtTable; }
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -48,20 +48,20 @@ namespace FenleTor.dataset {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void InitVars() {
-            this.criteriaTable = ((GenGruKritTableDataTable)(base.Tables["GenGruKritTable"]));
-            if ((this.criteriaTable != null)) {
-                this.criteriaTable.InitColumns();
+            this.tableGenGruKritTable = ((GenGruKritTableDataTable)(base.Tables["GenGruKritTable"]));
+            if ((this.tableGenGruKritTable != null)) {
+                this.tableGenGruKritTable.InitColumns();
             }
-            this.aoCNTautrM = ((GenGruKritValTableDataTable)(base.Tables["GenGruKritValTable"]));
-            if ((this.aoCNTautrM != null)) {
-                this.aoCNTautrM.InitVars();
+            this.tableGenGruKritValTable = ((GenGruKritValTableDataTable)(base.Tables["GenGruKritValTable"]));
+            if ((this.tableGenGruKritValTable != null)) {
+                this.tableGenGruKritValTable.InitVars();
             }
-            this.h7MNotXT0u = ((GenGruKritArtTableDataTable)(base.Tables[global::Resources.StringTable.GetString(1616)]));
-            if ((this.h7MNotXT0u != null)) {
-                this.h7MNotXT0u.InitColumns();
+            this.tableGenGruKritArtTable = ((GenGruKritArtTableDataTable)(base.Tables[global::Resources.StringTable.GetString(1616)]));
+            if ((this.tableGenGruKritArtTable != null)) {
+                this.tableGenGruKritArtTable.InitColumns();
             }
-            this.articleRelation = this.Relations["FK_Gen_GenGruKrit_GenGruKritVal"];
-            this.middleToLeafRelation = this.Relations["FK_GenGruKrit_GenGruKritArt"];
+            this.relationFK_Gen_GenGruKrit_GenGruKritVal = this.Relations["FK_Gen_GenGruKrit_GenGruKritVal"];
+            this.relationFK_GenGruKrit_GenGruKritArt = this.Relations["FK_GenGruKrit_GenGruKritArt"];
         }
 
         public delegate void GenGruKritTableRowChangeEventHandler(object sender, GenGruKritTableRowChangeEvent e);
@@ -76,27 +76,27 @@ namespace FenleTor.dataset {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private void InitClass() {
-                this.idColumnBacking = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.idColumnBacking);
-                this.extraColumnBacking = new global::System.Data.DataColumn("nazwa", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.extraColumnBacking);
-                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.idColumnBacking }, true));
-                this.idColumnBacking.AllowDBNull = false;
-                this.idColumnBacking.Unique = true;
+                this.idColumnField = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.idColumnField);
+                this.nazwaColumnField = new global::System.Data.DataColumn("nazwa", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nazwaColumnField);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] { this.idColumnField }, true));
+                this.idColumnField.AllowDBNull = false;
+                this.idColumnField.Unique = true;
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             internal void InitColumns() {
-                this.idColumnBacking = base.Columns["id"];
-                this.extraColumnBacking = base.Columns["nazwa"];
+                this.idColumnField = base.Columns["id"];
+                this.nazwaColumnField = base.Columns["nazwa"];
             }
 
             public global::System.Data.DataColumn idColumn {
-                get { return this.idColumnBacking; }
+                get { return this.idColumnField; }
             }
 
             public global::System.Data.DataColumn nazwaColumn {
-                get { return this.extraColumnBacking; }
+                get { return this.nazwaColumnField; }
             }
 
             public int Count {
@@ -108,8 +108,8 @@ namespace FenleTor.dataset {
             }
 
             public event GenGruKritTableRowChangeEventHandler GenGruKritTableRowChanging {
-                add { this.rowChangedHandler2 += value; }
-                remove { this.rowChangedHandler2 -= value; }
+                add { this.rowChangingHandler += value; }
+                remove { this.rowChangingHandler -= value; }
             }
 
             public event GenGruKritTableRowChangeEventHandler GenGruKritTableRowChanged {
@@ -118,8 +118,8 @@ namespace FenleTor.dataset {
             }
 
             public event GenGruKritTableRowChangeEventHandler GenGruKritTableRowDeleting {
-                add { this.rowDeletedHandler2 += value; }
-                remove { this.rowDeletedHandler2 -= value; }
+                add { this.rowDeletingHandler += value; }
+                remove { this.rowDeletingHandler -= value; }
             }
 
             public event GenGruKritTableRowChangeEventHandler GenGruKritTableRowDeleted {
@@ -169,8 +169,8 @@ namespace FenleTor.dataset {
 
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.rowChangedHandler2 != null)) {
-                    this.rowChangedHandler2(this, new GenGruKritTableRowChangeEvent(((GenGruKritTableRow)(e.Row)), e.Action));
+                if ((this.rowChangingHandler != null)) {
+                    this.rowChangingHandler(this, new GenGruKritTableRowChangeEvent(((GenGruKritTableRow)(e.Row)), e.Action));
                 }
             }
 
@@ -183,8 +183,8 @@ namespace FenleTor.dataset {
 
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.rowDeletedHandler2 != null)) {
-                    this.rowDeletedHandler2(this, new GenGruKritTableRowChangeEvent(((GenGruKritTableRow)(e.Row)), e.Action));
+                if ((this.rowDeletingHandler != null)) {
+                    this.rowDeletingHandler(this, new GenGruKritTableRowChangeEvent(((GenGruKritTableRow)(e.Row)), e.Action));
                 }
             }
         }

@@ -16,20 +16,20 @@ namespace FenleTor.dataset {
             this.Namespace = "";
             this.EnforceConstraints = true;
             this.SchemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
-            this.criteriaTable = new GenGruKritTableDataTable();
-            base.Tables.Add(this.criteriaTable);
-            this.aoCNTautrM = new GenGruKritValTableDataTable();
-            base.Tables.Add(this.aoCNTautrM);
-            this.h7MNotXT0u = new GenGruKritArtTableDataTable();
-            base.Tables.Add(this.h7MNotXT0u);
-            this.articleRelation = new global::System.Data.DataRelation("FK_Gen_GenGruKrit_GenGruKritVal", new global::System.Data.DataColumn[] {
-                        this.criteriaTable.idColumn}, new global::System.Data.DataColumn[] {
-                        this.aoCNTautrM.id_ggkColumn}, false);
-            this.Relations.Add(this.articleRelation);
-            this.middleToLeafRelation = new global::System.Data.DataRelation("FK_GenGruKrit_GenGruKritArt", new global::System.Data.DataColumn[] {
-                        this.aoCNTautrM.id_kritColumn}, new global::System.Data.DataColumn[] {
-                        this.h7MNotXT0u.id_krit_ggkvColumn}, false);
-            this.Relations.Add(this.middleToLeafRelation);
+            this.tableGenGruKritTable = new GenGruKritTableDataTable();
+            base.Tables.Add(this.tableGenGruKritTable);
+            this.tableGenGruKritValTable = new GenGruKritValTableDataTable();
+            base.Tables.Add(this.tableGenGruKritValTable);
+            this.tableGenGruKritArtTable = new GenGruKritArtTableDataTable();
+            base.Tables.Add(this.tableGenGruKritArtTable);
+            this.relationFK_Gen_GenGruKrit_GenGruKritVal = new global::System.Data.DataRelation("FK_Gen_GenGruKrit_GenGruKritVal", new global::System.Data.DataColumn[] {
+                        this.tableGenGruKritTable.idColumn}, new global::System.Data.DataColumn[] {
+                        this.tableGenGruKritValTable.id_ggkColumn}, false);
+            this.Relations.Add(this.relationFK_Gen_GenGruKrit_GenGruKritVal);
+            this.relationFK_GenGruKrit_GenGruKritArt = new global::System.Data.DataRelation("FK_GenGruKrit_GenGruKritArt", new global::System.Data.DataColumn[] {
+                        this.tableGenGruKritValTable.id_kritColumn}, new global::System.Data.DataColumn[] {
+                        this.tableGenGruKritArtTable.id_krit_ggkvColumn}, false);
+            this.Relations.Add(this.relationFK_GenGruKrit_GenGruKritArt);
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -73,283 +73,283 @@ namespace FenleTor.dataset {
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void BeginDataSetInit(object s) {
-            ((global::System.Data.DataSet)(s)).BeginInit();
+        internal static void BeginDataSetInit(object dataSet) {
+            ((global::System.Data.DataSet)(dataSet)).BeginInit();
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTables(object s) {
-            return ((global::System.Data.DataSet)(s)).Tables;
+        internal static object GetTables(object dataSet) {
+            return ((global::System.Data.DataSet)(dataSet)).Tables;
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AddTablesChangedHandler(object s, object h) {
-            ((global::System.Data.DataTableCollection)(s)).CollectionChanged += ((global::System.ComponentModel.CollectionChangeEventHandler)(h));
+        internal static void AddTablesChangedHandler(object tables, object handler) {
+            ((global::System.Data.DataTableCollection)(tables)).CollectionChanged += ((global::System.ComponentModel.CollectionChangeEventHandler)(handler));
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetRelations(object s) {
-            return ((global::System.Data.DataSet)(s)).Relations;
+        internal static object GetRelations(object dataSet) {
+            return ((global::System.Data.DataSet)(dataSet)).Relations;
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AddRelationsChangedHandler(object s, object h) {
-            ((global::System.Data.DataRelationCollection)(s)).CollectionChanged += ((global::System.ComponentModel.CollectionChangeEventHandler)(h));
+        internal static void AddRelationsChangedHandler(object relations, object handler) {
+            ((global::System.Data.DataRelationCollection)(relations)).CollectionChanged += ((global::System.ComponentModel.CollectionChangeEventHandler)(handler));
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void EndDataSetInit(object s) {
-            ((global::System.Data.DataSet)(s)).EndInit();
+        internal static void EndDataSetInit(object dataSet) {
+            ((global::System.Data.DataSet)(dataSet)).EndInit();
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool CheckBinarySerialized(object s, object info, global::System.Runtime.Serialization.StreamingContext context) {
-            return ((GenGruKrit)(s)).IsBinarySerialized(((global::System.Runtime.Serialization.SerializationInfo)(info)), context);
+        internal static bool CheckBinarySerialized(object dataSet, object info, global::System.Runtime.Serialization.StreamingContext context) {
+            return ((GenGruKrit)(dataSet)).IsBinarySerialized(((global::System.Runtime.Serialization.SerializationInfo)(info)), context);
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static global::System.Type TypeFromHandle(global::System.RuntimeTypeHandle t) {
-            return global::System.Type.GetTypeFromHandle(t);
+        internal static global::System.Type TypeFromHandle(global::System.RuntimeTypeHandle handle) {
+            return global::System.Type.GetTypeFromHandle(handle);
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSerializedValue(object obj, object info, global::System.Type type) {
-            return ((global::System.Runtime.Serialization.SerializationInfo)(obj)).GetValue(((string)(info)), type);
+        internal static object GetSerializedValue(object info, object name, global::System.Type type) {
+            return ((global::System.Runtime.Serialization.SerializationInfo)(info)).GetValue(((string)(name)), type);
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static global::System.Data.SchemaSerializationMode DetermineSerializationMode(object schemaSerializationModeProperty, object info, global::System.Runtime.Serialization.StreamingContext context) {
-            return ((GenGruKrit)(schemaSerializationModeProperty)).DetermineSchemaSerializationMode(((global::System.Runtime.Serialization.SerializationInfo)(info)), context);
+        internal static global::System.Data.SchemaSerializationMode DetermineSerializationMode(object dataSet, object info, global::System.Runtime.Serialization.StreamingContext context) {
+            return ((GenGruKrit)(dataSet)).DetermineSchemaSerializationMode(((global::System.Runtime.Serialization.SerializationInfo)(info)), context);
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ReadDataSetSchema(object schemaSerializationModeProperty, object reader) {
-            ((global::System.Data.DataSet)(schemaSerializationModeProperty)).ReadXmlSchema(((global::System.Xml.XmlReader)(reader)));
+        internal static void ReadDataSetSchema(object dataSet, object reader) {
+            ((global::System.Data.DataSet)(dataSet)).ReadXmlSchema(((global::System.Xml.XmlReader)(reader)));
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTableCollection(object s) {
-            return ((global::System.Data.DataSet)(s)).Tables;
+        internal static object GetTableCollection(object dataSet) {
+            return ((global::System.Data.DataSet)(dataSet)).Tables;
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTableByName(object c, object s) {
-            return ((global::System.Data.DataTableCollection)(c))[((string)(s))];
+        internal static object GetTableByName(object tables, object name) {
+            return ((global::System.Data.DataTableCollection)(tables))[((string)(name))];
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AddTable(object c, object t) {
-            ((global::System.Data.DataTableCollection)(c)).Add(((global::System.Data.DataTable)(t)));
+        internal static void AddTable(object tables, object table) {
+            ((global::System.Data.DataTableCollection)(tables)).Add(((global::System.Data.DataTable)(table)));
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetDataSetName(object s) {
-            return ((global::System.Data.DataSet)(s)).DataSetName;
+        internal static object GetDataSetName(object dataSet) {
+            return ((global::System.Data.DataSet)(dataSet)).DataSetName;
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetDataSetName(object s, object v) {
-            ((global::System.Data.DataSet)(s)).DataSetName = ((string)(v));
+        internal static void SetDataSetName(object dataSet, object name) {
+            ((global::System.Data.DataSet)(dataSet)).DataSetName = ((string)(name));
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetPrefix(object s) {
-            return ((global::System.Data.DataSet)(s)).Prefix;
+        internal static object GetPrefix(object dataSet) {
+            return ((global::System.Data.DataSet)(dataSet)).Prefix;
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetPrefix(object s, object v) {
-            ((global::System.Data.DataSet)(s)).Prefix = ((string)(v));
+        internal static void SetPrefix(object dataSet, object prefix) {
+            ((global::System.Data.DataSet)(dataSet)).Prefix = ((string)(prefix));
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetNamespaceName(object s) {
-            return ((global::System.Data.DataSet)(s)).Namespace;
+        internal static object GetNamespaceName(object dataSet) {
+            return ((global::System.Data.DataSet)(dataSet)).Namespace;
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetNamespaceName(object s, object v) {
-            ((global::System.Data.DataSet)(s)).Namespace = ((string)(v));
+        internal static void SetNamespaceName(object dataSet, object namespaceName) {
+            ((global::System.Data.DataSet)(dataSet)).Namespace = ((string)(namespaceName));
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetLocale(object s) {
-            return ((global::System.Data.DataSet)(s)).Locale;
+        internal static object GetLocale(object dataSet) {
+            return ((global::System.Data.DataSet)(dataSet)).Locale;
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetLocale(object s, object v) {
-            ((global::System.Data.DataSet)(s)).Locale = ((global::System.Globalization.CultureInfo)(v));
+        internal static void SetLocale(object dataSet, object locale) {
+            ((global::System.Data.DataSet)(dataSet)).Locale = ((global::System.Globalization.CultureInfo)(locale));
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool GetCaseSensitive(object s) {
-            return ((global::System.Data.DataSet)(s)).CaseSensitive;
+        internal static bool GetCaseSensitive(object dataSet) {
+            return ((global::System.Data.DataSet)(dataSet)).CaseSensitive;
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetCaseSensitive(object s, bool v) {
-            ((global::System.Data.DataSet)(s)).CaseSensitive = ((bool)(v));
+        internal static void SetCaseSensitive(object dataSet, bool caseSensitive) {
+            ((global::System.Data.DataSet)(dataSet)).CaseSensitive = caseSensitive;
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool GetEnforceConstraints(object s) {
-            return ((global::System.Data.DataSet)(s)).EnforceConstraints;
+        internal static bool GetEnforceConstraints(object dataSet) {
+            return ((global::System.Data.DataSet)(dataSet)).EnforceConstraints;
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetEnforceConstraints(object s, bool v) {
-            ((global::System.Data.DataSet)(s)).EnforceConstraints = ((bool)(v));
+        internal static void SetEnforceConstraints(object dataSet, bool enforceConstraints) {
+            ((global::System.Data.DataSet)(dataSet)).EnforceConstraints = enforceConstraints;
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void MergeDataSet(object s, object o, bool b, global::System.Data.MissingSchemaAction ms) {
-            ((global::System.Data.DataSet)(s)).Merge(((global::System.Data.DataSet)(o)), b, ms);
+        internal static void MergeDataSet(object dataSet, object other, bool preserveChanges, global::System.Data.MissingSchemaAction missingSchemaAction) {
+            ((global::System.Data.DataSet)(dataSet)).Merge(((global::System.Data.DataSet)(other)), preserveChanges, missingSchemaAction);
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ReadSchemaFromReader(object s, object r) {
-            ((global::System.Data.DataSet)(s)).ReadXmlSchema(((global::System.Xml.XmlReader)(r)));
+        internal static void ReadSchemaFromReader(object dataSet, object reader) {
+            ((global::System.Data.DataSet)(dataSet)).ReadXmlSchema(((global::System.Xml.XmlReader)(reader)));
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void GetSerializationData2(object s, object i, global::System.Runtime.Serialization.StreamingContext ctx) {
-            ((GenGruKrit)(s)).GetSerializationData(((global::System.Runtime.Serialization.SerializationInfo)(i)), ctx);
+        internal static void InvokeGetSerializationData(object dataSet, object info, global::System.Runtime.Serialization.StreamingContext context) {
+            ((GenGruKrit)(dataSet)).GetSerializationData(((global::System.Runtime.Serialization.SerializationInfo)(info)), context);
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object CloneDataSet(object s) {
-            return ((global::System.Data.DataSet)(s)).Clone();
+        internal static object CloneDataSet(object dataSet) {
+            return ((global::System.Data.DataSet)(dataSet)).Clone();
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void InvokeInitVars(object s) {
-            ((GenGruKrit)(s)).InitVars();
+        internal static void InvokeInitVars(object dataSet) {
+            ((GenGruKrit)(dataSet)).InitVars();
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static global::System.Data.SchemaSerializationMode GetSchemaSerializationMode(object s) {
-            return ((global::System.Data.DataSet)(s)).SchemaSerializationMode;
+        internal static global::System.Data.SchemaSerializationMode GetSchemaSerializationMode(object dataSet) {
+            return ((global::System.Data.DataSet)(dataSet)).SchemaSerializationMode;
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetSchemaSerializationMode(object s, global::System.Data.SchemaSerializationMode v) {
-            ((global::System.Data.DataSet)(s)).SchemaSerializationMode = ((global::System.Data.SchemaSerializationMode)(v));
+        internal static void SetSchemaSerializationMode(object dataSet, global::System.Data.SchemaSerializationMode mode) {
+            ((global::System.Data.DataSet)(dataSet)).SchemaSerializationMode = mode;
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static global::System.Data.SchemaSerializationMode DetermineSchemaSerializationModeFromReader(object s, object r) {
-            return ((GenGruKrit)(s)).DetermineSchemaSerializationMode(((global::System.Xml.XmlReader)(r)));
+        internal static global::System.Data.SchemaSerializationMode DetermineSchemaSerializationModeFromReader(object dataSet, object reader) {
+            return ((GenGruKrit)(dataSet)).DetermineSchemaSerializationMode(((global::System.Xml.XmlReader)(reader)));
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ResetDataSet(object s) {
-            ((global::System.Data.DataSet)(s)).Reset();
+        internal static void ResetDataSet(object dataSet) {
+            ((global::System.Data.DataSet)(dataSet)).Reset();
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static global::System.Data.XmlReadMode ReadXmlData(object s, object r) {
-            return ((global::System.Data.DataSet)(s)).ReadXml(((global::System.Xml.XmlReader)(r)));
+        internal static global::System.Data.XmlReadMode ReadXmlData(object dataSet, object reader) {
+            return ((global::System.Data.DataSet)(dataSet)).ReadXml(((global::System.Xml.XmlReader)(reader)));
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static global::System.Data.XmlReadMode ReadXmlDataAlt(object s, object r) {
-            return ((global::System.Data.DataSet)(s)).ReadXml(((global::System.Xml.XmlReader)(r)));
+        internal static global::System.Data.XmlReadMode ReadXmlDataAlt(object dataSet, object reader) {
+            return ((global::System.Data.DataSet)(dataSet)).ReadXml(((global::System.Xml.XmlReader)(reader)));
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void WriteXmlSchema2(object s, object w) {
-            ((global::System.Data.DataSet)(s)).WriteXmlSchema(((global::System.Xml.XmlWriter)(w)));
+        internal static void WriteSchemaToWriter(object dataSet, object writer) {
+            ((global::System.Data.DataSet)(dataSet)).WriteXmlSchema(((global::System.Xml.XmlWriter)(writer)));
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetStreamPosition(object s, long p) {
-            ((global::System.IO.Stream)(s)).Position = p;
+        internal static void SetStreamPosition(object stream, long position) {
+            ((global::System.IO.Stream)(stream)).Position = position;
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ReadSchemaFile(object reader, object h) {
-            return global::System.Xml.Schema.XmlSchema.Read(((global::System.Xml.XmlReader)(reader)), ((global::System.Xml.Schema.ValidationEventHandler)(h)));
+        internal static object ReadSchemaFile(object reader, object handler) {
+            return global::System.Xml.Schema.XmlSchema.Read(((global::System.Xml.XmlReader)(reader)), ((global::System.Xml.Schema.ValidationEventHandler)(handler)));
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void InitRootTableVars(object s) {
-            ((GenGruKritTableDataTable)(s)).InitColumns();
+        internal static void InitRootTableVars(object table) {
+            ((GenGruKritTableDataTable)(table)).InitColumns();
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void InitMiddleTableVars(object s) {
-            ((GenGruKritValTableDataTable)(s)).InitVars();
+        internal static void InitMiddleTableVars(object table) {
+            ((GenGruKritValTableDataTable)(table)).InitVars();
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void InitLeafTableVars(object s) {
-            ((GenGruKritArtTableDataTable)(s)).InitColumns();
+        internal static void InitLeafTableVars(object table) {
+            ((GenGruKritArtTableDataTable)(table)).InitColumns();
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetRelationByName(object c, object s) {
-            return ((global::System.Data.DataRelationCollection)(c))[((string)(s))];
+        internal static object GetRelationByName(object relations, object name) {
+            return ((global::System.Data.DataRelationCollection)(relations))[((string)(name))];
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetRootIdColumn(object r) {
-            return ((GenGruKritTableDataTable)(r)).idColumn;
+        internal static object GetRootIdColumn(object table) {
+            return ((GenGruKritTableDataTable)(table)).idColumn;
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetMiddleIdGgkColumn(object r) {
-            return ((GenGruKritValTableDataTable)(r)).id_ggkColumn;
+        internal static object GetMiddleIdGgkColumn(object table) {
+            return ((GenGruKritValTableDataTable)(table)).id_ggkColumn;
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AddRelation(object r, object relation) {
-            ((global::System.Data.DataRelationCollection)(r)).Add(((global::System.Data.DataRelation)(relation)));
+        internal static void AddRelation(object relations, object relation) {
+            ((global::System.Data.DataRelationCollection)(relations)).Add(((global::System.Data.DataRelation)(relation)));
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetMiddleIdKritColumn(object r) {
-            return ((GenGruKritValTableDataTable)(r)).id_kritColumn;
+        internal static object GetMiddleIdKritColumn(object table) {
+            return ((GenGruKritValTableDataTable)(table)).id_kritColumn;
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetLeafIdKritGgkvColumn(object r) {
-            return ((GenGruKritArtTableDataTable)(r)).id_krit_ggkvColumn;
+        internal static object GetLeafIdKritGgkvColumn(object table) {
+            return ((GenGruKritArtTableDataTable)(table)).id_krit_ggkvColumn;
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static global::System.ComponentModel.CollectionChangeAction GetCollectionChangeAction(object action) {
-            return ((global::System.ComponentModel.CollectionChangeEventArgs)(action)).Action;
+        internal static global::System.ComponentModel.CollectionChangeAction GetCollectionChangeAction(object args) {
+            return ((global::System.ComponentModel.CollectionChangeEventArgs)(args)).Action;
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSchemaSerializable2(object s) {
-            return ((GenGruKrit)(s)).GetSchemaSerializable();
+        internal static object InvokeGetSchemaSerializable(object dataSet) {
+            return ((GenGruKrit)(dataSet)).GetSchemaSerializable();
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object AddSchema(object spObj, object schema) {
-            return ((global::System.Xml.Schema.XmlSchemaSet)(spObj)).Add(((global::System.Xml.Schema.XmlSchema)(schema)));
+        internal static object AddSchema(object schemaSet, object schema) {
+            return ((global::System.Xml.Schema.XmlSchemaSet)(schemaSet)).Add(((global::System.Xml.Schema.XmlSchema)(schema)));
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetAnyNamespace(object sscObj, object value) {
-            ((global::System.Xml.Schema.XmlSchemaAny)(sscObj)).Namespace = ((string)(value));
+        internal static void SetAnyNamespace(object any, object namespaceName) {
+            ((global::System.Xml.Schema.XmlSchemaAny)(any)).Namespace = ((string)(namespaceName));
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetGroupItems(object sObj) {
-            return ((global::System.Xml.Schema.XmlSchemaGroupBase)(sObj)).Items;
+        internal static object GetGroupItems(object group) {
+            return ((global::System.Xml.Schema.XmlSchemaGroupBase)(group)).Items;
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int AddSchemaObject(object sObj, object schemaSymObj) {
-            return ((global::System.Xml.Schema.XmlSchemaObjectCollection)(sObj)).Add(((global::System.Xml.Schema.XmlSchemaObject)(schemaSymObj)));
+        internal static int AddSchemaObject(object items, object item) {
+            return ((global::System.Xml.Schema.XmlSchemaObjectCollection)(items)).Add(((global::System.Xml.Schema.XmlSchemaObject)(item)));
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetParticle(object ctObj, object value) {
-            ((global::System.Xml.Schema.XmlSchemaComplexType)(ctObj)).Particle = ((global::System.Xml.Schema.XmlSchemaParticle)(value));
+        internal static void SetParticle(object type, object particle) {
+            ((global::System.Xml.Schema.XmlSchemaComplexType)(type)).Particle = ((global::System.Xml.Schema.XmlSchemaParticle)(particle));
         }
         
         /// <summary>
@@ -360,17 +360,17 @@ namespace FenleTor.dataset {
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class GenGruKritTableDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             
-            private global::System.Data.DataColumn idColumnBacking;
+            private global::System.Data.DataColumn idColumnField;
 
             private global::System.Data.DataColumn idDataColumn;
             
-            private global::System.Data.DataColumn extraColumnBacking;
+            private global::System.Data.DataColumn nazwaColumnField;
             
             private GenGruKritTableRowChangeEventHandler rowChangedHandler;
             
-            private GenGruKritTableRowChangeEventHandler rowChangedHandler2;
+            private GenGruKritTableRowChangeEventHandler rowChangingHandler;
             
-            private GenGruKritTableRowChangeEventHandler rowDeletedHandler2;
+            private GenGruKritTableRowChangeEventHandler rowDeletingHandler;
             
             private GenGruKritTableRowChangeEventHandler rowDeletedHandler;
             
