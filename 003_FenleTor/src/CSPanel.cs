@@ -121,10 +121,10 @@ namespace FenleTor
 			base.OnResize(e);
 			this.Invalidate();
 		}
-		private void DrawHeader(object s, PaintEventArgs g)
+		private void DrawHeader(object sender, PaintEventArgs e)
 		{
 			System.Drawing.Drawing2D.LinearGradientBrush hBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Point(1, 0), new Point(1, pnlHeader.Height), clrHeaderBackColor, clrHeaderFadeColor);
-			g.Graphics.FillRectangle(hBrush, 0, 0, pnlHeader.Width, pnlHeader.Height);
+			e.Graphics.FillRectangle(hBrush, 0, 0, pnlHeader.Width, pnlHeader.Height);
 			hBrush.Dispose();
 		}
 		#endregion
@@ -151,18 +151,18 @@ namespace FenleTor
 		#endregion
 
 		#region Buttons
-		private void btnClose_Click(object s, System.EventArgs g)
+		private void btnClose_Click(object sender, System.EventArgs e)
 		{
 			Close();
 		}
-		private void btnExpand_Click(object s, System.EventArgs g)
+		private void btnExpand_Click(object sender, System.EventArgs e)
 		{
 			if (cStatus)
 				Collapse();
 			else
 				Expand();
 		}
-		private void pnlHeader_Click(object s, System.EventArgs g)
+		private void pnlHeader_Click(object sender, System.EventArgs e)
 		{
 			if (this.FullHeaderExpand)
 			{
@@ -172,7 +172,7 @@ namespace FenleTor
 					Expand();
 			}
 		}
-		private void lblHeaderText_Click(object s, System.EventArgs g)
+		private void lblHeaderText_Click(object sender, System.EventArgs e)
 		{
 			if (this.FullHeaderExpand)
 			{

@@ -32,13 +32,13 @@ namespace FenleTor.Forms {
 			
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			protected override Type[] CreateNewItemTypes() {
-				Type[] e; 
-				e = new Type[ 4 ];
-				e[ 0 ] = typeof( CSDataGridIconColumn );
-				e[ 1 ] = typeof( CSDataGridLabelColumn );
-				e[ 2 ] = typeof( System.Windows.Forms.DataGridTextBoxColumn );
-				e[ 3 ] = typeof( System.Windows.Forms.DataGridBoolColumn );
-				return e;
+				Type[] types; 
+				types = new Type[ 4 ];
+				types[ 0 ] = typeof( CSDataGridIconColumn );
+				types[ 1 ] = typeof( CSDataGridLabelColumn );
+				types[ 2 ] = typeof( System.Windows.Forms.DataGridTextBoxColumn );
+				types[ 3 ] = typeof( System.Windows.Forms.DataGridBoolColumn );
+				return types;
 			}
 		}
 
