@@ -112,7 +112,7 @@ public partial class frmFaktury : Form
     {
         if (Smo1Sx0CGx != null)
         {
-            xypH7r09Wk.Font = Smo1Sx0CGx.Font;
+            xypH7r09Wk.Font = Smo1Sx0CGx.pFontNormal;
         }
 
         xypH7r09Wk.Columns[StringTable.GetString(3742)].HeaderText = GetColumnText(StringTable.GetString(1770), StringTable.GetString(3728));

@@ -14,10 +14,10 @@ namespace sellarex
             Y30HYmR1Um.AllowUserToDeleteRows = false;
             if (Smo1Sx0CGx != null)
             {
-                Y30HYmR1Um.DefaultCellStyle.Font = Smo1Sx0CGx.CellFont;
-                Y30HYmR1Um.ColumnHeadersDefaultCellStyle.Font = Smo1Sx0CGx.HeaderFont;
+                Y30HYmR1Um.DefaultCellStyle.Font = Smo1Sx0CGx.pFontNormal;
+                Y30HYmR1Um.ColumnHeadersDefaultCellStyle.Font = Smo1Sx0CGx.pFontNormalBold;
                 Y30HYmR1Um.BackgroundColor = Smo1Sx0CGx.BackColor;
-                Y30HYmR1Um.GridColor = Smo1Sx0CGx.GridColor;
+                Y30HYmR1Um.GridColor = Smo1Sx0CGx.GridLineColor;
             }
             Y30HYmR1Um.RowHeadersVisible = false;
             Y30HYmR1Um.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
@@ -97,7 +97,7 @@ namespace sellarex
         void SetColumnHeaders()
         {
             if (Smo1Sx0CGx != null)
-                Y30HYmR1Um.Font = Smo1Sx0CGx.Font;
+                Y30HYmR1Um.Font = Smo1Sx0CGx.pFontNormal;
 
             if (Smo1Sx0CGx != null)
                 Y30HYmR1Um.Columns[Resources.StringTable.GetString(4006)].HeaderText = Smo1Sx0CGx.GetText(Name + Resources.StringTable.GetString(4246), Resources.StringTable.GetString(3998));

@@ -84,37 +84,37 @@ namespace sellarex
                 return;
 
             pictureBox7.Image = m_cLng.GetImage(11);
-            this.Text = m_cLng.Translate(this.Name, this.Text);
-            labelLogoText7.Text = m_cLng.Translate(this.Name, this.Text) + Resources.StringTable.GetString(2082);
+            this.Text = m_cLng.GetText(this.Name, this.Text);
+            labelLogoText7.Text = m_cLng.GetText(this.Name, this.Text) + Resources.StringTable.GetString(2082);
             labelLogoText7.Font = m_cLng.FontLogo;
-            dateTimePickerOkresOd.Font = m_cLng.FontControls;
-            dateTimePickerOkresDo.Font = m_cLng.FontControls;
-            textBoxSymbolFaktury.Font = m_cLng.FontControls;
-            textBoxFilterInvoice.Font = m_cLng.FontLabels;
-            labelNr.Text = m_cLng.Translate(this.Name + labelNr.Name, labelNr.Text);
-            labelNr.Font = m_cLng.FontLabels;
-            labelKontrahent.Text = m_cLng.Translate(this.Name + labelKontrahent.Name, labelKontrahent.Text);
-            labelKontrahent.Font = m_cLng.FontLabels;
-            label7.Text = m_cLng.Translate(this.Name + label7.Name, label7.Text);
-            label7.Font = m_cLng.FontLabels;
-            labelCounterInvoices.Text = m_cLng.Translate(this.Name + labelCounterInvoices.Name, labelCounterInvoices.Text);
-            labelCounterInvoices.Font = m_cLng.FontLabels;
-            buttonPrzelicz.Text = m_cLng.Translate(this.Name + Resources.StringTable.GetString(506), buttonPrzelicz.Text);
-            buttonPrzelicz.Font = m_cLng.FontControls;
-            toolTip1.SetToolTip(buttonPrzelicz, m_cLng.TranslateToolTip(this.Name + Resources.StringTable.GetString(506), toolTip1.GetToolTip(buttonPrzelicz)));
-            buttonKoniec.Text = m_cLng.Translate(this.Name + buttonKoniec.Name, buttonKoniec.Text);
-            buttonKoniec.Font = m_cLng.FontControls;
-            toolTip1.SetToolTip(buttonKoniec, m_cLng.TranslateToolTip(this.Name + Resources.StringTable.GetString(3460), toolTip1.GetToolTip(buttonKoniec)));
-            buttonDrukuj.Text = m_cLng.Translate(this.Name + buttonDrukuj.Name, buttonDrukuj.Text);
-            buttonDrukuj.Font = m_cLng.FontControls;
-            toolTip1.SetToolTip(buttonDrukuj, m_cLng.TranslateToolTip(this.Name + buttonDrukuj.Name, toolTip1.GetToolTip(buttonDrukuj)));
-            miPrnFVS.Text = m_cLng.Translate(this.Name + Resources.StringTable.GetString(3482), miPrnFVS.Text);
-            miPrnRWS.Text = m_cLng.Translate(this.Name + Resources.StringTable.GetString(3520), miPrnRWS.Text);
-            miPrintA4.Text = m_cLng.Translate(this.Name + Resources.StringTable.GetString(3558), miPrintA4.Text);
-            menuItemClearFilter.Text = m_cLng.Translate(this.Name + Resources.StringTable.GetString(3592), menuItemClearFilter.Text);
-            m_strDataSetPathXML = m_cLng.Translate(this.Name + Resources.StringTable.GetString(3642), Resources.StringTable.GetString(2898));
-            m_strFormSYMBOLFAKTURY = m_cLng.Translate(this.Name + Resources.StringTable.GetString(3666), Resources.StringTable.GetString(3042));
-            m_sFormIncorrectReportTemplatePath = m_cLng.Translate(this.Name + Resources.StringTable.GetString(3696), Resources.StringTable.GetString(3116));
+            dateTimePickerOkresOd.Font = m_cLng.pFontNormal;
+            dateTimePickerOkresDo.Font = m_cLng.pFontNormal;
+            textBoxSymbolFaktury.Font = m_cLng.pFontNormal;
+            textBoxFilterInvoice.Font = m_cLng.pFontNormal;
+            labelNr.Text = m_cLng.GetText(this.Name + labelNr.Name, labelNr.Text);
+            labelNr.Font = m_cLng.pFontNormal;
+            labelKontrahent.Text = m_cLng.GetText(this.Name + labelKontrahent.Name, labelKontrahent.Text);
+            labelKontrahent.Font = m_cLng.pFontNormal;
+            label7.Text = m_cLng.GetText(this.Name + label7.Name, label7.Text);
+            label7.Font = m_cLng.pFontNormal;
+            labelCounterInvoices.Text = m_cLng.GetText(this.Name + labelCounterInvoices.Name, labelCounterInvoices.Text);
+            labelCounterInvoices.Font = m_cLng.pFontNormal;
+            buttonPrzelicz.Text = m_cLng.GetText(this.Name + Resources.StringTable.GetString(506), buttonPrzelicz.Text);
+            buttonPrzelicz.Font = m_cLng.pFontNormal;
+            toolTip1.SetToolTip(buttonPrzelicz, m_cLng.GetDescription(this.Name + Resources.StringTable.GetString(506), toolTip1.GetToolTip(buttonPrzelicz)));
+            buttonKoniec.Text = m_cLng.GetText(this.Name + buttonKoniec.Name, buttonKoniec.Text);
+            buttonKoniec.Font = m_cLng.pFontNormal;
+            toolTip1.SetToolTip(buttonKoniec, m_cLng.GetDescription(this.Name + Resources.StringTable.GetString(3460), toolTip1.GetToolTip(buttonKoniec)));
+            buttonDrukuj.Text = m_cLng.GetText(this.Name + buttonDrukuj.Name, buttonDrukuj.Text);
+            buttonDrukuj.Font = m_cLng.pFontNormal;
+            toolTip1.SetToolTip(buttonDrukuj, m_cLng.GetDescription(this.Name + buttonDrukuj.Name, toolTip1.GetToolTip(buttonDrukuj)));
+            miPrnFVS.Text = m_cLng.GetText(this.Name + Resources.StringTable.GetString(3482), miPrnFVS.Text);
+            miPrnRWS.Text = m_cLng.GetText(this.Name + Resources.StringTable.GetString(3520), miPrnRWS.Text);
+            miPrintA4.Text = m_cLng.GetText(this.Name + Resources.StringTable.GetString(3558), miPrintA4.Text);
+            menuItemClearFilter.Text = m_cLng.GetText(this.Name + Resources.StringTable.GetString(3592), menuItemClearFilter.Text);
+            m_strDataSetPathXML = m_cLng.GetText(this.Name + Resources.StringTable.GetString(3642), Resources.StringTable.GetString(2898));
+            m_strFormSYMBOLFAKTURY = m_cLng.GetText(this.Name + Resources.StringTable.GetString(3666), Resources.StringTable.GetString(3042));
+            m_sFormIncorrectReportTemplatePath = m_cLng.GetText(this.Name + Resources.StringTable.GetString(3696), Resources.StringTable.GetString(3116));
         }
 
         /// <summary>
@@ -143,10 +143,10 @@ namespace sellarex
             this.dataGridViewInvoices.AllowUserToDeleteRows = false;
             if (m_cLng != null)
             {
-                this.dataGridViewInvoices.DefaultCellStyle.Font = m_cLng.FontGridCells;
-                this.dataGridViewInvoices.ColumnHeadersDefaultCellStyle.Font = m_cLng.FontGridHeaders;
+                this.dataGridViewInvoices.DefaultCellStyle.Font = m_cLng.pFontNormal;
+                this.dataGridViewInvoices.ColumnHeadersDefaultCellStyle.Font = m_cLng.pFontNormalBold;
                 this.dataGridViewInvoices.ColumnHeadersHeight = m_cLng.GridHeaderHeight;
-                this.dataGridViewInvoices.Font = m_cLng.FontGrid;
+                this.dataGridViewInvoices.Font = m_cLng.pFontNormal;
             }
             this.dataGridViewInvoices.RowHeadersVisible = false;
             this.dataGridViewInvoices.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;

@@ -18,7 +18,7 @@ namespace sellarex
 			{
 				ql1eJLX5V.DefaultCellStyle.BackColor = Ft8x7cPHS.GridBackColor;
 				ql1eJLX5V.AlternatingRowsDefaultCellStyle.BackColor = Ft8x7cPHS.GridAlternateBackColor;
-				ql1eJLX5V.Font = Ft8x7cPHS.GridFont;
+				ql1eJLX5V.Font = Ft8x7cPHS.pFontNormal;
 				ql1eJLX5V.GridColor = Ft8x7cPHS.GridLineColor;
 			}
 			ql1eJLX5V.AllowUserToResizeRows = false;

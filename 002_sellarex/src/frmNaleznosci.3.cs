@@ -24,52 +24,52 @@ namespace sellarex
             if (Ft8x7cPHS == null)
                 return;
 
-            uJjMgVMYx.Image = Ft8x7cPHS.Obraz(11);
+            uJjMgVMYx.Image = Ft8x7cPHS.GetImage(11);
 
-            xWnXwPdsn.Font = Ft8x7cPHS.Czcionka1;
-            i7hbjajiC.Font = Ft8x7cPHS.Czcionka1;
-            hVj2oP273.Font = Ft8x7cPHS.Czcionka1;
-            TVWmwDHFD.Font = Ft8x7cPHS.Czcionka1;
-            fiF82NpSm.Font = Ft8x7cPHS.Czcionka1;
-            SZdl23HbO.Font = Ft8x7cPHS.Czcionka2;
-            Cd9qiENF4.Font = Ft8x7cPHS.Czcionka2;
-            LXqE2iwHr.Font = Ft8x7cPHS.Czcionka1;
+            xWnXwPdsn.Font = Ft8x7cPHS.pFontNormal;
+            i7hbjajiC.Font = Ft8x7cPHS.pFontNormal;
+            hVj2oP273.Font = Ft8x7cPHS.pFontNormal;
+            TVWmwDHFD.Font = Ft8x7cPHS.pFontNormal;
+            fiF82NpSm.Font = Ft8x7cPHS.pFontNormal;
+            SZdl23HbO.Font = Ft8x7cPHS.pFontNormalBold;
+            Cd9qiENF4.Font = Ft8x7cPHS.pFontNormalBold;
+            LXqE2iwHr.Font = Ft8x7cPHS.pFontNormal;
 
-            Dt0FcmTgC.Font = Ft8x7cPHS.Czcionka2;
-            T6MweYVRl.Font = Ft8x7cPHS.Czcionka2;
-            HIotUiqSY.Font = Ft8x7cPHS.Czcionka1;
-            OWrQIGbkA.Font = Ft8x7cPHS.Czcionka1;
+            Dt0FcmTgC.Font = Ft8x7cPHS.pFontNormalBold;
+            T6MweYVRl.Font = Ft8x7cPHS.pFontNormalBold;
+            HIotUiqSY.Font = Ft8x7cPHS.pFontNormal;
+            OWrQIGbkA.Font = Ft8x7cPHS.pFontNormal;
 
-            PnCIbACRc.Font = Ft8x7cPHS.Czcionka1;
-            jc9T8JFGx.Font = Ft8x7cPHS.Czcionka1;
+            PnCIbACRc.Font = Ft8x7cPHS.pFontNormal;
+            jc9T8JFGx.Font = Ft8x7cPHS.pFontNormal;
 
-            z4n40tRMM.Font = Ft8x7cPHS.Czcionka2;
-            z4dVLFC3g.Font = Ft8x7cPHS.Czcionka2;
+            z4n40tRMM.Font = Ft8x7cPHS.pFontNormalBold;
+            z4dVLFC3g.Font = Ft8x7cPHS.pFontNormalBold;
 
-            QKQ52CwSA.Font = Ft8x7cPHS.Czcionka2;
-            mXpO4WjjW.Font = Ft8x7cPHS.Czcionka2;
+            QKQ52CwSA.Font = Ft8x7cPHS.pFontNormalBold;
+            mXpO4WjjW.Font = Ft8x7cPHS.pFontNormalBold;
 
-            hITP7jAVC.Font = Ft8x7cPHS.Czcionka2;
+            hITP7jAVC.Font = Ft8x7cPHS.pFontNormalBold;
 
-            this.Text                = Ft8x7cPHS.Tekst(this.Name, this.Text);
-            xWnXwPdsn.Text           = Ft8x7cPHS.Tekst(this.Name + StringTable.GetString(2058), xWnXwPdsn.Text) + StringTable.GetString(2082);
-            fiF82NpSm.Text           = Ft8x7cPHS.Tekst(this.Name + fiF82NpSm.Name, fiF82NpSm.Text);
-            SZdl23HbO.Text           = Ft8x7cPHS.Tekst(this.Name + StringTable.GetString(1032), SZdl23HbO.Text);
-            TVWmwDHFD.Text           = Ft8x7cPHS.Tekst(this.Name + TVWmwDHFD.Name, TVWmwDHFD.Text);
-            hVj2oP273.Text           = Ft8x7cPHS.Tekst(this.Name + hVj2oP273.Name, hVj2oP273.Text);
-            i7hbjajiC.Text           = Ft8x7cPHS.Tekst(this.Name + i7hbjajiC.Name, i7hbjajiC.Text);
-            Cd9qiENF4.Text           = Ft8x7cPHS.Tekst(this.Name + StringTable.GetString(852), Cd9qiENF4.Text);
-            LXqE2iwHr.Text           = Ft8x7cPHS.Tekst(this.Name + LXqE2iwHr.Name, LXqE2iwHr.Text);
-            Dt0FcmTgC.Text           = Ft8x7cPHS.Tekst(this.Name + Dt0FcmTgC.Name, Dt0FcmTgC.Text);
-            T6MweYVRl.Text           = Ft8x7cPHS.Tekst(this.Name + T6MweYVRl.Name, T6MweYVRl.Text);
+            this.Text                = Ft8x7cPHS.GetText(this.Name, this.Text);
+            xWnXwPdsn.Text           = Ft8x7cPHS.GetText(this.Name + StringTable.GetString(2058), xWnXwPdsn.Text) + StringTable.GetString(2082);
+            fiF82NpSm.Text           = Ft8x7cPHS.GetText(this.Name + fiF82NpSm.Name, fiF82NpSm.Text);
+            SZdl23HbO.Text           = Ft8x7cPHS.GetText(this.Name + StringTable.GetString(1032), SZdl23HbO.Text);
+            TVWmwDHFD.Text           = Ft8x7cPHS.GetText(this.Name + TVWmwDHFD.Name, TVWmwDHFD.Text);
+            hVj2oP273.Text           = Ft8x7cPHS.GetText(this.Name + hVj2oP273.Name, hVj2oP273.Text);
+            i7hbjajiC.Text           = Ft8x7cPHS.GetText(this.Name + i7hbjajiC.Name, i7hbjajiC.Text);
+            Cd9qiENF4.Text           = Ft8x7cPHS.GetText(this.Name + StringTable.GetString(852), Cd9qiENF4.Text);
+            LXqE2iwHr.Text           = Ft8x7cPHS.GetText(this.Name + LXqE2iwHr.Name, LXqE2iwHr.Text);
+            Dt0FcmTgC.Text           = Ft8x7cPHS.GetText(this.Name + Dt0FcmTgC.Name, Dt0FcmTgC.Text);
+            T6MweYVRl.Text           = Ft8x7cPHS.GetText(this.Name + T6MweYVRl.Name, T6MweYVRl.Text);
 
-            RaXLf505C.SetToolTip(PnCIbACRc, Ft8x7cPHS.TekstPodpowiedzi(this.Name + PnCIbACRc.Name, RaXLf505C.GetToolTip(PnCIbACRc)));
-            RaXLf505C.SetToolTip(jc9T8JFGx, Ft8x7cPHS.TekstPodpowiedzi(this.Name + jc9T8JFGx.Name, RaXLf505C.GetToolTip(jc9T8JFGx)));
-            RaXLf505C.SetToolTip(OWrQIGbkA, Ft8x7cPHS.TekstPodpowiedzi(this.Name + OWrQIGbkA.Name, RaXLf505C.GetToolTip(OWrQIGbkA)));
+            RaXLf505C.SetToolTip(PnCIbACRc, Ft8x7cPHS.GetDescription(this.Name + PnCIbACRc.Name, RaXLf505C.GetToolTip(PnCIbACRc)));
+            RaXLf505C.SetToolTip(jc9T8JFGx, Ft8x7cPHS.GetDescription(this.Name + jc9T8JFGx.Name, RaXLf505C.GetToolTip(jc9T8JFGx)));
+            RaXLf505C.SetToolTip(OWrQIGbkA, Ft8x7cPHS.GetDescription(this.Name + OWrQIGbkA.Name, RaXLf505C.GetToolTip(OWrQIGbkA)));
 
-            RaXLf505C.SetToolTip(T6MweYVRl, Ft8x7cPHS.TekstPodpowiedzi(this.Name + T6MweYVRl.Name, RaXLf505C.GetToolTip(T6MweYVRl)));
-            RaXLf505C.SetToolTip(HIotUiqSY, Ft8x7cPHS.TekstPodpowiedzi(this.Name + HIotUiqSY.Name, RaXLf505C.GetToolTip(HIotUiqSY)));
-            RaXLf505C.SetToolTip(Dt0FcmTgC, Ft8x7cPHS.TekstPodpowiedzi(this.Name + Dt0FcmTgC.Name, RaXLf505C.GetToolTip(Dt0FcmTgC)));
+            RaXLf505C.SetToolTip(T6MweYVRl, Ft8x7cPHS.GetDescription(this.Name + T6MweYVRl.Name, RaXLf505C.GetToolTip(T6MweYVRl)));
+            RaXLf505C.SetToolTip(HIotUiqSY, Ft8x7cPHS.GetDescription(this.Name + HIotUiqSY.Name, RaXLf505C.GetToolTip(HIotUiqSY)));
+            RaXLf505C.SetToolTip(Dt0FcmTgC, Ft8x7cPHS.GetDescription(this.Name + Dt0FcmTgC.Name, RaXLf505C.GetToolTip(Dt0FcmTgC)));
 
             UstLngDodatkowe();
         }
@@ -81,7 +81,7 @@ namespace sellarex
         private void UstNaglowki()
         {
             if (Ft8x7cPHS != null)
-                ql1eJLX5V.Font = Ft8x7cPHS.CzcionkaSiatki;
+                ql1eJLX5V.Font = Ft8x7cPHS.pFontNormal;
 
             UstNaglowek(StringTable.GetString(1416), StringTable.GetString(1770), StringTable.GetString(1386));
             UstNaglowek(StringTable.GetString(1468), StringTable.GetString(1806), StringTable.GetString(1432));
@@ -96,7 +96,7 @@ namespace sellarex
         private void UstNaglowek(string kolumna, string klucz, string domyslny)
         {
             ql1eJLX5V.Columns[kolumna].HeaderText = Ft8x7cPHS != null
-                ? Ft8x7cPHS.Tekst(this.Name + klucz, domyslny)
+                ? Ft8x7cPHS.GetText(this.Name + klucz, domyslny)
                 : domyslny;
         }
 

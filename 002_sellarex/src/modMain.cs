@@ -14,7 +14,7 @@ namespace sellarex
 
 		internal static object DoTransLng(FenleTor.clsLngForm lng, string key, string def)
 		{
-			return lng == null ? def : lng.MsgL(key, def);
+			return lng == null ? def : lng.GetMessage(key, def);
 		}
 	}
 

@@ -39,7 +39,7 @@ namespace sellarex
             if ("" == K3AgBvB6oe || "" == oUugnfDY8s)
             {
                 logger.Info(Resources.StringTable.GetString(35184));
-                UserLogin(parent, ugdRL6Vsp3.MsgL(Resources.StringTable.GetString(35262), Resources.StringTable.GetString(35300)));
+                UserLogin(parent, ugdRL6Vsp3.GetMessage(Resources.StringTable.GetString(35262), Resources.StringTable.GetString(35300)));
 
                 if ("" == K3AgBvB6oe)
                     return false;

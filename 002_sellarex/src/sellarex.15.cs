@@ -212,22 +212,22 @@ namespace sellarex
             if (res == System.Windows.Forms.DialogResult.Abort)
             {
                 MessageBox.Show(parent,
-                    ugdRL6Vsp3.MessageText("dane_cennikowe_nie_zostaly_zavalidowane", "Dane cennikowe nie zostały zwalidowane. Skontaktuj się z serwisem w celu dalszego wyjaśnienia problemu."),
-                    ugdRL6Vsp3.MessageCaption("dane_cennikowe_nie_zostaly_zavalidowane", "Cennik"),
+                    ugdRL6Vsp3.GetMessage("dane_cennikowe_nie_zostaly_zavalidowane", "Dane cennikowe nie zostały zwalidowane. Skontaktuj się z serwisem w celu dalszego wyjaśnienia problemu."),
+                    ugdRL6Vsp3.GetCaption("dane_cennikowe_nie_zostaly_zavalidowane", "Cennik"),
                     MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             if (res == System.Windows.Forms.DialogResult.Cancel)
             {
                 MessageBox.Show(parent,
-                    ugdRL6Vsp3.MessageText("import_cennika_przerwany", "Import cennika został przerwany."),
-                    ugdRL6Vsp3.MessageCaption("import_cennika_przerwany", "Cennik"),
+                    ugdRL6Vsp3.GetMessage("import_cennika_przerwany", "Import cennika został przerwany."),
+                    ugdRL6Vsp3.GetCaption("import_cennika_przerwany", "Cennik"),
                     MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             MessageBox.Show(parent,
-                ugdRL6Vsp3.MessageText("dane_cennikowe_zostaly_zavalidowane_i_zaimportowane", "Dane cennikowe zostały zwalidowane i zaimportowane. Możesz rozpocząć pracę z aplikacją."),
-                ugdRL6Vsp3.MessageCaption("dane_cennikowe_zostaly_zavalidowane_i_zaimportowane", "Cennik"),
+                ugdRL6Vsp3.GetMessage("dane_cennikowe_zostaly_zavalidowane_i_zaimportowane", "Dane cennikowe zostały zwalidowane i zaimportowane. Możesz rozpocząć pracę z aplikacją."),
+                ugdRL6Vsp3.GetCaption("dane_cennikowe_zostaly_zavalidowane_i_zaimportowane", "Cennik"),
                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 

@@ -79,22 +79,12 @@ namespace FenleTor
 		#region Teksty
 
 		public string GetText(string key, string defText) { return Znajdz(SEK_TEKSTY, key, defText); }
-		public string Translate(string key, string defText) { return GetText(key, defText); }
-		public string Tekst(string key, string defText) { return GetText(key, defText); }
-		public string GetString(string key, string defText) { return GetText(key, defText); }
-		public string Trans(string key, string defText) { return GetText(key, defText); }
 
 		public string GetDescription(string key, string defText) { return Znajdz(SEK_PODPOWIEDZI, key, defText); }
-		public string GetToolTip(string key, string defText) { return GetDescription(key, defText); }
-		public string TranslateToolTip(string key, string defText) { return GetDescription(key, defText); }
-		public string TekstPodpowiedzi(string key, string defText) { return GetDescription(key, defText); }
 
 		public string GetMessage(string key, string defText) { return Znajdz(SEK_KOMUNIKATY, key, defText); }
-		public string MessageText(string key, string defText) { return GetMessage(key, defText); }
-		public string MsgL(string key, string defText) { return GetMessage(key, defText); }
 
 		public string GetCaption(string key, string defText) { return Znajdz(SEK_TYTULY, key, defText); }
-		public string MessageCaption(string key, string defText) { return GetCaption(key, defText); }
 
 		/// <summary>Plik dołączony do programu (np. "frmShowRtf.rtf"), najpierw w wersji języka (lng/&lt;Lng&gt;/nazwa).</summary>
 		public Stream GetStream(string name)
@@ -111,19 +101,7 @@ namespace FenleTor
 
 		public Font pFontNormal { get { return m_fontNormal; } }
 		public Font pFontNormalBold { get { return m_fontBold; } }
-		public Font Font { get { return m_fontNormal; } }
-		public Font FontControls { get { return m_fontNormal; } }
-		public Font FontLabels { get { return m_fontNormal; } }
 		public Font FontLogo { get { return m_fontLogo; } }
-		public Font FontGrid { get { return m_fontNormal; } }
-		public Font FontGridCells { get { return m_fontNormal; } }
-		public Font FontGridHeaders { get { return m_fontBold; } }
-		public Font CellFont { get { return m_fontNormal; } }
-		public Font HeaderFont { get { return m_fontBold; } }
-		public Font GridFont { get { return m_fontNormal; } }
-		public Font Czcionka1 { get { return m_fontNormal; } }
-		public Font Czcionka2 { get { return m_fontBold; } }
-		public Font CzcionkaSiatki { get { return m_fontNormal; } }
 
 		#endregion
 
@@ -133,7 +111,6 @@ namespace FenleTor
 		public Color GridBackColor { get { return SystemColors.Window; } }
 		public Color GridAlternateBackColor { get { return Color.FromArgb(235, 242, 250); } }
 		public Color GridLineColor { get { return Color.Silver; } }
-		public Color GridColor { get { return GridLineColor; } }
 		public int GridHeaderHeight { get { return 22; } }
 
 		#endregion
@@ -149,7 +126,6 @@ namespace FenleTor
 		}
 
 		public Image GetImage(int index) { return PustyObraz(16); }
-		public Image Obraz(int index) { return GetImage(index); }
 		public Image GetImageList48(int index) { return PustyObraz(48); }
 
 		public ImageList ImageList
@@ -168,7 +144,7 @@ namespace FenleTor
 			}
 		}
 
-		public Icon Icon
+		public Icon pAppIco16
 		{
 			get
 			{
@@ -177,8 +153,6 @@ namespace FenleTor
 				return m_icon;
 			}
 		}
-
-		public Icon pAppIco16 { get { return Icon; } }
 
 		#endregion
 

@@ -38,8 +38,8 @@ namespace OrderReports
 
             if (CachedView.Count == 0)
             {
-                string strMsg = (string)LanguageForm.Trans(Name + StringTable.Myu82pVkmE(7024), StringTable.Myu82pVkmE(7064));
-                string strTitle = (string)LanguageForm.Trans(Name + StringTable.Myu82pVkmE(7024), StringTable.Myu82pVkmE(762));
+                string strMsg = (string)LanguageForm.GetText(Name + StringTable.Myu82pVkmE(7024), StringTable.Myu82pVkmE(7064));
+                string strTitle = (string)LanguageForm.GetText(Name + StringTable.Myu82pVkmE(7024), StringTable.Myu82pVkmE(762));
                 MessageBox.Show(strMsg, strTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }

@@ -110,7 +110,7 @@ namespace OrderReports
             catch (Exception ex)
             {
                 string message = ex.Message;
-                string caption = LanguageForm.GetString(this.Name + Resources2.StringTable.GetString(5432), Resources2.StringTable.GetString(850));
+                string caption = LanguageForm.GetText(this.Name + Resources2.StringTable.GetString(5432), Resources2.StringTable.GetString(850));
                 MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
@@ -129,7 +129,7 @@ namespace OrderReports
             }
 
             string message = LanguageForm.GetMessage(this.Name + Resources2.StringTable.GetString(11794), Resources2.StringTable.GetString(11830));
-            string caption = LanguageForm.GetString(this.Name + Resources2.StringTable.GetString(11794), Resources2.StringTable.GetString(762));
+            string caption = LanguageForm.GetText(this.Name + Resources2.StringTable.GetString(11794), Resources2.StringTable.GetString(762));
             MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return false;
         }

@@ -31,8 +31,8 @@ namespace EVLEVIAKatalog.Tests
 			string dir = Katalog("frmFakturylabelNr=Number", "[Podpowiedzi]", "frmFakturylabelNr=Invoice number",
 				"[Komunikaty]", "frmNaleznosci.Messages.msgBrakPozycji=No items selected.");
 			clsLngForm en = new clsLngForm(Lng.English, dir);
-			Assert.Equal("Number", en.Translate("frmFakturylabelNr", "Numer"));
-			Assert.Equal("Invoice number", en.TranslateToolTip("frmFakturylabelNr", "Numer faktury"));
+			Assert.Equal("Number", en.GetText("frmFakturylabelNr", "Numer"));
+			Assert.Equal("Invoice number", en.GetDescription("frmFakturylabelNr", "Numer faktury"));
 			Assert.Equal("Kontrahent", en.GetText("frmFakturylabelKontrahent", "Kontrahent"));
 			Assert.Equal("No items selected.", en.GetMessage("frmNaleznosci.Messages", "msgBrakPozycji"));
 			Assert.Equal("msgUwaga", en.GetCaption("frmNaleznosci.Messages", "msgUwaga"));
@@ -42,7 +42,7 @@ namespace EVLEVIAKatalog.Tests
 		public void PolskiBezPlikuDajeTekstyDomyslne()
 		{
 			clsLngForm pl = new clsLngForm(Lng.Polish, Katalog("frmFakturylabelNr=Number"));
-			Assert.Equal("Numer", pl.Tekst("frmFakturylabelNr", "Numer"));
+			Assert.Equal("Numer", pl.GetText("frmFakturylabelNr", "Numer"));
 		}
 
 		// J36: kwota słownie (dowód KW).
