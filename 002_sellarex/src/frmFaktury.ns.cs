@@ -1,3 +1,2 @@
 // Przestrzenie nazw, które części frmFaktury tylko importują (using), bez wołanych składowych.
 namespace quoteinsc { internal static class NamespaceMarker { } }
-namespace csUtility.encoding { internal static class NamespaceMarker { } }

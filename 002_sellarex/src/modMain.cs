@@ -35,9 +35,3 @@ namespace sellarex
 		internal static double ToDateValue(zufjG8BJJbThtyJnJd.FV98MIVlMT8A4Eptoc dal, object o) { return dal.ToDouble(o); }
 	}
 }
-
-namespace J1W9NbcnGiqdxJw1Ey
-{
-	/// <summary>Druga nazwa csUtility.clsConf (sellarex.2.cs GetWebProxy).</summary>
-	internal class s9JqvRNj2mJqj59q0V : csUtility.clsConf { internal s9JqvRNj2mJqj59q0V(string path, string name) : base(path, name) { } }
-}

@@ -246,7 +246,7 @@ namespace sellarex
     {
       System.Net.IWebProxy result = null;
       
-      J1W9NbcnGiqdxJw1Ey.s9JqvRNj2mJqj59q0V httpuri = new J1W9NbcnGiqdxJw1Ey.s9JqvRNj2mJqj59q0V((string) e, Resources.StringTable.GetString(23246));
+      csUtility.clsConf httpuri = new csUtility.clsConf((string) e, Resources.StringTable.GetString(23246));
       if (If70RTBCb96fsca1mQp(httpuri, Resources.StringTable.GetString(23264)) != 0)
       {
         if (If70RTBCb96fsca1mQp(httpuri, Resources.StringTable.GetString(23282)) == 1)
