@@ -22,11 +22,11 @@ namespace FenleTor
 				return result;
 			}
 
-			int t = grosze.ToString("000").Length - 2;
+			int len = grosze.ToString("000").Length - 2;
 			int zloty = 0;
 
-			if(t != 0)
-				zloty = Convert.ToInt32(grosze.ToString("000").Substring(0, t));
+			if(len != 0)
+				zloty = Convert.ToInt32(grosze.ToString("000").Substring(0, len));
 
 			//Pennies
 			result = "zł " + grosze.ToString("000").Substring(grosze.ToString("000").Length - 2, 2) + "/100";

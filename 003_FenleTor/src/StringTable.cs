@@ -4,7 +4,7 @@ namespace Resources
 {
 	/// <summary>
 	/// Tablica napisów biblioteki FenleTor: identyfikator to przesunięcie wpisu (4 bajty długości
-	/// + tekst UTF-16) w utraconym bloku napisów. Wpisy odtworzone z miejsc użycia.
+	/// + tekst UTF-16) w bloku napisów.
 	/// </summary>
 	public static class StringTable
 	{

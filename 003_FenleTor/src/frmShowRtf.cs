@@ -27,7 +27,7 @@ namespace FenleTor
 
 		#region Construction and destruction
 
-		public frmShowRtf(clsLngForm cLng, string sFormName)
+		public frmShowRtf(clsLngForm cLng, string sTitle)
 		{
 			Stream		oRtfDisplayStream;
 
@@ -38,7 +38,7 @@ namespace FenleTor
 			InitializeComponent();
 
 			// Sets the form's title.
-			Text = sFormName;
+			Text = sTitle;
 
 			//
 			// Displays the text based on the controls values assigned.

@@ -24,7 +24,7 @@ namespace EVLEVIAKatalog.Tests
 			return dir;
 		}
 
-		// J10: tekst z pliku języka, brak klucza -> tekst domyślny, sekcje rozdzielają teksty i podpowiedzi.
+		// Tekst z pliku języka, brak klucza -> tekst domyślny, sekcje rozdzielają teksty i podpowiedzi.
 		[Fact]
 		public void TekstyJezykaZPlikuZPowrotemDoDomyslnego()
 		{
@@ -45,7 +45,7 @@ namespace EVLEVIAKatalog.Tests
 			Assert.Equal("Numer", pl.GetText("frmFakturylabelNr", "Numer"));
 		}
 
-		// J36: kwota słownie (dowód KW).
+		// Kwota słownie (dowód KW).
 		[Fact]
 		public void KwotaSlownie()
 		{
@@ -73,7 +73,7 @@ namespace EVLEVIAKatalog.Tests
 			Assert.Equal("sto piętnaście zł 50/100", new NumSlownie().GetNumStr(-115.5));
 		}
 
-		// J37: panel filtrów zwija się, rozwija i zamyka (zamknięcie można wstrzymać).
+		// Panel filtrów zwija się, rozwija i zamyka (zamknięcie można wstrzymać).
 		[Fact]
 		public void PanelZwijaRozwijaIZamyka()
 		{
@@ -112,7 +112,7 @@ namespace EVLEVIAKatalog.Tests
 			Assert.Throws<ArgumentException>(() => new CSPanel().HeaderHeight = 60);
 		}
 
-		// J37: siatka cennika z kolumnami etykiet (format, flagi wiersza) i obrazków.
+		// Siatka cennika z kolumnami etykiet (format, flagi wiersza) i obrazków.
 		[Fact]
 		public void SiatkaZKolumnamiEtykietIObrazkow()
 		{
@@ -151,7 +151,7 @@ namespace EVLEVIAKatalog.Tests
 			f.Dispose();
 		}
 
-		// J38: okno pomocy pokazuje plik RTF dostarczony z programem.
+		// Okno pomocy pokazuje plik RTF dostarczony z programem.
 		[Fact]
 		public void PomocRtfZPlikuProgramu()
 		{
@@ -163,7 +163,7 @@ namespace EVLEVIAKatalog.Tests
 			f.Dispose();
 		}
 
-		// J39: GenGruKrit - trzy tabele i dwie relacje (grupa -> wartości kryterium -> artykuły).
+		// GenGruKrit - trzy tabele i dwie relacje (grupa -> wartości kryterium -> artykuły).
 		[Fact]
 		public void GenGruKritRelacjeIZdarzenia()
 		{
