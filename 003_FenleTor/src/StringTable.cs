@@ -4,7 +4,7 @@ namespace Resources
 {
 	/// <summary>
 	/// Tablica napisów biblioteki FenleTor: identyfikator to przesunięcie wpisu (4 bajty długości
-	/// + tekst UTF-16) w utraconym bloku napisów. Wpisy odtworzone z miejsc użycia.
+	/// + tekst UTF-16) w bloku napisów.
 	/// </summary>
 	public static class StringTable
 	{
@@ -27,14 +27,9 @@ namespace Resources
 			{ 8542, "milionów " },
 		};
 
-		public static string rmPoF3af4y(int id)
-		{
-			return napisy[id];
-		}
-
 		public static string GetString(int id)
 		{
-			return rmPoF3af4y(id);
+			return napisy[id];
 		}
 	}
 }
