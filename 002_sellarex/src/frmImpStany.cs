@@ -21,7 +21,7 @@ namespace sellarex
         private Label labelCountCaption;
         private ToolTip toolTip;
         private Label labelTitle;
-        private zufjG8BJJbThtyJnJd.FV98MIVlMT8A4Eptoc database;
+        private DataGateway.DataAccessLayer database;
         private clsLngForm language;
         private static StreamReader reader;
         private int processedLines;
@@ -47,14 +47,14 @@ namespace sellarex
 
         private void CompleteImport()
         {
-            database.hZe3JBFoiH(Resources.StringTable.GetString(22080));
-            database.hZe3JBFoiH(Resources.StringTable.GetString(22156));
+            database.ExecuteSql(Resources.StringTable.GetString(22080));
+            database.ExecuteSql(Resources.StringTable.GetString(22156));
         }
 
         private bool PrepareImport()
         {
             string e;
-            if (!database.hZe3JBFoiH(Resources.StringTable.GetString(22246)))
+            if (!database.ExecuteSql(Resources.StringTable.GetString(22246)))
             {
                 return false;
             }
@@ -65,7 +65,7 @@ namespace sellarex
             e += Resources.StringTable.GetString(22390);
             e += Resources.StringTable.GetString(22426);
             e += Resources.StringTable.GetString(22462);
-            if (database.hZe3JBFoiH(e))
+            if (database.ExecuteSql(e))
             {
                 return true;
             }
@@ -81,7 +81,7 @@ namespace sellarex
             currentItem = "";
             c69HfTIQ1uTLvLL0k8Y(this);
             InitializeComponent();
-            database = new zufjG8BJJbThtyJnJd.FV98MIVlMT8A4Eptoc(connection);
+            database = new DataGateway.DataAccessLayer(connection);
             language = languageForm;
             if (languageForm != null)
             {
@@ -150,7 +150,7 @@ namespace sellarex
                     lineCount = Convert.ToInt32(line.Substring(50, 10));
                     totalLines = lineCount + 1;
                     string statement = Resources.StringTable.GetString(22606) + EscapeSql(currentGroup) + Resources.StringTable.GetString(22656);
-                    database.hZe3JBFoiH(statement);
+                    database.ExecuteSql(statement);
                 }
                 else
                 {
@@ -158,7 +158,7 @@ namespace sellarex
                     index++;
                     if (index == batchSize)
                     {
-                        result = database.fOm3GAc06N(this, batch);
+                        result = database.ExecuteBatch(this, batch);
                         if (!result)
                         {
                             break;
@@ -176,7 +176,7 @@ namespace sellarex
                     worker.ReportProgress(percent);
                 }
             }
-            result = database.fOm3GAc06N(this, batch);
+            result = database.ExecuteBatch(this, batch);
             batch = null;
             reader.Close();
             if (File.Exists(fileName))

@@ -26,18 +26,4 @@ namespace sellarex
 			return lng == null ? def : lng.GetCaption(key, def);
 		}
 	}
-
-	/// <summary>Wykonanie zapytań przez warstwę danych.</summary>
-	internal static class CommandService
-	{
-		internal static void ExeCommand(zufjG8BJJbThtyJnJd.FV98MIVlMT8A4Eptoc dal, string sql, DataSet ds) { dal.FillDataSet(sql, ds); }
-
-		internal static double ToDateValue(zufjG8BJJbThtyJnJd.FV98MIVlMT8A4Eptoc dal, object o) { return dal.ToDouble(o); }
-	}
-}
-
-namespace J1W9NbcnGiqdxJw1Ey
-{
-	/// <summary>Druga nazwa csUtility.clsConf (sellarex.2.cs GetWebProxy).</summary>
-	internal class s9JqvRNj2mJqj59q0V : csUtility.clsConf { internal s9JqvRNj2mJqj59q0V(string path, string name) : base(path, name) { } }
 }

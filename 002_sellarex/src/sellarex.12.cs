@@ -13,13 +13,13 @@ namespace sellarex
 			for (int I = 0; I < vDV.Count; I++)
 			{
 				j = "INSERT INTO MAP VALUES";
-				j = j + "(" + this.YHQRt2oPtS.SqlNum(vDV[I]["VARMEKOD"]) + ",";
-				j = j + this.YHQRt2oPtS.SqlNum(vDV[I]["VARMEADI"]) + ",";
-				j = j + this.YHQRt2oPtS.SqlStr(vDV[I]["CINS"]) + ",";
-				j = j + this.YHQRt2oPtS.SqlStr(vDV[I]["BARKOD01"]) + ",";
-				j = j + this.YHQRt2oPtS.SqlStr(vDV[I]["STOK_KODU"]) + ",";
-				j = j + this.YHQRt2oPtS.SqlNum(vDV[I]["FIAT1"]) + ",";
-				j = j + this.YHQRt2oPtS.SqlStr(vDV[I]["KOD_4"]) + ")";
+				j = j + "(" + this.YHQRt2oPtS.FormatNumber(vDV[I]["VARMEKOD"]) + ",";
+				j = j + this.YHQRt2oPtS.FormatNumber(vDV[I]["VARMEADI"]) + ",";
+				j = j + this.YHQRt2oPtS.FormatText(vDV[I]["CINS"]) + ",";
+				j = j + this.YHQRt2oPtS.FormatText(vDV[I]["BARKOD01"]) + ",";
+				j = j + this.YHQRt2oPtS.FormatText(vDV[I]["STOK_KODU"]) + ",";
+				j = j + this.YHQRt2oPtS.FormatNumber(vDV[I]["FIAT1"]) + ",";
+				j = j + this.YHQRt2oPtS.FormatText(vDV[I]["KOD_4"]) + ")";
 				this.YHQRt2oPtS.ExecuteSql(j);
 			}
 		}
@@ -31,12 +31,12 @@ namespace sellarex
 			for (int I = 0; I < vDV.Count; I++)
 			{
 				j = "INSERT INTO PARTS VALUES";
-				j = j + "(" + this.YHQRt2oPtS.SqlNum(vDV[I]["VARMEKOD"]) + ",";
-				j = j + this.YHQRt2oPtS.SqlNum(vDV[I]["VARMEADI"]) + ",";
-				j = j + this.YHQRt2oPtS.SqlStr(vDV[I]["CINS"]) + ",";
-				j = j + this.YHQRt2oPtS.SqlNum(vDV[I]["FIAT1"]) + ",";
-				j = j + this.YHQRt2oPtS.SqlStr(vDV[I]["KOD_4"]) + ",";
-				j = j + this.YHQRt2oPtS.SqlNum(vDV[I]["ISKFIAT1"]) + ")";
+				j = j + "(" + this.YHQRt2oPtS.FormatNumber(vDV[I]["VARMEKOD"]) + ",";
+				j = j + this.YHQRt2oPtS.FormatNumber(vDV[I]["VARMEADI"]) + ",";
+				j = j + this.YHQRt2oPtS.FormatText(vDV[I]["CINS"]) + ",";
+				j = j + this.YHQRt2oPtS.FormatNumber(vDV[I]["FIAT1"]) + ",";
+				j = j + this.YHQRt2oPtS.FormatText(vDV[I]["KOD_4"]) + ",";
+				j = j + this.YHQRt2oPtS.FormatNumber(vDV[I]["ISKFIAT1"]) + ")";
 				this.YHQRt2oPtS.ExecuteSql(j);
 			}
 		}
@@ -52,12 +52,12 @@ namespace sellarex
 			for (int I = 0; I < vDV.Count; I++)
 			{
 				strParaList = "INSERT INTO ROOT VALUES";
-				strParaList = strParaList + "(" + this.YHQRt2oPtS.SqlStr(vDV[I]["VARMEKOD"]) + ",";
-				strParaList = strParaList + this.YHQRt2oPtS.SqlStr(vDV[I]["VARMEADI"]) + ",";
-				strParaList = strParaList + this.YHQRt2oPtS.SqlStr(vDV[I]["CINS"]) + ",";
-				strParaList = strParaList + this.YHQRt2oPtS.SqlNum(vDV[I]["BARKOD01"]) + ",";
-				strParaList = strParaList + this.YHQRt2oPtS.SqlDate(vDV[I]["STOK_KODU"]) + ",";
-				strParaList = strParaList + this.YHQRt2oPtS.SqlNum(vDV[I]["FIAT1"]) + ")";
+				strParaList = strParaList + "(" + this.YHQRt2oPtS.FormatText(vDV[I]["VARMEKOD"]) + ",";
+				strParaList = strParaList + this.YHQRt2oPtS.FormatText(vDV[I]["VARMEADI"]) + ",";
+				strParaList = strParaList + this.YHQRt2oPtS.FormatText(vDV[I]["CINS"]) + ",";
+				strParaList = strParaList + this.YHQRt2oPtS.FormatNumber(vDV[I]["BARKOD01"]) + ",";
+				strParaList = strParaList + this.YHQRt2oPtS.FormatDate(vDV[I]["STOK_KODU"]) + ",";
+				strParaList = strParaList + this.YHQRt2oPtS.FormatNumber(vDV[I]["FIAT1"]) + ")";
 				this.YHQRt2oPtS.ExecuteSql(strParaList);
 			}
 		}

@@ -150,32 +150,32 @@ namespace sellarex
             if (dsTmp.Tables[Resources.StringTable.GetString(32902)] != null)
                 dsTmp.Tables[Resources.StringTable.GetString(32902)].Clear();
             cFlName = Resources.StringTable.GetString(36102);
-            YHQRt2oPtS.aaPs3DU3U(cFlName, dsTmp, Resources.StringTable.GetString(32902));
+            YHQRt2oPtS.FillDataSet(cFlName, dsTmp, Resources.StringTable.GetString(32902));
 
             if (dsTmp.Tables[Resources.StringTable.GetString(33358)] != null)
                 dsTmp.Tables[Resources.StringTable.GetString(33358)].Clear();
             cFlName = Resources.StringTable.GetString(36184);
-            YHQRt2oPtS.aaPs3DU3U(cFlName, dsTmp, Resources.StringTable.GetString(33358));
+            YHQRt2oPtS.FillDataSet(cFlName, dsTmp, Resources.StringTable.GetString(33358));
 
             if (dsTmp.Tables[Resources.StringTable.GetString(33148)] != null)
                 dsTmp.Tables[Resources.StringTable.GetString(33148)].Clear();
             cFlName = Resources.StringTable.GetString(36222);
-            YHQRt2oPtS.aaPs3DU3U(cFlName, dsTmp, Resources.StringTable.GetString(33148));
+            YHQRt2oPtS.FillDataSet(cFlName, dsTmp, Resources.StringTable.GetString(33148));
 
             if (dsTmp.Tables[Resources.StringTable.GetString(33812)] != null)
                 dsTmp.Tables[Resources.StringTable.GetString(33812)].Clear();
             cFlName = Resources.StringTable.GetString(36260);
-            YHQRt2oPtS.aaPs3DU3U(cFlName, dsTmp, Resources.StringTable.GetString(33812));
+            YHQRt2oPtS.FillDataSet(cFlName, dsTmp, Resources.StringTable.GetString(33812));
 
             if (dsTmp.Tables[Resources.StringTable.GetString(33918)] != null)
                 dsTmp.Tables[Resources.StringTable.GetString(33918)].Clear();
             cFlName = Resources.StringTable.GetString(36298);
-            YHQRt2oPtS.aaPs3DU3U(cFlName, dsTmp, Resources.StringTable.GetString(33918));
+            YHQRt2oPtS.FillDataSet(cFlName, dsTmp, Resources.StringTable.GetString(33918));
 
             if (dsTmp.Tables[Resources.StringTable.GetString(36336)] != null)
                 dsTmp.Tables[Resources.StringTable.GetString(36336)].Clear();
             cFlName = Resources.StringTable.GetString(36346);
-            YHQRt2oPtS.aaPs3DU3U(cFlName, dsTmp, Resources.StringTable.GetString(36336));
+            YHQRt2oPtS.FillDataSet(cFlName, dsTmp, Resources.StringTable.GetString(36336));
 
             try
             {

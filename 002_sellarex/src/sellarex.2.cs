@@ -22,7 +22,7 @@ namespace sellarex
         string c4XRRvF0nd;                         // Work directory
         internal static string servicePath;
         FirebirdSql.Data.FirebirdClient.FbConnection JvJRwjBjwk;
-        zufjG8BJJbThtyJnJd.FV98MIVlMT8A4Eptoc YHQRt2oPtS;
+        DataGateway.DataAccessLayer YHQRt2oPtS;
         internal static FenleTor.clsLngForm ugdRL6Vsp3;
         double cjeRI2GjM9;
         double XXuRTnMWat;
@@ -246,7 +246,7 @@ namespace sellarex
     {
       System.Net.IWebProxy result = null;
       
-      J1W9NbcnGiqdxJw1Ey.s9JqvRNj2mJqj59q0V httpuri = new J1W9NbcnGiqdxJw1Ey.s9JqvRNj2mJqj59q0V((string) e, Resources.StringTable.GetString(23246));
+      csUtility.clsConf httpuri = new csUtility.clsConf((string) e, Resources.StringTable.GetString(23246));
       if (If70RTBCb96fsca1mQp(httpuri, Resources.StringTable.GetString(23264)) != 0)
       {
         if (If70RTBCb96fsca1mQp(httpuri, Resources.StringTable.GetString(23282)) == 1)
@@ -296,7 +296,7 @@ namespace sellarex
       ugdRL6Vsp3 = clsLng;
       JvJRwjBjwk = conn;
 
-      YHQRt2oPtS = new zufjG8BJJbThtyJnJd.FV98MIVlMT8A4Eptoc(JvJRwjBjwk);
+      YHQRt2oPtS = new DataGateway.DataAccessLayer(JvJRwjBjwk);
     
       H2PgfgZBpn = new gR4DCWAZgfuvhW23XK.OdsZZuX0gqHPw5YnCO();
       OpenConf();
@@ -346,9 +346,9 @@ namespace sellarex
     static X509ChainStatus[] ASKVkXBjVfBcSLLUIk1(X509Chain e) { return e == null ? new X509ChainStatus[0] : e.ChainStatus; }
     static int If70RTBCb96fsca1mQp(csUtility.clsConf e, string o) { return e.GetInt(o); }
     static object QJBogxBdbkKGC9aj5rh(csUtility.clsConf e, string o) { return e[o]; }
-    static void cnms5xBKmI2Df6yY5no(zufjG8BJJbThtyJnJd.FV98MIVlMT8A4Eptoc e, string o, DataSet t) { e.FillDataSet(o, t); }
-    static double tChiyIoubhP4KvR4mHu(zufjG8BJJbThtyJnJd.FV98MIVlMT8A4Eptoc e, object o) { return e.ToDouble(o); }
-    static bool IUAZOao3arEtBneMjBA(zufjG8BJJbThtyJnJd.FV98MIVlMT8A4Eptoc e, FbCommand o) { return e.ExecuteCommand(o); }
+    static void cnms5xBKmI2Df6yY5no(DataGateway.DataAccessLayer e, string o, DataSet t) { e.FillDataSet(o, t); }
+    static double tChiyIoubhP4KvR4mHu(DataGateway.DataAccessLayer e, object o) { return e.ToDouble(o); }
+    static bool IUAZOao3arEtBneMjBA(DataGateway.DataAccessLayer e, FbCommand o) { return e.ExecuteCommand(o); }
     static double D05QJcojVNaOIN2XAgd(string e) { return double.Parse(e, System.Globalization.CultureInfo.InvariantCulture); }
     static string DWxo17oGKkoXuQhN2rV(gR4DCWAZgfuvhW23XK.OdsZZuX0gqHPw5YnCO e, string o) { return e.f(o); }
     static int M8nLkeo2OCAG2nyL7Hx(object e) { return Convert.ToInt32(e); }

@@ -77,7 +77,7 @@ namespace sellarex
             cmdtext += @"WHERE ";
             cmdtext += @"KOD = ('" + (e == null ? e : e.Replace("'", "''")) + @"')";
             dataset = new DataSet();
-            CommandService.ExeCommand(YHQRt2oPtS, cmdtext, dataset);
+            YHQRt2oPtS.FillDataSet(cmdtext, dataset);
             dataview = (DataView)dataset.Tables[0].DefaultView;
 
             E3JRXj3baR = "";
@@ -141,7 +141,7 @@ namespace sellarex
                 nv6R2jRtg7 = Double.Parse(H2PgfgZBpn.f(dataview[num][10].ToString())) * 0.001;
             }
             E9bRrWZmt2 = dataview[num][5];
-            GUZRmc08nJ = CommandService.ToDateValue(YHQRt2oPtS, dataview[num][6]);
+            GUZRmc08nJ = YHQRt2oPtS.ToDouble(dataview[num][6]);
             ah2Rx1ng0q = dataview[num][7];
             okNRWH9aWj = dataview[num][9].ToString();
             if (dataview[num][14] != System.DBNull.Value)

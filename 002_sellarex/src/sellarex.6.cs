@@ -16,7 +16,7 @@ public sealed partial class sellarex
 
 		SqlStr = Resources.StringTable.GetString(26340) + (pKhKod ?? "").Replace("'", "''") + Resources.StringTable.GetString(2278);
 		dsCennik = new DataSet();
-		YHQRt2oPtS.IJqgjeyd8m(SqlStr, dsCennik);
+		YHQRt2oPtS.FillDataSet(SqlStr, dsCennik);
 
 		dtCennik = dsCennik.Tables[0];
 
@@ -81,7 +81,7 @@ public sealed partial class sellarex
 
 		SqlStr = Resources.StringTable.GetString(26452) + (pKod ?? "").Replace("'", "''") + Resources.StringTable.GetString(26522);
 		dsKody = new DataSet();
-		YHQRt2oPtS.IJqgjeyd8m(SqlStr, dsKody);
+		YHQRt2oPtS.FillDataSet(SqlStr, dsKody);
 		dvKody = dsKody.Tables[0].DefaultView;
 
 		for (int i = 0; i < dvKody.Count; i++)
@@ -123,11 +123,11 @@ LoadCennik(pKhKod);
 
 		for (int i = 0; i < dvTow.Count; i++)
 		{
-			cenaNetto = Ar6aUAFr2U(YHQRt2oPtS.tYUH7QLZI9(dvTow[i]["idcennik"]), dvTow[i]["ZMODYF"].ToString(), pWalKod, "", "", VSER6sDWb7);
+			cenaNetto = Ar6aUAFr2U(YHQRt2oPtS.ToDouble(dvTow[i]["idcennik"]), dvTow[i]["ZMODYF"].ToString(), pWalKod, "", "", VSER6sDWb7);
 
 			cenaNetto *= Nljg3qkdwM;
 			cenaNetto *= DlgRU8Oe96;
-			cenaBrutto = cenaNetto * (1 + YHQRt2oPtS.tYUH7QLZI9(dvTow[i]["MARZA"]) / 100);
+			cenaBrutto = cenaNetto * (1 + YHQRt2oPtS.ToDouble(dvTow[i]["MARZA"]) / 100);
 
 			dvTow[i]["CENANETTO"] = Math.Round(cenaNetto, 2);
 			dvTow[i][Resources.StringTable.GetString(26580)] = Math.Round(cenaBrutto, 2);
@@ -162,10 +162,10 @@ LoadCennik(pKhKod);
 		double cenaNetto;
 		double cenaBrutto;
 
-		cenaNetto = Ar6aUAFr2U(YHQRt2oPtS.tYUH7QLZI9(row.idcennik), row.ZMODYF, pWalKod, "", "", VSER6sDWb7);
+		cenaNetto = Ar6aUAFr2U(YHQRt2oPtS.ToDouble(row.idcennik), row.ZMODYF, pWalKod, "", "", VSER6sDWb7);
 		cenaNetto *= Nljg3qkdwM;
 		cenaNetto *= DlgRU8Oe96;
-		cenaBrutto = cenaNetto * (1 + YHQRt2oPtS.tYUH7QLZI9(row.MARZA) / 100);
+		cenaBrutto = cenaNetto * (1 + YHQRt2oPtS.ToDouble(row.MARZA) / 100);
 
 row.CENANETTO =
 

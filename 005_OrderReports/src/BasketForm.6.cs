@@ -77,7 +77,7 @@ namespace OrderReports
             command.Parameters.Add(StringTable.Myu82pVkmE(3894), FbDbType.Date).Value = DateTime.Now;
             command.Parameters.Add(StringTable.Myu82pVkmE(3914), FbDbType.VarChar, 6).Value = KhOdb;
             command.Parameters.Add(StringTable.Myu82pVkmE(3934), FbDbType.VarChar, 50).Value = Environment.UserName;
-            if (!DataAccess.Execute(command))
+            if (!DataAccess.ExecuteCommand(command))
             {
                 return;
             }

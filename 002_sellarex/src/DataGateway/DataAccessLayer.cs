@@ -5,18 +5,18 @@ using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using NLog;
 
-namespace zufjG8BJJbThtyJnJd
+namespace DataGateway
 {
 	/// <summary>
-	/// Warstwa dostępu do bazy Firebird (002 sellarex; ta sama klasa to 005 DataGateway.DataAccessLayer).
+	/// Warstwa dostępu do bazy Firebird (sellarex, okno importu stanów, koszyk zamówień).
 	/// Błędy SQL są zapisywane do logu; metody bool zwracają false.
 	/// </summary>
-	public class FV98MIVlMT8A4Eptoc
+	public class DataAccessLayer
 	{
 		private static Logger logger = LogManager.GetCurrentClassLogger();
 		protected FbConnection conn;
 
-		public FV98MIVlMT8A4Eptoc(FbConnection connection)
+		public DataAccessLayer(FbConnection connection)
 		{
 			conn = connection;
 		}
@@ -29,8 +29,6 @@ namespace zufjG8BJJbThtyJnJd
 
 		// ---------- odczyt ----------
 		public void FillDataSet(string sql, DataSet ds) { FillDataSet(sql, ds, null); }
-		public void IJqgjeyd8m(string sql, DataSet ds) { FillDataSet(sql, ds, null); }
-		public void aaPs3DU3U(string sql, DataSet ds, string table) { FillDataSet(sql, ds, table); }
 
 		public void FillDataSet(string sql, DataSet ds, string table)
 		{
@@ -84,7 +82,6 @@ namespace zufjG8BJJbThtyJnJd
 				return false;
 			}
 		}
-		public bool hZe3JBFoiH(string sql) { return ExecuteSql(sql); }
 
 		public bool ExecuteCommand(FbCommand cmd)
 		{
@@ -101,7 +98,6 @@ namespace zufjG8BJJbThtyJnJd
 				return false;
 			}
 		}
-		public bool Execute(FbCommand cmd) { return ExecuteCommand(cmd); }
 
 		/// <summary>Wykonuje polecenia w jednej transakcji; błąd pokazuje w oknie i wycofuje całość.</summary>
 		public bool ExecuteBatch(Form owner, string[] sqls)
@@ -128,7 +124,6 @@ namespace zufjG8BJJbThtyJnJd
 				return false;
 			}
 		}
-		public bool fOm3GAc06N(Form owner, string[] sqls) { return ExecuteBatch(owner, sqls); }
 
 		// ---------- konwersje ----------
 		public double ToDouble(object o)
@@ -142,7 +137,6 @@ namespace zufjG8BJJbThtyJnJd
 			}
 			return Convert.ToDouble(o);
 		}
-		public double tYUH7QLZI9(object o) { return ToDouble(o); }
 
 		public long ToLong(object o)
 		{
@@ -156,14 +150,12 @@ namespace zufjG8BJJbThtyJnJd
 			if (o == null || o == DBNull.Value) return "NULL";
 			return "'" + o.ToString().Replace("'", "''") + "'";
 		}
-		public string SqlStr(object o) { return FormatText(o); }
 
 		public string FormatNumber(object o)
 		{
 			if (o == null || o == DBNull.Value || o.ToString().Trim().Length == 0) return "NULL";
 			return ToDouble(o).ToString(CultureInfo.InvariantCulture);
 		}
-		public string SqlNum(object o) { return FormatNumber(o); }
 
 		public string FormatDate(object o)
 		{
@@ -171,12 +163,5 @@ namespace zufjG8BJJbThtyJnJd
 			DateTime d = o is DateTime ? (DateTime)o : Convert.ToDateTime(o, CultureInfo.InvariantCulture);
 			return "'" + d.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "'";
 		}
-		public string SqlDate(object o) { return FormatDate(o); }
 	}
-}
-
-namespace DataGateway
-{
-	/// <summary>Nazwa warstwy danych używana w 005 (ta sama klasa).</summary>
-	public class DataAccessLayer : zufjG8BJJbThtyJnJd.FV98MIVlMT8A4Eptoc { public DataAccessLayer(FirebirdSql.Data.FirebirdClient.FbConnection c) : base(c) { } }
 }
