@@ -23,9 +23,9 @@ namespace sellarex
             args = new object[6];
             args[0] = sqlStr;
             args[1] = Resources.StringTable.GetString(29672);
-            args[2] = citRdj22TY;
+            args[2] = ofertaId;
             args[3] = Resources.StringTable.GetString(29920);
-            args[4] = j8ORMBbKm2;
+            args[4] = towarKod;
             args[5] = Resources.StringTable.GetString(27246);
             sqlStr = (string)PenWlDB6KCHmjtBZP86(args);
             sqlStr = (string)kCYZHWBqqPZnPJW9ujj(sqlStr, Resources.StringTable.GetString(29010));
@@ -33,7 +33,7 @@ namespace sellarex
             args = new object[8];
             args[0] = sqlStr;
             args[1] = Resources.StringTable.GetString(29956);
-            args[2] = citRdj22TY;
+            args[2] = ofertaId;
             args[3] = Resources.StringTable.GetString(28622);
             args[4] = code;
             args[5] = Resources.StringTable.GetString(28622);
@@ -45,7 +45,7 @@ namespace sellarex
             args = new object[6];
             args[0] = sqlStr;
             args[1] = Resources.StringTable.GetString(30424);
-            args[2] = citRdj22TY;
+            args[2] = ofertaId;
             args[3] = Resources.StringTable.GetString(30716);
             args[4] = grupa;
             args[5] = Resources.StringTable.GetString(28636);
@@ -55,7 +55,7 @@ namespace sellarex
             args = new object[6];
             args[0] = sqlStr;
             args[1] = Resources.StringTable.GetString(30770);
-            args[2] = citRdj22TY;
+            args[2] = ofertaId;
             args[3] = Resources.StringTable.GetString(28622);
             args[4] = code;
             args[5] = Resources.StringTable.GetString(31146);
@@ -65,7 +65,7 @@ namespace sellarex
             args = new object[8];
             args[0] = sqlStr;
             args[1] = Resources.StringTable.GetString(31278);
-            args[2] = citRdj22TY;
+            args[2] = ofertaId;
             args[3] = Resources.StringTable.GetString(28622);
             args[4] = code;
             args[5] = Resources.StringTable.GetString(31654);
@@ -77,33 +77,33 @@ namespace sellarex
             args = new object[6];
             args[0] = sqlStr;
             args[1] = Resources.StringTable.GetString(31760);
-            args[2] = citRdj22TY;
+            args[2] = ofertaId;
             args[3] = Resources.StringTable.GetString(28622);
             args[4] = ost;
             args[5] = Resources.StringTable.GetString(13610);
             sqlStr = (string)PenWlDB6KCHmjtBZP86(args);
 
             ds = new DataSet();
-            cnms5xBKmI2Df6yY5no(YHQRt2oPtS, sqlStr, ds);
+            cnms5xBKmI2Df6yY5no(dataAccess, sqlStr, ds);
             dv = (DataView)jPtxplBcrUygWC0Gb4F(aEbNDYBxqZLcso7v9i1(mhPpiaBEBmy7Ovd4sa9(ds), 0));
 
             for (jj = 0; jj < tmgLN0Bl1MVjhoTD2RZ(dv); jj++)
             {
-                idx = pLEc2Xori8hG9aAL95c(tChiyIoubhP4KvR4mHu(YHQRt2oPtS, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), Resources.StringTable.GetString(29628))));
-                qWERuMGJf1[idx] = tChiyIoubhP4KvR4mHu(YHQRt2oPtS, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), Resources.StringTable.GetString(32052)));
-                jHURzJEP3X[idx] = tChiyIoubhP4KvR4mHu(YHQRt2oPtS, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), Resources.StringTable.GetString(32062)));
+                idx = pLEc2Xori8hG9aAL95c(tChiyIoubhP4KvR4mHu(dataAccess, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), Resources.StringTable.GetString(29628))));
+                ofertaRabaty[idx] = tChiyIoubhP4KvR4mHu(dataAccess, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), Resources.StringTable.GetString(32052)));
+                ofertaRabatyMax[idx] = tChiyIoubhP4KvR4mHu(dataAccess, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), Resources.StringTable.GetString(32062)));
 
                 wart = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), Resources.StringTable.GetString(32080));
                 if (wart != (object)System.DBNull.Value && dabsusBM6GRJA3cJmoy(wart.ToString(), Resources.StringTable.GetString(4100)))
                 {
-                    G2ug0I7HZs[idx] = D05QJcojVNaOIN2XAgd(DWxo17oGKkoXuQhN2rV(H2PgfgZBpn, wart.ToString())) * 0.001d;
+                    ofertaNarzuty[idx] = D05QJcojVNaOIN2XAgd(DWxo17oGKkoXuQhN2rV(szyfr, wart.ToString())) * 0.001d;
                 }
                 else
                 {
-                    G2ug0I7HZs[idx] = 0d;
+                    ofertaNarzuty[idx] = 0d;
                 }
 
-                yqJg1SD9ca[idx] = tChiyIoubhP4KvR4mHu(YHQRt2oPtS, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), Resources.StringTable.GetString(29604)));
+                ofertaCeny[idx] = tChiyIoubhP4KvR4mHu(dataAccess, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), Resources.StringTable.GetString(29604)));
             }
         }
 
@@ -139,7 +139,7 @@ namespace sellarex
         {
             if (e == (object)System.DBNull.Value)
             {
-                return aBXROdq4Ya;
+                return cennikKurs;
             }
             return e.ToString();
         }
@@ -148,9 +148,9 @@ namespace sellarex
         {
             string res = default;
 
-            if (ah2Rx1ng0q != (object)System.DBNull.Value)
+            if (towarProducent != (object)System.DBNull.Value)
             {
-                res = (string)kCYZHWBqqPZnPJW9ujj(Resources.StringTable.GetString(32090), ah2Rx1ng0q.ToString());
+                res = (string)kCYZHWBqqPZnPJW9ujj(Resources.StringTable.GetString(32090), towarProducent.ToString());
             }
             else
             {
@@ -169,7 +169,7 @@ namespace sellarex
             {
                 sql = (string)kyKBKaBmuRb73UO5H8Q(Resources.StringTable.GetString(32096), e, Resources.StringTable.GetString(13610));
                 ds = new DataSet();
-                cnms5xBKmI2Df6yY5no(YHQRt2oPtS, sql, ds);
+                cnms5xBKmI2Df6yY5no(dataAccess, sql, ds);
                 return jPtxplBcrUygWC0Gb4F(aEbNDYBxqZLcso7v9i1(mhPpiaBEBmy7Ovd4sa9(ds), 0));
             }
 
@@ -197,7 +197,7 @@ namespace sellarex
 
             aYbR1s5qve(ds);
 
-            msg = (string)TDuDaTBnG1aMZyDxjJh(ugdRL6Vsp3, Resources.StringTable.GetString(32264), Resources.StringTable.GetString(32296));
+            msg = (string)TDuDaTBnG1aMZyDxjJh(languageForm, Resources.StringTable.GetString(32264), Resources.StringTable.GetString(32296));
             lBmarWBWPsVF7Rb6JV2(logger, Resources.StringTable.GetString(32372));
             aie5B2B0Ri8aPd9ICQp(msg, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
         }
@@ -221,7 +221,7 @@ namespace sellarex
             try
             {
                 global::sellarex.WebCennik.ServCennik serwCen = new global::sellarex.WebCennik.ServCennik();
-                if (!ujLaXm1Xa8(serwCen, c4XRRvF0nd, ref snt))
+                if (!ujLaXm1Xa8(serwCen, workDirectory, ref snt))
                 {
                     YFj9T6BGwsv5Q7Afe6D(logger, kCYZHWBqqPZnPJW9ujj(Resources.StringTable.GetString(32630), snt));
                     aie5B2B0Ri8aPd9ICQp(snt, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
@@ -230,7 +230,7 @@ namespace sellarex
 
                 Qucj4IoW7uY0qQZ6JKV(logger, Resources.StringTable.GetString(32658), IFr0JyB9n113v6ofhZm(serwCen));
 
-                if (!serwCen.GenOfeKh(ref ds, ref snt, K3AgBvB6oe, oUugnfDY8s))
+                if (!serwCen.GenOfeKh(ref ds, ref snt, usrKod, sesjaId))
                 {
                     YFj9T6BGwsv5Q7Afe6D(logger, kCYZHWBqqPZnPJW9ujj(Resources.StringTable.GetString(32630), snt));
                     CpD9LBod79IR7PDJhuQ(parent, snt, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
@@ -246,7 +246,7 @@ namespace sellarex
 
             aYbR1s5qve(ds);
 
-            msg = (string)TDuDaTBnG1aMZyDxjJh(ugdRL6Vsp3, Resources.StringTable.GetString(32264), Resources.StringTable.GetString(32296));
+            msg = (string)TDuDaTBnG1aMZyDxjJh(languageForm, Resources.StringTable.GetString(32264), Resources.StringTable.GetString(32296));
             lBmarWBWPsVF7Rb6JV2(logger, Resources.StringTable.GetString(32720));
             CpD9LBod79IR7PDJhuQ(parent, msg, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
         }

@@ -74,12 +74,12 @@ namespace sellarex
             for (i = 0; i <= dvMain.Count - 1; i++)
             {
                 ss = SqlMainHead;
-                ss = ss + SqlValuesOpen + YHQRt2oPtS.FormatText(dvMain[i][Column1]);
-                ss = ss + SqlSeparator + YHQRt2oPtS.FormatText(dvMain[i][Column2]);
-                ss = ss + SqlSeparator + YHQRt2oPtS.FormatText(dvMain[i][Column3]);
-                ss = ss + SqlSeparator + YHQRt2oPtS.FormatText(dvMain[i][Column4]);
-                ss = ss + SqlSeparator + YHQRt2oPtS.FormatText(dvMain[i][Column5]);
-                ss = ss + SqlSeparator + YHQRt2oPtS.FormatText(dvMain[i][Column6]);
+                ss = ss + SqlValuesOpen + dataAccess.FormatText(dvMain[i][Column1]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvMain[i][Column2]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvMain[i][Column3]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvMain[i][Column4]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvMain[i][Column5]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvMain[i][Column6]);
 
                 if (columnCount < 7)
                 {
@@ -87,7 +87,7 @@ namespace sellarex
                 }
                 else
                 {
-                    ss = ss + SqlSeparator + YHQRt2oPtS.FormatText(dvMain[i][Column7]);
+                    ss = ss + SqlSeparator + dataAccess.FormatText(dvMain[i][Column7]);
                 }
 
                 if (columnCount < 8)
@@ -96,11 +96,11 @@ namespace sellarex
                 }
                 else
                 {
-                    ss = ss + SqlSeparator + YHQRt2oPtS.FormatNumber(dvMain[i][Column8]);
+                    ss = ss + SqlSeparator + dataAccess.FormatNumber(dvMain[i][Column8]);
                 }
 
                 ss = ss + SqlClose;
-                YHQRt2oPtS.ExecuteSql(ss);
+                dataAccess.ExecuteSql(ss);
             }
 
             logger.Info(LogThirdRows);
@@ -108,9 +108,9 @@ namespace sellarex
             for (ii = 0; ii <= dvThird.Count - 1; ii++)
             {
                 ss = SqlThirdHead;
-                ss = ss + SqlValuesOpen + YHQRt2oPtS.FormatText(dvThird[ii][Column1]) + SqlSeparator;
-                ss = ss + YHQRt2oPtS.FormatText(dvThird[ii][Column2]) + SqlThirdClose;
-                YHQRt2oPtS.ExecuteSql(ss);
+                ss = ss + SqlValuesOpen + dataAccess.FormatText(dvThird[ii][Column1]) + SqlSeparator;
+                ss = ss + dataAccess.FormatText(dvThird[ii][Column2]) + SqlThirdClose;
+                dataAccess.ExecuteSql(ss);
             }
 
             logger.Info(LogSecondRows);
@@ -131,16 +131,16 @@ namespace sellarex
             for (i = 0; i <= dvSecond.Count - 1; i++)
             {
                 ss = SqlSecondHead;
-                ss = ss + SqlValuesOpen + YHQRt2oPtS.FormatText(dvSecond[i][Column1]);
-                ss = ss + SqlSeparator + YHQRt2oPtS.FormatText(dvSecond[i][Column2]);
-                ss = ss + SqlSeparator + YHQRt2oPtS.FormatText(dvSecond[i][Column3]);
-                ss = ss + SqlSeparator + YHQRt2oPtS.FormatText(dvSecond[i][Column4]);
-                ss = ss + SqlSeparator + YHQRt2oPtS.FormatText(dvSecond[i][Column5]);
-                ss = ss + SqlSeparator + YHQRt2oPtS.FormatText(dvSecond[i][Column6]);
-                ss = ss + SqlSeparator + YHQRt2oPtS.FormatText(dvSecond[i][Column9]);
-                ss = ss + SqlSeparator + YHQRt2oPtS.FormatDate(dvSecond[i][Column7]);
-                ss = ss + SqlSeparator + YHQRt2oPtS.FormatDate(dvSecond[i][Column8]);
-                ss = ss + SqlSeparator + YHQRt2oPtS.FormatText(dvSecond[i][Column10]);
+                ss = ss + SqlValuesOpen + dataAccess.FormatText(dvSecond[i][Column1]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][Column2]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][Column3]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][Column4]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][Column5]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][Column6]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][Column9]);
+                ss = ss + SqlSeparator + dataAccess.FormatDate(dvSecond[i][Column7]);
+                ss = ss + SqlSeparator + dataAccess.FormatDate(dvSecond[i][Column8]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][Column10]);
 
                 if (columns.IndexOf(Column11) == -1)
                 {
@@ -148,7 +148,7 @@ namespace sellarex
                 }
                 else
                 {
-                    ss = ss + SqlSeparator + YHQRt2oPtS.FormatNumber(dvSecond[i][Column11]);
+                    ss = ss + SqlSeparator + dataAccess.FormatNumber(dvSecond[i][Column11]);
                 }
 
                 if (columns.IndexOf(Column12) == -1)
@@ -157,7 +157,7 @@ namespace sellarex
                 }
                 else
                 {
-                    ss = ss + SqlSeparator + YHQRt2oPtS.FormatText(dvSecond[i][Column12]);
+                    ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][Column12]);
                 }
 
                 if (columns.IndexOf(Column13) == -1)
@@ -166,11 +166,11 @@ namespace sellarex
                 }
                 else
                 {
-                    ss = ss + SqlSeparator + YHQRt2oPtS.FormatNumber(dvSecond[i][Column13]);
+                    ss = ss + SqlSeparator + dataAccess.FormatNumber(dvSecond[i][Column13]);
                 }
 
                 ss = ss + SqlClose;
-                YHQRt2oPtS.ExecuteSql(ss);
+                dataAccess.ExecuteSql(ss);
             }
         }
             // Kroki importu: tabele pomocnicze bywają w pliku, ale nie muszą.

@@ -13,14 +13,14 @@ namespace sellarex
 			for (int I = 0; I < vDV.Count; I++)
 			{
 				j = "INSERT INTO MAP VALUES";
-				j = j + "(" + this.YHQRt2oPtS.FormatNumber(vDV[I]["VARMEKOD"]) + ",";
-				j = j + this.YHQRt2oPtS.FormatNumber(vDV[I]["VARMEADI"]) + ",";
-				j = j + this.YHQRt2oPtS.FormatText(vDV[I]["CINS"]) + ",";
-				j = j + this.YHQRt2oPtS.FormatText(vDV[I]["BARKOD01"]) + ",";
-				j = j + this.YHQRt2oPtS.FormatText(vDV[I]["STOK_KODU"]) + ",";
-				j = j + this.YHQRt2oPtS.FormatNumber(vDV[I]["FIAT1"]) + ",";
-				j = j + this.YHQRt2oPtS.FormatText(vDV[I]["KOD_4"]) + ")";
-				this.YHQRt2oPtS.ExecuteSql(j);
+				j = j + "(" + this.dataAccess.FormatNumber(vDV[I]["VARMEKOD"]) + ",";
+				j = j + this.dataAccess.FormatNumber(vDV[I]["VARMEADI"]) + ",";
+				j = j + this.dataAccess.FormatText(vDV[I]["CINS"]) + ",";
+				j = j + this.dataAccess.FormatText(vDV[I]["BARKOD01"]) + ",";
+				j = j + this.dataAccess.FormatText(vDV[I]["STOK_KODU"]) + ",";
+				j = j + this.dataAccess.FormatNumber(vDV[I]["FIAT1"]) + ",";
+				j = j + this.dataAccess.FormatText(vDV[I]["KOD_4"]) + ")";
+				this.dataAccess.ExecuteSql(j);
 			}
 		}
 
@@ -31,13 +31,13 @@ namespace sellarex
 			for (int I = 0; I < vDV.Count; I++)
 			{
 				j = "INSERT INTO PARTS VALUES";
-				j = j + "(" + this.YHQRt2oPtS.FormatNumber(vDV[I]["VARMEKOD"]) + ",";
-				j = j + this.YHQRt2oPtS.FormatNumber(vDV[I]["VARMEADI"]) + ",";
-				j = j + this.YHQRt2oPtS.FormatText(vDV[I]["CINS"]) + ",";
-				j = j + this.YHQRt2oPtS.FormatNumber(vDV[I]["FIAT1"]) + ",";
-				j = j + this.YHQRt2oPtS.FormatText(vDV[I]["KOD_4"]) + ",";
-				j = j + this.YHQRt2oPtS.FormatNumber(vDV[I]["ISKFIAT1"]) + ")";
-				this.YHQRt2oPtS.ExecuteSql(j);
+				j = j + "(" + this.dataAccess.FormatNumber(vDV[I]["VARMEKOD"]) + ",";
+				j = j + this.dataAccess.FormatNumber(vDV[I]["VARMEADI"]) + ",";
+				j = j + this.dataAccess.FormatText(vDV[I]["CINS"]) + ",";
+				j = j + this.dataAccess.FormatNumber(vDV[I]["FIAT1"]) + ",";
+				j = j + this.dataAccess.FormatText(vDV[I]["KOD_4"]) + ",";
+				j = j + this.dataAccess.FormatNumber(vDV[I]["ISKFIAT1"]) + ")";
+				this.dataAccess.ExecuteSql(j);
 			}
 		}
 
@@ -48,17 +48,17 @@ namespace sellarex
 			if (vDV.Count == 0)
 				return;
 			strParaList = "DELETE FROM ROOT";
-			this.YHQRt2oPtS.ExecuteSql(strParaList);
+			this.dataAccess.ExecuteSql(strParaList);
 			for (int I = 0; I < vDV.Count; I++)
 			{
 				strParaList = "INSERT INTO ROOT VALUES";
-				strParaList = strParaList + "(" + this.YHQRt2oPtS.FormatText(vDV[I]["VARMEKOD"]) + ",";
-				strParaList = strParaList + this.YHQRt2oPtS.FormatText(vDV[I]["VARMEADI"]) + ",";
-				strParaList = strParaList + this.YHQRt2oPtS.FormatText(vDV[I]["CINS"]) + ",";
-				strParaList = strParaList + this.YHQRt2oPtS.FormatNumber(vDV[I]["BARKOD01"]) + ",";
-				strParaList = strParaList + this.YHQRt2oPtS.FormatDate(vDV[I]["STOK_KODU"]) + ",";
-				strParaList = strParaList + this.YHQRt2oPtS.FormatNumber(vDV[I]["FIAT1"]) + ")";
-				this.YHQRt2oPtS.ExecuteSql(strParaList);
+				strParaList = strParaList + "(" + this.dataAccess.FormatText(vDV[I]["VARMEKOD"]) + ",";
+				strParaList = strParaList + this.dataAccess.FormatText(vDV[I]["VARMEADI"]) + ",";
+				strParaList = strParaList + this.dataAccess.FormatText(vDV[I]["CINS"]) + ",";
+				strParaList = strParaList + this.dataAccess.FormatNumber(vDV[I]["BARKOD01"]) + ",";
+				strParaList = strParaList + this.dataAccess.FormatDate(vDV[I]["STOK_KODU"]) + ",";
+				strParaList = strParaList + this.dataAccess.FormatNumber(vDV[I]["FIAT1"]) + ")";
+				this.dataAccess.ExecuteSql(strParaList);
 			}
 		}
 
@@ -71,7 +71,7 @@ namespace sellarex
 		{
 			string xSqlStr = "SELECT IT,VARMEKOD,VARMEADI,CINS,BARKOD01,STOK_KODU,KOD_4,KOD_5,AD_4,AD_5,GC,FIAT1,ISKFIAT1,FIYATNO1 FROM STOK_OZEL WHERE VARMEKOD='" + EscapeSql(pKhKod) + "'";
 			DataSet pWarehouse = new DataSet();
-			this.YHQRt2oPtS.FillDataSet(xSqlStr, pWarehouse);
+			this.dataAccess.FillDataSet(xSqlStr, pWarehouse);
 			DataView pView = pWarehouse.Tables[0].DefaultView;
 			string xV1;
 			string xV2;
@@ -107,7 +107,7 @@ namespace sellarex
 					xOffSql = xOffSql + " ORDER BY 1";
 			}
 			DataSet pRecord = new DataSet();
-			this.YHQRt2oPtS.FillDataSet(xOffSql, pRecord);
+			this.dataAccess.FillDataSet(xOffSql, pRecord);
 			if (pView.Count != 0 && pRecord.Tables.Count != 0)
 			{
 				DataView pOffView = pRecord.Tables[0].DefaultView;
@@ -119,8 +119,8 @@ namespace sellarex
 			xVl[2] = "' AND VARMEADI='";
 			xVl[3] = EscapeSql(xV2);
 			xVl[4] = "'";
-			this.YHQRt2oPtS.ExecuteSql(string.Concat(xVl));
-			this.YHQRt2oPtS.ExecuteSql("DELETE FROM STOK_OZEL WHERE VARMEKOD='" + EscapeSql(xV1) + "'");
+			this.dataAccess.ExecuteSql(string.Concat(xVl));
+			this.dataAccess.ExecuteSql("DELETE FROM STOK_OZEL WHERE VARMEKOD='" + EscapeSql(xV1) + "'");
 		}
 
 		private void DeleteOffers(DataView e)
@@ -130,14 +130,14 @@ namespace sellarex
 			{
 				xIds = xIds + "," + e[I]["VARMEKOD"].ToString();
 			}
-			this.YHQRt2oPtS.ExecuteSql("UPDATE GCHSOFF SET OZEL4=NULL WHERE OZEL4 IN (" + xIds + ")");
-			this.YHQRt2oPtS.ExecuteSql("DELETE FROM GCHSOFF WHERE VARMEKOD IN (" + xIds + ")");
-			this.YHQRt2oPtS.ExecuteSql("DELETE FROM FKHSOFF WHERE VARMEKOD IN (" + xIds + ")");
+			this.dataAccess.ExecuteSql("UPDATE GCHSOFF SET OZEL4=NULL WHERE OZEL4 IN (" + xIds + ")");
+			this.dataAccess.ExecuteSql("DELETE FROM GCHSOFF WHERE VARMEKOD IN (" + xIds + ")");
+			this.dataAccess.ExecuteSql("DELETE FROM FKHSOFF WHERE VARMEKOD IN (" + xIds + ")");
 		}
 
 		public void UserLogin(Control parent)
 		{
-			this.UserLogin(parent, sellarex.ugdRL6Vsp3.GetText("Vaild User", "세금계산서(KPICK)"));
+			this.UserLogin(parent, sellarex.languageForm.GetText("Vaild User", "세금계산서(KPICK)"));
 		}
 	}
 }

@@ -16,17 +16,17 @@ namespace sellarex
         {
             U8ZxLDeNIa0Al6eKBO usrLog;
             logger.Info(Resources.StringTable.GetString(35014));
-            usrLog = new U8ZxLDeNIa0Al6eKBO(ugdRL6Vsp3, c4XRRvF0nd);
+            usrLog = new U8ZxLDeNIa0Al6eKBO(languageForm, workDirectory);
             usrLog.inf6Now(pInfo);     //np. komunikat o ostatnim uruchomieniu
-            usrLog.UruchomF(Qm4RaKS4hp);
+            usrLog.UruchomF(applicationName);
             usrLog.frmShowLogin(parent);
-            usrLog.Get(ref K3AgBvB6oe, ref oUugnfDY8s, ref userData, ref userCompanyData);
+            usrLog.Get(ref usrKod, ref sesjaId, ref userData, ref userCompanyData);
         }
         //------------------------------------------------------
 	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool UsrIsAutoris()
         {
-            if ("" == K3AgBvB6oe)
+            if ("" == usrKod)
                 return false;
             return true;
         }
@@ -36,12 +36,12 @@ namespace sellarex
         {
             logger.Info(Resources.StringTable.GetString(35086));
 
-            if ("" == K3AgBvB6oe || "" == oUugnfDY8s)
+            if ("" == usrKod || "" == sesjaId)
             {
                 logger.Info(Resources.StringTable.GetString(35184));
-                UserLogin(parent, ugdRL6Vsp3.MsgL(Resources.StringTable.GetString(35262), Resources.StringTable.GetString(35300)));
+                UserLogin(parent, languageForm.MsgL(Resources.StringTable.GetString(35262), Resources.StringTable.GetString(35300)));
 
-                if ("" == K3AgBvB6oe)
+                if ("" == usrKod)
                     return false;
             }
             return true;
@@ -65,7 +65,7 @@ namespace sellarex
                 ServCennik srv;
                 srv = new ServCennik();
 
-                if (!Func4Set_Wsdl_Timeout(srv, c4XRRvF0nd, ref cInfo))
+                if (!Func4Set_Wsdl_Timeout(srv, workDirectory, ref cInfo))
                 {
                     logger.Error(Resources.StringTable.GetString(35540) + cInfo);
                     MessageBox.Show(cInfo, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -74,7 +74,7 @@ namespace sellarex
                 logger.Info("timeout dla potwierdzenia zamówienia = {0}", srv.Timeout);
 
                 //--=== potwierdzenia zamówień WEB ==---
-                if (!srv.OpenPotwZam33(ref dsPotw, ref cInfo, DokZaList, K3AgBvB6oe, oUugnfDY8s, pDokZaGuid))
+                if (!srv.OpenPotwZam33(ref dsPotw, ref cInfo, DokZaList, usrKod, sesjaId, pDokZaGuid))
                 {
                     logger.Error(Resources.StringTable.GetString(35540) + cInfo);
                     MessageBox.Show(cInfo, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -110,7 +110,7 @@ namespace sellarex
             {
                 ServCennik srv;
                 srv = new ServCennik();
-                if (!Func4Set_Wsdl_Timeout(srv, c4XRRvF0nd, ref cInfo))
+                if (!Func4Set_Wsdl_Timeout(srv, workDirectory, ref cInfo))
                 {
                     ErrKom = cInfo;
                     logger.Error(Resources.StringTable.GetString(35914) + ErrKom);
@@ -119,7 +119,7 @@ namespace sellarex
                 srv.Timeout = 240000;
                 logger.Info(Resources.StringTable.GetString(35940), srv.Timeout);
 
-                if (!srv.AddZamow(ref dsZamow, ref cInfo, K3AgBvB6oe, oUugnfDY8s))
+                if (!srv.AddZamow(ref dsZamow, ref cInfo, usrKod, sesjaId))
                 {
                     logger.Error(Resources.StringTable.GetString(35914) + cInfo);
                     ErrKom = cInfo;
@@ -150,32 +150,32 @@ namespace sellarex
             if (dsTmp.Tables[Resources.StringTable.GetString(32902)] != null)
                 dsTmp.Tables[Resources.StringTable.GetString(32902)].Clear();
             cFlName = Resources.StringTable.GetString(36102);
-            YHQRt2oPtS.FillDataSet(cFlName, dsTmp, Resources.StringTable.GetString(32902));
+            dataAccess.FillDataSet(cFlName, dsTmp, Resources.StringTable.GetString(32902));
 
             if (dsTmp.Tables[Resources.StringTable.GetString(33358)] != null)
                 dsTmp.Tables[Resources.StringTable.GetString(33358)].Clear();
             cFlName = Resources.StringTable.GetString(36184);
-            YHQRt2oPtS.FillDataSet(cFlName, dsTmp, Resources.StringTable.GetString(33358));
+            dataAccess.FillDataSet(cFlName, dsTmp, Resources.StringTable.GetString(33358));
 
             if (dsTmp.Tables[Resources.StringTable.GetString(33148)] != null)
                 dsTmp.Tables[Resources.StringTable.GetString(33148)].Clear();
             cFlName = Resources.StringTable.GetString(36222);
-            YHQRt2oPtS.FillDataSet(cFlName, dsTmp, Resources.StringTable.GetString(33148));
+            dataAccess.FillDataSet(cFlName, dsTmp, Resources.StringTable.GetString(33148));
 
             if (dsTmp.Tables[Resources.StringTable.GetString(33812)] != null)
                 dsTmp.Tables[Resources.StringTable.GetString(33812)].Clear();
             cFlName = Resources.StringTable.GetString(36260);
-            YHQRt2oPtS.FillDataSet(cFlName, dsTmp, Resources.StringTable.GetString(33812));
+            dataAccess.FillDataSet(cFlName, dsTmp, Resources.StringTable.GetString(33812));
 
             if (dsTmp.Tables[Resources.StringTable.GetString(33918)] != null)
                 dsTmp.Tables[Resources.StringTable.GetString(33918)].Clear();
             cFlName = Resources.StringTable.GetString(36298);
-            YHQRt2oPtS.FillDataSet(cFlName, dsTmp, Resources.StringTable.GetString(33918));
+            dataAccess.FillDataSet(cFlName, dsTmp, Resources.StringTable.GetString(33918));
 
             if (dsTmp.Tables[Resources.StringTable.GetString(36336)] != null)
                 dsTmp.Tables[Resources.StringTable.GetString(36336)].Clear();
             cFlName = Resources.StringTable.GetString(36346);
-            YHQRt2oPtS.FillDataSet(cFlName, dsTmp, Resources.StringTable.GetString(36336));
+            dataAccess.FillDataSet(cFlName, dsTmp, Resources.StringTable.GetString(36336));
 
             try
             {

@@ -44,7 +44,7 @@ namespace sellarex
 				return false;
 			}
 
-			fbTra = (FirebirdSql.Data.FirebirdClient.FbTransaction)(JvJRwjBjwk.BeginTransaction());
+			fbTra = (FirebirdSql.Data.FirebirdClient.FbTransaction)(connection.BeginTransaction());
 			do
 			{
 				if (Backup_update_write("CENARD", ds, fbTra) == false)
@@ -93,7 +93,7 @@ namespace sellarex
 			if (pTab == null)
 				return false;
 			cmd = new FbCommand();
-			cmd.Connection = JvJRwjBjwk;
+			cmd.Connection = connection;
 			cmd.Transaction = fbTra;
 			sql_ins = "insert into " + tabela + " (";
 			vals = " values (";
@@ -145,7 +145,7 @@ namespace sellarex
 					cmd.Parameters["@" + pTab.Columns[col].ColumnName].Value = pTab.DefaultView[i][col];
 				}
 
-				if (IUAZOao3arEtBneMjBA(YHQRt2oPtS, cmd) == false)
+				if (IUAZOao3arEtBneMjBA(dataAccess, cmd) == false)
 				{
 					cmd.Dispose();
 					return false;
@@ -200,9 +200,9 @@ namespace sellarex
 
 				global::sellarex.WebCennik.ServCennik testSrv = new global::sellarex.WebCennik.ServCennik();
 
-				if (ujLaXm1Xa8(testSrv, c4XRRvF0nd, ref errText))
+				if (ujLaXm1Xa8(testSrv, workDirectory, ref errText))
 				{
-					if (testSrv.TowaryCenyPobierz(ref ds, ref errText, pFirKod, pWalKod, K3AgBvB6oe, oUugnfDY8s, pTowKod))
+					if (testSrv.TowaryCenyPobierz(ref ds, ref errText, pFirKod, pWalKod, usrKod, sesjaId, pTowKod))
 					{
 						f = (DataView)(ds.Tables[0].DefaultView);
 						return f;
@@ -237,13 +237,13 @@ namespace sellarex
 
 			ds = new DataSet();
 			pError = "";
-			frmUmowy _frm = new frmUmowy(ugdRL6Vsp3);
+			frmUmowy _frm = new frmUmowy(languageForm);
 			try
 			{
 				global::sellarex.WebCennik.ServCennik testSrv = new global::sellarex.WebCennik.ServCennik();
-				if (ujLaXm1Xa8(testSrv, c4XRRvF0nd, ref pError))
+				if (ujLaXm1Xa8(testSrv, workDirectory, ref pError))
 				{
-					if (!testSrv.UmowyPobierz(ref ds, ref pError, K3AgBvB6oe, oUugnfDY8s))
+					if (!testSrv.UmowyPobierz(ref ds, ref pError, usrKod, sesjaId))
 					{
 						MessageBox.Show(parent, pError, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
 						return;

@@ -31,13 +31,13 @@ namespace sellarex
             try
             {
                 var swww = new WebCennik.ServCennik();
-                if (!InitWebService(swww, c4XRRvF0nd, ref errmsg))
+                if (!InitWebService(swww, workDirectory, ref errmsg))
                 {
                     logger.Error("Webservice Error: GetNaleznosci: " + errmsg);
                     MessageBox.Show(parent, errmsg, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
-                if (!swww.GetNaleznosci(ref dsDane, ref errmsg, K3AgBvB6oe, oUugnfDY8s))
+                if (!swww.GetNaleznosci(ref dsDane, ref errmsg, usrKod, sesjaId))
                 {
                     MessageBox.Show(errmsg, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
@@ -58,7 +58,7 @@ namespace sellarex
                 return;
             }
 
-            frmNaleznosci frmnal = new frmNaleznosci(ugdRL6Vsp3, appname);
+            frmNaleznosci frmnal = new frmNaleznosci(languageForm, appname);
             frmnal.pUzytkownikData = pUsrData;
             dsDane.Tables["naleznosci"].DefaultView.Sort = "termin";
             frmnal.FakturyLoadData(dsDane.Tables["naleznosci"].DefaultView);
@@ -124,8 +124,8 @@ namespace sellarex
                 return;
             }
 
-            frmFaktury.polaczenie = JvJRwjBjwk;
-            frmFaktury frmf = new frmFaktury(ugdRL6Vsp3, VsFRSuxLET, jmrRvUDYbM, NBxRAkMxdx, NhpRC9pTQK, c4XRRvF0nd);
+            frmFaktury.polaczenie = connection;
+            frmFaktury frmf = new frmFaktury(languageForm, listColorOdd, listColorEven, listColorBackground, listColorGridLine, workDirectory);
             frmf.ShowDialog(parent);
         }
 
@@ -148,7 +148,7 @@ namespace sellarex
                     MessageBox.Show(errmsg, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return null;
                 }
-                if (swww.GetFaktury(ref ds, ref errmsg, K3AgBvB6oe, oUugnfDY8s, dFrom, dTo, iAppendWBMode))
+                if (swww.GetFaktury(ref ds, ref errmsg, usrKod, sesjaId, dFrom, dTo, iAppendWBMode))
                 {
                     // wszystko poszlo o.k.
                 }
@@ -181,7 +181,7 @@ namespace sellarex
                     MessageBox.Show(errmsg, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return null;
                 }
-                if (!swww.UmowyPobierz(ref dsDane, ref errmsg, K3AgBvB6oe, oUugnfDY8s))
+                if (!swww.UmowyPobierz(ref dsDane, ref errmsg, usrKod, sesjaId))
                 {
                     MessageBox.Show(errmsg, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return null;
@@ -199,7 +199,7 @@ namespace sellarex
         public void ImportCennikFromFile(System.Windows.Forms.Control parent, string sFilePath)
         {
             logger.Info("Import cennika z pliku");
-            frmImpCennik frmM = new frmImpCennik(parent, JvJRwjBjwk, ugdRL6Vsp3);
+            frmImpCennik frmM = new frmImpCennik(parent, connection, languageForm);
             if (sFilePath == null || sFilePath.Length == 0)
             {
                 frmM.Dispose();
@@ -212,22 +212,22 @@ namespace sellarex
             if (res == System.Windows.Forms.DialogResult.Abort)
             {
                 MessageBox.Show(parent,
-                    ugdRL6Vsp3.MessageText("dane_cennikowe_nie_zostaly_zavalidowane", "Dane cennikowe nie zostały zwalidowane. Skontaktuj się z serwisem w celu dalszego wyjaśnienia problemu."),
-                    ugdRL6Vsp3.MessageCaption("dane_cennikowe_nie_zostaly_zavalidowane", "Cennik"),
+                    languageForm.MessageText("dane_cennikowe_nie_zostaly_zavalidowane", "Dane cennikowe nie zostały zwalidowane. Skontaktuj się z serwisem w celu dalszego wyjaśnienia problemu."),
+                    languageForm.MessageCaption("dane_cennikowe_nie_zostaly_zavalidowane", "Cennik"),
                     MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             if (res == System.Windows.Forms.DialogResult.Cancel)
             {
                 MessageBox.Show(parent,
-                    ugdRL6Vsp3.MessageText("import_cennika_przerwany", "Import cennika został przerwany."),
-                    ugdRL6Vsp3.MessageCaption("import_cennika_przerwany", "Cennik"),
+                    languageForm.MessageText("import_cennika_przerwany", "Import cennika został przerwany."),
+                    languageForm.MessageCaption("import_cennika_przerwany", "Cennik"),
                     MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             MessageBox.Show(parent,
-                ugdRL6Vsp3.MessageText("dane_cennikowe_zostaly_zavalidowane_i_zaimportowane", "Dane cennikowe zostały zwalidowane i zaimportowane. Możesz rozpocząć pracę z aplikacją."),
-                ugdRL6Vsp3.MessageCaption("dane_cennikowe_zostaly_zavalidowane_i_zaimportowane", "Cennik"),
+                languageForm.MessageText("dane_cennikowe_zostaly_zavalidowane_i_zaimportowane", "Dane cennikowe zostały zwalidowane i zaimportowane. Możesz rozpocząć pracę z aplikacją."),
+                languageForm.MessageCaption("dane_cennikowe_zostaly_zavalidowane_i_zaimportowane", "Cennik"),
                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
@@ -242,13 +242,13 @@ namespace sellarex
             try
             {
                 var swww = new WebCennik.ServCennik();
-                if (!InitWebService(swww, c4XRRvF0nd, ref errmsg))
+                if (!InitWebService(swww, workDirectory, ref errmsg))
                 {
                     logger.Error("WebService 'EksportCennikPozwol' niedostepny..." + errmsg);
                     MessageBox.Show(errmsg, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
-                if (!swww.TowaryEksportWykonaj(ref errmsg, K3AgBvB6oe, oUugnfDY8s))
+                if (!swww.TowaryEksportWykonaj(ref errmsg, usrKod, sesjaId))
                 {
                     MessageBox.Show(errmsg, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
@@ -266,13 +266,13 @@ namespace sellarex
         {
             string errmsg = "";
             WebCennik.ServCennik swww = new WebCennik.ServCennik();
-            if (!InitWebService(swww, c4XRRvF0nd, ref errmsg))
+            if (!InitWebService(swww, workDirectory, ref errmsg))
             {
                 MessageBox.Show(errmsg, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
-            formRysunki frmr = new formRysunki(parent, ugdRL6Vsp3, logger);
+            formRysunki frmr = new formRysunki(parent, languageForm, logger);
             frmr.SetSwww(swww);
             frmr.SetArtykulNumer(artykulNumer);
             frmr.SetProducentId(producentId);

@@ -18,71 +18,71 @@ namespace sellarex
         public static Logger logger = NLog.LogManager.GetCurrentClassLogger();
 
 #region ========== Variables ==========
-        string Qm4RaKS4hp;
-        string c4XRRvF0nd;                         // Work directory
+        string applicationName;
+        string workDirectory;                         // Work directory
         internal static string servicePath;
-        FirebirdSql.Data.FirebirdClient.FbConnection JvJRwjBjwk;
-        DataGateway.DataAccessLayer YHQRt2oPtS;
-        internal static FenleTor.clsLngForm ugdRL6Vsp3;
-        double cjeRI2GjM9;
-        double XXuRTnMWat;
-        string E3JRXj3baR;
-        double uXlR8ZTfiQ;
-        double nv6R2jRtg7;
-        double GUZRmc08nJ;
-        string j8ORMBbKm2;
-        object E9bRrWZmt2;
-        object ah2Rx1ng0q;
-        string DDNRek4Bot;
-        string gMkRkG4Ntu;
-        string VfYRQWPOa5;
-        string u7iRbn7vAe;
-        string okNRWH9aWj;
-        string miuRqQDHaF;
-        string FVWRZOBOLp;
-        string nMYREOHnSa;
-        string QFoRF9Hqbi;
-        string VSER6sDWb7;
-        string aBXROdq4Ya;
-        double SwWRVu5UP8;
-        int ONgRleLyNd;
-        double m4sR4Prwkr;
-        string MyhR5iFL9H;
-        static int ljjRPEVovC = 10000;   // Timeout miliseconds
-        double DlgRU8Oe96;
-        System.Drawing.Color NBxRAkMxdx;      // List background color
-        System.Drawing.Color NhpRC9pTQK;        // Grid line color (Some sort of gray 180,180,180)
-        System.Drawing.Color VsFRSuxLET;             // Odd (255, 255, 200)
-        System.Drawing.Color jmrRvUDYbM;            // Even (200, 200, 170)
-        internal static string K3AgBvB6oe = "";
-        internal static string oUugnfDY8s = "";
+        FirebirdSql.Data.FirebirdClient.FbConnection connection;
+        DataGateway.DataAccessLayer dataAccess;
+        internal static FenleTor.clsLngForm languageForm;
+        double towarCena;
+        double towarKoszt;
+        string towarTyp;
+        double towarCenaZakupu;
+        double towarNarzut;
+        double towarVat;
+        string towarKod;
+        object towarRabatMax;
+        object towarProducent;
+        string listaKodow;
+        string towarSeria;
+        string towarWaluta;
+        string towarWalutaZakupu;
+        string towarGrupa;
+        string towarWalutaRdzenia;
+        string cennikKod;
+        string cennikNadrzedny;
+        string cennikGrupa;
+        string cennikTabelaKursow;
+        string cennikKurs;
+        double towarCenaRdzenia;
+        int cennikPoziom;
+        double cennikMarza;
+        string cennikRabat;
+        static int requestTimeout = 10000;   // Timeout miliseconds
+        double displayRatio;
+        System.Drawing.Color listColorBackground;      // List background color
+        System.Drawing.Color listColorGridLine;        // Grid line color (Some sort of gray 180,180,180)
+        System.Drawing.Color listColorOdd;             // Odd (255, 255, 200)
+        System.Drawing.Color listColorEven;            // Even (200, 200, 170)
+        internal static string usrKod = "";
+        internal static string sesjaId = "";
         internal static int currentUrlIndex;
-        internal static string[] f2ugYHaZtC;
-        internal static bool jCZgoy1BVC;
-        int citRdj22TY;
-        int rijRKFTDZV;
-        string ocjRjsyFep;
-        string nM5Ry5ICml;
-        object mCwRNXOeCN;
-        double DqNRhgPo1U;
-        object niOR9IZSgp;
-        object PiuRG6j3UE;
-        double mnYRJ8p78r;
-        double jPHRi8ZYrq;
-        double UQqRDZ0UZA;
-        double cFsRsYKNgE;
-        string wxxRpvO4Px;
-        double[] qWERuMGJf1;
-        double[] jHURzJEP3X;
-        double[] G2ug0I7HZs;
-        double[] yqJg1SD9ca;
+        internal static string[] serviceUrls;
+        internal static bool infoWww;
+        int ofertaId;
+        int ofertaPozycja;
+        string ofertaWaluta;
+        string ofertaCena;
+        object ofertaOgran;
+        double cenaBazowa;
+        object ofertaOgolnaOgran;
+        object ofertaOgolnaId;
+        double ofertaOgolnaRabat;
+        double rabat;
+        double marza;
+        double narzut;
+        string walutaKosztu;
+        double[] ofertaRabaty;
+        double[] ofertaRabatyMax;
+        double[] ofertaNarzuty;
+        double[] ofertaCeny;
         public System.Data.DataView dvOfe;
         public System.Data.DataView dvOfeOg;
-        DataView OxngHdKmV0;
-        gR4DCWAZgfuvhW23XK.OdsZZuX0gqHPw5YnCO H2PgfgZBpn;
-        internal static double Nljg3qkdwM;
-        internal static double es4gciLSmx;
-        internal static string MDVga72qpa;
+        DataView dvKursy;
+        gR4DCWAZgfuvhW23XK.OdsZZuX0gqHPw5YnCO szyfr;
+        internal static double mnoznikCd;
+        internal static double mnoznikCsp;
+        internal static string katalogProgramu;
         internal static System.Data.DataSet userCompanyData;
         internal static System.Data.DataSet userData;
 #endregion
@@ -90,26 +90,26 @@ namespace sellarex
 #region ========== Properties ==========
         public System.Drawing.Color ptListColorBackground
         {
-            get { return this.NBxRAkMxdx; }
-            set { this.NBxRAkMxdx = value; }
+            get { return this.listColorBackground; }
+            set { this.listColorBackground = value; }
         }
 
         public System.Drawing.Color ptListColorGridLine
         {
-            get { return this.NhpRC9pTQK; }
-            set { this.NhpRC9pTQK = value; }
+            get { return this.listColorGridLine; }
+            set { this.listColorGridLine = value; }
         }
 
         public System.Drawing.Color ptListColorOdd
         {
-            get { return this.VsFRSuxLET; }
-            set { this.VsFRSuxLET = value; }
+            get { return this.listColorOdd; }
+            set { this.listColorOdd = value; }
         }
 
         public System.Drawing.Color ptListColorEven
         {
-            get { return this.jmrRvUDYbM; }
-            set { this.jmrRvUDYbM = value; }
+            get { return this.listColorEven; }
+            set { this.listColorEven = value; }
         }
 
         double ConvertToDouble(object e) { return xrLchmNzG0MbT6ZmnYT(e); }
@@ -171,27 +171,27 @@ namespace sellarex
       bool result = false;
       errorText = "";
       
-      if (f2ugYHaZtC == null || f2ugYHaZtC.Length == 0 || SqCaysBudQiiDDhCH9C(f2ugYHaZtC[0]) == 0)
+      if (serviceUrls == null || serviceUrls.Length == 0 || SqCaysBudQiiDDhCH9C(serviceUrls[0]) == 0)
       {
         errorText = Resources.StringTable.GetString(23028);
         return result;
       }
 
-      if (SqCaysBudQiiDDhCH9C(f2ugYHaZtC[currentUrlIndex]) > 0 && AAySYZBscWDVDvri41R(kCYZHWBqqPZnPJW9ujj(f2ugYHaZtC[currentUrlIndex], servicePath), proxySettings))
+      if (SqCaysBudQiiDDhCH9C(serviceUrls[currentUrlIndex]) > 0 && AAySYZBscWDVDvri41R(kCYZHWBqqPZnPJW9ujj(serviceUrls[currentUrlIndex], servicePath), proxySettings))
       {
-        LoxYVpBVvjOmceKDtMM(service, kCYZHWBqqPZnPJW9ujj(f2ugYHaZtC[currentUrlIndex], servicePath));
+        LoxYVpBVvjOmceKDtMM(service, kCYZHWBqqPZnPJW9ujj(serviceUrls[currentUrlIndex], servicePath));
         s2S7stB2g226a9P4LDa(service, WRxSXxBk7rO6xfGXZAw(proxySettings));
         result = true;
       }
 
       if (!result)
       {
-        for (int i = 0; i < f2ugYHaZtC.Length; i++)
+        for (int i = 0; i < serviceUrls.Length; i++)
         {
           if (i == currentUrlIndex) continue;
 
-          if (AAySYZBscWDVDvri41R(kCYZHWBqqPZnPJW9ujj(f2ugYHaZtC[i], servicePath), proxySettings)) {
-            LoxYVpBVvjOmceKDtMM(service, kCYZHWBqqPZnPJW9ujj(f2ugYHaZtC[i], servicePath));
+          if (AAySYZBscWDVDvri41R(kCYZHWBqqPZnPJW9ujj(serviceUrls[i], servicePath), proxySettings)) {
+            LoxYVpBVvjOmceKDtMM(service, kCYZHWBqqPZnPJW9ujj(serviceUrls[i], servicePath));
             s2S7stB2g226a9P4LDa(service, WRxSXxBk7rO6xfGXZAw(proxySettings));
             result = true;
             currentUrlIndex = i;
@@ -220,7 +220,7 @@ namespace sellarex
           Uri tmpUri = new Uri((string) e);
           System.Net.WebRequest resultService = System.Net.WebRequest.Create(tmpUri);
           //set timeout
-          resultService.Timeout = sellarex.ljjRPEVovC;
+          resultService.Timeout = sellarex.requestTimeout;
           QBJgwfBg6GbLGkF4DBH(resultService, WRxSXxBk7rO6xfGXZAw(o));
           //Ssend request get
           System.Net.WebResponse handleService = resultService.GetResponse();
@@ -230,7 +230,7 @@ namespace sellarex
           IsOk = false;
           YFj9T6BGwsv5Q7Afe6D(logger, PenWlDB6KCHmjtBZP86(new object[] {
             Resources.StringTable.GetString(23166), e,
-            Resources.StringTable.GetString(23210), ljjRPEVovC,
+            Resources.StringTable.GetString(23210), requestTimeout,
             Resources.StringTable.GetString(23236), Lopq4wBaVaKdWE3p57p(ex),
             Resources.StringTable.GetString(6816), ptS5BjBbagqFGCR8YjV(ex) }));
           return IsOk;
@@ -277,28 +277,28 @@ namespace sellarex
       )
     {
 
-      Qm4RaKS4hp = appName;
-      c4XRRvF0nd = workdir;
-      MDVga72qpa = (string) SGIYyEBPJP5nZ1QpS6r();
-      NBxRAkMxdx = fkVCs0BNOfMR63kfD8I(240, 240, 230);
-      NhpRC9pTQK = fkVCs0BNOfMR63kfD8I(180, 180, 180);
-      VsFRSuxLET = fkVCs0BNOfMR63kfD8I(255, 255, 200);
-      jmrRvUDYbM = fkVCs0BNOfMR63kfD8I(200, 200, 170);
-      nM5Ry5ICml = Resources.StringTable.GetString(13034);    
-      wxxRpvO4Px = Resources.StringTable.GetString(23702);  
-      DlgRU8Oe96 = 1;
-      rijRKFTDZV = 999;
-      ocjRjsyFep = Resources.StringTable.GetString(23702);
-      DlgRU8Oe96 = GetDisplayRatio();
+      applicationName = appName;
+      workDirectory = workdir;
+      katalogProgramu = (string) SGIYyEBPJP5nZ1QpS6r();
+      listColorBackground = fkVCs0BNOfMR63kfD8I(240, 240, 230);
+      listColorGridLine = fkVCs0BNOfMR63kfD8I(180, 180, 180);
+      listColorOdd = fkVCs0BNOfMR63kfD8I(255, 255, 200);
+      listColorEven = fkVCs0BNOfMR63kfD8I(200, 200, 170);
+      ofertaCena = Resources.StringTable.GetString(13034);    
+      walutaKosztu = Resources.StringTable.GetString(23702);  
+      displayRatio = 1;
+      ofertaPozycja = 999;
+      ofertaWaluta = Resources.StringTable.GetString(23702);
+      displayRatio = GetDisplayRatio();
 
       System.Net.ServicePointManager.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(TrustAllCertificateCallback);
 
-      ugdRL6Vsp3 = clsLng;
-      JvJRwjBjwk = conn;
+      languageForm = clsLng;
+      connection = conn;
 
-      YHQRt2oPtS = new DataGateway.DataAccessLayer(JvJRwjBjwk);
+      dataAccess = new DataGateway.DataAccessLayer(connection);
     
-      H2PgfgZBpn = new gR4DCWAZgfuvhW23XK.OdsZZuX0gqHPw5YnCO();
+      szyfr = new gR4DCWAZgfuvhW23XK.OdsZZuX0gqHPw5YnCO();
       OpenConf();
     }
 
@@ -386,7 +386,7 @@ namespace sellarex
     void LoadDiscounts(string e, string o, string t) { WarAkp(e, o, t); }
     void LoadPaperDetails(string e, string o, string t) { ApplyPrices(e, o, t); }
     string BuildQuery(string e, string o, string t) { return ZapytaniePegWaluty(e, o, t); }
-    string GetCurrency(string e) { return QFoRF9Hqbi; }
+    string GetCurrency(string e) { return cennikGrupa; }
     int j2BasDbJli(object e) { return NvlZero(e); }
     int FDKahZOc5D(object e) { return Nvl999(e); }
     string IvVapIULS0(object e) { return NvlStr(e); }

@@ -20,21 +20,21 @@ namespace sellarex
 			string tstrExC;
 			NumberFormatInfo tNFormatInfo;
 
-			conf = new clsConf(c4XRRvF0nd, Resources.StringTable.GetString(23246));
+			conf = new clsConf(workDirectory, Resources.StringTable.GetString(23246));
 
 			tstrExC = (string)conf[Resources.StringTable.GetString(23712)];
 			if (((tstrExC != null)) && (tstrExC.Length > 0))
 			{
-				f2ugYHaZtC = tstrExC.Split(new char[] { ';' });
+				serviceUrls = tstrExC.Split(new char[] { ';' });
 			}
 
 			if (object.Equals(conf[Resources.StringTable.GetString(23728)], Resources.StringTable.GetString(23748)))
 			{
-				jCZgoy1BVC = false;
+				infoWww = false;
 			}
 			else
 			{
-				jCZgoy1BVC = true;
+				infoWww = true;
 			}
 
 			tNFormatInfo = new NumberFormatInfo();
@@ -42,31 +42,31 @@ namespace sellarex
 
 			try
 			{
-				Nljg3qkdwM = Convert.ToDouble(conf[Resources.StringTable.GetString(23754)], tNFormatInfo);
+				mnoznikCd = Convert.ToDouble(conf[Resources.StringTable.GetString(23754)], tNFormatInfo);
 			}
 			catch
 			{
-				Nljg3qkdwM = 1;
+				mnoznikCd = 1;
 			}
 
 			try
 			{
-				es4gciLSmx = Convert.ToDouble(conf[Resources.StringTable.GetString(23778)], tNFormatInfo);
+				mnoznikCsp = Convert.ToDouble(conf[Resources.StringTable.GetString(23778)], tNFormatInfo);
 			}
 			catch
 			{
-				es4gciLSmx = 1;
+				mnoznikCsp = 1;
 			}
 
-			ljjRPEVovC = conf.GetInt(Resources.StringTable.GetString(23804));
+			requestTimeout = conf.GetInt(Resources.StringTable.GetString(23804));
 
-			if (ljjRPEVovC == -1)
+			if (requestTimeout == -1)
 			{
-				ljjRPEVovC = 20000;
+				requestTimeout = 20000;
 			}
 			else
 			{
-				ljjRPEVovC = ljjRPEVovC * 1000;
+				requestTimeout = requestTimeout * 1000;
 			}
 		}
 
@@ -114,7 +114,7 @@ namespace sellarex
 			try
 			{
 				ServCennik objServ = new ServCennik();
-				if (!OpenConn(objServ, c4XRRvF0nd, ref strEr))
+				if (!OpenConn(objServ, workDirectory, ref strEr))
 				{
 					modMain.Syserr(strEr, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return;
@@ -123,7 +123,7 @@ namespace sellarex
 				{
 					if (string.IsNullOrEmpty(strEr))
 					{
-						strEr = (string)modMain.DoTransLng(ugdRL6Vsp3, Resources.StringTable.GetString(23856), Resources.StringTable.GetString(23900));
+						strEr = (string)modMain.DoTransLng(languageForm, Resources.StringTable.GetString(23856), Resources.StringTable.GetString(23900));
 					}
 
 					modMain.Syserr(strEr, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -153,7 +153,7 @@ namespace sellarex
 			{
 				logger.Debug(Resources.StringTable.GetString(23958));
 				objServ = new ServCennik();
-				if ((OpenConn(objServ, c4XRRvF0nd, ref strEr) == false))
+				if ((OpenConn(objServ, workDirectory, ref strEr) == false))
 				{
 					modMain.Syserr(strEr, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return null;
@@ -197,7 +197,7 @@ namespace sellarex
 			{
 				logger.Debug(Resources.StringTable.GetString(24588));
 				objServ = new ServCennik();
-				if ((OpenConn(objServ, c4XRRvF0nd, ref strEr) == false))
+				if ((OpenConn(objServ, workDirectory, ref strEr) == false))
 				{
 					modMain.Syserr(strEr, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return null;
@@ -248,7 +248,7 @@ namespace sellarex
 
 			objDS = new DataSet();
 
-			YHQRt2oPtS.FillDataSet(str, objDS);
+			dataAccess.FillDataSet(str, objDS);
 
 			if (objDS.Tables.Count == 0)
 			{
@@ -275,7 +275,7 @@ namespace sellarex
 			FenleTor.frmDownload objDownload;
 
 			tstrPlik = "";
-			objDownload = new FenleTor.frmDownload(ugdRL6Vsp3);
+			objDownload = new FenleTor.frmDownload(languageForm);
 
 			if (objDownload.DownloadFile(pUrl, pFile, ref tstrPlik))
 			{
@@ -305,18 +305,18 @@ namespace sellarex
 				return;
 			}
 
-			formImpStan = new frmImpStany(JvJRwjBjwk, ugdRL6Vsp3);
+			formImpStan = new frmImpStany(connection, languageForm);
 			formImpStan.LoadFile(strNazPli);
 
 			if (formImpStan.ShowDialog() == DialogResult.Cancel)
 			{
 				formImpStan.Dispose();
-				modMain.Syserr((string)modMain.DoTransLng(ugdRL6Vsp3, Resources.StringTable.GetString(25344), Resources.StringTable.GetString(25382)), modUtlis.DoTransLng(ugdRL6Vsp3, Resources.StringTable.GetString(25344), Resources.StringTable.GetString(25432)), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				modMain.Syserr((string)modMain.DoTransLng(languageForm, Resources.StringTable.GetString(25344), Resources.StringTable.GetString(25382)), modUtlis.DoTransLng(languageForm, Resources.StringTable.GetString(25344), Resources.StringTable.GetString(25432)), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 			formImpStan.Dispose();
 
-			modMain.Syserr((string)modMain.DoTransLng(ugdRL6Vsp3, Resources.StringTable.GetString(25446), Resources.StringTable.GetString(25484)), modUtlis.DoTransLng(ugdRL6Vsp3, Resources.StringTable.GetString(25446), Resources.StringTable.GetString(25432)), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			modMain.Syserr((string)modMain.DoTransLng(languageForm, Resources.StringTable.GetString(25446), Resources.StringTable.GetString(25484)), modUtlis.DoTransLng(languageForm, Resources.StringTable.GetString(25446), Resources.StringTable.GetString(25432)), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 	}
 }

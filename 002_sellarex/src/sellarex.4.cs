@@ -18,13 +18,13 @@ namespace sellarex
             {
                 FileInfo info = new FileInfo(e);
                 str = info.FullName + "_TMP";
-                if (!File.Exists(Path.Combine(MDVga72qpa, "7z.dll")))
+                if (!File.Exists(Path.Combine(katalogProgramu, "7z.dll")))
                 {
-                    logger.Error(string.Concat("7zip 라이브러리 파일이 존재하지 않습니다. ", Path.Combine(MDVga72qpa, "7z.dll")));
-                    throw new Exception(string.Concat("관리자에게 문의하시기 바랍니다. ", Path.Combine(MDVga72qpa, "7z.dll")));
+                    logger.Error(string.Concat("7zip 라이브러리 파일이 존재하지 않습니다. ", Path.Combine(katalogProgramu, "7z.dll")));
+                    throw new Exception(string.Concat("관리자에게 문의하시기 바랍니다. ", Path.Combine(katalogProgramu, "7z.dll")));
                 }
-                SevenZipExtractor.SetLibraryPath(Path.Combine(MDVga72qpa, "7z.dll"));
-                SevenZipExtractor.SetLibraryPath(Path.Combine(MDVga72qpa, "7z.dll"));
+                SevenZipExtractor.SetLibraryPath(Path.Combine(katalogProgramu, "7z.dll"));
+                SevenZipExtractor.SetLibraryPath(Path.Combine(katalogProgramu, "7z.dll"));
                 sevenZipExtractor = new SevenZipExtractor(e);
                 if (sevenZipExtractor.ArchiveFileData.Count <= 0)
                 {
@@ -77,25 +77,25 @@ namespace sellarex
             cmdtext += @"WHERE ";
             cmdtext += @"KOD = ('" + (e == null ? e : e.Replace("'", "''")) + @"')";
             dataset = new DataSet();
-            YHQRt2oPtS.FillDataSet(cmdtext, dataset);
+            dataAccess.FillDataSet(cmdtext, dataset);
             dataview = (DataView)dataset.Tables[0].DefaultView;
 
-            E3JRXj3baR = "";
-            j8ORMBbKm2 = e;
-            DDNRek4Bot = hGlalJOUxQ(e);
-            gMkRkG4Ntu = "";
-            cjeRI2GjM9 = 0d;
-            XXuRTnMWat = 0d;
-            VfYRQWPOa5 = "-";
-            uXlR8ZTfiQ = 0d;
-            u7iRbn7vAe = "-";
-            nv6R2jRtg7 = 0d;
-            E9bRrWZmt2 = System.DBNull.Value;
-            GUZRmc08nJ = 22d;
-            ah2Rx1ng0q = System.DBNull.Value;
-            okNRWH9aWj = "-";
-            SwWRVu5UP8 = 0d;
-            miuRqQDHaF = "-";
+            towarTyp = "";
+            towarKod = e;
+            listaKodow = hGlalJOUxQ(e);
+            towarSeria = "";
+            towarCena = 0d;
+            towarKoszt = 0d;
+            towarWaluta = "-";
+            towarCenaZakupu = 0d;
+            towarWalutaZakupu = "-";
+            towarNarzut = 0d;
+            towarRabatMax = System.DBNull.Value;
+            towarVat = 22d;
+            towarProducent = System.DBNull.Value;
+            towarGrupa = "-";
+            towarCenaRdzenia = 0d;
+            towarWalutaRdzenia = "-";
 
             if (dataview.Count <= 0)
             {
@@ -105,52 +105,52 @@ namespace sellarex
 
             if (dataview[num][12] != System.DBNull.Value)
             {
-                E3JRXj3baR = dataview[num][12].ToString();
+                towarTyp = dataview[num][12].ToString();
             }
             if (dataview[num][0] != System.DBNull.Value)
             {
-                j8ORMBbKm2 = dataview[num][0].ToString();
+                towarKod = dataview[num][0].ToString();
             }
             if (dataview[num][11] != System.DBNull.Value)
             {
-                gMkRkG4Ntu = dataview[num][11].ToString();
+                towarSeria = dataview[num][11].ToString();
             }
             if (dataview[num][1] != System.DBNull.Value)
             {
-                cjeRI2GjM9 = Convert.ToDouble(dataview[num][1]);
+                towarCena = Convert.ToDouble(dataview[num][1]);
             }
             if (dataview[num][2] != System.DBNull.Value)
             {
-                VfYRQWPOa5 = dataview[num][2].ToString();
+                towarWaluta = dataview[num][2].ToString();
             }
             if (dataview[num][13] != System.DBNull.Value)
             {
-                XXuRTnMWat = Convert.ToDouble(dataview[num][13]);
+                towarKoszt = Convert.ToDouble(dataview[num][13]);
             }
             if (dataview[num][3] != System.DBNull.Value)
             {
-                xwimbinfo = H2PgfgZBpn.f(dataview[num][3].ToString());
-                uXlR8ZTfiQ = Double.Parse(xwimbinfo) * 0.001;
+                xwimbinfo = szyfr.f(dataview[num][3].ToString());
+                towarCenaZakupu = Double.Parse(xwimbinfo) * 0.001;
             }
             if (dataview[num][4] != System.DBNull.Value)
             {
-                u7iRbn7vAe = dataview[num][4].ToString();
+                towarWalutaZakupu = dataview[num][4].ToString();
             }
             if (dataview[num][10] != System.DBNull.Value)
             {
-                nv6R2jRtg7 = Double.Parse(H2PgfgZBpn.f(dataview[num][10].ToString())) * 0.001;
+                towarNarzut = Double.Parse(szyfr.f(dataview[num][10].ToString())) * 0.001;
             }
-            E9bRrWZmt2 = dataview[num][5];
-            GUZRmc08nJ = YHQRt2oPtS.ToDouble(dataview[num][6]);
-            ah2Rx1ng0q = dataview[num][7];
-            okNRWH9aWj = dataview[num][9].ToString();
+            towarRabatMax = dataview[num][5];
+            towarVat = dataAccess.ToDouble(dataview[num][6]);
+            towarProducent = dataview[num][7];
+            towarGrupa = dataview[num][9].ToString();
             if (dataview[num][14] != System.DBNull.Value)
             {
-                SwWRVu5UP8 = Convert.ToDouble(dataview[num][14]);
+                towarCenaRdzenia = Convert.ToDouble(dataview[num][14]);
             }
             if (dataview[num][15] != System.DBNull.Value)
             {
-                miuRqQDHaF = dataview[num][15].ToString();
+                towarWalutaRdzenia = dataview[num][15].ToString();
             }
         }
     }

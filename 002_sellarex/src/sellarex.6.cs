@@ -16,60 +16,60 @@ public sealed partial class sellarex
 
 		SqlStr = Resources.StringTable.GetString(26340) + (pKhKod ?? "").Replace("'", "''") + Resources.StringTable.GetString(2278);
 		dsCennik = new DataSet();
-		YHQRt2oPtS.FillDataSet(SqlStr, dsCennik);
+		dataAccess.FillDataSet(SqlStr, dsCennik);
 
 		dtCennik = dsCennik.Tables[0];
 
-		FVWRZOBOLp = pKhKod;
-		nMYREOHnSa = pKhKod;
-		QFoRF9Hqbi = Resources.StringTable.GetString(16984);
-		VSER6sDWb7 = Resources.StringTable.GetString(26406);
-		aBXROdq4Ya = Resources.StringTable.GetString(13034);
-		MyhR5iFL9H = Resources.StringTable.GetString(13034);
-		m4sR4Prwkr = 0;
-		ONgRleLyNd = 0;
+		cennikKod = pKhKod;
+		cennikNadrzedny = pKhKod;
+		cennikGrupa = Resources.StringTable.GetString(16984);
+		cennikTabelaKursow = Resources.StringTable.GetString(26406);
+		cennikKurs = Resources.StringTable.GetString(13034);
+		cennikRabat = Resources.StringTable.GetString(13034);
+		cennikMarza = 0;
+		cennikPoziom = 0;
 
 		if (dtCennik.Rows.Count > 0)
 		{
 			drCennik = dtCennik.Rows[0];
 
-			if (!drCennik[Resources.StringTable.GetString(26412)].Equals(DBNull.Value)) FVWRZOBOLp = drCennik[Resources.StringTable.GetString(26412)].ToString();
-			if (!drCennik[Resources.StringTable.GetString(26422)].Equals(DBNull.Value)) nMYREOHnSa = drCennik[Resources.StringTable.GetString(26422)].ToString(); else nMYREOHnSa = FVWRZOBOLp;
-			if (!drCennik[Resources.StringTable.GetString(26432)].Equals(DBNull.Value)) QFoRF9Hqbi = drCennik[Resources.StringTable.GetString(26432)].ToString();
-			if (!drCennik[Resources.StringTable.GetString(16872)].Equals(DBNull.Value)) aBXROdq4Ya = drCennik[Resources.StringTable.GetString(16872)].ToString();
-			if (!drCennik[Resources.StringTable.GetString(26442)].Equals(DBNull.Value)) VSER6sDWb7 = drCennik[Resources.StringTable.GetString(26442)].ToString();
-			if (!drCennik[Resources.StringTable.GetString(16918)].Equals(DBNull.Value)) MyhR5iFL9H = drCennik[Resources.StringTable.GetString(16918)].ToString();
-			if (!drCennik[Resources.StringTable.GetString(16928)].Equals(DBNull.Value)) m4sR4Prwkr = nNRaMKUDGn(drCennik[Resources.StringTable.GetString(16928)]);
-			if (!drCennik[Resources.StringTable.GetString(16938)].Equals(DBNull.Value)) ONgRleLyNd = Convert.ToInt32(drCennik[Resources.StringTable.GetString(16938)]);
+			if (!drCennik[Resources.StringTable.GetString(26412)].Equals(DBNull.Value)) cennikKod = drCennik[Resources.StringTable.GetString(26412)].ToString();
+			if (!drCennik[Resources.StringTable.GetString(26422)].Equals(DBNull.Value)) cennikNadrzedny = drCennik[Resources.StringTable.GetString(26422)].ToString(); else cennikNadrzedny = cennikKod;
+			if (!drCennik[Resources.StringTable.GetString(26432)].Equals(DBNull.Value)) cennikGrupa = drCennik[Resources.StringTable.GetString(26432)].ToString();
+			if (!drCennik[Resources.StringTable.GetString(16872)].Equals(DBNull.Value)) cennikKurs = drCennik[Resources.StringTable.GetString(16872)].ToString();
+			if (!drCennik[Resources.StringTable.GetString(26442)].Equals(DBNull.Value)) cennikTabelaKursow = drCennik[Resources.StringTable.GetString(26442)].ToString();
+			if (!drCennik[Resources.StringTable.GetString(16918)].Equals(DBNull.Value)) cennikRabat = drCennik[Resources.StringTable.GetString(16918)].ToString();
+			if (!drCennik[Resources.StringTable.GetString(16928)].Equals(DBNull.Value)) cennikMarza = nNRaMKUDGn(drCennik[Resources.StringTable.GetString(16928)]);
+			if (!drCennik[Resources.StringTable.GetString(16938)].Equals(DBNull.Value)) cennikPoziom = Convert.ToInt32(drCennik[Resources.StringTable.GetString(16938)]);
 		}
 
-		QuPaPheRiQ(VSER6sDWb7);
+		QuPaPheRiQ(cennikTabelaKursow);
 	}
 
 	private void UstawZTablicy(System.Array pArrOdb, int pArrNr)
 	{
-		FVWRZOBOLp = Resources.StringTable.GetString(26150);
-		nMYREOHnSa = Resources.StringTable.GetString(26150);
-		QFoRF9Hqbi = Resources.StringTable.GetString(16984);
-		VSER6sDWb7 = Resources.StringTable.GetString(26406);
-		aBXROdq4Ya = Resources.StringTable.GetString(13034);
-		MyhR5iFL9H = Resources.StringTable.GetString(13034);
-		m4sR4Prwkr = 0;
-		ONgRleLyNd = 0;
+		cennikKod = Resources.StringTable.GetString(26150);
+		cennikNadrzedny = Resources.StringTable.GetString(26150);
+		cennikGrupa = Resources.StringTable.GetString(16984);
+		cennikTabelaKursow = Resources.StringTable.GetString(26406);
+		cennikKurs = Resources.StringTable.GetString(13034);
+		cennikRabat = Resources.StringTable.GetString(13034);
+		cennikMarza = 0;
+		cennikPoziom = 0;
 
 		if (pArrOdb != null && pArrOdb.Length > 0 && pArrNr >= 0)
 		{
-			if (pArrOdb.GetValue(pArrNr, 0) != null) FVWRZOBOLp = pArrOdb.GetValue(pArrNr, 0).ToString();
-			if (pArrOdb.GetValue(pArrNr, 1) != null) nMYREOHnSa = pArrOdb.GetValue(pArrNr, 1).ToString(); else nMYREOHnSa = FVWRZOBOLp;
-			if (pArrOdb.GetValue(pArrNr, 2) != null) QFoRF9Hqbi = pArrOdb.GetValue(pArrNr, 2).ToString();
-			if (pArrOdb.GetValue(pArrNr, 3) != null) aBXROdq4Ya = pArrOdb.GetValue(pArrNr, 3).ToString();
-			if (pArrOdb.GetValue(pArrNr, 4) != null) VSER6sDWb7 = pArrOdb.GetValue(pArrNr, 4).ToString();
-			if (pArrOdb.GetValue(pArrNr, 7) != null) MyhR5iFL9H = pArrOdb.GetValue(pArrNr, 7).ToString();
-			if (pArrOdb.GetValue(pArrNr, 8) != null) m4sR4Prwkr = nNRaMKUDGn(pArrOdb.GetValue(pArrNr, 8));
-			if (pArrOdb.GetValue(pArrNr, 9) != null) ONgRleLyNd = Convert.ToInt32(pArrOdb.GetValue(pArrNr, 9));
+			if (pArrOdb.GetValue(pArrNr, 0) != null) cennikKod = pArrOdb.GetValue(pArrNr, 0).ToString();
+			if (pArrOdb.GetValue(pArrNr, 1) != null) cennikNadrzedny = pArrOdb.GetValue(pArrNr, 1).ToString(); else cennikNadrzedny = cennikKod;
+			if (pArrOdb.GetValue(pArrNr, 2) != null) cennikGrupa = pArrOdb.GetValue(pArrNr, 2).ToString();
+			if (pArrOdb.GetValue(pArrNr, 3) != null) cennikKurs = pArrOdb.GetValue(pArrNr, 3).ToString();
+			if (pArrOdb.GetValue(pArrNr, 4) != null) cennikTabelaKursow = pArrOdb.GetValue(pArrNr, 4).ToString();
+			if (pArrOdb.GetValue(pArrNr, 7) != null) cennikRabat = pArrOdb.GetValue(pArrNr, 7).ToString();
+			if (pArrOdb.GetValue(pArrNr, 8) != null) cennikMarza = nNRaMKUDGn(pArrOdb.GetValue(pArrNr, 8));
+			if (pArrOdb.GetValue(pArrNr, 9) != null) cennikPoziom = Convert.ToInt32(pArrOdb.GetValue(pArrNr, 9));
 		}
 
-		QuPaPheRiQ(VSER6sDWb7);
+		QuPaPheRiQ(cennikTabelaKursow);
 	}
 
 	private string PobierzListeKodow(string pKod)
@@ -81,7 +81,7 @@ public sealed partial class sellarex
 
 		SqlStr = Resources.StringTable.GetString(26452) + (pKod ?? "").Replace("'", "''") + Resources.StringTable.GetString(26522);
 		dsKody = new DataSet();
-		YHQRt2oPtS.FillDataSet(SqlStr, dsKody);
+		dataAccess.FillDataSet(SqlStr, dsKody);
 		dvKody = dsKody.Tables[0].DefaultView;
 
 		for (int i = 0; i < dvKody.Count; i++)
@@ -116,18 +116,18 @@ public sealed partial class sellarex
 
 		if (dvTow == null) return;
 
-		if (pKhKod != FVWRZOBOLp)
+		if (pKhKod != cennikKod)
 		{
 LoadCennik(pKhKod);
 		}
 
 		for (int i = 0; i < dvTow.Count; i++)
 		{
-			cenaNetto = Ar6aUAFr2U(YHQRt2oPtS.ToDouble(dvTow[i]["idcennik"]), dvTow[i]["ZMODYF"].ToString(), pWalKod, "", "", VSER6sDWb7);
+			cenaNetto = Ar6aUAFr2U(dataAccess.ToDouble(dvTow[i]["idcennik"]), dvTow[i]["ZMODYF"].ToString(), pWalKod, "", "", cennikTabelaKursow);
 
-			cenaNetto *= Nljg3qkdwM;
-			cenaNetto *= DlgRU8Oe96;
-			cenaBrutto = cenaNetto * (1 + YHQRt2oPtS.ToDouble(dvTow[i]["MARZA"]) / 100);
+			cenaNetto *= mnoznikCd;
+			cenaNetto *= displayRatio;
+			cenaBrutto = cenaNetto * (1 + dataAccess.ToDouble(dvTow[i]["MARZA"]) / 100);
 
 			dvTow[i]["CENANETTO"] = Math.Round(cenaNetto, 2);
 			dvTow[i][Resources.StringTable.GetString(26580)] = Math.Round(cenaBrutto, 2);
@@ -143,7 +143,7 @@ LoadCennik(pKhKod);
 	/// <param name="pKhKod">Kod cennika z ktorego brana jest cena</param>
 	public void GetCenInit(string pKhKod)
 	{
-		if (pKhKod != FVWRZOBOLp)
+		if (pKhKod != cennikKod)
 		{
 LoadCennik(pKhKod);
 		}
@@ -162,10 +162,10 @@ LoadCennik(pKhKod);
 		double cenaNetto;
 		double cenaBrutto;
 
-		cenaNetto = Ar6aUAFr2U(YHQRt2oPtS.ToDouble(row.idcennik), row.ZMODYF, pWalKod, "", "", VSER6sDWb7);
-		cenaNetto *= Nljg3qkdwM;
-		cenaNetto *= DlgRU8Oe96;
-		cenaBrutto = cenaNetto * (1 + YHQRt2oPtS.ToDouble(row.MARZA) / 100);
+		cenaNetto = Ar6aUAFr2U(dataAccess.ToDouble(row.idcennik), row.ZMODYF, pWalKod, "", "", cennikTabelaKursow);
+		cenaNetto *= mnoznikCd;
+		cenaNetto *= displayRatio;
+		cenaBrutto = cenaNetto * (1 + dataAccess.ToDouble(row.MARZA) / 100);
 
 row.CENANETTO =
 
@@ -189,7 +189,7 @@ row.CENANETTO =
 
 cenaNetto = cenaNetto / pIlosc;
 
-		cenaBrutto = Math.Round(cenaNetto * (1 + GUZRmc08nJ / 100), 2);
+		cenaBrutto = Math.Round(cenaNetto * (1 + towarVat / 100), 2);
 		cenaNetto = Math.Round(cenaNetto, 2);
 
 	}
@@ -216,28 +216,28 @@ cenaNetto = cenaNetto / pIlosc;
 	/// <param name="pWalKod"></param>
 	public void GetCenSprz(string TowKod, DataView dvTow, int pArrNr, System.Array pArrOdb, string pWalKod, ref double nCenNetto, ref double nCenBrut, double kursUzytkownika)
 	{
-		if (TowKod != j8ORMBbKm2)
+		if (TowKod != towarKod)
 		{
 lU1a6JQgv3(TowKod, dvTow);
 		}
 UstawZTablicy(pArrOdb, pArrNr);
 
-		if (FVWRZOBOLp != Resources.StringTable.GetString(26150))
+		if (cennikKod != Resources.StringTable.GetString(26150))
 		{
 			nCenNetto =
 
-X3Faybt3aK(FVWRZOBOLp, nMYREOHnSa, QFoRF9Hqbi, aBXROdq4Ya, pWalKod, VSER6sDWb7);
+X3Faybt3aK(cennikKod, cennikNadrzedny, cennikGrupa, cennikKurs, pWalKod, cennikTabelaKursow);
 
 			nCenBrut =
 
-Math.Round(nCenNetto * (1 + GUZRmc08nJ / 100), 2);
+Math.Round(nCenNetto * (1 + towarVat / 100), 2);
 			nCenNetto =
 
 Math.Round(nCenNetto, 2);
 		}
 		else
 		{
-			GetCenDetal(TowKod, FVWRZOBOLp, pWalKod, ref nCenNetto, ref nCenBrut, kursUzytkownika);
+			GetCenDetal(TowKod, cennikKod, pWalKod, ref nCenNetto, ref nCenBrut, kursUzytkownika);
 		}
 	}
 	#endregion Public functions

@@ -13,7 +13,7 @@ namespace sellarex
         public void GetCenSprz(DataRowView row, int pArrNr, Array pArrOdb, string pWalKod, ref double nCenNetto, ref double nCenBrut, double kursUzytkownika)
         {
             string towKod = row[Resources.StringTable.GetString(23828)].ToString();
-            if (j8ORMBbKm2 != towKod)
+            if (towarKod != towKod)
             {
                 vYoaOsP8Ob(towKod, row);
             }
@@ -22,80 +22,80 @@ namespace sellarex
             {
                 if (pArrNr >= 0)
                 {
-                    if (pArrOdb.GetValue(pArrNr, 0) == null || FVWRZOBOLp != pArrOdb.GetValue(pArrNr, 0).ToString())
+                    if (pArrOdb.GetValue(pArrNr, 0) == null || cennikKod != pArrOdb.GetValue(pArrNr, 0).ToString())
                     {
                         mopa4me0Dd(pArrOdb, pArrNr);
                     }
                 }
             }
 
-            if ("1" == FVWRZOBOLp)
+            if ("1" == cennikKod)
             {
-                GetCenDetal(towKod, FVWRZOBOLp, pWalKod, ref nCenNetto, ref nCenBrut, kursUzytkownika);
+                GetCenDetal(towKod, cennikKod, pWalKod, ref nCenNetto, ref nCenBrut, kursUzytkownika);
                 return;
             }
 
-            nCenNetto = X3Faybt3aK(FVWRZOBOLp, nMYREOHnSa, QFoRF9Hqbi, aBXROdq4Ya, pWalKod, VSER6sDWb7);
+            nCenNetto = X3Faybt3aK(cennikKod, cennikNadrzedny, cennikGrupa, cennikKurs, pWalKod, cennikTabelaKursow);
             aEkaV8QdTj(ref nCenNetto, ref nCenBrut, kursUzytkownika);
         }
 
         public void GetCenSprz(string TowKod, DataView dvTow, string pKhKod, string pWalKod, ref double nCenNetto, ref double nCenBrut, double kursUzytkownika)
         {
-            if (j8ORMBbKm2 != TowKod)
+            if (towarKod != TowKod)
             {
                 lU1a6JQgv3(TowKod, dvTow);
             }
 
-            if (FVWRZOBOLp != pKhKod)
+            if (cennikKod != pKhKod)
             {
                 cPja5KOwBm(pKhKod);
             }
 
-            if ("1" == FVWRZOBOLp)
+            if ("1" == cennikKod)
             {
-                GetCenDetal(TowKod, FVWRZOBOLp, pWalKod, ref nCenNetto, ref nCenBrut, kursUzytkownika);
+                GetCenDetal(TowKod, cennikKod, pWalKod, ref nCenNetto, ref nCenBrut, kursUzytkownika);
                 return;
             }
 
-            nCenNetto = X3Faybt3aK(FVWRZOBOLp, nMYREOHnSa, QFoRF9Hqbi, aBXROdq4Ya, pWalKod, VSER6sDWb7);
-            nCenBrut = Math.Round(nCenNetto * (1.0 + GUZRmc08nJ / 100.0), 2);
+            nCenNetto = X3Faybt3aK(cennikKod, cennikNadrzedny, cennikGrupa, cennikKurs, pWalKod, cennikTabelaKursow);
+            nCenBrut = Math.Round(nCenNetto * (1.0 + towarVat / 100.0), 2);
             nCenNetto = Math.Round(nCenNetto, 2);
         }
 
         public void GetCenSprz(string TowKod, string pKhKod, string pWalKod, ref double nCenNetto, ref double nCenBrut, double kursUzytkownika)
         {
-            if (j8ORMBbKm2 != TowKod)
+            if (towarKod != TowKod)
             {
                 aWIaF1vNT4(TowKod);
             }
 
-            if (FVWRZOBOLp != pKhKod)
+            if (cennikKod != pKhKod)
             {
                 cPja5KOwBm(pKhKod);
             }
 
-            if ("1" == FVWRZOBOLp)
+            if ("1" == cennikKod)
             {
-                GetCenDetal(TowKod, FVWRZOBOLp, pWalKod, ref nCenNetto, ref nCenBrut, kursUzytkownika);
+                GetCenDetal(TowKod, cennikKod, pWalKod, ref nCenNetto, ref nCenBrut, kursUzytkownika);
                 return;
             }
 
-            nCenNetto = X3Faybt3aK(FVWRZOBOLp, nMYREOHnSa, QFoRF9Hqbi, aBXROdq4Ya, pWalKod, VSER6sDWb7);
-            nCenBrut = Math.Round(nCenNetto * (1.0 + GUZRmc08nJ / 100.0), 2);
+            nCenNetto = X3Faybt3aK(cennikKod, cennikNadrzedny, cennikGrupa, cennikKurs, pWalKod, cennikTabelaKursow);
+            nCenBrut = Math.Round(nCenNetto * (1.0 + towarVat / 100.0), 2);
             nCenNetto = Math.Round(nCenNetto, 2);
         }
 
         public void GetCenRdzenia(string TowKod, DataView dvTow, int pArrNr, Array pArrOdb, string pWalKod, ref double nCenNetto, ref double nCenBrut)
         {
-            if (j8ORMBbKm2 != TowKod)
+            if (towarKod != TowKod)
             {
                 lU1a6JQgv3(TowKod, dvTow);
             }
 
             mopa4me0Dd(pArrOdb, pArrNr);
-            nCenNetto = PrzeliczCeneRdzenia(pWalKod, VSER6sDWb7);
+            nCenNetto = PrzeliczCeneRdzenia(pWalKod, cennikTabelaKursow);
 
-            nCenBrut = Math.Round(nCenNetto * (1.0 + GUZRmc08nJ / 100.0), 2);
+            nCenBrut = Math.Round(nCenNetto * (1.0 + towarVat / 100.0), 2);
             nCenNetto = Math.Round(nCenNetto, 2);
         }
         #endregion pobranie cen sprzedazy
@@ -104,7 +104,7 @@ namespace sellarex
 
         public void GetCenSprzOnLine(Control parent, string TowKod, string WalKod, ref double cenaNetto, ref double cenaBrutto)
         {
-            if (j8ORMBbKm2 != TowKod)
+            if (towarKod != TowKod)
             {
                 aWIaF1vNT4(TowKod);
             }
@@ -114,9 +114,9 @@ namespace sellarex
                 try
                 {
                     ServCennik servCennik = new ServCennik();
-                    if (ujLaXm1Xa8(servCennik, c4XRRvF0nd, ref msg))
+                    if (ujLaXm1Xa8(servCennik, workDirectory, ref msg))
                     {
-                        if (!servCennik.TowaryCenaSprzedazyPobierz(ref cenaNetto, ref cenaBrutto, ref msg, QFoRF9Hqbi, WalKod, K3AgBvB6oe, oUugnfDY8s, j8ORMBbKm2, ""))
+                        if (!servCennik.TowaryCenaSprzedazyPobierz(ref cenaNetto, ref cenaBrutto, ref msg, cennikGrupa, WalKod, usrKod, sesjaId, towarKod, ""))
                         {
                             MessageBox.Show(msg, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
@@ -137,31 +137,31 @@ namespace sellarex
         #region cennik detaliczny
         public void GetCenDetal(string TowKod, string pKhKod, string pWalKod, ref double nCenNetto, ref double nCenBrut, double kursUzytkownika)
         {
-            if (j8ORMBbKm2 != TowKod)
+            if (towarKod != TowKod)
             {
                 aWIaF1vNT4(TowKod);
             }
 
-            if (FVWRZOBOLp != pKhKod)
+            if (cennikKod != pKhKod)
             {
                 cPja5KOwBm(pKhKod);
             }
 
-            nCenNetto = PrzeliczCeneDetal(pWalKod, VSER6sDWb7) * Nljg3qkdwM;
+            nCenNetto = PrzeliczCeneDetal(pWalKod, cennikTabelaKursow) * mnoznikCd;
             nCenNetto = nCenNetto / kursUzytkownika;
-            nCenNetto *= DlgRU8Oe96;
+            nCenNetto *= displayRatio;
 
-            nCenBrut = Math.Round(nCenNetto * (1.0 + GUZRmc08nJ / 100.0), 2);
+            nCenBrut = Math.Round(nCenNetto * (1.0 + towarVat / 100.0), 2);
             nCenNetto = Math.Round(nCenNetto, 2);
         }
 
 
         private double PobierzKurs(string walKod)
         {
-            int row = OxngHdKmV0.Find(walKod);
+            int row = dvKursy.Find(walKod);
             if (row > -1)
             {
-                return tChiyIoubhP4KvR4mHu(YHQRt2oPtS, OxngHdKmV0[row][Resources.StringTable.GetString(16872)]);
+                return tChiyIoubhP4KvR4mHu(dataAccess, dvKursy[row][Resources.StringTable.GetString(16872)]);
             }
 
             if (walKod != Resources.StringTable.GetString(23702))
@@ -175,9 +175,9 @@ namespace sellarex
         {
             string sql = Resources.StringTable.GetString(26706) + (wartosc ?? "").Replace("'", "''") + Resources.StringTable.GetString(2278);
             DataSet ds = new DataSet();
-            cnms5xBKmI2Df6yY5no(YHQRt2oPtS, sql, ds);
-            OxngHdKmV0 = ds.Tables[0].DefaultView;
-            OxngHdKmV0.Sort = Resources.StringTable.GetString(26432);
+            cnms5xBKmI2Df6yY5no(dataAccess, sql, ds);
+            dvKursy = ds.Tables[0].DefaultView;
+            dvKursy.Sort = Resources.StringTable.GetString(26432);
         }
 
         #endregion cennik_detaliczny
@@ -189,11 +189,11 @@ namespace sellarex
 
         public double PrzelCen(double Cen, string WalAkt, string WalWyn, string pKhKod)
         {
-            if (FVWRZOBOLp != pKhKod)
+            if (cennikKod != pKhKod)
             {
                 cPja5KOwBm(pKhKod);
             }
-            return PrzeliczWalute(Cen, WalAkt, WalWyn, "", "", VSER6sDWb7);
+            return PrzeliczWalute(Cen, WalAkt, WalWyn, "", "", cennikTabelaKursow);
         }
 
         private double PrzeliczWalute(double cena, string walAkt, string walWyn, string nieuzywany1, string nieuzywany2, string nieuzywany3)
@@ -235,39 +235,39 @@ namespace sellarex
 
         private double PrzeliczCeneDetal(string walKod, string walKontekst)
         {
-            return PrzeliczWalute(cjeRI2GjM9, VfYRQWPOa5, walKod, "", "", walKontekst);
+            return PrzeliczWalute(towarCena, towarWaluta, walKod, "", "", walKontekst);
         }
 
         private double PrzeliczCeneRdzenia(string walKod, string walKontekst)
         {
-            if (SwWRVu5UP8 == 0.0)
+            if (towarCenaRdzenia == 0.0)
             {
-                return SwWRVu5UP8;
+                return towarCenaRdzenia;
             }
-            return PrzeliczWalute(SwWRVu5UP8, miuRqQDHaF, walKod, "", "", walKontekst);
+            return PrzeliczWalute(towarCenaRdzenia, towarWalutaRdzenia, walKod, "", "", walKontekst);
         }
         #endregion przeliczanie_cen
         #region cenalformy
         #region czyszczenie zmiennych
         private void CzyscZmienne()
         {
-            this.wxxRpvO4Px = Resources.StringTable.GetString(23702);
-            this.qWERuMGJf1 = new double[6];
-            this.jHURzJEP3X = new double[6];
-            this.G2ug0I7HZs = new double[6];
-            this.yqJg1SD9ca = new double[6];
-            this.DqNRhgPo1U = 0.0;
-            this.mCwRNXOeCN = System.DBNull.Value;
-            this.niOR9IZSgp = System.DBNull.Value;
-            this.PiuRG6j3UE = System.DBNull.Value;
-            this.mnYRJ8p78r = 0.0;
-            this.jPHRi8ZYrq = 0.0;
-            this.UQqRDZ0UZA = 0.0;
-            this.cFsRsYKNgE = 0.0;
-            this.citRdj22TY = 0;
-            this.rijRKFTDZV = 999;
-            this.ocjRjsyFep = Resources.StringTable.GetString(23702);
-            this.nM5Ry5ICml = Resources.StringTable.GetString(13034);
+            this.walutaKosztu = Resources.StringTable.GetString(23702);
+            this.ofertaRabaty = new double[6];
+            this.ofertaRabatyMax = new double[6];
+            this.ofertaNarzuty = new double[6];
+            this.ofertaCeny = new double[6];
+            this.cenaBazowa = 0.0;
+            this.ofertaOgran = System.DBNull.Value;
+            this.ofertaOgolnaOgran = System.DBNull.Value;
+            this.ofertaOgolnaId = System.DBNull.Value;
+            this.ofertaOgolnaRabat = 0.0;
+            this.rabat = 0.0;
+            this.marza = 0.0;
+            this.narzut = 0.0;
+            this.ofertaId = 0;
+            this.ofertaPozycja = 999;
+            this.ofertaWaluta = Resources.StringTable.GetString(23702);
+            this.ofertaCena = Resources.StringTable.GetString(13034);
         }
         #endregion czyszczenie_zmiennych
         #region sprawdzenie pegi dla waluty

@@ -52,13 +52,13 @@ namespace sellarex
 		{
 			double cost;
 
-			DqNRhgPo1U = XXuRTnMWat;
-			wxxRpvO4Px = VfYRQWPOa5;
-			if (wxxRpvO4Px != baseCur)
+			cenaBazowa = towarKoszt;
+			walutaKosztu = towarWaluta;
+			if (walutaKosztu != baseCur)
 			{
-				DqNRhgPo1U = ApplyCurriencyConversion(DqNRhgPo1U, wxxRpvO4Px, baseCur, cur, group, ppe);
+				cenaBazowa = ApplyCurriencyConversion(cenaBazowa, walutaKosztu, baseCur, cur, group, ppe);
 			}
-			cost = DqNRhgPo1U * es4gciLSmx;
+			cost = cenaBazowa * mnoznikCsp;
 			return cost;
 		}
 
@@ -83,7 +83,7 @@ namespace sellarex
 			string[] parts2;
 
 			cur = GetCurrency(item);
-			aBXROdq4Ya = category;
+			cennikKurs = category;
 			maxDiscount = 0;
 			ResetValues();
 
@@ -92,13 +92,13 @@ namespace sellarex
 				return GetConvertedCost(group, baseCur, ppe, cur);
 			}
 
-			itemCondition = "" + j8ORMBbKm2 + "";
-			rateCondition = "" + okNRWH9aWj + "";
-			gradeCondition = "" + DDNRek4Bot + "";
-			itemCondition2 = "" + j8ORMBbKm2 + "";
+			itemCondition = "" + towarKod + "";
+			rateCondition = "" + towarGrupa + "";
+			gradeCondition = "" + listaKodow + "";
+			itemCondition2 = "" + towarKod + "";
 			baseCondition = "";
 			condition = "";
-			condition = condition + "" + j8ORMBbKm2 + "'";
+			condition = condition + "" + towarKod + "'";
 			condition = condition + "" + itemCondition2 + "";
 
 			parts = new string[6];
@@ -138,10 +138,10 @@ namespace sellarex
 			LoadRates(query, true);
 
 			LoadPaperDetails(item, grade, group);
-			DqNRhgPo1U = cjeRI2GjM9;
-			costCur = VfYRQWPOa5;
+			cenaBazowa = towarCena;
+			costCur = towarWaluta;
 
-			if (PiuRG6j3UE != DBNull.Value || citRdj22TY != 0)
+			if (ofertaOgolnaId != DBNull.Value || ofertaId != 0)
 			{
 				LoadDiscounts(gradeCondition, itemCondition2, rateCondition);
 				found = true;
@@ -151,77 +151,77 @@ namespace sellarex
 					{
 						continue;
 					}
-					if (yqJg1SD9ca[i] != 0)
+					if (ofertaCeny[i] != 0)
 					{
-						jPHRi8ZYrq = 0;
+						rabat = 0;
 						maxDiscount = 0;
-						cFsRsYKNgE = G2ug0I7HZs[i];
-						DqNRhgPo1U = yqJg1SD9ca[i];
-						costCur = ocjRjsyFep;
+						narzut = ofertaNarzuty[i];
+						cenaBazowa = ofertaCeny[i];
+						costCur = ofertaWaluta;
 						found = false;
 					}
-					else if (qWERuMGJf1[i] != 0 || G2ug0I7HZs[i] != 0)
+					else if (ofertaRabaty[i] != 0 || ofertaNarzuty[i] != 0)
 					{
-						jPHRi8ZYrq = qWERuMGJf1[i];
-						maxDiscount = jHURzJEP3X[i];
-						cFsRsYKNgE = G2ug0I7HZs[i];
+						rabat = ofertaRabaty[i];
+						maxDiscount = ofertaRabatyMax[i];
+						narzut = ofertaNarzuty[i];
 						found = false;
 					}
 				}
 			}
 
-			if (cFsRsYKNgE != 0)
+			if (narzut != 0)
 			{
-				DqNRhgPo1U = Math.Round(uXlR8ZTfiQ * (1 + cFsRsYKNgE / 100), 2);
-				costCur = u7iRbn7vAe;
-				jPHRi8ZYrq = 0;
+				cenaBazowa = Math.Round(towarCenaZakupu * (1 + narzut / 100), 2);
+				costCur = towarWalutaZakupu;
+				rabat = 0;
 			}
 
 			if (costCur != baseCur)
 			{
-				DqNRhgPo1U = ApplyCurriencyConversion(DqNRhgPo1U, costCur, baseCur, cur, group, ppe);
+				cenaBazowa = ApplyCurriencyConversion(cenaBazowa, costCur, baseCur, cur, group, ppe);
 			}
 
-			if (citRdj22TY == 0)
+			if (ofertaId == 0)
 			{
-				UQqRDZ0UZA = m4sR4Prwkr;
+				marza = cennikMarza;
 			}
 
-			if (PiuRG6j3UE != DBNull.Value)
+			if (ofertaOgolnaId != DBNull.Value)
 			{
 				checkA = "";
 				checkB = "";
-				if (mCwRNXOeCN != DBNull.Value && mCwRNXOeCN.ToString() != "")
+				if (ofertaOgran != DBNull.Value && ofertaOgran.ToString() != "")
 				{
-					checkA = mCwRNXOeCN.ToString();
+					checkA = ofertaOgran.ToString();
 				}
-				if (niOR9IZSgp != DBNull.Value)
+				if (ofertaOgolnaOgran != DBNull.Value)
 				{
-					checkB = niOR9IZSgp.ToString();
+					checkB = ofertaOgolnaOgran.ToString();
 				}
 				if (checkA == "")
 				{
-					if (checkB == "" || (jPHRi8ZYrq == 0 && cFsRsYKNgE == 0 && citRdj22TY == 0))
+					if (checkB == "" || (rabat == 0 && narzut == 0 && ofertaId == 0))
 					{
-						jPHRi8ZYrq += mnYRJ8p78r;
+						rabat += ofertaOgolnaRabat;
 					}
 				}
 			}
 
 			if (maxDiscount > 0)
 			{
-				if (jPHRi8ZYrq > maxDiscount)
+				if (rabat > maxDiscount)
 				{
-					jPHRi8ZYrq = maxDiscount;
+					rabat = maxDiscount;
 				}
 			}
-			else if (E9bRrWZmt2 != DBNull.Value && jPHRi8ZYrq > YHQRt2oPtS.ToDouble(E9bRrWZmt2))
+			else if (towarRabatMax != DBNull.Value && rabat > dataAccess.ToDouble(towarRabatMax))
 			{
-				jPHRi8ZYrq = YHQRt2oPtS.ToDouble(E9bRrWZmt2);
+				rabat = dataAccess.ToDouble(towarRabatMax);
 			}
 
-			result = DqNRhgPo1U * (1 - jPHRi8ZYrq / 100);
-			result *= es4gciLSmx;
+			result = cenaBazowa * (1 - rabat / 100);
+			result *= mnoznikCsp;
 			return result;
 		}
 	}

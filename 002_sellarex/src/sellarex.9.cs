@@ -16,8 +16,8 @@ namespace sellarex
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		int LoadItemValue(int itemId)
 		{
-			string firstPart = (string)kyKBKaBmuRb73UO5H8Q(Resources.StringTable.GetString(28150), okNRWH9aWj, Resources.StringTable.GetString(2278));
-			string secondPart = (string)kyKBKaBmuRb73UO5H8Q(Resources.StringTable.GetString(28176), DDNRek4Bot, Resources.StringTable.GetString(13610));
+			string firstPart = (string)kyKBKaBmuRb73UO5H8Q(Resources.StringTable.GetString(28150), towarGrupa, Resources.StringTable.GetString(2278));
+			string secondPart = (string)kyKBKaBmuRb73UO5H8Q(Resources.StringTable.GetString(28176), listaKodow, Resources.StringTable.GetString(13610));
 
 			string query = Resources.StringTable.GetString(29032);
 			query = (string)jyHiYCBfxQSChaAUtpb(query, Resources.StringTable.GetString(29240), itemId.ToString(), Resources.StringTable.GetString(29290));
@@ -34,7 +34,7 @@ namespace sellarex
 			query = (string)I5qKQXoCJNHSijC6Bgl(parts);
 
 			DataSet dsPrice = new DataSet();
-			cnms5xBKmI2Df6yY5no(YHQRt2oPtS, query, dsPrice);
+			cnms5xBKmI2Df6yY5no(dataAccess, query, dsPrice);
 			if (xRgZDOB4FlhFVZpMR1N(mhPpiaBEBmy7Ovd4sa9(dsPrice)) == 0)
 			{
 				return 0;
@@ -78,7 +78,7 @@ namespace sellarex
 			UpdateFilteredRows("", group, Resources.StringTable.GetString(29368));
 			FindOriginalRow("", group, Resources.StringTable.GetString(29368));
 
-			if (PiuRG6j3UE == (object)System.DBNull.Value && citRdj22TY == 0 && dabsusBM6GRJA3cJmoy(Resources.StringTable.GetString(16984), group))
+			if (ofertaOgolnaId == (object)System.DBNull.Value && ofertaId == 0 && dabsusBM6GRJA3cJmoy(Resources.StringTable.GetString(16984), group))
 			{
 				ApplyPrices(code, otherCode, Resources.StringTable.GetString(16984));
 			}
@@ -88,7 +88,7 @@ namespace sellarex
 		void LoadView(string query, bool original)
 		{
 			DataSet ds = new DataSet();
-			cnms5xBKmI2Df6yY5no(YHQRt2oPtS, query, ds);
+			cnms5xBKmI2Df6yY5no(dataAccess, query, ds);
 			if (xRgZDOB4FlhFVZpMR1N(mhPpiaBEBmy7Ovd4sa9(ds)) == 0)
 			{
 				return;
@@ -122,7 +122,7 @@ namespace sellarex
 			filter[4] = Resources.StringTable.GetString(29502);
 			filter[5] = group;
 			filter[6] = Resources.StringTable.GetString(29532);
-			filter[7] = rijRKFTDZV.ToString();
+			filter[7] = ofertaPozycja.ToString();
 			JyFUPJoHW5WFifMH2E0(view, I5qKQXoCJNHSijC6Bgl(filter));
 
 			string sort = (string)aIJlY9oqLKeCFTjZvIF(dvOfe);
@@ -148,11 +148,11 @@ namespace sellarex
 
 			if (tmgLN0Bl1MVjhoTD2RZ(dvOfe) > 0 && clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29570)) != (object)System.DBNull.Value)
 			{
-				citRdj22TY = j2BasDbJli(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29570)));
-				rijRKFTDZV = FDKahZOc5D(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29584)));
-				ocjRjsyFep = IvVapIULS0(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29594)));
-				nM5Ry5ICml = KHOaulyxk5(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29604)));
-				mCwRNXOeCN = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29614));
+				ofertaId = j2BasDbJli(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29570)));
+				ofertaPozycja = FDKahZOc5D(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29584)));
+				ofertaWaluta = IvVapIULS0(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29594)));
+				ofertaCena = KHOaulyxk5(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29604)));
+				ofertaOgran = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29614));
 			}
 
 			JyFUPJoHW5WFifMH2E0(dvOfe, "");
@@ -161,7 +161,7 @@ namespace sellarex
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		void FindOriginalRow(string code, string group, string type)
 		{
-			if (PiuRG6j3UE != (object)System.DBNull.Value)
+			if (ofertaOgolnaId != (object)System.DBNull.Value)
 			{
 				return;
 			}
@@ -185,21 +185,21 @@ namespace sellarex
 					continue;
 				}
 
-				PiuRG6j3UE = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), Resources.StringTable.GetString(29570));
-				niOR9IZSgp = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), Resources.StringTable.GetString(29614));
+				ofertaOgolnaId = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), Resources.StringTable.GetString(29570));
+				ofertaOgolnaOgran = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), Resources.StringTable.GetString(29614));
 
 				if (clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), Resources.StringTable.GetString(29658)) == (object)System.DBNull.Value)
 				{
-					mnYRJ8p78r = 0d;
+					ofertaOgolnaRabat = 0d;
 					return;
 				}
 				try
 				{
-					mnYRJ8p78r = xrLchmNzG0MbT6ZmnYT(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), Resources.StringTable.GetString(29658)));
+					ofertaOgolnaRabat = xrLchmNzG0MbT6ZmnYT(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), Resources.StringTable.GetString(29658)));
 				}
 				catch
 				{
-					mnYRJ8p78r = 0d;
+					ofertaOgolnaRabat = 0d;
 				}
 				return;
 			}

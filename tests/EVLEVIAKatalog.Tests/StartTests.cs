@@ -40,11 +40,11 @@ namespace EVLEVIAKatalog.Tests
 			// zostają po poprzednich testach: sesja innego zastępstwa serwisu, indeks adresu spoza nowej listy)
 			Type s = typeof(sellarex.sellarex);
 			BindingFlags st = BindingFlags.Static | BindingFlags.NonPublic;
-			s.GetField("K3AgBvB6oe", st).SetValue(null, "");
-			s.GetField("oUugnfDY8s", st).SetValue(null, "");
+			s.GetField("usrKod", st).SetValue(null, "");
+			s.GetField("sesjaId", st).SetValue(null, "");
 			s.GetField("userData", st).SetValue(null, null);
 			s.GetField("userCompanyData", st).SetValue(null, null);
-			s.GetField("f2ugYHaZtC", st).SetValue(null, null);
+			s.GetField("serviceUrls", st).SetValue(null, null);
 			s.GetField("currentUrlIndex", st).SetValue(null, 0);
 			katsam.katalog k = new katsam.katalog();
 			k.exefile = Path.Combine(dir, "EVLEVIAKatalog.exe");

@@ -130,7 +130,7 @@ namespace EVLEVIAKatalog.Tests
 		public void J13_LogowanieOdmowaIZalogowanie()
 		{
 			// nikt nie jest zalogowany (kod użytkownika i sesja puste); złe hasło: komunikat odmowy z serwisu
-			foreach (string pole in new[] { "K3AgBvB6oe", "oUugnfDY8s" })
+			foreach (string pole in new[] { "usrKod", "sesjaId" })
 				typeof(sellarex.sellarex).GetField(pole, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, "");
 			string odmowa = null;
 			ZOknami(() => cp.UserLogin(null), (fm, n) => {
