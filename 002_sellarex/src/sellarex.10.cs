@@ -195,7 +195,7 @@ namespace sellarex
                 return;
             }
 
-            aYbR1s5qve(ds);
+            ImportDataSet(ds);
 
             msg = (string)TDuDaTBnG1aMZyDxjJh(languageForm, Resources.StringTable.GetString(32264), Resources.StringTable.GetString(32296));
             lBmarWBWPsVF7Rb6JV2(logger, Resources.StringTable.GetString(32372));
@@ -221,7 +221,7 @@ namespace sellarex
             try
             {
                 global::sellarex.WebCennik.ServCennik serwCen = new global::sellarex.WebCennik.ServCennik();
-                if (!ujLaXm1Xa8(serwCen, workDirectory, ref snt))
+                if (!SelectServiceUrl(serwCen, workDirectory, ref snt))
                 {
                     YFj9T6BGwsv5Q7Afe6D(logger, kCYZHWBqqPZnPJW9ujj(Resources.StringTable.GetString(32630), snt));
                     aie5B2B0Ri8aPd9ICQp(snt, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
@@ -244,7 +244,7 @@ namespace sellarex
                 return;
             }
 
-            aYbR1s5qve(ds);
+            ImportDataSet(ds);
 
             msg = (string)TDuDaTBnG1aMZyDxjJh(languageForm, Resources.StringTable.GetString(32264), Resources.StringTable.GetString(32296));
             lBmarWBWPsVF7Rb6JV2(logger, Resources.StringTable.GetString(32720));

@@ -65,7 +65,7 @@ namespace sellarex
                 ServCennik srv;
                 srv = new ServCennik();
 
-                if (!Func4Set_Wsdl_Timeout(srv, workDirectory, ref cInfo))
+                if (!SelectServiceUrl(srv, workDirectory, ref cInfo))
                 {
                     logger.Error(Resources.StringTable.GetString(35540) + cInfo);
                     MessageBox.Show(cInfo, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -110,7 +110,7 @@ namespace sellarex
             {
                 ServCennik srv;
                 srv = new ServCennik();
-                if (!Func4Set_Wsdl_Timeout(srv, workDirectory, ref cInfo))
+                if (!SelectServiceUrl(srv, workDirectory, ref cInfo))
                 {
                     ErrKom = cInfo;
                     logger.Error(Resources.StringTable.GetString(35914) + ErrKom);

@@ -200,7 +200,7 @@ namespace sellarex
 
 				global::sellarex.WebCennik.ServCennik testSrv = new global::sellarex.WebCennik.ServCennik();
 
-				if (ujLaXm1Xa8(testSrv, workDirectory, ref errText))
+				if (SelectServiceUrl(testSrv, workDirectory, ref errText))
 				{
 					if (testSrv.TowaryCenyPobierz(ref ds, ref errText, pFirKod, pWalKod, usrKod, sesjaId, pTowKod))
 					{
@@ -241,7 +241,7 @@ namespace sellarex
 			try
 			{
 				global::sellarex.WebCennik.ServCennik testSrv = new global::sellarex.WebCennik.ServCennik();
-				if (ujLaXm1Xa8(testSrv, workDirectory, ref pError))
+				if (SelectServiceUrl(testSrv, workDirectory, ref pError))
 				{
 					if (!testSrv.UmowyPobierz(ref ds, ref pError, usrKod, sesjaId))
 					{

@@ -31,7 +31,7 @@ namespace sellarex
             try
             {
                 var swww = new WebCennik.ServCennik();
-                if (!InitWebService(swww, workDirectory, ref errmsg))
+                if (!SelectServiceUrl(swww, workDirectory, ref errmsg))
                 {
                     logger.Error("Webservice Error: GetNaleznosci: " + errmsg);
                     MessageBox.Show(parent, errmsg, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -142,7 +142,7 @@ namespace sellarex
             try
             {
                 var swww = new WebCennik.ServCennik();
-                if (!InitWebService(swww, cfg, ref errmsg))
+                if (!SelectServiceUrl(swww, cfg, ref errmsg))
                 {
                     logger.Error("Webservice Error: FormatkiWebService.GetFaktury: " + errmsg);
                     MessageBox.Show(errmsg, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -175,7 +175,7 @@ namespace sellarex
             try
             {
                 var swww = new WebCennik.ServCennik();
-                if (!InitWebService(swww, cfg, ref errmsg))
+                if (!SelectServiceUrl(swww, cfg, ref errmsg))
                 {
                     logger.Error("Pobieranie Umów Webservice Error: WebService.UmowyPobierz: " + errmsg);
                     MessageBox.Show(errmsg, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -242,7 +242,7 @@ namespace sellarex
             try
             {
                 var swww = new WebCennik.ServCennik();
-                if (!InitWebService(swww, workDirectory, ref errmsg))
+                if (!SelectServiceUrl(swww, workDirectory, ref errmsg))
                 {
                     logger.Error("WebService 'EksportCennikPozwol' niedostepny..." + errmsg);
                     MessageBox.Show(errmsg, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -266,7 +266,7 @@ namespace sellarex
         {
             string errmsg = "";
             WebCennik.ServCennik swww = new WebCennik.ServCennik();
-            if (!InitWebService(swww, workDirectory, ref errmsg))
+            if (!SelectServiceUrl(swww, workDirectory, ref errmsg))
             {
                 MessageBox.Show(errmsg, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;

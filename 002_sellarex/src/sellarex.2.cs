@@ -41,7 +41,7 @@ namespace sellarex
         string towarWalutaRdzenia;
         string cennikKod;
         string cennikNadrzedny;
-        string cennikGrupa;
+        string cennikWaluta;
         string cennikTabelaKursow;
         string cennikKurs;
         double towarCenaRdzenia;
@@ -177,10 +177,10 @@ namespace sellarex
         return result;
       }
 
-      if (SqCaysBudQiiDDhCH9C(serviceUrls[currentUrlIndex]) > 0 && AAySYZBscWDVDvri41R(kCYZHWBqqPZnPJW9ujj(serviceUrls[currentUrlIndex], servicePath), proxySettings))
+      if (SqCaysBudQiiDDhCH9C(serviceUrls[currentUrlIndex]) > 0 && CheckUrl(kCYZHWBqqPZnPJW9ujj(serviceUrls[currentUrlIndex], servicePath), proxySettings))
       {
         LoxYVpBVvjOmceKDtMM(service, kCYZHWBqqPZnPJW9ujj(serviceUrls[currentUrlIndex], servicePath));
-        s2S7stB2g226a9P4LDa(service, WRxSXxBk7rO6xfGXZAw(proxySettings));
+        s2S7stB2g226a9P4LDa(service, GetWebProxy(proxySettings));
         result = true;
       }
 
@@ -190,9 +190,9 @@ namespace sellarex
         {
           if (i == currentUrlIndex) continue;
 
-          if (AAySYZBscWDVDvri41R(kCYZHWBqqPZnPJW9ujj(serviceUrls[i], servicePath), proxySettings)) {
+          if (CheckUrl(kCYZHWBqqPZnPJW9ujj(serviceUrls[i], servicePath), proxySettings)) {
             LoxYVpBVvjOmceKDtMM(service, kCYZHWBqqPZnPJW9ujj(serviceUrls[i], servicePath));
-            s2S7stB2g226a9P4LDa(service, WRxSXxBk7rO6xfGXZAw(proxySettings));
+            s2S7stB2g226a9P4LDa(service, GetWebProxy(proxySettings));
             result = true;
             currentUrlIndex = i;
             break;
@@ -221,7 +221,7 @@ namespace sellarex
           System.Net.WebRequest resultService = System.Net.WebRequest.Create(tmpUri);
           //set timeout
           resultService.Timeout = sellarex.requestTimeout;
-          QBJgwfBg6GbLGkF4DBH(resultService, WRxSXxBk7rO6xfGXZAw(o));
+          QBJgwfBg6GbLGkF4DBH(resultService, GetWebProxy(o));
           //Ssend request get
           System.Net.WebResponse handleService = resultService.GetResponse();
           handleService.Close();
@@ -361,43 +361,9 @@ namespace sellarex
     static void CpD9LBod79IR7PDJhuQ(Control p, string e, string o, MessageBoxButtons t, MessageBoxIcon u) { MessageBox.Show(p, e, o, t, u); }
     static object TDuDaTBnG1aMZyDxjJh(FenleTor.clsLngForm e, string o, string t) { return modMain.DoTransLng(e, o, t); }
 
-    // Metody wołane pod innymi nazwami.
-    internal static bool OpenConn(object e, object o, ref string t) { return SelectServiceUrl(e, o, ref t); }
-    internal static bool ujLaXm1Xa8(object e, object o, ref string t) { return SelectServiceUrl(e, o, ref t); }
-    internal static bool Func4Set_Wsdl_Timeout(object e, object o, ref string t) { return SelectServiceUrl(e, o, ref t); }
-    internal static bool InitWebService(object e, object o, ref string t) { return SelectServiceUrl(e, o, ref t); }
-    static bool AAySYZBscWDVDvri41R(object e, object o) { return CheckUrl(e, o); }
-    static IWebProxy WRxSXxBk7rO6xfGXZAw(object e) { return GetWebProxy(e); }
-    void OpenFile(string e, ref string o) { ExtractArchive(e, ref o); }
-    void aWIaF1vNT4(string e) { LoadPriceInfo(e); }
-    void lU1a6JQgv3(string e, DataView o) { PopulateResults(e, o); }
-    void vYoaOsP8Ob(string e, DataRowView o) { PopulateResults(e, o); }
-    string hGlalJOUxQ(string e) { return PobierzListeKodow(e); }
-    void cPja5KOwBm(string e) { LoadCennik(e); }
-    void mopa4me0Dd(Array e, int o) { UstawZTablicy(e, o); }
-    double X3Faybt3aK(string a, string b, string c, string d, string e, string f) { return CalculateCost(a, b, c, d, e, f); }
-    double Ar6aUAFr2U(double a, string b, string c, string d, string e, string f) { return PrzeliczWalute(a, b, c, d, e, f); }
-    double ApplyCurriencyConversion(double a, string b, string c, string d, string e, string f) { return PrzeliczWalute(a, b, c, d, e, f); }
-    void aEkaV8QdTj(ref double e, ref double o, double t) { PrzeliczCene(ref e, ref o, t); }
-    void QuPaPheRiQ(string e) { WczytajKursy(e); }
-    double nNRaMKUDGn(object e) { return ConvertToDouble(e); }
-    void ResetValues() { CzyscZmienne(); }
-    void LoadRates(string e, bool o) { LoadView(e, o); }
-    void LoadDiscounts(string e, string o, string t) { WarAkp(e, o, t); }
-    void LoadPaperDetails(string e, string o, string t) { ApplyPrices(e, o, t); }
-    string BuildQuery(string e, string o, string t) { return ZapytaniePegWaluty(e, o, t); }
-    string GetCurrency(string e) { return cennikGrupa; }
-    int j2BasDbJli(object e) { return NvlZero(e); }
-    int FDKahZOc5D(object e) { return Nvl999(e); }
-    string IvVapIULS0(object e) { return NvlStr(e); }
-    string KHOaulyxk5(object e) { return NvlStrDomyslny(e); }
-    void aYbR1s5qve(DataSet e) { ImportDataSet(e); }
-
     // Wołane z innych części programu (001, 005, frmFaktury).
     /// <summary>Przed odczytem listy cen: wczytuje cennik i kursy dla podanego kontrahenta.</summary>
-    public void SetUPSFile(string pKhKod) { cPja5KOwBm(pKhKod); }
-    public double ConvertPrice(double Cen, string WalAkt, string WalWyn, string pKhKod) { return PrzelCen(Cen, WalAkt, WalWyn, pKhKod); }
-    public double get_CenaFx(double Cen, string WalAkt, string WalWyn, string pKhKod) { return PrzelCen(Cen, WalAkt, WalWyn, pKhKod); }
+    public void SetUPSFile(string pKhKod) { LoadCennik(pKhKod); }
     /// <summary>Ustawienia eksportu (tabela EKSPORT_OPTIMA) dla okna faktur.</summary>
     public static DataSet daneKonfiguracji = new DataSet();
 #endregion

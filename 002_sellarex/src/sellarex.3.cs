@@ -114,7 +114,7 @@ namespace sellarex
 			try
 			{
 				ServCennik objServ = new ServCennik();
-				if (!OpenConn(objServ, workDirectory, ref strEr))
+				if (!SelectServiceUrl(objServ, workDirectory, ref strEr))
 				{
 					modMain.Syserr(strEr, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return;
@@ -153,7 +153,7 @@ namespace sellarex
 			{
 				logger.Debug(Resources.StringTable.GetString(23958));
 				objServ = new ServCennik();
-				if ((OpenConn(objServ, workDirectory, ref strEr) == false))
+				if ((SelectServiceUrl(objServ, workDirectory, ref strEr) == false))
 				{
 					modMain.Syserr(strEr, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return null;
@@ -197,7 +197,7 @@ namespace sellarex
 			{
 				logger.Debug(Resources.StringTable.GetString(24588));
 				objServ = new ServCennik();
-				if ((OpenConn(objServ, workDirectory, ref strEr) == false))
+				if ((SelectServiceUrl(objServ, workDirectory, ref strEr) == false))
 				{
 					modMain.Syserr(strEr, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return null;

@@ -82,7 +82,7 @@ namespace sellarex
 
             towarTyp = "";
             towarKod = e;
-            listaKodow = hGlalJOUxQ(e);
+            listaKodow = PobierzListeKodow(e);
             towarSeria = "";
             towarCena = 0d;
             towarKoszt = 0d;

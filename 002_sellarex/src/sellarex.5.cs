@@ -20,7 +20,7 @@ namespace sellarex
 
 			this.towarTyp = "";
 			this.towarKod = l_ipSource;
-			this.listaKodow = hGlalJOUxQ(l_ipSource);
+			this.listaKodow = PobierzListeKodow(l_ipSource);
 			this.towarSeria = "";
 			this.towarCena = 0.0;
 			this.towarKoszt = 0.0;
@@ -116,7 +116,7 @@ namespace sellarex
 		{
 			this.towarTyp = "";
 			this.towarKod = l_ipSource;
-			this.listaKodow = hGlalJOUxQ(l_ipSource);
+			this.listaKodow = PobierzListeKodow(l_ipSource);
 			this.towarSeria = "";
 			this.towarCena = 0.0;
 			this.towarKoszt = 0.0;

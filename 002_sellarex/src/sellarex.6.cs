@@ -22,7 +22,7 @@ public sealed partial class sellarex
 
 		cennikKod = pKhKod;
 		cennikNadrzedny = pKhKod;
-		cennikGrupa = Resources.StringTable.GetString(16984);
+		cennikWaluta = Resources.StringTable.GetString(16984);
 		cennikTabelaKursow = Resources.StringTable.GetString(26406);
 		cennikKurs = Resources.StringTable.GetString(13034);
 		cennikRabat = Resources.StringTable.GetString(13034);
@@ -35,22 +35,22 @@ public sealed partial class sellarex
 
 			if (!drCennik[Resources.StringTable.GetString(26412)].Equals(DBNull.Value)) cennikKod = drCennik[Resources.StringTable.GetString(26412)].ToString();
 			if (!drCennik[Resources.StringTable.GetString(26422)].Equals(DBNull.Value)) cennikNadrzedny = drCennik[Resources.StringTable.GetString(26422)].ToString(); else cennikNadrzedny = cennikKod;
-			if (!drCennik[Resources.StringTable.GetString(26432)].Equals(DBNull.Value)) cennikGrupa = drCennik[Resources.StringTable.GetString(26432)].ToString();
+			if (!drCennik[Resources.StringTable.GetString(26432)].Equals(DBNull.Value)) cennikWaluta = drCennik[Resources.StringTable.GetString(26432)].ToString();
 			if (!drCennik[Resources.StringTable.GetString(16872)].Equals(DBNull.Value)) cennikKurs = drCennik[Resources.StringTable.GetString(16872)].ToString();
 			if (!drCennik[Resources.StringTable.GetString(26442)].Equals(DBNull.Value)) cennikTabelaKursow = drCennik[Resources.StringTable.GetString(26442)].ToString();
 			if (!drCennik[Resources.StringTable.GetString(16918)].Equals(DBNull.Value)) cennikRabat = drCennik[Resources.StringTable.GetString(16918)].ToString();
-			if (!drCennik[Resources.StringTable.GetString(16928)].Equals(DBNull.Value)) cennikMarza = nNRaMKUDGn(drCennik[Resources.StringTable.GetString(16928)]);
+			if (!drCennik[Resources.StringTable.GetString(16928)].Equals(DBNull.Value)) cennikMarza = ConvertToDouble(drCennik[Resources.StringTable.GetString(16928)]);
 			if (!drCennik[Resources.StringTable.GetString(16938)].Equals(DBNull.Value)) cennikPoziom = Convert.ToInt32(drCennik[Resources.StringTable.GetString(16938)]);
 		}
 
-		QuPaPheRiQ(cennikTabelaKursow);
+		WczytajKursy(cennikTabelaKursow);
 	}
 
 	private void UstawZTablicy(System.Array pArrOdb, int pArrNr)
 	{
 		cennikKod = Resources.StringTable.GetString(26150);
 		cennikNadrzedny = Resources.StringTable.GetString(26150);
-		cennikGrupa = Resources.StringTable.GetString(16984);
+		cennikWaluta = Resources.StringTable.GetString(16984);
 		cennikTabelaKursow = Resources.StringTable.GetString(26406);
 		cennikKurs = Resources.StringTable.GetString(13034);
 		cennikRabat = Resources.StringTable.GetString(13034);
@@ -61,15 +61,15 @@ public sealed partial class sellarex
 		{
 			if (pArrOdb.GetValue(pArrNr, 0) != null) cennikKod = pArrOdb.GetValue(pArrNr, 0).ToString();
 			if (pArrOdb.GetValue(pArrNr, 1) != null) cennikNadrzedny = pArrOdb.GetValue(pArrNr, 1).ToString(); else cennikNadrzedny = cennikKod;
-			if (pArrOdb.GetValue(pArrNr, 2) != null) cennikGrupa = pArrOdb.GetValue(pArrNr, 2).ToString();
+			if (pArrOdb.GetValue(pArrNr, 2) != null) cennikWaluta = pArrOdb.GetValue(pArrNr, 2).ToString();
 			if (pArrOdb.GetValue(pArrNr, 3) != null) cennikKurs = pArrOdb.GetValue(pArrNr, 3).ToString();
 			if (pArrOdb.GetValue(pArrNr, 4) != null) cennikTabelaKursow = pArrOdb.GetValue(pArrNr, 4).ToString();
 			if (pArrOdb.GetValue(pArrNr, 7) != null) cennikRabat = pArrOdb.GetValue(pArrNr, 7).ToString();
-			if (pArrOdb.GetValue(pArrNr, 8) != null) cennikMarza = nNRaMKUDGn(pArrOdb.GetValue(pArrNr, 8));
+			if (pArrOdb.GetValue(pArrNr, 8) != null) cennikMarza = ConvertToDouble(pArrOdb.GetValue(pArrNr, 8));
 			if (pArrOdb.GetValue(pArrNr, 9) != null) cennikPoziom = Convert.ToInt32(pArrOdb.GetValue(pArrNr, 9));
 		}
 
-		QuPaPheRiQ(cennikTabelaKursow);
+		WczytajKursy(cennikTabelaKursow);
 	}
 
 	private string PobierzListeKodow(string pKod)
@@ -123,7 +123,7 @@ LoadCennik(pKhKod);
 
 		for (int i = 0; i < dvTow.Count; i++)
 		{
-			cenaNetto = Ar6aUAFr2U(dataAccess.ToDouble(dvTow[i]["idcennik"]), dvTow[i]["ZMODYF"].ToString(), pWalKod, "", "", cennikTabelaKursow);
+			cenaNetto = PrzeliczWalute(dataAccess.ToDouble(dvTow[i]["idcennik"]), dvTow[i]["ZMODYF"].ToString(), pWalKod, "", "", cennikTabelaKursow);
 
 			cenaNetto *= mnoznikCd;
 			cenaNetto *= displayRatio;
@@ -162,7 +162,7 @@ LoadCennik(pKhKod);
 		double cenaNetto;
 		double cenaBrutto;
 
-		cenaNetto = Ar6aUAFr2U(dataAccess.ToDouble(row.idcennik), row.ZMODYF, pWalKod, "", "", cennikTabelaKursow);
+		cenaNetto = PrzeliczWalute(dataAccess.ToDouble(row.idcennik), row.ZMODYF, pWalKod, "", "", cennikTabelaKursow);
 		cenaNetto *= mnoznikCd;
 		cenaNetto *= displayRatio;
 		cenaBrutto = cenaNetto * (1 + dataAccess.ToDouble(row.MARZA) / 100);
@@ -218,7 +218,7 @@ cenaNetto = cenaNetto / pIlosc;
 	{
 		if (TowKod != towarKod)
 		{
-lU1a6JQgv3(TowKod, dvTow);
+PopulateResults(TowKod, dvTow);
 		}
 UstawZTablicy(pArrOdb, pArrNr);
 
@@ -226,7 +226,7 @@ UstawZTablicy(pArrOdb, pArrNr);
 		{
 			nCenNetto =
 
-X3Faybt3aK(cennikKod, cennikNadrzedny, cennikGrupa, cennikKurs, pWalKod, cennikTabelaKursow);
+CalculateCost(cennikKod, cennikNadrzedny, cennikWaluta, cennikKurs, pWalKod, cennikTabelaKursow);
 
 			nCenBrut =
 

@@ -15,7 +15,7 @@ namespace sellarex
             string towKod = row[Resources.StringTable.GetString(23828)].ToString();
             if (towarKod != towKod)
             {
-                vYoaOsP8Ob(towKod, row);
+                PopulateResults(towKod, row);
             }
 
             if (pArrOdb != null && pArrOdb.Length > 0)
@@ -24,7 +24,7 @@ namespace sellarex
                 {
                     if (pArrOdb.GetValue(pArrNr, 0) == null || cennikKod != pArrOdb.GetValue(pArrNr, 0).ToString())
                     {
-                        mopa4me0Dd(pArrOdb, pArrNr);
+                        UstawZTablicy(pArrOdb, pArrNr);
                     }
                 }
             }
@@ -35,20 +35,20 @@ namespace sellarex
                 return;
             }
 
-            nCenNetto = X3Faybt3aK(cennikKod, cennikNadrzedny, cennikGrupa, cennikKurs, pWalKod, cennikTabelaKursow);
-            aEkaV8QdTj(ref nCenNetto, ref nCenBrut, kursUzytkownika);
+            nCenNetto = CalculateCost(cennikKod, cennikNadrzedny, cennikWaluta, cennikKurs, pWalKod, cennikTabelaKursow);
+            PrzeliczCene(ref nCenNetto, ref nCenBrut, kursUzytkownika);
         }
 
         public void GetCenSprz(string TowKod, DataView dvTow, string pKhKod, string pWalKod, ref double nCenNetto, ref double nCenBrut, double kursUzytkownika)
         {
             if (towarKod != TowKod)
             {
-                lU1a6JQgv3(TowKod, dvTow);
+                PopulateResults(TowKod, dvTow);
             }
 
             if (cennikKod != pKhKod)
             {
-                cPja5KOwBm(pKhKod);
+                LoadCennik(pKhKod);
             }
 
             if ("1" == cennikKod)
@@ -57,7 +57,7 @@ namespace sellarex
                 return;
             }
 
-            nCenNetto = X3Faybt3aK(cennikKod, cennikNadrzedny, cennikGrupa, cennikKurs, pWalKod, cennikTabelaKursow);
+            nCenNetto = CalculateCost(cennikKod, cennikNadrzedny, cennikWaluta, cennikKurs, pWalKod, cennikTabelaKursow);
             nCenBrut = Math.Round(nCenNetto * (1.0 + towarVat / 100.0), 2);
             nCenNetto = Math.Round(nCenNetto, 2);
         }
@@ -66,12 +66,12 @@ namespace sellarex
         {
             if (towarKod != TowKod)
             {
-                aWIaF1vNT4(TowKod);
+                LoadPriceInfo(TowKod);
             }
 
             if (cennikKod != pKhKod)
             {
-                cPja5KOwBm(pKhKod);
+                LoadCennik(pKhKod);
             }
 
             if ("1" == cennikKod)
@@ -80,7 +80,7 @@ namespace sellarex
                 return;
             }
 
-            nCenNetto = X3Faybt3aK(cennikKod, cennikNadrzedny, cennikGrupa, cennikKurs, pWalKod, cennikTabelaKursow);
+            nCenNetto = CalculateCost(cennikKod, cennikNadrzedny, cennikWaluta, cennikKurs, pWalKod, cennikTabelaKursow);
             nCenBrut = Math.Round(nCenNetto * (1.0 + towarVat / 100.0), 2);
             nCenNetto = Math.Round(nCenNetto, 2);
         }
@@ -89,10 +89,10 @@ namespace sellarex
         {
             if (towarKod != TowKod)
             {
-                lU1a6JQgv3(TowKod, dvTow);
+                PopulateResults(TowKod, dvTow);
             }
 
-            mopa4me0Dd(pArrOdb, pArrNr);
+            UstawZTablicy(pArrOdb, pArrNr);
             nCenNetto = PrzeliczCeneRdzenia(pWalKod, cennikTabelaKursow);
 
             nCenBrut = Math.Round(nCenNetto * (1.0 + towarVat / 100.0), 2);
@@ -106,7 +106,7 @@ namespace sellarex
         {
             if (towarKod != TowKod)
             {
-                aWIaF1vNT4(TowKod);
+                LoadPriceInfo(TowKod);
             }
             if (UserZalogowany(parent))
             {
@@ -114,9 +114,9 @@ namespace sellarex
                 try
                 {
                     ServCennik servCennik = new ServCennik();
-                    if (ujLaXm1Xa8(servCennik, workDirectory, ref msg))
+                    if (SelectServiceUrl(servCennik, workDirectory, ref msg))
                     {
-                        if (!servCennik.TowaryCenaSprzedazyPobierz(ref cenaNetto, ref cenaBrutto, ref msg, cennikGrupa, WalKod, usrKod, sesjaId, towarKod, ""))
+                        if (!servCennik.TowaryCenaSprzedazyPobierz(ref cenaNetto, ref cenaBrutto, ref msg, cennikWaluta, WalKod, usrKod, sesjaId, towarKod, ""))
                         {
                             MessageBox.Show(msg, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
@@ -139,12 +139,12 @@ namespace sellarex
         {
             if (towarKod != TowKod)
             {
-                aWIaF1vNT4(TowKod);
+                LoadPriceInfo(TowKod);
             }
 
             if (cennikKod != pKhKod)
             {
-                cPja5KOwBm(pKhKod);
+                LoadCennik(pKhKod);
             }
 
             nCenNetto = PrzeliczCeneDetal(pWalKod, cennikTabelaKursow) * mnoznikCd;
@@ -191,7 +191,7 @@ namespace sellarex
         {
             if (cennikKod != pKhKod)
             {
-                cPja5KOwBm(pKhKod);
+                LoadCennik(pKhKod);
             }
             return PrzeliczWalute(Cen, WalAkt, WalWyn, "", "", cennikTabelaKursow);
         }

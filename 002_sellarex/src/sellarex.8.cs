@@ -56,7 +56,7 @@ namespace sellarex
 			walutaKosztu = towarWaluta;
 			if (walutaKosztu != baseCur)
 			{
-				cenaBazowa = ApplyCurriencyConversion(cenaBazowa, walutaKosztu, baseCur, cur, group, ppe);
+				cenaBazowa = PrzeliczWalute(cenaBazowa, walutaKosztu, baseCur, cur, group, ppe);
 			}
 			cost = cenaBazowa * mnoznikCsp;
 			return cost;
@@ -82,10 +82,10 @@ namespace sellarex
 			string[] parts;
 			string[] parts2;
 
-			cur = GetCurrency(item);
+			cur = cennikWaluta;
 			cennikKurs = category;
 			maxDiscount = 0;
-			ResetValues();
+			CzyscZmienne();
 
 			if (item == "")
 			{
@@ -123,27 +123,27 @@ namespace sellarex
 			condition = String.Concat(parts2);
 
 			query = "";
-			query = BuildQuery(itemCondition, item, grade) + condition + "";
+			query = ZapytaniePegWaluty(itemCondition, item, grade) + condition + "";
 			query = query + "";
 			query = query + ToLogInsertStr(itemCondition, item, grade) + condition + "";
 			query = query + "";
 			query = query + ToConditionStr(itemCondition) + condition + "";
-			LoadRates(query, false);
+			LoadView(query, false);
 
-			query = BuildQuery("", item, grade) + baseCondition + "";
+			query = ZapytaniePegWaluty("", item, grade) + baseCondition + "";
 			query = query + "";
 			query = query + ToLogInsertStr("", item, grade) + baseCondition + "";
 			query = query + "";
 			query = query + ToConditionStr("") + baseCondition + "";
-			LoadRates(query, true);
+			LoadView(query, true);
 
-			LoadPaperDetails(item, grade, group);
+			ApplyPrices(item, grade, group);
 			cenaBazowa = towarCena;
 			costCur = towarWaluta;
 
 			if (ofertaOgolnaId != DBNull.Value || ofertaId != 0)
 			{
-				LoadDiscounts(gradeCondition, itemCondition2, rateCondition);
+				WarAkp(gradeCondition, itemCondition2, rateCondition);
 				found = true;
 				for (i = 0; i <= 5; i++)
 				{
@@ -179,7 +179,7 @@ namespace sellarex
 
 			if (costCur != baseCur)
 			{
-				cenaBazowa = ApplyCurriencyConversion(cenaBazowa, costCur, baseCur, cur, group, ppe);
+				cenaBazowa = PrzeliczWalute(cenaBazowa, costCur, baseCur, cur, group, ppe);
 			}
 
 			if (ofertaId == 0)

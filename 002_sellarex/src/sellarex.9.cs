@@ -135,11 +135,11 @@ namespace sellarex
 					object current = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, i), Resources.StringTable.GetString(29560));
 					if (current == (object)System.DBNull.Value || current.Equals((object)0))
 					{
-						mnj5nXBQ9F19aSxCe5U(SyidIIBTbSipIVJXEtP(dvOfe, i), Resources.StringTable.GetString(29560), (object)LoadItemValue(j2BasDbJli(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, i), Resources.StringTable.GetString(29570)))));
+						mnj5nXBQ9F19aSxCe5U(SyidIIBTbSipIVJXEtP(dvOfe, i), Resources.StringTable.GetString(29560), (object)LoadItemValue(NvlZero(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, i), Resources.StringTable.GetString(29570)))));
 					}
 					else
 					{
-						mnj5nXBQ9F19aSxCe5U(SyidIIBTbSipIVJXEtP(dvOfe, i), Resources.StringTable.GetString(29560), (object)(M8nLkeo2OCAG2nyL7Hx(current) + LoadItemValue(j2BasDbJli(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, i), Resources.StringTable.GetString(29570))))));
+						mnj5nXBQ9F19aSxCe5U(SyidIIBTbSipIVJXEtP(dvOfe, i), Resources.StringTable.GetString(29560), (object)(M8nLkeo2OCAG2nyL7Hx(current) + LoadItemValue(NvlZero(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, i), Resources.StringTable.GetString(29570))))));
 					}
 				}
 			}
@@ -148,10 +148,10 @@ namespace sellarex
 
 			if (tmgLN0Bl1MVjhoTD2RZ(dvOfe) > 0 && clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29570)) != (object)System.DBNull.Value)
 			{
-				ofertaId = j2BasDbJli(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29570)));
-				ofertaPozycja = FDKahZOc5D(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29584)));
-				ofertaWaluta = IvVapIULS0(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29594)));
-				ofertaCena = KHOaulyxk5(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29604)));
+				ofertaId = NvlZero(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29570)));
+				ofertaPozycja = Nvl999(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29584)));
+				ofertaWaluta = NvlStr(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29594)));
+				ofertaCena = NvlStrDomyslny(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29604)));
 				ofertaOgran = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29614));
 			}
 

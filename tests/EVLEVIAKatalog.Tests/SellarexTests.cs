@@ -105,7 +105,7 @@ namespace EVLEVIAKatalog.Tests
 		{
 			sellarex.sellarex s = Silnik();
 			Assert.Equal(100d, s.PrzelCen(100d, "EUR", "GBP", "91001"));
-			Assert.Equal(10d, s.ConvertPrice(43d, "PLN", "EUR", "91001"), 6);
+			Assert.Equal(10d, s.PrzelCen(43d, "PLN", "EUR", "91001"), 6);
 		}
 
 		// J14: stan lokalny towaru z magazynem, pusty dla towaru bez stanu.
