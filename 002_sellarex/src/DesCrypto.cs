@@ -1,4 +1,4 @@
-namespace SellaRex
+namespace sellarex
 {
     using System;
     using System.IO;

@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Globalization;
+using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using SevenZip;
 using NLog;
@@ -27,8 +29,8 @@ namespace sellarex
             args[3] = Resources.StringTable.GetString(29920);
             args[4] = towarKod;
             args[5] = Resources.StringTable.GetString(27246);
-            sqlStr = (string)PenWlDB6KCHmjtBZP86(args);
-            sqlStr = (string)kCYZHWBqqPZnPJW9ujj(sqlStr, Resources.StringTable.GetString(29010));
+            sqlStr = string.Concat(args);
+            sqlStr = string.Concat(sqlStr, Resources.StringTable.GetString(29010));
 
             args = new object[8];
             args[0] = sqlStr;
@@ -39,8 +41,8 @@ namespace sellarex
             args[5] = Resources.StringTable.GetString(28622);
             args[6] = grupa;
             args[7] = Resources.StringTable.GetString(30332);
-            sqlStr = (string)PenWlDB6KCHmjtBZP86(args);
-            sqlStr = (string)kCYZHWBqqPZnPJW9ujj(sqlStr, Resources.StringTable.GetString(29010));
+            sqlStr = string.Concat(args);
+            sqlStr = string.Concat(sqlStr, Resources.StringTable.GetString(29010));
 
             args = new object[6];
             args[0] = sqlStr;
@@ -49,8 +51,8 @@ namespace sellarex
             args[3] = Resources.StringTable.GetString(30716);
             args[4] = grupa;
             args[5] = Resources.StringTable.GetString(28636);
-            sqlStr = (string)PenWlDB6KCHmjtBZP86(args);
-            sqlStr = (string)kCYZHWBqqPZnPJW9ujj(sqlStr, Resources.StringTable.GetString(29010));
+            sqlStr = string.Concat(args);
+            sqlStr = string.Concat(sqlStr, Resources.StringTable.GetString(29010));
 
             args = new object[6];
             args[0] = sqlStr;
@@ -59,8 +61,8 @@ namespace sellarex
             args[3] = Resources.StringTable.GetString(28622);
             args[4] = code;
             args[5] = Resources.StringTable.GetString(31146);
-            sqlStr = (string)PenWlDB6KCHmjtBZP86(args);
-            sqlStr = (string)kCYZHWBqqPZnPJW9ujj(sqlStr, Resources.StringTable.GetString(29010));
+            sqlStr = string.Concat(args);
+            sqlStr = string.Concat(sqlStr, Resources.StringTable.GetString(29010));
 
             args = new object[8];
             args[0] = sqlStr;
@@ -71,8 +73,8 @@ namespace sellarex
             args[5] = Resources.StringTable.GetString(31654);
             args[6] = ost;
             args[7] = Resources.StringTable.GetString(31708);
-            sqlStr = (string)PenWlDB6KCHmjtBZP86(args);
-            sqlStr = (string)kCYZHWBqqPZnPJW9ujj(sqlStr, Resources.StringTable.GetString(29010));
+            sqlStr = string.Concat(args);
+            sqlStr = string.Concat(sqlStr, Resources.StringTable.GetString(29010));
 
             args = new object[6];
             args[0] = sqlStr;
@@ -81,36 +83,36 @@ namespace sellarex
             args[3] = Resources.StringTable.GetString(28622);
             args[4] = ost;
             args[5] = Resources.StringTable.GetString(13610);
-            sqlStr = (string)PenWlDB6KCHmjtBZP86(args);
+            sqlStr = string.Concat(args);
 
             ds = new DataSet();
-            cnms5xBKmI2Df6yY5no(dataAccess, sqlStr, ds);
-            dv = (DataView)jPtxplBcrUygWC0Gb4F(aEbNDYBxqZLcso7v9i1(mhPpiaBEBmy7Ovd4sa9(ds), 0));
+            dataAccess.FillDataSet(sqlStr, ds);
+            dv = ds.Tables[0].DefaultView;
 
-            for (jj = 0; jj < tmgLN0Bl1MVjhoTD2RZ(dv); jj++)
+            for (jj = 0; jj < dv.Count; jj++)
             {
-                idx = pLEc2Xori8hG9aAL95c(tChiyIoubhP4KvR4mHu(dataAccess, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), Resources.StringTable.GetString(29628))));
-                ofertaRabaty[idx] = tChiyIoubhP4KvR4mHu(dataAccess, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), Resources.StringTable.GetString(32052)));
-                ofertaRabatyMax[idx] = tChiyIoubhP4KvR4mHu(dataAccess, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), Resources.StringTable.GetString(32062)));
+                idx = Convert.ToInt32(dataAccess.ToDouble(dv[jj][Resources.StringTable.GetString(29628)]));
+                ofertaRabaty[idx] = dataAccess.ToDouble(dv[jj][Resources.StringTable.GetString(32052)]);
+                ofertaRabatyMax[idx] = dataAccess.ToDouble(dv[jj][Resources.StringTable.GetString(32062)]);
 
-                wart = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), Resources.StringTable.GetString(32080));
-                if (wart != (object)System.DBNull.Value && dabsusBM6GRJA3cJmoy(wart.ToString(), Resources.StringTable.GetString(4100)))
+                wart = dv[jj][Resources.StringTable.GetString(32080)];
+                if (wart != System.DBNull.Value && wart.ToString() != Resources.StringTable.GetString(4100))
                 {
-                    ofertaNarzuty[idx] = D05QJcojVNaOIN2XAgd(DWxo17oGKkoXuQhN2rV(szyfr, wart.ToString())) * 0.001d;
+                    ofertaNarzuty[idx] = double.Parse(szyfr.Decrypt(wart.ToString()), CultureInfo.InvariantCulture) * 0.001d;
                 }
                 else
                 {
                     ofertaNarzuty[idx] = 0d;
                 }
 
-                ofertaCeny[idx] = tChiyIoubhP4KvR4mHu(dataAccess, clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dv, jj), Resources.StringTable.GetString(29604)));
+                ofertaCeny[idx] = dataAccess.ToDouble(dv[jj][Resources.StringTable.GetString(29604)]);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private int NvlZero(object e)
         {
-            if (e == (object)System.DBNull.Value)
+            if (e == System.DBNull.Value)
             {
                 return 0;
             }
@@ -119,7 +121,7 @@ namespace sellarex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private int Nvl999(object e)
         {
-            if (e == (object)System.DBNull.Value)
+            if (e == System.DBNull.Value)
             {
                 return 999;
             }
@@ -128,7 +130,7 @@ namespace sellarex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string NvlStr(object e)
         {
-            if (e == (object)System.DBNull.Value)
+            if (e == System.DBNull.Value)
             {
                 return Resources.StringTable.GetString(23702);
             }
@@ -137,7 +139,7 @@ namespace sellarex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string NvlStrDomyslny(object e)
         {
-            if (e == (object)System.DBNull.Value)
+            if (e == System.DBNull.Value)
             {
                 return cennikKurs;
             }
@@ -148,9 +150,9 @@ namespace sellarex
         {
             string res = default;
 
-            if (towarProducent != (object)System.DBNull.Value)
+            if (towarProducent != System.DBNull.Value)
             {
-                res = (string)kCYZHWBqqPZnPJW9ujj(Resources.StringTable.GetString(32090), towarProducent.ToString());
+                res = string.Concat(Resources.StringTable.GetString(32090), towarProducent.ToString());
             }
             else
             {
@@ -165,12 +167,12 @@ namespace sellarex
             string sql = default;
             DataSet ds;
 
-            if (SqCaysBudQiiDDhCH9C(e) != 0)
+            if (!string.IsNullOrEmpty(e))
             {
-                sql = (string)kyKBKaBmuRb73UO5H8Q(Resources.StringTable.GetString(32096), e, Resources.StringTable.GetString(13610));
+                sql = string.Concat(Resources.StringTable.GetString(32096), e, Resources.StringTable.GetString(13610));
                 ds = new DataSet();
-                cnms5xBKmI2Df6yY5no(dataAccess, sql, ds);
-                return jPtxplBcrUygWC0Gb4F(aEbNDYBxqZLcso7v9i1(mhPpiaBEBmy7Ovd4sa9(ds), 0));
+                dataAccess.FillDataSet(sql, ds);
+                return ds.Tables[0].DefaultView;
             }
 
             return System.DBNull.Value;
@@ -181,25 +183,25 @@ namespace sellarex
             DataSet ds;
             string msg;
 
-            lBmarWBWPsVF7Rb6JV2(logger, Resources.StringTable.GetString(32164));
+            logger.Info(Resources.StringTable.GetString(32164));
             ds = new DataSet();
 
             try
             {
-                YHigDsoLurRGL2m7ESv(ds, pFilePath, System.Data.XmlReadMode.ReadSchema);
+                ds.ReadXml(pFilePath, System.Data.XmlReadMode.ReadSchema);
             }
             catch (System.Exception ex)
             {
-                YFj9T6BGwsv5Q7Afe6D(logger, kCYZHWBqqPZnPJW9ujj(Resources.StringTable.GetString(32234), Lopq4wBaVaKdWE3p57p(ex)));
-                aie5B2B0Ri8aPd9ICQp(Lopq4wBaVaKdWE3p57p(ex), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                logger.Error(string.Concat(Resources.StringTable.GetString(32234), ex.Message));
+                modMain.Syserr(ex.Message, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 return;
             }
 
             ImportDataSet(ds);
 
-            msg = (string)TDuDaTBnG1aMZyDxjJh(languageForm, Resources.StringTable.GetString(32264), Resources.StringTable.GetString(32296));
-            lBmarWBWPsVF7Rb6JV2(logger, Resources.StringTable.GetString(32372));
-            aie5B2B0Ri8aPd9ICQp(msg, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            msg = (string)modMain.DoTransLng(languageForm, Resources.StringTable.GetString(32264), Resources.StringTable.GetString(32296));
+            logger.Info(Resources.StringTable.GetString(32372));
+            modMain.Syserr(msg, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdWarWww(System.Windows.Forms.Control parent)
@@ -208,13 +210,13 @@ namespace sellarex
             string snt;
             string msg;
 
-            lBmarWBWPsVF7Rb6JV2(logger, Resources.StringTable.GetString(32476));
+            logger.Info(Resources.StringTable.GetString(32476));
             if (!UserZalogowany(parent))
             {
                 return;
             }
 
-            lBmarWBWPsVF7Rb6JV2(logger, Resources.StringTable.GetString(32552));
+            logger.Info(Resources.StringTable.GetString(32552));
             ds = new DataSet();
             snt = "";
 
@@ -223,32 +225,32 @@ namespace sellarex
                 global::sellarex.WebCennik.ServCennik serwCen = new global::sellarex.WebCennik.ServCennik();
                 if (!SelectServiceUrl(serwCen, workDirectory, ref snt))
                 {
-                    YFj9T6BGwsv5Q7Afe6D(logger, kCYZHWBqqPZnPJW9ujj(Resources.StringTable.GetString(32630), snt));
-                    aie5B2B0Ri8aPd9ICQp(snt, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    logger.Error(string.Concat(Resources.StringTable.GetString(32630), snt));
+                    modMain.Syserr(snt, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     return;
                 }
 
-                Qucj4IoW7uY0qQZ6JKV(logger, Resources.StringTable.GetString(32658), IFr0JyB9n113v6ofhZm(serwCen));
+                logger.Info(Resources.StringTable.GetString(32658), serwCen.Url);
 
                 if (!serwCen.GenOfeKh(ref ds, ref snt, usrKod, sesjaId))
                 {
-                    YFj9T6BGwsv5Q7Afe6D(logger, kCYZHWBqqPZnPJW9ujj(Resources.StringTable.GetString(32630), snt));
-                    CpD9LBod79IR7PDJhuQ(parent, snt, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    logger.Error(string.Concat(Resources.StringTable.GetString(32630), snt));
+                    MessageBox.Show(parent, snt, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     return;
                 }
             }
             catch (Exception e)
             {
-                YFj9T6BGwsv5Q7Afe6D(logger, kCYZHWBqqPZnPJW9ujj(Resources.StringTable.GetString(32630), Lopq4wBaVaKdWE3p57p(e)));
-                CpD9LBod79IR7PDJhuQ(parent, Lopq4wBaVaKdWE3p57p(e), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                logger.Error(string.Concat(Resources.StringTable.GetString(32630), e.Message));
+                MessageBox.Show(parent, e.Message, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 return;
             }
 
             ImportDataSet(ds);
 
-            msg = (string)TDuDaTBnG1aMZyDxjJh(languageForm, Resources.StringTable.GetString(32264), Resources.StringTable.GetString(32296));
-            lBmarWBWPsVF7Rb6JV2(logger, Resources.StringTable.GetString(32720));
-            CpD9LBod79IR7PDJhuQ(parent, msg, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            msg = (string)modMain.DoTransLng(languageForm, Resources.StringTable.GetString(32264), Resources.StringTable.GetString(32296));
+            logger.Info(Resources.StringTable.GetString(32720));
+            MessageBox.Show(parent, msg, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
         }
     }
 }

@@ -44,7 +44,7 @@ namespace sellarex
 				return false;
 			}
 
-			fbTra = (FirebirdSql.Data.FirebirdClient.FbTransaction)(connection.BeginTransaction());
+			fbTra = connection.BeginTransaction();
 			do
 			{
 				if (Backup_update_write("CENARD", ds, fbTra) == false)
@@ -89,7 +89,7 @@ namespace sellarex
 				return true;
 
 			// Zapis do bazy
-			pTab = (DataTable)(ds.Tables[tabela]);
+			pTab = ds.Tables[tabela];
 			if (pTab == null)
 				return false;
 			cmd = new FbCommand();
@@ -145,7 +145,7 @@ namespace sellarex
 					cmd.Parameters["@" + pTab.Columns[col].ColumnName].Value = pTab.DefaultView[i][col];
 				}
 
-				if (IUAZOao3arEtBneMjBA(dataAccess, cmd) == false)
+				if (dataAccess.ExecuteCommand(cmd) == false)
 				{
 					cmd.Dispose();
 					return false;
@@ -204,7 +204,7 @@ namespace sellarex
 				{
 					if (testSrv.TowaryCenyPobierz(ref ds, ref errText, pFirKod, pWalKod, usrKod, sesjaId, pTowKod))
 					{
-						f = (DataView)(ds.Tables[0].DefaultView);
+						f = ds.Tables[0].DefaultView;
 						return f;
 					}
 					else

@@ -107,7 +107,7 @@ namespace sellarex
 			DataSet objDS;
 
 			objDS = new DataSet();
-			objDS = (DataSet)dvTow.Table.DataSet;
+			objDS = dvTow.Table.DataSet;
 
 			strEr = "";
 
@@ -130,7 +130,7 @@ namespace sellarex
 
 					return;
 				}
-				dvTow = (DataView)(objDS.Tables[0].DefaultView);
+				dvTow = objDS.Tables[0].DefaultView;
 			}
 			catch (Exception e)
 			{
@@ -167,7 +167,7 @@ namespace sellarex
 				}
 				logger.Debug(Resources.StringTable.GetString(24182));
 				objDS.Tables[0].TableName = Resources.StringTable.GetString(24276);
-				dvCen = (DataView)(objDS.Tables[0].DefaultView);
+				dvCen = objDS.Tables[0].DefaultView;
 				dvCen.Sort = Resources.StringTable.GetString(24290);
 				logger.Debug(Resources.StringTable.GetString(24306));
 			}
@@ -213,7 +213,7 @@ namespace sellarex
 				}
 
 				logger.Debug(Resources.StringTable.GetString(24810));
-				dvCen = (DataView)(objDS.Tables[0].DefaultView);
+				dvCen = objDS.Tables[0].DefaultView;
 			}
 			catch (Exception e)
 			{
@@ -256,7 +256,7 @@ namespace sellarex
 			}
 
 			objDS.Tables[0].TableName = Resources.StringTable.GetString(24276);
-			return (DataView)(objDS.Tables[0].DefaultView);
+			return objDS.Tables[0].DefaultView;
 		}
 
 		private static string EscapeSql(string pValue)

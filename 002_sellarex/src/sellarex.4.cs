@@ -78,7 +78,7 @@ namespace sellarex
             cmdtext += @"KOD = ('" + (e == null ? e : e.Replace("'", "''")) + @"')";
             dataset = new DataSet();
             dataAccess.FillDataSet(cmdtext, dataset);
-            dataview = (DataView)dataset.Tables[0].DefaultView;
+            dataview = dataset.Tables[0].DefaultView;
 
             towarTyp = "";
             towarKod = e;
@@ -129,7 +129,7 @@ namespace sellarex
             }
             if (dataview[num][3] != System.DBNull.Value)
             {
-                xwimbinfo = szyfr.f(dataview[num][3].ToString());
+                xwimbinfo = szyfr.Decrypt(dataview[num][3].ToString());
                 towarCenaZakupu = Double.Parse(xwimbinfo) * 0.001;
             }
             if (dataview[num][4] != System.DBNull.Value)
@@ -138,7 +138,7 @@ namespace sellarex
             }
             if (dataview[num][10] != System.DBNull.Value)
             {
-                towarNarzut = Double.Parse(szyfr.f(dataview[num][10].ToString())) * 0.001;
+                towarNarzut = Double.Parse(szyfr.Decrypt(dataview[num][10].ToString())) * 0.001;
             }
             towarRabatMax = dataview[num][5];
             towarVat = dataAccess.ToDouble(dataview[num][6]);

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Windows.Forms;
@@ -71,12 +72,12 @@ namespace sellarex
 
 				if (l_ipRow["M"] != System.DBNull.Value)
 				{
-					this.towarCenaZakupu = D05QJcojVNaOIN2XAgd(DWxo17oGKkoXuQhN2rV(szyfr, l_ipRow["M"].ToString())) * .001;
+					this.towarCenaZakupu = double.Parse(szyfr.Decrypt(l_ipRow["M"].ToString()), CultureInfo.InvariantCulture) * .001;
 				}
 
 				if (l_ipRow["ExecutionDate"] != System.DBNull.Value)
 				{
-					this.towarNarzut = D05QJcojVNaOIN2XAgd(DWxo17oGKkoXuQhN2rV(szyfr, l_ipRow["ExecutionDate"].ToString())) * .001;
+					this.towarNarzut = double.Parse(szyfr.Decrypt(l_ipRow["ExecutionDate"].ToString()), CultureInfo.InvariantCulture) * .001;
 				}
 
 				if (l_ipRow["Passenger_Type"] != System.DBNull.Value)
@@ -85,7 +86,7 @@ namespace sellarex
 				}
 
 				this.towarRabatMax = l_ipRow["PTASS_EffDt_Date"];
-				this.towarVat = tChiyIoubhP4KvR4mHu(dataAccess, l_ipRow["UC"]);
+				this.towarVat = dataAccess.ToDouble(l_ipRow["UC"]);
 				this.towarProducent = l_ipRow["Vendor_Country_Code"];
 
 				if (l_ipRow["USERCLASSOFSERVICE"] != System.DBNull.Value)
@@ -163,12 +164,12 @@ namespace sellarex
 
 			if (l_ipReader["M"] != System.DBNull.Value)
 			{
-				this.towarCenaZakupu = D05QJcojVNaOIN2XAgd(DWxo17oGKkoXuQhN2rV(szyfr, l_ipReader["M"].ToString())) * .001;
+				this.towarCenaZakupu = double.Parse(szyfr.Decrypt(l_ipReader["M"].ToString()), CultureInfo.InvariantCulture) * .001;
 			}
 
 			if (l_ipReader["ExecutionDate"] != System.DBNull.Value)
 			{
-				this.towarNarzut = D05QJcojVNaOIN2XAgd(DWxo17oGKkoXuQhN2rV(szyfr, l_ipReader["ExecutionDate"].ToString())) * .001;
+				this.towarNarzut = double.Parse(szyfr.Decrypt(l_ipReader["ExecutionDate"].ToString()), CultureInfo.InvariantCulture) * .001;
 			}
 
 			if (l_ipReader["Passenger_Type"] != System.DBNull.Value)
@@ -177,7 +178,7 @@ namespace sellarex
 			}
 
 			this.towarRabatMax = l_ipReader["PTASS_EffDt_Date"];
-			this.towarVat = tChiyIoubhP4KvR4mHu(dataAccess, l_ipReader["UC"]);
+			this.towarVat = dataAccess.ToDouble(l_ipReader["UC"]);
 			this.towarProducent = l_ipReader["Vendor_Country_Code"];
 
 			if (l_ipReader["USERCLASSOFSERVICE"] != System.DBNull.Value)

@@ -161,7 +161,7 @@ namespace sellarex
             int row = dvKursy.Find(walKod);
             if (row > -1)
             {
-                return tChiyIoubhP4KvR4mHu(dataAccess, dvKursy[row][Resources.StringTable.GetString(16872)]);
+                return dataAccess.ToDouble(dvKursy[row][Resources.StringTable.GetString(16872)]);
             }
 
             if (walKod != Resources.StringTable.GetString(23702))
@@ -175,7 +175,7 @@ namespace sellarex
         {
             string sql = Resources.StringTable.GetString(26706) + (wartosc ?? "").Replace("'", "''") + Resources.StringTable.GetString(2278);
             DataSet ds = new DataSet();
-            cnms5xBKmI2Df6yY5no(dataAccess, sql, ds);
+            dataAccess.FillDataSet(sql, ds);
             dvKursy = ds.Tables[0].DefaultView;
             dvKursy.Sort = Resources.StringTable.GetString(26432);
         }

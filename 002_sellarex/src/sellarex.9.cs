@@ -16,13 +16,13 @@ namespace sellarex
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		int LoadItemValue(int itemId)
 		{
-			string firstPart = (string)kyKBKaBmuRb73UO5H8Q(Resources.StringTable.GetString(28150), towarGrupa, Resources.StringTable.GetString(2278));
-			string secondPart = (string)kyKBKaBmuRb73UO5H8Q(Resources.StringTable.GetString(28176), listaKodow, Resources.StringTable.GetString(13610));
+			string firstPart = string.Concat(Resources.StringTable.GetString(28150), towarGrupa, Resources.StringTable.GetString(2278));
+			string secondPart = string.Concat(Resources.StringTable.GetString(28176), listaKodow, Resources.StringTable.GetString(13610));
 
 			string query = Resources.StringTable.GetString(29032);
-			query = (string)jyHiYCBfxQSChaAUtpb(query, Resources.StringTable.GetString(29240), itemId.ToString(), Resources.StringTable.GetString(29290));
-			query = (string)jyHiYCBfxQSChaAUtpb(query, Resources.StringTable.GetString(28762), firstPart, Resources.StringTable.GetString(28768));
-			query = (string)jyHiYCBfxQSChaAUtpb(query, Resources.StringTable.GetString(28856), secondPart, Resources.StringTable.GetString(28868));
+			query = string.Concat(query, Resources.StringTable.GetString(29240), itemId.ToString(), Resources.StringTable.GetString(29290));
+			query = string.Concat(query, Resources.StringTable.GetString(28762), firstPart, Resources.StringTable.GetString(28768));
+			query = string.Concat(query, Resources.StringTable.GetString(28856), secondPart, Resources.StringTable.GetString(28868));
 
 			string[] parts = new string[6];
 			parts[0] = query;
@@ -31,37 +31,37 @@ namespace sellarex
 			parts[3] = Resources.StringTable.GetString(28622);
 			parts[4] = firstPart;
 			parts[5] = Resources.StringTable.GetString(29308);
-			query = (string)I5qKQXoCJNHSijC6Bgl(parts);
+			query = string.Concat(parts);
 
 			DataSet dsPrice = new DataSet();
-			cnms5xBKmI2Df6yY5no(dataAccess, query, dsPrice);
-			if (xRgZDOB4FlhFVZpMR1N(mhPpiaBEBmy7Ovd4sa9(dsPrice)) == 0)
+			dataAccess.FillDataSet(query, dsPrice);
+			if (dsPrice.Tables.Count == 0)
 			{
 				return 0;
 			}
-			if (xRgZDOB4FlhFVZpMR1N(Jic482Bp8iF9DWeANjv(aEbNDYBxqZLcso7v9i1(mhPpiaBEBmy7Ovd4sa9(dsPrice), 0))) == 0)
+			if (dsPrice.Tables[0].Rows.Count == 0)
 			{
 				return 0;
 			}
-			DataView dv = (DataView)jPtxplBcrUygWC0Gb4F(aEbNDYBxqZLcso7v9i1(mhPpiaBEBmy7Ovd4sa9(dsPrice), 0));
-			if (tiIN2UowC6Ts72A5r4U(SyidIIBTbSipIVJXEtP(dv, 0), 0) == (object)System.DBNull.Value)
+			DataView dv = dsPrice.Tables[0].DefaultView;
+			if (dv[0][0] == System.DBNull.Value)
 			{
 				return 0;
 			}
-			return 6 - M8nLkeo2OCAG2nyL7Hx(tiIN2UowC6Ts72A5r4U(SyidIIBTbSipIVJXEtP(dv, 0), 0));
+			return 6 - Convert.ToInt32(dv[0][0]);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		void ApplyPrices(string code, string otherCode, string group)
 		{
-			if (dvOfe != null && tmgLN0Bl1MVjhoTD2RZ(dvOfe) == 0 && dvOfeOg != null && tmgLN0Bl1MVjhoTD2RZ(dvOfeOg) == 0)
+			if (dvOfe != null && dvOfe.Count == 0 && dvOfeOg != null && dvOfeOg.Count == 0)
 			{
 				return;
 			}
 
 			UpdateFilteredRows(code, group, Resources.StringTable.GetString(29356));
 			FindOriginalRow(code, group, Resources.StringTable.GetString(29356));
-			if (dabsusBM6GRJA3cJmoy(code, otherCode))
+			if (code != otherCode)
 			{
 				UpdateFilteredRows(otherCode, group, Resources.StringTable.GetString(29356));
 				FindOriginalRow(otherCode, group, Resources.StringTable.GetString(29356));
@@ -69,7 +69,7 @@ namespace sellarex
 
 			UpdateFilteredRows(code, group, Resources.StringTable.GetString(29362));
 			FindOriginalRow(code, group, Resources.StringTable.GetString(29362));
-			if (dabsusBM6GRJA3cJmoy(code, otherCode))
+			if (code != otherCode)
 			{
 				UpdateFilteredRows(otherCode, group, Resources.StringTable.GetString(29362));
 				FindOriginalRow(otherCode, group, Resources.StringTable.GetString(29362));
@@ -78,7 +78,7 @@ namespace sellarex
 			UpdateFilteredRows("", group, Resources.StringTable.GetString(29368));
 			FindOriginalRow("", group, Resources.StringTable.GetString(29368));
 
-			if (ofertaOgolnaId == (object)System.DBNull.Value && ofertaId == 0 && dabsusBM6GRJA3cJmoy(Resources.StringTable.GetString(16984), group))
+			if (ofertaOgolnaId == System.DBNull.Value && ofertaId == 0 && Resources.StringTable.GetString(16984) != group)
 			{
 				ApplyPrices(code, otherCode, Resources.StringTable.GetString(16984));
 			}
@@ -88,20 +88,20 @@ namespace sellarex
 		void LoadView(string query, bool original)
 		{
 			DataSet ds = new DataSet();
-			cnms5xBKmI2Df6yY5no(dataAccess, query, ds);
-			if (xRgZDOB4FlhFVZpMR1N(mhPpiaBEBmy7Ovd4sa9(ds)) == 0)
+			dataAccess.FillDataSet(query, ds);
+			if (ds.Tables.Count == 0)
 			{
 				return;
 			}
 			if (original)
 			{
-				dvOfeOg = (DataView)jPtxplBcrUygWC0Gb4F(aEbNDYBxqZLcso7v9i1(mhPpiaBEBmy7Ovd4sa9(ds), 0));
-				Q0ASjCBRkauuqtX3sif(dvOfeOg, Resources.StringTable.GetString(29374));
+				dvOfeOg = ds.Tables[0].DefaultView;
+				dvOfeOg.Sort = Resources.StringTable.GetString(29374);
 			}
 			else
 			{
-				dvOfe = (DataView)jPtxplBcrUygWC0Gb4F(aEbNDYBxqZLcso7v9i1(mhPpiaBEBmy7Ovd4sa9(ds), 0));
-				Q0ASjCBRkauuqtX3sif(dvOfe, Resources.StringTable.GetString(29404));
+				dvOfe = ds.Tables[0].DefaultView;
+				dvOfe.Sort = Resources.StringTable.GetString(29404);
 			}
 		}
 
@@ -123,45 +123,45 @@ namespace sellarex
 			filter[5] = group;
 			filter[6] = Resources.StringTable.GetString(29532);
 			filter[7] = ofertaPozycja.ToString();
-			JyFUPJoHW5WFifMH2E0(view, I5qKQXoCJNHSijC6Bgl(filter));
+			view.RowFilter = string.Concat(filter);
 
-			string sort = (string)aIJlY9oqLKeCFTjZvIF(dvOfe);
-			Q0ASjCBRkauuqtX3sif(dvOfe, "");
+			string sort = dvOfe.Sort;
+			dvOfe.Sort = "";
 
-			if (tmgLN0Bl1MVjhoTD2RZ(dvOfe) > 1)
+			if (dvOfe.Count > 1)
 			{
-				for (int i = 0; i < tmgLN0Bl1MVjhoTD2RZ(dvOfe); i++)
+				for (int i = 0; i < dvOfe.Count; i++)
 				{
-					object current = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, i), Resources.StringTable.GetString(29560));
-					if (current == (object)System.DBNull.Value || current.Equals((object)0))
+					object current = dvOfe[i][Resources.StringTable.GetString(29560)];
+					if (current == System.DBNull.Value || current.Equals(0))
 					{
-						mnj5nXBQ9F19aSxCe5U(SyidIIBTbSipIVJXEtP(dvOfe, i), Resources.StringTable.GetString(29560), (object)LoadItemValue(NvlZero(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, i), Resources.StringTable.GetString(29570)))));
+						dvOfe[i][Resources.StringTable.GetString(29560)] = LoadItemValue(NvlZero(dvOfe[i][Resources.StringTable.GetString(29570)]));
 					}
 					else
 					{
-						mnj5nXBQ9F19aSxCe5U(SyidIIBTbSipIVJXEtP(dvOfe, i), Resources.StringTable.GetString(29560), (object)(M8nLkeo2OCAG2nyL7Hx(current) + LoadItemValue(NvlZero(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, i), Resources.StringTable.GetString(29570))))));
+						dvOfe[i][Resources.StringTable.GetString(29560)] = Convert.ToInt32(current) + LoadItemValue(NvlZero(dvOfe[i][Resources.StringTable.GetString(29570)]));
 					}
 				}
 			}
 
-			Q0ASjCBRkauuqtX3sif(dvOfe, sort);
+			dvOfe.Sort = sort;
 
-			if (tmgLN0Bl1MVjhoTD2RZ(dvOfe) > 0 && clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29570)) != (object)System.DBNull.Value)
+			if (dvOfe.Count > 0 && dvOfe[0][Resources.StringTable.GetString(29570)] != System.DBNull.Value)
 			{
-				ofertaId = NvlZero(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29570)));
-				ofertaPozycja = Nvl999(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29584)));
-				ofertaWaluta = NvlStr(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29594)));
-				ofertaCena = NvlStrDomyslny(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29604)));
-				ofertaOgran = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfe, 0), Resources.StringTable.GetString(29614));
+				ofertaId = NvlZero(dvOfe[0][Resources.StringTable.GetString(29570)]);
+				ofertaPozycja = Nvl999(dvOfe[0][Resources.StringTable.GetString(29584)]);
+				ofertaWaluta = NvlStr(dvOfe[0][Resources.StringTable.GetString(29594)]);
+				ofertaCena = NvlStrDomyslny(dvOfe[0][Resources.StringTable.GetString(29604)]);
+				ofertaOgran = dvOfe[0][Resources.StringTable.GetString(29614)];
 			}
 
-			JyFUPJoHW5WFifMH2E0(dvOfe, "");
+			dvOfe.RowFilter = "";
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		void FindOriginalRow(string code, string group, string type)
 		{
-			if (ofertaOgolnaId != (object)System.DBNull.Value)
+			if (ofertaOgolnaId != System.DBNull.Value)
 			{
 				return;
 			}
@@ -170,32 +170,32 @@ namespace sellarex
 				return;
 			}
 
-			for (int i = 0; i < tmgLN0Bl1MVjhoTD2RZ(dvOfeOg); i++)
+			for (int i = 0; i < dvOfeOg.Count; i++)
 			{
-				if (!mVCQK9Ben8cWqF0UHTV(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), Resources.StringTable.GetString(29628)).ToString(), type))
+				if (dvOfeOg[i][Resources.StringTable.GetString(29628)].ToString() != type)
 				{
 					continue;
 				}
-				if (!mVCQK9Ben8cWqF0UHTV(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), Resources.StringTable.GetString(29638)).ToString(), code))
+				if (dvOfeOg[i][Resources.StringTable.GetString(29638)].ToString() != code)
 				{
 					continue;
 				}
-				if (!mVCQK9Ben8cWqF0UHTV(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), Resources.StringTable.GetString(29648)).ToString(), group))
+				if (dvOfeOg[i][Resources.StringTable.GetString(29648)].ToString() != group)
 				{
 					continue;
 				}
 
-				ofertaOgolnaId = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), Resources.StringTable.GetString(29570));
-				ofertaOgolnaOgran = clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), Resources.StringTable.GetString(29614));
+				ofertaOgolnaId = dvOfeOg[i][Resources.StringTable.GetString(29570)];
+				ofertaOgolnaOgran = dvOfeOg[i][Resources.StringTable.GetString(29614)];
 
-				if (clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), Resources.StringTable.GetString(29658)) == (object)System.DBNull.Value)
+				if (dvOfeOg[i][Resources.StringTable.GetString(29658)] == System.DBNull.Value)
 				{
 					ofertaOgolnaRabat = 0d;
 					return;
 				}
 				try
 				{
-					ofertaOgolnaRabat = xrLchmNzG0MbT6ZmnYT(clh0CiBOd3q41hXxVPn(SyidIIBTbSipIVJXEtP(dvOfeOg, i), Resources.StringTable.GetString(29658)));
+					ofertaOgolnaRabat = Convert.ToDouble(dvOfeOg[i][Resources.StringTable.GetString(29658)]);
 				}
 				catch
 				{
