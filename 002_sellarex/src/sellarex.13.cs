@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using sellarex.WebCennik;
 using csUtility;
 using FenleTor;
-using DDOWWsWkLZUV9fIcFb;
 
 namespace sellarex
 {
@@ -14,10 +13,10 @@ namespace sellarex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void UserLogin(System.Windows.Forms.Control parent, string pInfo)
         {
-            U8ZxLDeNIa0Al6eKBO usrLog;
+            frmLogin usrLog;
             logger.Info(Resources.StringTable.GetString(35014));
-            usrLog = new U8ZxLDeNIa0Al6eKBO(languageForm, workDirectory);
-            usrLog.inf6Now(pInfo);     //np. komunikat o ostatnim uruchomieniu
+            usrLog = new frmLogin(languageForm, workDirectory);
+            usrLog.UstawInfo(pInfo);     //np. komunikat o ostatnim uruchomieniu
             usrLog.UruchomF(applicationName);
             usrLog.frmShowLogin(parent);
             usrLog.Get(ref usrKod, ref sesjaId, ref userData, ref userCompanyData);

@@ -374,7 +374,7 @@ namespace EVLEVIAKatalog.Tests
 				katsam.katalog k = Start("ADRESY=" + srv.Adres);
 				try {
 					List<string> umowy = new List<string>();
-					using (Okienka o = new Okienka(typeof(DDOWWsWkLZUV9fIcFb.U8ZxLDeNIa0Al6eKBO), Zaloguj).Gdy(typeof(sellarex.frmUmowy), f => {
+					using (Okienka o = new Okienka(typeof(sellarex.frmLogin), Zaloguj).Gdy(typeof(sellarex.frmUmowy), f => {
 						foreach (DataGridViewRow r in ((DataGridView)f.Controls["dgvUmowy"]).Rows) umowy.Add(r.Cells["numer"].Value + " " + r.Cells["bonus"].Value);
 						f.Close();
 					})) {

@@ -201,7 +201,7 @@ namespace EVLEVIAKatalog.Tests
 				foreach (Form fm in Application.OpenForms.Cast<Form>().ToList())
 				{
 					if (!fm.Visible || !fm.Modal || !obsluzone.Add(fm)) continue;
-					if (fm is DDOWWsWkLZUV9fIcFb.U8ZxLDeNIa0Al6eKBO)
+					if (fm is sellarex.frmLogin)
 					{
 						C(fm, "txtLogin").Text = "jan";
 						C(fm, "txtHaslo").Text = "tajne1";

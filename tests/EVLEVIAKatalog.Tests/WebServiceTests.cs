@@ -134,7 +134,7 @@ namespace EVLEVIAKatalog.Tests
 				typeof(sellarex.sellarex).GetField(pole, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, "");
 			string odmowa = null;
 			ZOknami(() => cp.UserLogin(null), (fm, n) => {
-				if (fm is DDOWWsWkLZUV9fIcFb.U8ZxLDeNIa0Al6eKBO)
+				if (fm is sellarex.frmLogin)
 				{
 					if (n == 1) Zaloguj(fm, "jan", "zle");
 					else ((Button)C(fm, "btnAnuluj")).PerformClick();

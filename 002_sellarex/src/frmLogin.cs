@@ -5,13 +5,13 @@ using System.Windows.Forms;
 using FenleTor;
 using sellarex.WebCennik;
 
-namespace DDOWWsWkLZUV9fIcFb
+namespace sellarex
 {
 	/// <summary>
 	/// Okno logowania do usługi ServCennik (sellarex.UserLogin): login i hasło, logowanie UsrLogin
 	/// z nowym identyfikatorem sesji, potem dane użytkownika (UsrOpenData) i firmy (UsrOpenFir).
 	/// </summary>
-	public class U8ZxLDeNIa0Al6eKBO : Form
+	public class frmLogin : Form
 	{
 		clsLngForm lng;
 		object cfg;
@@ -27,7 +27,7 @@ namespace DDOWWsWkLZUV9fIcFb
 		Button btnOK;
 		Button btnAnuluj;
 
-		public U8ZxLDeNIa0Al6eKBO(clsLngForm clsLng, object conf)
+		public frmLogin(clsLngForm clsLng, object conf)
 		{
 			lng = clsLng;
 			cfg = conf;
@@ -83,7 +83,7 @@ namespace DDOWWsWkLZUV9fIcFb
 		}
 
 		/// <summary>Informacja nad polami logowania.</summary>
-		public void inf6Now(string info)
+		public void UstawInfo(string info)
 		{
 			lblInfo.Text = info;
 		}
@@ -115,7 +115,7 @@ namespace DDOWWsWkLZUV9fIcFb
 		public bool Zaloguj(string login, string haslo, ref string err)
 		{
 			ServCennik srv = new ServCennik();
-			if (!global::sellarex.sellarex.SelectServiceUrl(srv, cfg, ref err))
+			if (!sellarex.SelectServiceUrl(srv, cfg, ref err))
 				return false;
 			string kod = "", rola = "";
 			string sid = Guid.NewGuid().ToString("N");
