@@ -17,13 +17,13 @@ namespace sellarex.WebCennik {
         
         private System.Threading.SendOrPostCallback UsrOpenDataOperationCompleted;
         
-        private System.Threading.SendOrPostCallback agHfJBCLDI;
+        private System.Threading.SendOrPostCallback OpenStanyOperationCompleted;
         
-        private System.Threading.SendOrPostCallback VqVf9PM9wH;
+        private System.Threading.SendOrPostCallback OpenStanyDostawyOperationCompleted;
         
-        private System.Threading.SendOrPostCallback BFCfNHWwpj;
+        private System.Threading.SendOrPostCallback OpenStanyTabOperationCompleted;
         
-        private System.Threading.SendOrPostCallback hPIfii3ARf;
+        private System.Threading.SendOrPostCallback GenOfeKhOperationCompleted;
         
         private System.Threading.SendOrPostCallback GenOfeFileOperationCompleted;
         
@@ -33,21 +33,21 @@ namespace sellarex.WebCennik {
         
         private System.Threading.SendOrPostCallback OpenPotwZamPozOperationCompleted;
         
-        private System.Threading.SendOrPostCallback toSfumtn83;
+        private System.Threading.SendOrPostCallback OpenPotwZam33OperationCompleted;
         
-        private System.Threading.SendOrPostCallback UCOfz0qC8F;
+        private System.Threading.SendOrPostCallback GetNaleznosciOperationCompleted;
         
-        private System.Threading.SendOrPostCallback FmiB0YBfFo;
+        private System.Threading.SendOrPostCallback GetReklamacjeOperationCompleted;
         
-        private System.Threading.SendOrPostCallback LmZB1xbuhU;
+        private System.Threading.SendOrPostCallback GetFakturyOperationCompleted;
         
-        private System.Threading.SendOrPostCallback BpMBHfEcjq;
+        private System.Threading.SendOrPostCallback UmowyPobierzOperationCompleted;
         
-        private System.Threading.SendOrPostCallback tvkBf4Uy4I;
+        private System.Threading.SendOrPostCallback TowaryCenyPobierzOperationCompleted;
         
-        private System.Threading.SendOrPostCallback sR5BBW4KXl;
+        private System.Threading.SendOrPostCallback TowaryCenaSprzedazyPobierzOperationCompleted;
         
-        private System.Threading.SendOrPostCallback BFsBnKiIEw;
+        private System.Threading.SendOrPostCallback TowaryEksportWykonajOperationCompleted;
         
         private System.Threading.SendOrPostCallback BazyDanychAktualizacjaOtworzOperationCompleted;
         
@@ -110,19 +110,19 @@ namespace sellarex.WebCennik {
         public event UsrOpenFirCompletedEventHandler UsrOpenFirCompleted;
         
         [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public event UsrOpenDataCompletedEventHandler J5iBwt8upW;
+        public event UsrOpenDataCompletedEventHandler UsrOpenDataCompleted;
         
         [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public event OpenStanyCompletedEventHandler c0LBtsB7mr;
+        public event OpenStanyCompletedEventHandler OpenStanyCompleted;
         
         [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public event OpenStanyDostawyCompletedEventHandler YeuBL9HmdB;
+        public event OpenStanyDostawyCompletedEventHandler OpenStanyDostawyCompleted;
         
         [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public event OpenStanyTabCompletedEventHandler KNNBI6Dk7S;
+        public event OpenStanyTabCompletedEventHandler OpenStanyTabCompleted;
         
         [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public event GenOfeKhCompletedEventHandler Vi8BTyIyYg;
+        public event GenOfeKhCompletedEventHandler GenOfeKhCompleted;
         
         [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public event GenOfeFileCompletedEventHandler GenOfeFileCompleted;
@@ -137,28 +137,28 @@ namespace sellarex.WebCennik {
         public event OpenPotwZamPozCompletedEventHandler OpenPotwZamPozCompleted;
         
         [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public event OpenPotwZam33CompletedEventHandler kXkBbuqvAP;
+        public event OpenPotwZam33CompletedEventHandler OpenPotwZam33Completed;
         
         [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public event GetNaleznosciCompletedEventHandler aBuBxuqoqk;
+        public event GetNaleznosciCompletedEventHandler GetNaleznosciCompleted;
         
         [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public event GetReklamacjeCompletedEventHandler pHuBrXdFU1;
+        public event GetReklamacjeCompletedEventHandler GetReklamacjeCompleted;
         
         [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public event GetFakturyCompletedEventHandler mn9BW1JwWP;
+        public event GetFakturyCompletedEventHandler GetFakturyCompleted;
         
         [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public event UmowyPobierzCompletedEventHandler Qr4BMB9gqs;
+        public event UmowyPobierzCompletedEventHandler UmowyPobierzCompleted;
         
         [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public event TowaryCenyPobierzCompletedEventHandler P6fBX21O6s;
+        public event TowaryCenyPobierzCompletedEventHandler TowaryCenyPobierzCompleted;
         
         [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public event TowaryCenaSprzedazyPobierzCompletedEventHandler f1WBkZxX2O;
+        public event TowaryCenaSprzedazyPobierzCompletedEventHandler TowaryCenaSprzedazyPobierzCompleted;
         
         [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public event TowaryEksportWykonajCompletedEventHandler qoFBeHyAYp;
+        public event TowaryEksportWykonajCompletedEventHandler TowaryEksportWykonajCompleted;
         
         [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public event BazyDanychAktualizacjaOtworzCompletedEventHandler BazyDanychAktualizacjaOtworzCompleted;

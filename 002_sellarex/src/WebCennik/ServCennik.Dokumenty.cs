@@ -36,8 +36,8 @@ namespace sellarex.WebCennik {
 
         [System.Diagnostics.DebuggerStepThroughAttribute()]
         public void OpenPotwZam33Async(System.Data.DataSet ds, string refErrStr, string DokZaList, string pUsrKod, string pSesionId, string pDokZaGuid, object userState) {
-            if ((this.toSfumtn83 == null)) {
-                this.toSfumtn83 = new System.Threading.SendOrPostCallback(this.OnOpenPotwZam33OperationCompleted);
+            if ((this.OpenPotwZam33OperationCompleted == null)) {
+                this.OpenPotwZam33OperationCompleted = new System.Threading.SendOrPostCallback(this.OnOpenPotwZam33OperationCompleted);
             }
             this.InvokeAsync("OpenPotwZam33", new object[] {
                         ds,
@@ -45,13 +45,13 @@ namespace sellarex.WebCennik {
                         DokZaList,
                         pUsrKod,
                         pSesionId,
-                        pDokZaGuid}, this.toSfumtn83, userState);
+                        pDokZaGuid}, this.OpenPotwZam33OperationCompleted, userState);
         }
         
         private void OnOpenPotwZam33OperationCompleted(object arg) {
-            if ((this.kXkBbuqvAP != null)) {
+            if ((this.OpenPotwZam33Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.kXkBbuqvAP(this, new OpenPotwZam33CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.OpenPotwZam33Completed(this, new OpenPotwZam33CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -92,20 +92,20 @@ namespace sellarex.WebCennik {
         
         [System.Diagnostics.DebuggerStepThroughAttribute()]
         public void GetNaleznosciAsync(System.Data.DataSet refDataSet, string refErrStr, string pUsrKod, string pUsrSid, object userState) {
-            if ((this.UCOfz0qC8F == null)) {
-                this.UCOfz0qC8F = new System.Threading.SendOrPostCallback(this.OnGetNaleznosciOperationCompleted);
+            if ((this.GetNaleznosciOperationCompleted == null)) {
+                this.GetNaleznosciOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetNaleznosciOperationCompleted);
             }
             this.InvokeAsync("GetNaleznosci", new object[] {
                         refDataSet,
                         refErrStr,
                         pUsrKod,
-                        pUsrSid}, this.UCOfz0qC8F, userState);
+                        pUsrSid}, this.GetNaleznosciOperationCompleted, userState);
         }
         
         private void OnGetNaleznosciOperationCompleted(object arg) {
-            if ((this.aBuBxuqoqk != null)) {
+            if ((this.GetNaleznosciCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aBuBxuqoqk(this, new GetNaleznosciCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetNaleznosciCompleted(this, new GetNaleznosciCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -146,20 +146,20 @@ namespace sellarex.WebCennik {
         
         [System.Diagnostics.DebuggerStepThroughAttribute()]
         public void GetReklamacjeAsync(System.Data.DataSet refDataSet, string refErrStr, string pUsrKod, string pUsrSid, object userState) {
-            if ((this.FmiB0YBfFo == null)) {
-                this.FmiB0YBfFo = new System.Threading.SendOrPostCallback(this.OnGetReklamacjeOperationCompleted);
+            if ((this.GetReklamacjeOperationCompleted == null)) {
+                this.GetReklamacjeOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetReklamacjeOperationCompleted);
             }
             this.InvokeAsync("GetReklamacje", new object[] {
                         refDataSet,
                         refErrStr,
                         pUsrKod,
-                        pUsrSid}, this.FmiB0YBfFo, userState);
+                        pUsrSid}, this.GetReklamacjeOperationCompleted, userState);
         }
         
         private void OnGetReklamacjeOperationCompleted(object arg) {
-            if ((this.pHuBrXdFU1 != null)) {
+            if ((this.GetReklamacjeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.pHuBrXdFU1(this, new GetReklamacjeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetReklamacjeCompleted(this, new GetReklamacjeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -206,8 +206,8 @@ namespace sellarex.WebCennik {
         
         [System.Diagnostics.DebuggerStepThroughAttribute()]
         public void GetFakturyAsync(System.Data.DataSet refDataSet, string refErrStr, string pUsrKod, string pUsrSid, System.DateTime pDataPocz, System.DateTime pDataKonc, int pNumerFaktury, object userState) {
-            if ((this.LmZB1xbuhU == null)) {
-                this.LmZB1xbuhU = new System.Threading.SendOrPostCallback(this.OnGetFakturyOperationCompleted);
+            if ((this.GetFakturyOperationCompleted == null)) {
+                this.GetFakturyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetFakturyOperationCompleted);
             }
             this.InvokeAsync("GetFaktury", new object[] {
                         refDataSet,
@@ -216,13 +216,13 @@ namespace sellarex.WebCennik {
                         pUsrSid,
                         pDataPocz,
                         pDataKonc,
-                        pNumerFaktury}, this.LmZB1xbuhU, userState);
+                        pNumerFaktury}, this.GetFakturyOperationCompleted, userState);
         }
         
         private void OnGetFakturyOperationCompleted(object arg) {
-            if ((this.mn9BW1JwWP != null)) {
+            if ((this.GetFakturyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.mn9BW1JwWP(this, new GetFakturyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetFakturyCompleted(this, new GetFakturyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

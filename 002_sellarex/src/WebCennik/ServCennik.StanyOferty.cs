@@ -10,9 +10,9 @@ namespace sellarex.WebCennik {
     public partial class ServCennik : System.Web.Services.Protocols.SoapHttpClientProtocol {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnUsrOpenDataOperationCompleted(object arg) {
-            if ((this.J5iBwt8upW != null)) {
+            if ((this.UsrOpenDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.J5iBwt8upW(this, new UsrOpenDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UsrOpenDataCompleted(this, new UsrOpenDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -53,21 +53,21 @@ namespace sellarex.WebCennik {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void OpenStanyAsync(System.Data.DataSet refDataSet, string refErrStr, string pTowKod, string pFirKod, object userState) {
-            if ((this.agHfJBCLDI == null)) {
-                this.agHfJBCLDI = new System.Threading.SendOrPostCallback(this.OnOpenStanyOperationCompleted);
+            if ((this.OpenStanyOperationCompleted == null)) {
+                this.OpenStanyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnOpenStanyOperationCompleted);
             }
             this.InvokeAsync("OpenStany", new object[] {
                         refDataSet,
                         refErrStr,
                         pTowKod,
-                        pFirKod}, this.agHfJBCLDI, userState);
+                        pFirKod}, this.OpenStanyOperationCompleted, userState);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnOpenStanyOperationCompleted(object arg) {
-            if ((this.c0LBtsB7mr != null)) {
+            if ((this.OpenStanyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.c0LBtsB7mr(this, new OpenStanyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.OpenStanyCompleted(this, new OpenStanyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -112,8 +112,8 @@ namespace sellarex.WebCennik {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void OpenStanyDostawyAsync(System.Data.DataSet refDataSet, string refErrStr, string pTowKod, string pFirKod, string pUsrKod, string pUsrSid, object userState) {
-            if ((this.VqVf9PM9wH == null)) {
-                this.VqVf9PM9wH = new System.Threading.SendOrPostCallback(this.OnOpenStanyDostawyOperationCompleted);
+            if ((this.OpenStanyDostawyOperationCompleted == null)) {
+                this.OpenStanyDostawyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnOpenStanyDostawyOperationCompleted);
             }
             this.InvokeAsync("OpenStanyDostawy", new object[] {
                         refDataSet,
@@ -121,14 +121,14 @@ namespace sellarex.WebCennik {
                         pTowKod,
                         pFirKod,
                         pUsrKod,
-                        pUsrSid}, this.VqVf9PM9wH, userState);
+                        pUsrSid}, this.OpenStanyDostawyOperationCompleted, userState);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnOpenStanyDostawyOperationCompleted(object arg) {
-            if ((this.YeuBL9HmdB != null)) {
+            if ((this.OpenStanyDostawyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.YeuBL9HmdB(this, new OpenStanyDostawyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.OpenStanyDostawyCompleted(this, new OpenStanyDostawyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -167,20 +167,20 @@ namespace sellarex.WebCennik {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void OpenStanyTabAsync(System.Data.DataSet refDataSet, string refErrStr, string pFirKod, object userState) {
-            if ((this.BFCfNHWwpj == null)) {
-                this.BFCfNHWwpj = new System.Threading.SendOrPostCallback(this.OnOpenStanyTabOperationCompleted);
+            if ((this.OpenStanyTabOperationCompleted == null)) {
+                this.OpenStanyTabOperationCompleted = new System.Threading.SendOrPostCallback(this.OnOpenStanyTabOperationCompleted);
             }
             this.InvokeAsync("OpenStanyTab", new object[] {
                         refDataSet,
                         refErrStr,
-                        pFirKod}, this.BFCfNHWwpj, userState);
+                        pFirKod}, this.OpenStanyTabOperationCompleted, userState);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnOpenStanyTabOperationCompleted(object arg) {
-            if ((this.KNNBI6Dk7S != null)) {
+            if ((this.OpenStanyTabCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.KNNBI6Dk7S(this, new OpenStanyTabCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.OpenStanyTabCompleted(this, new OpenStanyTabCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -221,21 +221,21 @@ namespace sellarex.WebCennik {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GenOfeKhAsync(System.Data.DataSet dsOdbWar, string refErrStr, string pUsrKod, string pSesionId, object userState) {
-            if ((this.hPIfii3ARf == null)) {
-                this.hPIfii3ARf = new System.Threading.SendOrPostCallback(this.OnGenOfeKhOperationCompleted);
+            if ((this.GenOfeKhOperationCompleted == null)) {
+                this.GenOfeKhOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGenOfeKhOperationCompleted);
             }
             this.InvokeAsync("GenOfeKh", new object[] {
                         dsOdbWar,
                         refErrStr,
                         pUsrKod,
-                        pSesionId}, this.hPIfii3ARf, userState);
+                        pSesionId}, this.GenOfeKhOperationCompleted, userState);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnGenOfeKhOperationCompleted(object arg) {
-            if ((this.Vi8BTyIyYg != null)) {
+            if ((this.GenOfeKhCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Vi8BTyIyYg(this, new GenOfeKhCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GenOfeKhCompleted(this, new GenOfeKhCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -1,4 +1,4 @@
-// Uzupełnienie klienta SOAP ServCennik: operacje, których brakowało, zdarzenia zakończenia i ich argumenty.
+// Klient SOAP ServCennik: logowanie i dane użytkownika, zamówienia i potwierdzenia, rysunki towaru, ping; zdarzenia zakończenia i ich argumenty.
 namespace sellarex.WebCennik {
     using System;
     using System.Data;

@@ -27,23 +27,23 @@ namespace sellarex.WebCennik
 		/// <remarks/>
 		public void UmowyPobierzAsync(DataSet refDataSet, string refErrStr, string pUsrKod, string pUsrSid, object userState)
 		{
-			if ((this.BpMBHfEcjq == null))
+			if ((this.UmowyPobierzOperationCompleted == null))
 			{
-				this.BpMBHfEcjq = new System.Threading.SendOrPostCallback(this.OnUmowyPobierzOperationCompleted);
+				this.UmowyPobierzOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUmowyPobierzOperationCompleted);
 			}
 			this.InvokeAsync("UmowyPobierz", new object[] {
 						refDataSet,
 						refErrStr,
 						pUsrKod,
-						pUsrSid}, this.BpMBHfEcjq, userState);
+						pUsrSid}, this.UmowyPobierzOperationCompleted, userState);
 		}
 
 		private void OnUmowyPobierzOperationCompleted(object arg)
 		{
-			if ((this.Qr4BMB9gqs != null))
+			if ((this.UmowyPobierzCompleted != null))
 			{
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.Qr4BMB9gqs(this, new UmowyPobierzCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.UmowyPobierzCompleted(this, new UmowyPobierzCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -95,9 +95,9 @@ namespace sellarex.WebCennik
 		/// <remarks/>
 		public void TowaryCenyPobierzAsync(DataSet refDataSet, string refErrStr, string pFirKod, string pWalKod, string pUsrKod, string pSesionId, string pTowKod, object userState)
 		{
-			if ((this.tvkBf4Uy4I == null))
+			if ((this.TowaryCenyPobierzOperationCompleted == null))
 			{
-				this.tvkBf4Uy4I = new System.Threading.SendOrPostCallback(this.OnTowaryCenyPobierzOperationCompleted);
+				this.TowaryCenyPobierzOperationCompleted = new System.Threading.SendOrPostCallback(this.OnTowaryCenyPobierzOperationCompleted);
 			}
 			this.InvokeAsync("TowaryCenyPobierz", new object[] {
 						refDataSet,
@@ -106,15 +106,15 @@ namespace sellarex.WebCennik
 						pWalKod,
 						pUsrKod,
 						pSesionId,
-						pTowKod}, this.tvkBf4Uy4I, userState);
+						pTowKod}, this.TowaryCenyPobierzOperationCompleted, userState);
 		}
 
 		private void OnTowaryCenyPobierzOperationCompleted(object arg)
 		{
-			if ((this.P6fBX21O6s != null))
+			if ((this.TowaryCenyPobierzCompleted != null))
 			{
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.P6fBX21O6s(this, new TowaryCenyPobierzCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.TowaryCenyPobierzCompleted(this, new TowaryCenyPobierzCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -172,9 +172,9 @@ namespace sellarex.WebCennik
 		/// <remarks/>
 		public void TowaryCenaSprzedazyPobierzAsync(double CenaNetto, double CenaBrutto, string refErrStr, string pFirKod, string pWalKod, string pUsrKod, string pSesionId, string pTowKod, string pTowIndeks, object userState)
 		{
-			if ((this.sR5BBW4KXl == null))
+			if ((this.TowaryCenaSprzedazyPobierzOperationCompleted == null))
 			{
-				this.sR5BBW4KXl = new System.Threading.SendOrPostCallback(this.OnTowaryCenaSprzedazyPobierzOperationCompleted);
+				this.TowaryCenaSprzedazyPobierzOperationCompleted = new System.Threading.SendOrPostCallback(this.OnTowaryCenaSprzedazyPobierzOperationCompleted);
 			}
 			this.InvokeAsync("TowaryCenaSprzedazyPobierz", new object[] {
 						CenaNetto,
@@ -185,15 +185,15 @@ namespace sellarex.WebCennik
 						pUsrKod,
 						pSesionId,
 						pTowKod,
-						pTowIndeks}, this.sR5BBW4KXl, userState);
+						pTowIndeks}, this.TowaryCenaSprzedazyPobierzOperationCompleted, userState);
 		}
 
 		private void OnTowaryCenaSprzedazyPobierzOperationCompleted(object arg)
 		{
-			if ((this.f1WBkZxX2O != null))
+			if ((this.TowaryCenaSprzedazyPobierzCompleted != null))
 			{
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.f1WBkZxX2O(this, new TowaryCenaSprzedazyPobierzCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.TowaryCenaSprzedazyPobierzCompleted(this, new TowaryCenaSprzedazyPobierzCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -235,22 +235,22 @@ namespace sellarex.WebCennik
 		/// <remarks/>
 		public void TowaryEksportWykonajAsync(string refErrStr, string pUsrKod, string pUsrSid, object userState)
 		{
-			if ((this.BFsBnKiIEw == null))
+			if ((this.TowaryEksportWykonajOperationCompleted == null))
 			{
-				this.BFsBnKiIEw = new System.Threading.SendOrPostCallback(this.OnTowaryEksportWykonajOperationCompleted);
+				this.TowaryEksportWykonajOperationCompleted = new System.Threading.SendOrPostCallback(this.OnTowaryEksportWykonajOperationCompleted);
 			}
 			this.InvokeAsync("TowaryEksportWykonaj", new object[] {
 						refErrStr,
 						pUsrKod,
-						pUsrSid}, this.BFsBnKiIEw, userState);
+						pUsrSid}, this.TowaryEksportWykonajOperationCompleted, userState);
 		}
 
 		private void OnTowaryEksportWykonajOperationCompleted(object arg)
 		{
-			if ((this.qoFBeHyAYp != null))
+			if ((this.TowaryEksportWykonajCompleted != null))
 			{
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.qoFBeHyAYp(this, new TowaryEksportWykonajCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.TowaryEksportWykonajCompleted(this, new TowaryEksportWykonajCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
