@@ -10,13 +10,13 @@ namespace sellarex
     public sealed partial class sellarex
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void ExtractArchive(string e, ref string o)
+        private void ExtractArchive(string archivePath, ref string extractedPath)
         {
             string str = default;
             SevenZipExtractor sevenZipExtractor = default;
             try
             {
-                FileInfo info = new FileInfo(e);
+                FileInfo info = new FileInfo(archivePath);
                 str = info.FullName + "_TMP";
                 if (!File.Exists(Path.Combine(katalogProgramu, "7z.dll")))
                 {
@@ -25,12 +25,12 @@ namespace sellarex
                 }
                 SevenZipExtractor.SetLibraryPath(Path.Combine(katalogProgramu, "7z.dll"));
                 SevenZipExtractor.SetLibraryPath(Path.Combine(katalogProgramu, "7z.dll"));
-                sevenZipExtractor = new SevenZipExtractor(e);
+                sevenZipExtractor = new SevenZipExtractor(archivePath);
                 if (sevenZipExtractor.ArchiveFileData.Count <= 0)
                 {
                     return;
                 }
-                o = Path.Combine(str, Path.GetFileName(sevenZipExtractor.ArchiveFileNames[0]));
+                extractedPath = Path.Combine(str, Path.GetFileName(sevenZipExtractor.ArchiveFileNames[0]));
                 if (!Directory.Exists(str))
                 {
                     Directory.CreateDirectory(str);
@@ -49,13 +49,13 @@ namespace sellarex
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void LoadPriceInfo(string e)
+        private void LoadPriceInfo(string towKod)
         {
             string cmdtext = default;
             DataSet dataset = default;
             DataView dataview = default;
             int num = default;
-            string xwimbinfo = default;
+            string cenaZakupuTekst = default;
 
             cmdtext = @"SELECT KOD, ";
             cmdtext += @"CENA, ";
@@ -75,14 +75,14 @@ namespace sellarex
             cmdtext += @"WALRDZ ";
             cmdtext += @"FROM TOWCEN ";
             cmdtext += @"WHERE ";
-            cmdtext += @"KOD = ('" + (e == null ? e : e.Replace("'", "''")) + @"')";
+            cmdtext += @"KOD = ('" + (towKod == null ? towKod : towKod.Replace("'", "''")) + @"')";
             dataset = new DataSet();
             dataAccess.FillDataSet(cmdtext, dataset);
             dataview = dataset.Tables[0].DefaultView;
 
             towarTyp = "";
-            towarKod = e;
-            listaKodow = PobierzListeKodow(e);
+            towarKod = towKod;
+            listaKodow = PobierzListeKodow(towKod);
             towarSeria = "";
             towarCena = 0d;
             towarKoszt = 0d;
@@ -129,8 +129,8 @@ namespace sellarex
             }
             if (dataview[num][3] != System.DBNull.Value)
             {
-                xwimbinfo = szyfr.Decrypt(dataview[num][3].ToString());
-                towarCenaZakupu = Double.Parse(xwimbinfo) * 0.001;
+                cenaZakupuTekst = szyfr.Decrypt(dataview[num][3].ToString());
+                towarCenaZakupu = Double.Parse(cenaZakupuTekst) * 0.001;
             }
             if (dataview[num][4] != System.DBNull.Value)
             {

@@ -8,19 +8,19 @@ namespace sellarex
         private const string TableSecond = "GCHSOFF";
         private const string TableThird = "FKHSOFF";
 
-        private const string Column1 = "VARMEKOD";
-        private const string Column2 = "VARMEADI";
-        private const string Column3 = "CINS";
-        private const string Column4 = "BARKOD01";
-        private const string Column5 = "STOK_KODU";
-        private const string Column6 = "KOD_4";
-        private const string Column7 = "KOD_5";
-        private const string Column8 = "FIAT1";
-        private const string Column9 = "AD_4";
-        private const string Column10 = "AD_5";
-        private const string Column11 = "ISKFIAT1";
-        private const string Column12 = "GC";
-        private const string Column13 = "FIYATNO1";
+        private const string ColumnVarmekod = "VARMEKOD";
+        private const string ColumnVarmeadi = "VARMEADI";
+        private const string ColumnCins = "CINS";
+        private const string ColumnBarkod01 = "BARKOD01";
+        private const string ColumnStokKodu = "STOK_KODU";
+        private const string ColumnKod4 = "KOD_4";
+        private const string ColumnKod5 = "KOD_5";
+        private const string ColumnFiat1 = "FIAT1";
+        private const string ColumnAd4 = "AD_4";
+        private const string ColumnAd5 = "AD_5";
+        private const string ColumnIskfiat1 = "ISKFIAT1";
+        private const string ColumnGc = "GC";
+        private const string ColumnFiyatno1 = "FIYATNO1";
 
         private const string SqlMainHead = "INSERT INTO STOK_OZEL (VARMEKOD,VARMEADI,CINS,BARKOD01,STOK_KODU,KOD_4,KOD_5,FIAT1)";
         private const string SqlSecondHead = "INSERT INTO GCHSOFF (VARMEKOD,VARMEADI,CINS,BARKOD01,STOK_KODU,KOD_4,AD_4,KOD_5,FIAT1,AD_5,ISKFIAT1,GC,FIYATNO1)";
@@ -29,8 +29,8 @@ namespace sellarex
         private const string SqlSeparator = ",";
         private const string SqlMissingValue = ",NULL";
         private const string SqlMissingMainValue = ",NULL";
-        private const string SqlMissingColumn11 = ",0";
-        private const string SqlMissingColumn13 = ",0";
+        private const string SqlMissingIskfiat1 = ",0";
+        private const string SqlMissingFiyatno1 = ",0";
         private const string SqlClose = ")";
         private const string SqlThirdClose = ")";
 
@@ -59,7 +59,7 @@ namespace sellarex
                 return;
             }
 
-            string code = dvMain[0][Column1].ToString();
+            string code = dvMain[0][ColumnVarmekod].ToString();
             logger.Info(LogPrepare);
             PrepareImport(dSet);
             logger.Info(LogDelete);
@@ -74,12 +74,12 @@ namespace sellarex
             for (i = 0; i <= dvMain.Count - 1; i++)
             {
                 ss = SqlMainHead;
-                ss = ss + SqlValuesOpen + dataAccess.FormatText(dvMain[i][Column1]);
-                ss = ss + SqlSeparator + dataAccess.FormatText(dvMain[i][Column2]);
-                ss = ss + SqlSeparator + dataAccess.FormatText(dvMain[i][Column3]);
-                ss = ss + SqlSeparator + dataAccess.FormatText(dvMain[i][Column4]);
-                ss = ss + SqlSeparator + dataAccess.FormatText(dvMain[i][Column5]);
-                ss = ss + SqlSeparator + dataAccess.FormatText(dvMain[i][Column6]);
+                ss = ss + SqlValuesOpen + dataAccess.FormatText(dvMain[i][ColumnVarmekod]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvMain[i][ColumnVarmeadi]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvMain[i][ColumnCins]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvMain[i][ColumnBarkod01]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvMain[i][ColumnStokKodu]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvMain[i][ColumnKod4]);
 
                 if (columnCount < 7)
                 {
@@ -87,7 +87,7 @@ namespace sellarex
                 }
                 else
                 {
-                    ss = ss + SqlSeparator + dataAccess.FormatText(dvMain[i][Column7]);
+                    ss = ss + SqlSeparator + dataAccess.FormatText(dvMain[i][ColumnKod5]);
                 }
 
                 if (columnCount < 8)
@@ -96,7 +96,7 @@ namespace sellarex
                 }
                 else
                 {
-                    ss = ss + SqlSeparator + dataAccess.FormatNumber(dvMain[i][Column8]);
+                    ss = ss + SqlSeparator + dataAccess.FormatNumber(dvMain[i][ColumnFiat1]);
                 }
 
                 ss = ss + SqlClose;
@@ -108,8 +108,8 @@ namespace sellarex
             for (ii = 0; ii <= dvThird.Count - 1; ii++)
             {
                 ss = SqlThirdHead;
-                ss = ss + SqlValuesOpen + dataAccess.FormatText(dvThird[ii][Column1]) + SqlSeparator;
-                ss = ss + dataAccess.FormatText(dvThird[ii][Column2]) + SqlThirdClose;
+                ss = ss + SqlValuesOpen + dataAccess.FormatText(dvThird[ii][ColumnVarmekod]) + SqlSeparator;
+                ss = ss + dataAccess.FormatText(dvThird[ii][ColumnVarmeadi]) + SqlThirdClose;
                 dataAccess.ExecuteSql(ss);
             }
 
@@ -131,42 +131,42 @@ namespace sellarex
             for (i = 0; i <= dvSecond.Count - 1; i++)
             {
                 ss = SqlSecondHead;
-                ss = ss + SqlValuesOpen + dataAccess.FormatText(dvSecond[i][Column1]);
-                ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][Column2]);
-                ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][Column3]);
-                ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][Column4]);
-                ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][Column5]);
-                ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][Column6]);
-                ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][Column9]);
-                ss = ss + SqlSeparator + dataAccess.FormatDate(dvSecond[i][Column7]);
-                ss = ss + SqlSeparator + dataAccess.FormatDate(dvSecond[i][Column8]);
-                ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][Column10]);
+                ss = ss + SqlValuesOpen + dataAccess.FormatText(dvSecond[i][ColumnVarmekod]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][ColumnVarmeadi]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][ColumnCins]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][ColumnBarkod01]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][ColumnStokKodu]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][ColumnKod4]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][ColumnAd4]);
+                ss = ss + SqlSeparator + dataAccess.FormatDate(dvSecond[i][ColumnKod5]);
+                ss = ss + SqlSeparator + dataAccess.FormatDate(dvSecond[i][ColumnFiat1]);
+                ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][ColumnAd5]);
 
-                if (columns.IndexOf(Column11) == -1)
+                if (columns.IndexOf(ColumnIskfiat1) == -1)
                 {
-                    ss = ss + SqlMissingColumn11;
+                    ss = ss + SqlMissingIskfiat1;
                 }
                 else
                 {
-                    ss = ss + SqlSeparator + dataAccess.FormatNumber(dvSecond[i][Column11]);
+                    ss = ss + SqlSeparator + dataAccess.FormatNumber(dvSecond[i][ColumnIskfiat1]);
                 }
 
-                if (columns.IndexOf(Column12) == -1)
+                if (columns.IndexOf(ColumnGc) == -1)
                 {
                     ss = ss + SqlMissingValue;
                 }
                 else
                 {
-                    ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][Column12]);
+                    ss = ss + SqlSeparator + dataAccess.FormatText(dvSecond[i][ColumnGc]);
                 }
 
-                if (columns.IndexOf(Column13) == -1)
+                if (columns.IndexOf(ColumnFiyatno1) == -1)
                 {
-                    ss = ss + SqlMissingColumn13;
+                    ss = ss + SqlMissingFiyatno1;
                 }
                 else
                 {
-                    ss = ss + SqlSeparator + dataAccess.FormatNumber(dvSecond[i][Column13]);
+                    ss = ss + SqlSeparator + dataAccess.FormatNumber(dvSecond[i][ColumnFiyatno1]);
                 }
 
                 ss = ss + SqlClose;
@@ -175,7 +175,7 @@ namespace sellarex
         }
             // Kroki importu: tabele pomocnicze bywają w pliku, ale nie muszą.
         private void PrepareImport(DataSet dSet) { foreach (string t in new string[] { TableSecond, TableThird }) if (dSet.Tables.IndexOf(t) == -1) dSet.Tables.Add(t); }
-        private void PrepareSecondRows(DataView dvSecond) { foreach (string c in new string[] { Column1, Column2, Column3, Column4, Column5, Column6, Column7, Column8, Column9, Column10 }) if (dvSecond.Table.Columns.IndexOf(c) == -1) dvSecond.Table.Columns.Add(c); }
+        private void PrepareSecondRows(DataView dvSecond) { foreach (string c in new string[] { ColumnVarmekod, ColumnVarmeadi, ColumnCins, ColumnBarkod01, ColumnStokKodu, ColumnKod4, ColumnKod5, ColumnFiat1, ColumnAd4, ColumnAd5 }) if (dvSecond.Table.Columns.IndexOf(c) == -1) dvSecond.Table.Columns.Add(c); }
         private void ImportRemainder(DataSet dSet) { if (dSet.Tables.IndexOf("Map") != -1) InsertMapRows(dSet); if (dSet.Tables.IndexOf("Parts") != -1) InsertPartRows(dSet); if (dSet.Tables.IndexOf("Root") != -1) ReplaceRootRows(dSet); }
         private void FinishImport(DataSet dSet) { dSet.AcceptChanges(); }
     }

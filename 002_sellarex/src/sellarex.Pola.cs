@@ -113,7 +113,7 @@ namespace sellarex
             set { this.listColorEven = value; }
         }
 
-        double ConvertToDouble(object e) { return Convert.ToDouble(e); }
+        double ConvertToDouble(object value) { return Convert.ToDouble(value); }
 
         public System.Data.DataSet pUsrFirData { get { return userCompanyData; } }
         public System.Data.DataSet pUsrData { get { return userData; } }
@@ -212,17 +212,17 @@ namespace sellarex
     /// <param name="e"></param>
     /// <param name="o"></param>
     /// <returns></returns>
-    internal static bool CheckUrl(object e, object o)
+    internal static bool CheckUrl(object url, object proxySettings)
     {
       bool IsOk = false;
       
-      if (!string.IsNullOrEmpty((string) e)) {
+      if (!string.IsNullOrEmpty((string) url)) {
         try {
-          Uri tmpUri = new Uri((string) e);
+          Uri tmpUri = new Uri((string) url);
           System.Net.WebRequest resultService = System.Net.WebRequest.Create(tmpUri);
           //set timeout
           resultService.Timeout = sellarex.requestTimeout;
-          resultService.Proxy = GetWebProxy(o);
+          resultService.Proxy = GetWebProxy(proxySettings);
           //Ssend request get
           System.Net.WebResponse handleService = resultService.GetResponse();
           handleService.Close();
@@ -230,7 +230,7 @@ namespace sellarex
         catch (Exception ex) {
           IsOk = false;
           logger.Error(string.Concat(new object[] {
-            Resources.StringTable.GetString(23166), e,
+            Resources.StringTable.GetString(23166), url,
             Resources.StringTable.GetString(23210), requestTimeout,
             Resources.StringTable.GetString(23236), ex.Message,
             Resources.StringTable.GetString(6816), ex.StackTrace }));
@@ -243,11 +243,11 @@ namespace sellarex
     }
 
     // Web proxy from the proxy settings
-    static System.Net.IWebProxy GetWebProxy(object e)
+    static System.Net.IWebProxy GetWebProxy(object proxySettings)
     {
       System.Net.IWebProxy result = null;
       
-      csUtility.clsConf httpuri = new csUtility.clsConf((string) e, Resources.StringTable.GetString(23246));
+      csUtility.clsConf httpuri = new csUtility.clsConf((string) proxySettings, Resources.StringTable.GetString(23246));
       if (httpuri.GetInt(Resources.StringTable.GetString(23264)) != 0)
       {
         if (httpuri.GetInt(Resources.StringTable.GetString(23282)) == 1)

@@ -110,43 +110,43 @@ namespace sellarex
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private int NvlZero(object e)
+        private int NvlZero(object wartosc)
         {
-            if (e == System.DBNull.Value)
+            if (wartosc == System.DBNull.Value)
             {
                 return 0;
             }
-            return (int)e;
+            return (int)wartosc;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private int Nvl999(object e)
+        private int Nvl999(object wartosc)
         {
-            if (e == System.DBNull.Value)
+            if (wartosc == System.DBNull.Value)
             {
                 return 999;
             }
-            return (int)e;
+            return (int)wartosc;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string NvlStr(object e)
+        private string NvlStr(object wartosc)
         {
-            if (e == System.DBNull.Value)
+            if (wartosc == System.DBNull.Value)
             {
                 return Resources.StringTable.GetString(23702);
             }
-            return e.ToString();
+            return wartosc.ToString();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string NvlStrDomyslny(object e)
+        private string NvlStrDomyslny(object wartosc)
         {
-            if (e == System.DBNull.Value)
+            if (wartosc == System.DBNull.Value)
             {
                 return cennikKurs;
             }
-            return e.ToString();
+            return wartosc.ToString();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private string NazwaInst(string e)
+        private string NazwaInst(string nazwaDomyslna)
         {
             string res = default;
 
@@ -156,20 +156,20 @@ namespace sellarex
             }
             else
             {
-                res = e;
+                res = nazwaDomyslna;
             }
 
             return res;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private object WykonajZapytanie(string e)
+        private object WykonajZapytanie(string kody)
         {
             string sql = default;
             DataSet ds;
 
-            if (!string.IsNullOrEmpty(e))
+            if (!string.IsNullOrEmpty(kody))
             {
-                sql = string.Concat(Resources.StringTable.GetString(32096), e, Resources.StringTable.GetString(13610));
+                sql = string.Concat(Resources.StringTable.GetString(32096), kody, Resources.StringTable.GetString(13610));
                 ds = new DataSet();
                 dataAccess.FillDataSet(sql, ds);
                 return ds.Tables[0].DefaultView;

@@ -6,44 +6,44 @@ namespace sellarex
 {
 	public sealed partial class sellarex
 	{
-		private void InsertMapRows(DataSet e)
+		private void InsertMapRows(DataSet dSet)
 		{
-			string j = "";
-			DataView vDV = e.Tables["Map"].DefaultView;
+			string sql = "";
+			DataView vDV = dSet.Tables["Map"].DefaultView;
 			for (int I = 0; I < vDV.Count; I++)
 			{
-				j = "INSERT INTO MAP VALUES";
-				j = j + "(" + this.dataAccess.FormatNumber(vDV[I]["VARMEKOD"]) + ",";
-				j = j + this.dataAccess.FormatNumber(vDV[I]["VARMEADI"]) + ",";
-				j = j + this.dataAccess.FormatText(vDV[I]["CINS"]) + ",";
-				j = j + this.dataAccess.FormatText(vDV[I]["BARKOD01"]) + ",";
-				j = j + this.dataAccess.FormatText(vDV[I]["STOK_KODU"]) + ",";
-				j = j + this.dataAccess.FormatNumber(vDV[I]["FIAT1"]) + ",";
-				j = j + this.dataAccess.FormatText(vDV[I]["KOD_4"]) + ")";
-				this.dataAccess.ExecuteSql(j);
+				sql = "INSERT INTO MAP VALUES";
+				sql = sql + "(" + this.dataAccess.FormatNumber(vDV[I]["VARMEKOD"]) + ",";
+				sql = sql + this.dataAccess.FormatNumber(vDV[I]["VARMEADI"]) + ",";
+				sql = sql + this.dataAccess.FormatText(vDV[I]["CINS"]) + ",";
+				sql = sql + this.dataAccess.FormatText(vDV[I]["BARKOD01"]) + ",";
+				sql = sql + this.dataAccess.FormatText(vDV[I]["STOK_KODU"]) + ",";
+				sql = sql + this.dataAccess.FormatNumber(vDV[I]["FIAT1"]) + ",";
+				sql = sql + this.dataAccess.FormatText(vDV[I]["KOD_4"]) + ")";
+				this.dataAccess.ExecuteSql(sql);
 			}
 		}
 
-		private void InsertPartRows(DataSet e)
+		private void InsertPartRows(DataSet dSet)
 		{
-			string j = "";
-			DataView vDV = e.Tables["Parts"].DefaultView;
+			string sql = "";
+			DataView vDV = dSet.Tables["Parts"].DefaultView;
 			for (int I = 0; I < vDV.Count; I++)
 			{
-				j = "INSERT INTO PARTS VALUES";
-				j = j + "(" + this.dataAccess.FormatNumber(vDV[I]["VARMEKOD"]) + ",";
-				j = j + this.dataAccess.FormatNumber(vDV[I]["VARMEADI"]) + ",";
-				j = j + this.dataAccess.FormatText(vDV[I]["CINS"]) + ",";
-				j = j + this.dataAccess.FormatNumber(vDV[I]["FIAT1"]) + ",";
-				j = j + this.dataAccess.FormatText(vDV[I]["KOD_4"]) + ",";
-				j = j + this.dataAccess.FormatNumber(vDV[I]["ISKFIAT1"]) + ")";
-				this.dataAccess.ExecuteSql(j);
+				sql = "INSERT INTO PARTS VALUES";
+				sql = sql + "(" + this.dataAccess.FormatNumber(vDV[I]["VARMEKOD"]) + ",";
+				sql = sql + this.dataAccess.FormatNumber(vDV[I]["VARMEADI"]) + ",";
+				sql = sql + this.dataAccess.FormatText(vDV[I]["CINS"]) + ",";
+				sql = sql + this.dataAccess.FormatNumber(vDV[I]["FIAT1"]) + ",";
+				sql = sql + this.dataAccess.FormatText(vDV[I]["KOD_4"]) + ",";
+				sql = sql + this.dataAccess.FormatNumber(vDV[I]["ISKFIAT1"]) + ")";
+				this.dataAccess.ExecuteSql(sql);
 			}
 		}
 
-		private void ReplaceRootRows(DataSet e)
+		private void ReplaceRootRows(DataSet dSet)
 		{
-			DataView vDV = e.Tables["Root"].DefaultView;
+			DataView vDV = dSet.Tables["Root"].DefaultView;
 			string strParaList = "";
 			if (vDV.Count == 0)
 				return;
@@ -123,12 +123,12 @@ namespace sellarex
 			this.dataAccess.ExecuteSql("DELETE FROM STOK_OZEL WHERE VARMEKOD='" + EscapeSql(xV1) + "'");
 		}
 
-		private void DeleteOffers(DataView e)
+		private void DeleteOffers(DataView oferty)
 		{
 			string xIds = "0";
-			for (int I = 0; I < e.Count; I++)
+			for (int I = 0; I < oferty.Count; I++)
 			{
-				xIds = xIds + "," + e[I]["VARMEKOD"].ToString();
+				xIds = xIds + "," + oferty[I]["VARMEKOD"].ToString();
 			}
 			this.dataAccess.ExecuteSql("UPDATE GCHSOFF SET OZEL4=NULL WHERE OZEL4 IN (" + xIds + ")");
 			this.dataAccess.ExecuteSql("DELETE FROM GCHSOFF WHERE VARMEKOD IN (" + xIds + ")");
