@@ -27,7 +27,7 @@ namespace sellarex
 
 		public partial class CENNIKDataTable : DataTable
 		{
-			//! kolumny tabeli CENNIK i ich typy
+			// kolumny tabeli CENNIK i ich typy
 			private static readonly object[] kolumny = {
 				"INDEKS", typeof(string), "NAZWA", typeof(string), "SYMBOL", typeof(string), "KOD", typeof(string),
 				"KOD_EAN", typeof(string), "KOD_KRESKOWY", typeof(string), "FIRMA", typeof(string), "JEDNOSTKA", typeof(string),

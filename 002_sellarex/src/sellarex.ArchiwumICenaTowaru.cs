@@ -24,7 +24,6 @@ namespace sellarex
                     throw new Exception(string.Concat("관리자에게 문의하시기 바랍니다. ", Path.Combine(katalogProgramu, "7z.dll")));
                 }
                 SevenZipExtractor.SetLibraryPath(Path.Combine(katalogProgramu, "7z.dll"));
-                SevenZipExtractor.SetLibraryPath(Path.Combine(katalogProgramu, "7z.dll"));
                 sevenZipExtractor = new SevenZipExtractor(archivePath);
                 if (sevenZipExtractor.ArchiveFileData.Count <= 0)
                 {

@@ -141,7 +141,7 @@ namespace sellarex
 
 #region ========== Ostalo ==========
     // Server certificate validation callback
-    public bool TrustAllCertificateCallback(object sender, System.Security.Cryptography.X509Certificates.X509Certificate cert, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors errors)
+    public bool ValidateServerCertificate(object sender, System.Security.Cryptography.X509Certificates.X509Certificate cert, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors errors)
     {
       // Only a valid, signed certificate is accepted.
       bool valid = errors == System.Net.Security.SslPolicyErrors.None;
@@ -292,7 +292,7 @@ namespace sellarex
       ofertaWaluta = Resources.StringTable.GetString(23702);
       displayRatio = GetDisplayRatio();
 
-      System.Net.ServicePointManager.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(TrustAllCertificateCallback);
+      System.Net.ServicePointManager.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(ValidateServerCertificate);
 
       languageForm = clsLng;
       connection = conn;
