@@ -26,12 +26,4 @@ namespace sellarex
 			return lng == null ? def : lng.GetCaption(key, def);
 		}
 	}
-
-	/// <summary>Wykonanie zapytań przez warstwę danych.</summary>
-	internal static class CommandService
-	{
-		internal static void ExeCommand(zufjG8BJJbThtyJnJd.FV98MIVlMT8A4Eptoc dal, string sql, DataSet ds) { dal.FillDataSet(sql, ds); }
-
-		internal static double ToDateValue(zufjG8BJJbThtyJnJd.FV98MIVlMT8A4Eptoc dal, object o) { return dal.ToDouble(o); }
-	}
 }
