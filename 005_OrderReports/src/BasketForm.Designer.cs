@@ -8,7 +8,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using csUtility ;
 using NLog ;
-using Resources2;
+using OrderReports.Resources;
 
 
 namespace OrderReports
@@ -73,9 +73,9 @@ namespace OrderReports
             this.BasketGrid.BackColor = System.Drawing.Color.WhiteSmoke;
             this.BasketGrid.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.BasketGrid.CaptionBackColor = System.Drawing.Color.White;
-            this.BasketGrid.CaptionFont = new System.Drawing.Font(StringTable.Get(130), 8F);
+            this.BasketGrid.CaptionFont = new System.Drawing.Font(StringTable.GetString(130), 8F);
             this.BasketGrid.CaptionForeColor = System.Drawing.Color.Navy;
-            this.BasketGrid.CaptionText = StringTable.Get(1420);
+            this.BasketGrid.CaptionText = StringTable.GetString(1420);
             this.BasketGrid.DataMember = "";
             this.BasketGrid.ForeColor = System.Drawing.Color.Black;
             this.BasketGrid.GridLineColor = System.Drawing.Color.Black;
@@ -84,7 +84,7 @@ namespace OrderReports
             this.BasketGrid.HeaderForeColor = System.Drawing.Color.Black;
             this.BasketGrid.LinkColor = System.Drawing.Color.Navy;
             this.BasketGrid.Location = new System.Drawing.Point(16, 72);
-            this.BasketGrid.Name = StringTable.Get(1258);
+            this.BasketGrid.Name = StringTable.GetString(1258);
             this.BasketGrid.ParentRowsBackColor = System.Drawing.Color.White;
             this.BasketGrid.ParentRowsForeColor = System.Drawing.Color.Black;
             this.BasketGrid.ReadOnly = true;
@@ -104,13 +104,13 @@ namespace OrderReports
             // RowDeleteItem
             //
             this.RowDeleteItem.Index = 0;
-            this.RowDeleteItem.Text = StringTable.Get(1464);
+            this.RowDeleteItem.Text = StringTable.GetString(1464);
             this.RowDeleteItem.Click += new System.EventHandler(this.OnSelectionChanged);
             //
             // EmptyMenuItem
             //
             this.EmptyMenuItem.Index = 1;
-            this.EmptyMenuItem.Text = StringTable.Get(1480);
+            this.EmptyMenuItem.Text = StringTable.GetString(1480);
             this.EmptyMenuItem.Click += new System.EventHandler(this.OnRowRefresh);
             //
             // HeaderContextMenu
@@ -122,19 +122,19 @@ namespace OrderReports
             // HeaderHideItem
             //
             this.HeaderHideItem.Index = 0;
-            this.HeaderHideItem.Text = StringTable.Get(1498);
+            this.HeaderHideItem.Text = StringTable.GetString(1498);
             this.HeaderHideItem.Click += new System.EventHandler(this.OnTabActivated);
             //
             // HeaderShowItem
             //
             this.HeaderShowItem.Index = 1;
-            this.HeaderShowItem.Text = StringTable.Get(1538);
+            this.HeaderShowItem.Text = StringTable.GetString(1538);
             this.HeaderShowItem.Click += new System.EventHandler(this.OnTabLoad);
             //
             // IconList
             //
             this.IconList.ImageSize = new System.Drawing.Size(24, 24);
-            this.IconList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(StringTable.Get(1580))));
+            this.IconList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(StringTable.GetString(1580))));
             this.IconList.TransparentColor = System.Drawing.Color.Transparent;
             //
             // DetailGrid
@@ -144,13 +144,13 @@ namespace OrderReports
                 | System.Windows.Forms.AnchorStyles.Right)));
             this.DetailGrid.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.DetailGrid.CaptionBackColor = System.Drawing.Color.White;
-            this.DetailGrid.CaptionFont = new System.Drawing.Font(StringTable.Get(130), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.DetailGrid.CaptionFont = new System.Drawing.Font(StringTable.GetString(130), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.DetailGrid.CaptionForeColor = System.Drawing.Color.Navy;
-            this.DetailGrid.CaptionText = StringTable.Get(1628);
+            this.DetailGrid.CaptionText = StringTable.GetString(1628);
             this.DetailGrid.DataMember = "";
             this.DetailGrid.HeaderForeColor = System.Drawing.SystemColors.ControlText;
             this.DetailGrid.Location = new System.Drawing.Point(8, 56);
-            this.DetailGrid.Name = StringTable.Get(1274);
+            this.DetailGrid.Name = StringTable.GetString(1274);
             this.DetailGrid.ReadOnly = true;
             this.DetailGrid.Size = new System.Drawing.Size(768, 201);
             this.DetailGrid.TabIndex = 0;
@@ -163,12 +163,12 @@ namespace OrderReports
             this.RestoreButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.RestoreButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.RestoreButton.Location = new System.Drawing.Point(96, 16);
-            this.RestoreButton.Name = StringTable.Get(1196);
+            this.RestoreButton.Name = StringTable.GetString(1196);
             this.RestoreButton.Size = new System.Drawing.Size(80, 30);
             this.RestoreButton.TabIndex = 0;
-            this.RestoreButton.Text = StringTable.Get(1668);
+            this.RestoreButton.Text = StringTable.GetString(1668);
             this.RestoreButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.HintTip.SetToolTip(this.RestoreButton, StringTable.Get(1682));
+            this.HintTip.SetToolTip(this.RestoreButton, StringTable.GetString(1682));
             this.RestoreButton.Click += new System.EventHandler(this.OnRestoreClick);
             //
             // CancelButton
@@ -176,12 +176,12 @@ namespace OrderReports
             this.CancelButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.CancelButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.CancelButton.Location = new System.Drawing.Point(8, 16);
-            this.CancelButton.Name = StringTable.Get(1174);
+            this.CancelButton.Name = StringTable.GetString(1174);
             this.CancelButton.Size = new System.Drawing.Size(80, 30);
             this.CancelButton.TabIndex = 0;
-            this.CancelButton.Text = StringTable.Get(1734);
+            this.CancelButton.Text = StringTable.GetString(1734);
             this.CancelButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.HintTip.SetToolTip(this.CancelButton, StringTable.Get(1750));
+            this.HintTip.SetToolTip(this.CancelButton, StringTable.GetString(1750));
             this.CancelButton.Click += new System.EventHandler(this.OnSaveRowData);
             //
             // MainToolBar
@@ -199,7 +199,7 @@ namespace OrderReports
             this.MainToolBar.DropDownArrows = true;
             this.MainToolBar.ImageList = this.IconList;
             this.MainToolBar.Location = new System.Drawing.Point(0, 0);
-            this.MainToolBar.Name = StringTable.Get(1814);
+            this.MainToolBar.Name = StringTable.GetString(1814);
             this.MainToolBar.ShowToolTips = true;
             this.MainToolBar.Size = new System.Drawing.Size(792, 36);
             this.MainToolBar.TabIndex = 4;
@@ -212,62 +212,62 @@ namespace OrderReports
             //
             this.AddButton.ImageIndex = 0;
             this.AddButton.Tag = "";
-            this.AddButton.Text = StringTable.Get(1832);
-            this.AddButton.ToolTipText = StringTable.Get(1846);
+            this.AddButton.Text = StringTable.GetString(1832);
+            this.AddButton.ToolTipText = StringTable.GetString(1846);
             //
             // EditButton
             //
             this.EditButton.ImageIndex = 1;
-            this.EditButton.Text = StringTable.Get(1892);
-            this.EditButton.ToolTipText = StringTable.Get(1908);
+            this.EditButton.Text = StringTable.GetString(1892);
+            this.EditButton.ToolTipText = StringTable.GetString(1908);
             //
             // DeleteButton
             //
             this.DeleteButton.ImageIndex = 2;
-            this.DeleteButton.Text = StringTable.Get(1946);
-            this.DeleteButton.ToolTipText = StringTable.Get(1958);
+            this.DeleteButton.Text = StringTable.GetString(1946);
+            this.DeleteButton.ToolTipText = StringTable.GetString(1958);
             //
             // RefreshButton
             //
             this.RefreshButton.DropDownMenu = this.ListMenu;
             this.RefreshButton.ImageIndex = 6;
-            this.RefreshButton.Text = StringTable.Get(1992);
-            this.RefreshButton.ToolTipText = StringTable.Get(2008);
+            this.RefreshButton.Text = StringTable.GetString(1992);
+            this.RefreshButton.ToolTipText = StringTable.GetString(2008);
             //
             // EmptyButton
             //
             this.EmptyButton.ImageIndex = 5;
-            this.EmptyButton.Text = StringTable.Get(2050);
-            this.EmptyButton.ToolTipText = StringTable.Get(2068);
+            this.EmptyButton.Text = StringTable.GetString(2050);
+            this.EmptyButton.ToolTipText = StringTable.GetString(2068);
             //
             // CloseButton
             //
             this.CloseButton.ImageIndex = 8;
-            this.CloseButton.Text = StringTable.Get(2124);
-            this.CloseButton.ToolTipText = StringTable.Get(2140);
+            this.CloseButton.Text = StringTable.GetString(2124);
+            this.CloseButton.ToolTipText = StringTable.GetString(2140);
             //
             // ExportButton
             //
             this.ExportButton.DropDownMenu = this.HeaderContextMenu;
             this.ExportButton.ImageIndex = 4;
-            this.ExportButton.Text = StringTable.Get(2194);
-            this.ExportButton.ToolTipText = StringTable.Get(2208);
+            this.ExportButton.Text = StringTable.GetString(2194);
+            this.ExportButton.ToolTipText = StringTable.GetString(2208);
             //
             // HelpButton
             //
-            this.HelpButton.Text = StringTable.Get(2262);
-            this.HelpButton.ToolTipText = StringTable.Get(2278);
+            this.HelpButton.Text = StringTable.GetString(2262);
+            this.HelpButton.ToolTipText = StringTable.GetString(2278);
             //
             // SelectAllCheckBox
             //
             this.SelectAllCheckBox.Checked = true;
             this.SelectAllCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
             this.SelectAllCheckBox.Location = new System.Drawing.Point(568, 40);
-            this.SelectAllCheckBox.Name = StringTable.Get(1218);
+            this.SelectAllCheckBox.Name = StringTable.GetString(1218);
             this.SelectAllCheckBox.Size = new System.Drawing.Size(88, 24);
             this.SelectAllCheckBox.TabIndex = 5;
-            this.SelectAllCheckBox.Text = StringTable.Get(2316);
-            this.HintTip.SetToolTip(this.SelectAllCheckBox, StringTable.Get(2340));
+            this.SelectAllCheckBox.Text = StringTable.GetString(2316);
+            this.HintTip.SetToolTip(this.SelectAllCheckBox, StringTable.GetString(2340));
             this.SelectAllCheckBox.CheckedChanged += new System.EventHandler(this.OnRefreshClick);
             //
             // ShowDeletedCheckBox
@@ -275,10 +275,10 @@ namespace OrderReports
             this.ShowDeletedCheckBox.Checked = true;
             this.ShowDeletedCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
             this.ShowDeletedCheckBox.Location = new System.Drawing.Point(664, 40);
-            this.ShowDeletedCheckBox.Name = StringTable.Get(1240);
+            this.ShowDeletedCheckBox.Name = StringTable.GetString(1240);
             this.ShowDeletedCheckBox.TabIndex = 6;
-            this.ShowDeletedCheckBox.Text = StringTable.Get(2392);
-            this.HintTip.SetToolTip(this.ShowDeletedCheckBox, StringTable.Get(2410));
+            this.ShowDeletedCheckBox.Text = StringTable.GetString(2392);
+            this.HintTip.SetToolTip(this.ShowDeletedCheckBox, StringTable.GetString(2410));
             this.ShowDeletedCheckBox.CheckedChanged += new System.EventHandler(this.OnReloadClick);
             //
             // MainTabs
@@ -289,7 +289,7 @@ namespace OrderReports
             this.MainTabs.Controls.Add(this.ItemsTab);
             this.MainTabs.Controls.Add(this.SettingsTab);
             this.MainTabs.Location = new System.Drawing.Point(0, 248);
-            this.MainTabs.Name = StringTable.Get(2456);
+            this.MainTabs.Name = StringTable.GetString(2456);
             this.MainTabs.SelectedIndex = 0;
             this.MainTabs.Size = new System.Drawing.Size(792, 304);
             this.MainTabs.TabIndex = 1;
@@ -300,20 +300,20 @@ namespace OrderReports
             this.ItemsTab.Controls.Add(this.CancelButton);
             this.ItemsTab.Controls.Add(this.RestoreButton);
             this.ItemsTab.Location = new System.Drawing.Point(4, 22);
-            this.ItemsTab.Name = StringTable.Get(1372);
+            this.ItemsTab.Name = StringTable.GetString(1372);
             this.ItemsTab.Size = new System.Drawing.Size(784, 278);
             this.ItemsTab.TabIndex = 0;
-            this.ItemsTab.Text = StringTable.Get(2482);
+            this.ItemsTab.Text = StringTable.GetString(2482);
             //
             // SettingsTab
             //
             this.SettingsTab.Controls.Add(this.secondaryGrid);
             this.SettingsTab.Controls.Add(this.ApplyButton);
             this.SettingsTab.Location = new System.Drawing.Point(4, 22);
-            this.SettingsTab.Name = StringTable.Get(1396);
+            this.SettingsTab.Name = StringTable.GetString(1396);
             this.SettingsTab.Size = new System.Drawing.Size(784, 278);
             this.SettingsTab.TabIndex = 1;
-            this.SettingsTab.Text = StringTable.Get(2500);
+            this.SettingsTab.Text = StringTable.GetString(2500);
             //
             // secondaryGrid
             //
@@ -322,13 +322,13 @@ namespace OrderReports
                 | System.Windows.Forms.AnchorStyles.Right)));
             this.secondaryGrid.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.secondaryGrid.CaptionBackColor = System.Drawing.Color.White;
-            this.secondaryGrid.CaptionFont = new System.Drawing.Font(StringTable.Get(130), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.secondaryGrid.CaptionFont = new System.Drawing.Font(StringTable.GetString(130), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.secondaryGrid.CaptionForeColor = System.Drawing.Color.Navy;
-            this.secondaryGrid.CaptionText = StringTable.Get(2524);
+            this.secondaryGrid.CaptionText = StringTable.GetString(2524);
             this.secondaryGrid.DataMember = "";
             this.secondaryGrid.HeaderForeColor = System.Drawing.SystemColors.ControlText;
             this.secondaryGrid.Location = new System.Drawing.Point(8, 56);
-            this.secondaryGrid.Name = StringTable.Get(1296);
+            this.secondaryGrid.Name = StringTable.GetString(1296);
             this.secondaryGrid.ReadOnly = true;
             this.secondaryGrid.Size = new System.Drawing.Size(768, 200);
             this.secondaryGrid.TabIndex = 1;
@@ -339,12 +339,12 @@ namespace OrderReports
             this.ApplyButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.ApplyButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.ApplyButton.Location = new System.Drawing.Point(8, 16);
-            this.ApplyButton.Name = StringTable.Get(1152);
+            this.ApplyButton.Name = StringTable.GetString(1152);
             this.ApplyButton.Size = new System.Drawing.Size(88, 30);
             this.ApplyButton.TabIndex = 0;
-            this.ApplyButton.Text = StringTable.Get(2586);
+            this.ApplyButton.Text = StringTable.GetString(2586);
             this.ApplyButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.HintTip.SetToolTip(this.ApplyButton, StringTable.Get(2604));
+            this.HintTip.SetToolTip(this.ApplyButton, StringTable.GetString(2604));
             this.ApplyButton.Click += new System.EventHandler(this.OnRowSelected);
             //
             // TabIcons
@@ -362,10 +362,10 @@ namespace OrderReports
             //
             this.BrowseButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.BrowseButton.Location = new System.Drawing.Point(536, 40);
-            this.BrowseButton.Name = StringTable.Get(108);
+            this.BrowseButton.Name = StringTable.GetString(108);
             this.BrowseButton.Size = new System.Drawing.Size(0, 0);
             this.BrowseButton.TabIndex = 7;
-            this.BrowseButton.Text = StringTable.Get(108);
+            this.BrowseButton.Text = StringTable.GetString(108);
             //
             // ColumnContextMenu
             //
@@ -377,19 +377,19 @@ namespace OrderReports
             // ColumnCloseItem
             //
             this.ColumnCloseItem.Index = 0;
-            this.ColumnCloseItem.Text = StringTable.Get(2676);
+            this.ColumnCloseItem.Text = StringTable.GetString(2676);
             this.ColumnCloseItem.Click += new System.EventHandler(this.OnExitClick);
             //
             // ColumnHideItem
             //
             this.ColumnHideItem.Index = 1;
-            this.ColumnHideItem.Text = StringTable.Get(2720);
+            this.ColumnHideItem.Text = StringTable.GetString(2720);
             this.ColumnHideItem.Click += new System.EventHandler(this.OnHelpClick);
             //
             // ColumnShowItem
             //
             this.ColumnShowItem.Index = 2;
-            this.ColumnShowItem.Text = StringTable.Get(2764);
+            this.ColumnShowItem.Text = StringTable.GetString(2764);
             this.ColumnShowItem.Click += new System.EventHandler(this.OnPrintClick);
             //
             // BasketForm
@@ -404,9 +404,9 @@ namespace OrderReports
             this.Controls.Add(this.BasketGrid);
             this.Controls.Add(this.MainTabs);
             this.MinimumSize = new System.Drawing.Size(750, 550);
-            this.Name = StringTable.Get(2804);
+            this.Name = StringTable.GetString(2804);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = StringTable.Get(2822);
+            this.Text = StringTable.GetString(2822);
             this.Load += new System.EventHandler(this.OnFilterClick);
             ((System.ComponentModel.ISupportInitialize)(this.BasketGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.DetailGrid)).EndInit();

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Resources2;
+using OrderReports.Resources;
 namespace OrderReports
 {
 	public sealed partial class BasketForm : System.Windows.Forms.Form
@@ -41,21 +41,21 @@ namespace OrderReports
 				PDENt = pCenDetNet;
 			}
 			
-			if (CachedView == null || CachedView.Count == 0 || (int)CachedView[0][StringTable.Get(3274)] != NumerDok) {
+			if (CachedView == null || CachedView.Count == 0 || (int)CachedView[0][StringTable.GetString(3274)] != NumerDok) {
 				LoadDocument(NumerDok);
 			}
-			CachedView.Sort = StringTable.Get(2924);
+			CachedView.Sort = StringTable.GetString(2924);
 			int Wiersz = CachedView.Find(TowKod);
 			
 			if (Wiersz != -1) {
-				PozId = DataAccess.ToLong(CachedView[Wiersz][StringTable.Get(3960)]);
-				nIleFak = Convert.ToInt32(DataAccess.ToLong(CachedView[Wiersz][StringTable.Get(2988)]));
-				nIlePar = Convert.ToInt32(DataAccess.ToLong(CachedView[Wiersz][StringTable.Get(2974)]));
+				PozId = DataAccess.ToLong(CachedView[Wiersz][StringTable.GetString(3960)]);
+				nIleFak = Convert.ToInt32(DataAccess.ToLong(CachedView[Wiersz][StringTable.GetString(2988)]));
+				nIlePar = Convert.ToInt32(DataAccess.ToLong(CachedView[Wiersz][StringTable.GetString(2974)]));
 				
 				if (WskPyt) {
-					string m1 = LanguageForm.GetMessage(Name + StringTable.Get(3968), StringTable.Get(4000));
-					m1 = m1.Replace(StringTable.Get(4152), TowInd);
-					string tp = LanguageForm.GetCaption(Name + StringTable.Get(3968), StringTable.Get(3392));
+					string m1 = LanguageForm.GetMessage(Name + StringTable.GetString(3968), StringTable.GetString(4000));
+					m1 = m1.Replace(StringTable.GetString(4152), TowInd);
+					string tp = LanguageForm.GetCaption(Name + StringTable.GetString(3968), StringTable.GetString(3392));
 					odp = MessageBox.Show(m1, tp, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 					
 					if (System.Windows.Forms.DialogResult.Yes != odp) {
@@ -81,9 +81,9 @@ namespace OrderReports
 					try {
 						mIleFak = ValidateQuantity(nIleFak);
 					} catch {
-						string text = LanguageForm.GetMessage(Name + StringTable.Get(4172), StringTable.Get(4204));
-						text = text.Replace(StringTable.Get(4312), nIleFak.ToString());
-						string ate = LanguageForm.GetCaption(Name + StringTable.Get(4172), StringTable.Get(850));
+						string text = LanguageForm.GetMessage(Name + StringTable.GetString(4172), StringTable.GetString(4204));
+						text = text.Replace(StringTable.GetString(4312), nIleFak.ToString());
+						string ate = LanguageForm.GetCaption(Name + StringTable.GetString(4172), StringTable.GetString(850));
 						MessageBox.Show(text, ate, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						Add = false;
 						nIleFak = 1;
@@ -92,9 +92,9 @@ namespace OrderReports
 					try {
 						mIlePar = ValidateQuantity(nIlePar);
 					} catch {
-						string text = LanguageForm.GetMessage(Name + StringTable.Get(4172), StringTable.Get(4204));
-						text = text.Replace(StringTable.Get(4312), nIlePar.ToString());
-						string ate = LanguageForm.GetCaption(Name + StringTable.Get(4172), StringTable.Get(850));
+						string text = LanguageForm.GetMessage(Name + StringTable.GetString(4172), StringTable.GetString(4204));
+						text = text.Replace(StringTable.GetString(4312), nIlePar.ToString());
+						string ate = LanguageForm.GetCaption(Name + StringTable.GetString(4172), StringTable.GetString(850));
 						MessageBox.Show(text, ate, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						Add = false;
 						nIlePar = 1;
@@ -106,20 +106,20 @@ namespace OrderReports
 					
 					if (mIleFak > 0) {
 						if (iloscMinimalna > 1 && mIleFak < iloscMinimalna) {
-							string text = LanguageForm.GetMessage(Name + StringTable.Get(4330), StringTable.Get(4374));
-							text = text.Replace(StringTable.Get(4312), mIleFak.ToString());
-							text = text.Replace(StringTable.Get(4554), iloscMinimalna.ToString());
-							string ate = LanguageForm.GetCaption(Name + StringTable.Get(4330), StringTable.Get(850));
+							string text = LanguageForm.GetMessage(Name + StringTable.GetString(4330), StringTable.GetString(4374));
+							text = text.Replace(StringTable.GetString(4312), mIleFak.ToString());
+							text = text.Replace(StringTable.GetString(4554), iloscMinimalna.ToString());
+							string ate = LanguageForm.GetCaption(Name + StringTable.GetString(4330), StringTable.GetString(850));
 							MessageBox.Show(text, ate, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							Add = false;
 							nIleFak = iloscMinimalna;
 						}
 						
 						if (iloscKrotnosc > 1 && mIleFak % iloscKrotnosc != 0) {
-							string text = LanguageForm.GetMessage(Name + StringTable.Get(4568), StringTable.Get(4610));
-							text = text.Replace(StringTable.Get(4312), mIleFak.ToString());
-							text = text.Replace(StringTable.Get(4744), iloscKrotnosc.ToString());
-							string ate = LanguageForm.GetCaption(Name + StringTable.Get(4568), StringTable.Get(850));
+							string text = LanguageForm.GetMessage(Name + StringTable.GetString(4568), StringTable.GetString(4610));
+							text = text.Replace(StringTable.GetString(4312), mIleFak.ToString());
+							text = text.Replace(StringTable.GetString(4744), iloscKrotnosc.ToString());
+							string ate = LanguageForm.GetCaption(Name + StringTable.GetString(4568), StringTable.GetString(850));
 							MessageBox.Show(text, ate, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							Add = false;
 							nIleFak = Convert.ToInt32(Convert.ToDouble(iloscKrotnosc) * Math.Ceiling(Convert.ToDouble(mIleFak) / Convert.ToDouble(iloscKrotnosc)));
@@ -128,20 +128,20 @@ namespace OrderReports
 					
 					if (mIlePar > 0) {
 						if (iloscMinimalna > 1 && mIlePar < iloscMinimalna) {
-							string text = LanguageForm.GetMessage(Name + StringTable.Get(4330), StringTable.Get(4374));
-							text = text.Replace(StringTable.Get(4312), mIlePar.ToString());
-							text = text.Replace(StringTable.Get(4554), iloscMinimalna.ToString());
-							string ate = LanguageForm.GetCaption(Name + StringTable.Get(4330), StringTable.Get(850));
+							string text = LanguageForm.GetMessage(Name + StringTable.GetString(4330), StringTable.GetString(4374));
+							text = text.Replace(StringTable.GetString(4312), mIlePar.ToString());
+							text = text.Replace(StringTable.GetString(4554), iloscMinimalna.ToString());
+							string ate = LanguageForm.GetCaption(Name + StringTable.GetString(4330), StringTable.GetString(850));
 							MessageBox.Show(text, ate, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							Add = false;
 							nIlePar = iloscMinimalna;
 						}
 						
 						if (iloscKrotnosc > 1 && mIlePar % iloscKrotnosc != 0) {
-							string text = LanguageForm.GetMessage(Name + StringTable.Get(4568), StringTable.Get(4610));
-							text = text.Replace(StringTable.Get(4312), mIlePar.ToString());
-							text = text.Replace(StringTable.Get(4744), iloscKrotnosc.ToString());
-							string ate = LanguageForm.GetCaption(Name + StringTable.Get(4568), StringTable.Get(850));
+							string text = LanguageForm.GetMessage(Name + StringTable.GetString(4568), StringTable.GetString(4610));
+							text = text.Replace(StringTable.GetString(4312), mIlePar.ToString());
+							text = text.Replace(StringTable.GetString(4744), iloscKrotnosc.ToString());
+							string ate = LanguageForm.GetCaption(Name + StringTable.GetString(4568), StringTable.GetString(850));
 							MessageBox.Show(text, ate, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							Add = false;
 							nIlePar = Convert.ToInt32(Convert.ToDouble(iloscKrotnosc) * Math.Ceiling(Convert.ToDouble(mIlePar) / Convert.ToDouble(iloscKrotnosc)));

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
-using Resources2;
+using OrderReports.Resources;
 
 namespace OrderReports
 {
@@ -16,10 +16,10 @@ namespace OrderReports
 
             DialogResult answer = MessageBox.Show(
                 string.Format(
-                    LanguageForm.GetText(Name + StringTable.Myu82pVkmE(3290), StringTable.Myu82pVkmE(3320)),
-                    StringTable.Myu82pVkmE(3386),
+                    LanguageForm.GetText(Name + StringTable.GetString(3290), StringTable.GetString(3320)),
+                    StringTable.GetString(3386),
                     id.ToString()),
-                LanguageForm.GetCaption(Name + StringTable.Myu82pVkmE(3290), StringTable.Myu82pVkmE(3392)),
+                LanguageForm.GetCaption(Name + StringTable.GetString(3290), StringTable.GetString(3392)),
                 MessageBoxButtons.YesNo,
                 MessageBoxIcon.Question);
             if (answer != DialogResult.Yes)
@@ -27,8 +27,8 @@ namespace OrderReports
                 return;
             }
 
-            commands[0] = string.Format(StringTable.Myu82pVkmE(3410), id.ToString(), "");
-            commands[1] = string.Format(StringTable.Myu82pVkmE(3484), id.ToString(), "");
+            commands[0] = string.Format(StringTable.GetString(3410), id.ToString(), "");
+            commands[1] = string.Format(StringTable.GetString(3484), id.ToString(), "");
             if (!DataAccess.ExecuteBatch(this, commands))
             {
                 return;
@@ -59,8 +59,8 @@ namespace OrderReports
         public void AddKosz(string pWalKod, string KhOdb)
         {
             DateTime now = DateTime.Now;
-            string dateText = now.ToString(StringTable.Myu82pVkmE(3550));
-            long basketId = DataAccess.ToLong(DataAccess.GetScalar(NextIdSql(StringTable.Myu82pVkmE(3274))));
+            string dateText = now.ToString(StringTable.GetString(3550));
+            long basketId = DataAccess.ToLong(DataAccess.GetScalar(NextIdSql(StringTable.GetString(3274))));
             object input = dateText;
             if (!Texts.TryGetInput(ref input))
             {
@@ -68,15 +68,15 @@ namespace OrderReports
             }
             dateText = input.ToString();
 
-            string sql = StringTable.Myu82pVkmE(3570);
-            sql = string.Concat(sql, StringTable.Myu82pVkmE(3708));
+            string sql = StringTable.GetString(3570);
+            sql = string.Concat(sql, StringTable.GetString(3708));
             FbCommand command = new FbCommand(sql, Connection);
-            command.Parameters.Add(StringTable.Myu82pVkmE(3838), FbDbType.Integer).Value = basketId;
-            command.Parameters.Add(StringTable.Myu82pVkmE(3856), FbDbType.VarChar, 6).Value = ExportFolder;
-            command.Parameters.Add(StringTable.Myu82pVkmE(3876), FbDbType.VarChar, 30).Value = dateText;
-            command.Parameters.Add(StringTable.Myu82pVkmE(3894), FbDbType.Date).Value = DateTime.Now;
-            command.Parameters.Add(StringTable.Myu82pVkmE(3914), FbDbType.VarChar, 6).Value = KhOdb;
-            command.Parameters.Add(StringTable.Myu82pVkmE(3934), FbDbType.VarChar, 50).Value = Environment.UserName;
+            command.Parameters.Add(StringTable.GetString(3838), FbDbType.Integer).Value = basketId;
+            command.Parameters.Add(StringTable.GetString(3856), FbDbType.VarChar, 6).Value = ExportFolder;
+            command.Parameters.Add(StringTable.GetString(3876), FbDbType.VarChar, 30).Value = dateText;
+            command.Parameters.Add(StringTable.GetString(3894), FbDbType.Date).Value = DateTime.Now;
+            command.Parameters.Add(StringTable.GetString(3914), FbDbType.VarChar, 6).Value = KhOdb;
+            command.Parameters.Add(StringTable.GetString(3934), FbDbType.VarChar, 50).Value = Environment.UserName;
             if (!DataAccess.Execute(command))
             {
                 return;

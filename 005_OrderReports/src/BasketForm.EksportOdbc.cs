@@ -13,7 +13,7 @@ using NLog.Targets;
 using FirebirdSql.Data.FirebirdClient;
 using prisanex;
 using sellarex;
-using Resources2;
+using OrderReports.Resources;
 
 namespace OrderReports
 {
@@ -31,9 +31,9 @@ namespace OrderReports
 
             OdbcConnection cn = null;
 
-            plik1 = StringTable.Myu82pVkmE(7006) + idKlienta.PadLeft(6, '0') + StringTable.Myu82pVkmE(7012);
+            plik1 = StringTable.GetString(7006) + idKlienta.PadLeft(6, '0') + StringTable.GetString(7012);
 
-            plik2 = StringTable.Myu82pVkmE(7006) + idKlienta.PadLeft(6, '0') + StringTable.Myu82pVkmE(7018);
+            plik2 = StringTable.GetString(7006) + idKlienta.PadLeft(6, '0') + StringTable.GetString(7018);
 
             tabela1 = "";
 
@@ -41,20 +41,20 @@ namespace OrderReports
 
             if (X2YOS6jbhI.Count == 0)
             {
-                komunikat = LanguageForm.GetText(this.Name + StringTable.Myu82pVkmE(7024), StringTable.Myu82pVkmE(7064));
+                komunikat = LanguageForm.GetText(this.Name + StringTable.GetString(7024), StringTable.GetString(7064));
 
-                tytul = LanguageForm.GetCaption(this.Name + StringTable.Myu82pVkmE(7024), StringTable.Myu82pVkmE(762));
+                tytul = LanguageForm.GetCaption(this.Name + StringTable.GetString(7024), StringTable.GetString(762));
 
                 MessageBox.Show(komunikat, tytul, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
                 return false;
             }
 
-            DeleteTempFile(plik1 + StringTable.Myu82pVkmE(7118), katalog);
+            DeleteTempFile(plik1 + StringTable.GetString(7118), katalog);
 
-            DeleteTempFile(plik2 + StringTable.Myu82pVkmE(7118), katalog);
+            DeleteTempFile(plik2 + StringTable.GetString(7118), katalog);
 
-            polaczenie = StringTable.Myu82pVkmE(7130) + katalog + StringTable.Myu82pVkmE(7312);
+            polaczenie = StringTable.GetString(7130) + katalog + StringTable.GetString(7312);
 
             cn = new OdbcConnection(polaczenie);
 
@@ -66,7 +66,7 @@ namespace OrderReports
             {
                 string opis = ex.Message;
 
-                string naglowek = LanguageForm.GetCaption(this.Name + StringTable.Myu82pVkmE(5432), StringTable.Myu82pVkmE(850));
+                string naglowek = LanguageForm.GetCaption(this.Name + StringTable.GetString(5432), StringTable.GetString(850));
 
                 MessageBox.Show(opis, naglowek, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
@@ -79,13 +79,13 @@ namespace OrderReports
             {
                 DataRowView wiersz = X2YOS6jbhI[il];
 
-                if (wiersz[StringTable.Myu82pVkmE(2988)] != DBNull.Value)
-                    ilosc1 = Convert.ToInt32(wiersz[StringTable.Myu82pVkmE(2988)]);
+                if (wiersz[StringTable.GetString(2988)] != DBNull.Value)
+                    ilosc1 = Convert.ToInt32(wiersz[StringTable.GetString(2988)]);
                 else
                     ilosc1 = 0;
 
-                if (wiersz[StringTable.Myu82pVkmE(2974)] != DBNull.Value)
-                    ilosc2 = Convert.ToInt32(wiersz[StringTable.Myu82pVkmE(2974)]);
+                if (wiersz[StringTable.GetString(2974)] != DBNull.Value)
+                    ilosc2 = Convert.ToInt32(wiersz[StringTable.GetString(2974)]);
                 else
                     ilosc2 = 0;
 
@@ -96,21 +96,21 @@ namespace OrderReports
 
                     if (tabela1 != "")
                     {
-                        SQL = StringTable.Myu82pVkmE(7458) + plik1 + StringTable.Myu82pVkmE(3386);
+                        SQL = StringTable.GetString(7458) + plik1 + StringTable.GetString(3386);
 
-                        SQL += StringTable.Myu82pVkmE(7486) + wiersz[StringTable.Myu82pVkmE(6230)].ToString().Replace("'", "''") + StringTable.Myu82pVkmE(7506);
+                        SQL += StringTable.GetString(7486) + wiersz[StringTable.GetString(6230)].ToString().Replace("'", "''") + StringTable.GetString(7506);
 
-                        SQL += ilosc1.ToString() + StringTable.Myu82pVkmE(7516);
+                        SQL += ilosc1.ToString() + StringTable.GetString(7516);
 
-                        SQL += StringTable.Myu82pVkmE(5138) + wiersz[StringTable.Myu82pVkmE(7524)].ToString().Replace("'", "''") + StringTable.Myu82pVkmE(7532);
+                        SQL += StringTable.GetString(5138) + wiersz[StringTable.GetString(7524)].ToString().Replace("'", "''") + StringTable.GetString(7532);
 
-                        SQL += wiersz[StringTable.Myu82pVkmE(2998)].ToString().Replace(StringTable.Myu82pVkmE(4758), StringTable.Myu82pVkmE(4764)) + StringTable.Myu82pVkmE(7516);
+                        SQL += wiersz[StringTable.GetString(2998)].ToString().Replace(StringTable.GetString(4758), StringTable.GetString(4764)) + StringTable.GetString(7516);
 
-                        SQL += wiersz[StringTable.Myu82pVkmE(3020)].ToString().Replace(StringTable.Myu82pVkmE(4758), StringTable.Myu82pVkmE(4764)) + StringTable.Myu82pVkmE(7516);
+                        SQL += wiersz[StringTable.GetString(3020)].ToString().Replace(StringTable.GetString(4758), StringTable.GetString(4764)) + StringTable.GetString(7516);
 
-                        SQL += StringTable.Myu82pVkmE(5138) + w3dODk60VW.Replace("'", "''") + StringTable.Myu82pVkmE(5138);
+                        SQL += StringTable.GetString(5138) + w3dODk60VW.Replace("'", "''") + StringTable.GetString(5138);
 
-                        SQL += StringTable.Myu82pVkmE(7540);
+                        SQL += StringTable.GetString(7540);
 
                         ExecuteNonQuery(SQL, ref cn);
                     }
@@ -123,21 +123,21 @@ namespace OrderReports
 
                     if (tabela2 != "")
                     {
-                        SQL = StringTable.Myu82pVkmE(7458) + plik2 + StringTable.Myu82pVkmE(3386);
+                        SQL = StringTable.GetString(7458) + plik2 + StringTable.GetString(3386);
 
-                        SQL += StringTable.Myu82pVkmE(7486) + wiersz[StringTable.Myu82pVkmE(6230)].ToString().Replace("'", "''") + StringTable.Myu82pVkmE(7506);
+                        SQL += StringTable.GetString(7486) + wiersz[StringTable.GetString(6230)].ToString().Replace("'", "''") + StringTable.GetString(7506);
 
-                        SQL += ilosc2.ToString() + StringTable.Myu82pVkmE(7516);
+                        SQL += ilosc2.ToString() + StringTable.GetString(7516);
 
-                        SQL += StringTable.Myu82pVkmE(5138) + wiersz[StringTable.Myu82pVkmE(7524)].ToString().Replace("'", "''") + StringTable.Myu82pVkmE(7532);
+                        SQL += StringTable.GetString(5138) + wiersz[StringTable.GetString(7524)].ToString().Replace("'", "''") + StringTable.GetString(7532);
 
-                        SQL += wiersz[StringTable.Myu82pVkmE(2998)].ToString().Replace(StringTable.Myu82pVkmE(4758), StringTable.Myu82pVkmE(4764)) + StringTable.Myu82pVkmE(7516);
+                        SQL += wiersz[StringTable.GetString(2998)].ToString().Replace(StringTable.GetString(4758), StringTable.GetString(4764)) + StringTable.GetString(7516);
 
-                        SQL += wiersz[StringTable.Myu82pVkmE(3020)].ToString().Replace(StringTable.Myu82pVkmE(4758), StringTable.Myu82pVkmE(4764)) + StringTable.Myu82pVkmE(7516);
+                        SQL += wiersz[StringTable.GetString(3020)].ToString().Replace(StringTable.GetString(4758), StringTable.GetString(4764)) + StringTable.GetString(7516);
 
-                        SQL += StringTable.Myu82pVkmE(5138) + w3dODk60VW.Replace("'", "''") + StringTable.Myu82pVkmE(5138);
+                        SQL += StringTable.GetString(5138) + w3dODk60VW.Replace("'", "''") + StringTable.GetString(5138);
 
-                        SQL += StringTable.Myu82pVkmE(7540);
+                        SQL += StringTable.GetString(7540);
 
                         ExecuteNonQuery(SQL, ref cn);
                     }

@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.Odbc;
 using System.IO;
 using System.Windows.Forms;
-using Resources2;
+using OrderReports.Resources;
 
 namespace OrderReports
 {
@@ -15,38 +15,38 @@ namespace OrderReports
 			Cursor = Cursors.WaitCursor;
 			if (CachedView.Count == 0)
 			{
-				string message = LanguageForm.GetMessage(Name + StringTable.Get(7024), StringTable.Get(7064));
-				string caption = LanguageForm.GetCaption(Name + StringTable.Get(7024), StringTable.Get(762));
+				string message = LanguageForm.GetMessage(Name + StringTable.GetString(7024), StringTable.GetString(7064));
+				string caption = LanguageForm.GetCaption(Name + StringTable.GetString(7024), StringTable.GetString(762));
 				MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				Cursor = Cursors.Default;
 				return false;
 			}
 
-			CachedView.RowFilter = StringTable.Get(7694);
-			string text = StringTable.Get(7566);
+			CachedView.RowFilter = StringTable.GetString(7694);
+			string text = StringTable.GetString(7566);
 			if (CachedView.Count > 0)
 			{
-				string separator = StringTable.Get(7670);
+				string separator = StringTable.GetString(7670);
 				for (Int32 i = 0; i < CachedView.Count; i++)
 				{
 					DataRowView row = CachedView[i];
 					int amount = 0;
-					if (row[StringTable.Get(2988)] != DBNull.Value)
+					if (row[StringTable.GetString(2988)] != DBNull.Value)
 					{
-						amount = Convert.ToInt32(row[StringTable.Get(2988)]);
+						amount = Convert.ToInt32(row[StringTable.GetString(2988)]);
 					}
 
-					string line = row[StringTable.Get(6230)].ToString() + separator + amount.ToString();
-					line += separator + (row[StringTable.Get(7524)] == DBNull.Value ? "" : row[StringTable.Get(7524)].ToString());
-					line += separator + (row[StringTable.Get(2998)] == DBNull.Value ? "" : row[StringTable.Get(2998)].ToString());
-					line += separator + (row[StringTable.Get(3020)] == DBNull.Value ? "" : row[StringTable.Get(3020)].ToString());
+					string line = row[StringTable.GetString(6230)].ToString() + separator + amount.ToString();
+					line += separator + (row[StringTable.GetString(7524)] == DBNull.Value ? "" : row[StringTable.GetString(7524)].ToString());
+					line += separator + (row[StringTable.GetString(2998)] == DBNull.Value ? "" : row[StringTable.GetString(2998)].ToString());
+					line += separator + (row[StringTable.GetString(3020)] == DBNull.Value ? "" : row[StringTable.GetString(3020)].ToString());
 					line += separator + FallbackText;
-					line += separator + (row[StringTable.Get(7676)] == DBNull.Value ? "" : row[StringTable.Get(7676)].ToString());
-					line += separator + (row[StringTable.Get(6262)] == DBNull.Value ? "" : row[StringTable.Get(6262)].ToString());
+					line += separator + (row[StringTable.GetString(7676)] == DBNull.Value ? "" : row[StringTable.GetString(7676)].ToString());
+					line += separator + (row[StringTable.GetString(6262)] == DBNull.Value ? "" : row[StringTable.GetString(6262)].ToString());
 
 					if (text.Length > 0)
 					{
-						text += StringTable.Get(7712);
+						text += StringTable.GetString(7712);
 					}
 					text += line;
 				}
@@ -62,21 +62,21 @@ namespace OrderReports
 		{
 			try {
 				// SQLite (unixODBC): jak w sterowniku DBF tabela to osobny plik <katalog>/<tabela>.dbf - dołączony pod nazwą tabeli
-				new OdbcCommand("ATTACH DATABASE '" + (folder + StringTable.Get(7560) + fileName + StringTable.Get(7118)).Replace("'", "''") + "' AS " + fileName, connDataSH).ExecuteNonQuery();
-				OdbcCommand cmdDataSH = new OdbcCommand(StringTable.Get(7720) + fileName + "." + fileName + StringTable.Get(7750), connDataSH);
+				new OdbcCommand("ATTACH DATABASE '" + (folder + StringTable.GetString(7560) + fileName + StringTable.GetString(7118)).Replace("'", "''") + "' AS " + fileName, connDataSH).ExecuteNonQuery();
+				OdbcCommand cmdDataSH = new OdbcCommand(StringTable.GetString(7720) + fileName + "." + fileName + StringTable.GetString(7750), connDataSH);
 				cmdDataSH.ExecuteNonQuery();
 			} catch (OdbcException exDataSH) {
 				string errorMessageDataSH = exDataSH.Message;
-				string technicalMessageDataSH = LanguageForm.GetCaption(Name + StringTable.Get(5432), StringTable.Get(850));
+				string technicalMessageDataSH = LanguageForm.GetCaption(Name + StringTable.GetString(5432), StringTable.GetString(850));
 				MessageBox.Show(errorMessageDataSH, technicalMessageDataSH, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return string.Empty;
 			}
-			return folder + StringTable.Get(7560) + fileName + StringTable.Get(7118);
+			return folder + StringTable.GetString(7560) + fileName + StringTable.GetString(7118);
 		}
 
 		private void DeleteTempFile(string fileName, string folder)
 		{
-			string path = folder + StringTable.Get(7560) + fileName;
+			string path = folder + StringTable.GetString(7560) + fileName;
 			if (File.Exists(path))
 			{
 				File.Delete(path);
@@ -90,7 +90,7 @@ namespace OrderReports
 				command.ExecuteNonQuery();
 			} catch (OdbcException ex) {
 				string errorMessage = ex.Message;
-				string caption = LanguageForm.GetCaption(Name + StringTable.Get(5432), StringTable.Get(850));
+				string caption = LanguageForm.GetCaption(Name + StringTable.GetString(5432), StringTable.GetString(850));
 				MessageBox.Show(errorMessage, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}

@@ -13,7 +13,7 @@ using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
 using NLog;
 using FirebirdSql.Data.FirebirdClient;
-using Resources2;
+using OrderReports.Resources;
 
 namespace OrderReports
 {
@@ -22,9 +22,9 @@ namespace OrderReports
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool ExportRows(string strApp, string strConfig, ref string bat, ref string sql)
         {
-            string strName1 = string.Concat(StringTable.Myu82pVkmE(7006), strApp.PadLeft(6, '0'), StringTable.Myu82pVkmE(7012));
-            string strName2 = string.Concat(StringTable.Myu82pVkmE(7006), strApp.PadLeft(6, '0'), StringTable.Myu82pVkmE(7018));
-            string strSep = StringTable.Myu82pVkmE(7670);
+            string strName1 = string.Concat(StringTable.GetString(7006), strApp.PadLeft(6, '0'), StringTable.GetString(7012));
+            string strName2 = string.Concat(StringTable.GetString(7006), strApp.PadLeft(6, '0'), StringTable.GetString(7018));
+            string strSep = StringTable.GetString(7670);
             string strLine;
             int iCount1;
             int iCount2;
@@ -38,23 +38,23 @@ namespace OrderReports
 
             if (CachedView.Count == 0)
             {
-                string strMsg = (string)LanguageForm.Trans(Name + StringTable.Myu82pVkmE(7024), StringTable.Myu82pVkmE(7064));
-                string strTitle = (string)LanguageForm.Trans(Name + StringTable.Myu82pVkmE(7024), StringTable.Myu82pVkmE(762));
+                string strMsg = (string)LanguageForm.Trans(Name + StringTable.GetString(7024), StringTable.GetString(7064));
+                string strTitle = (string)LanguageForm.Trans(Name + StringTable.GetString(7024), StringTable.GetString(762));
                 MessageBox.Show(strMsg, strTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
 
-            DeleteTempFile(strName1 + StringTable.Myu82pVkmE(7548), strConfig);
-            DeleteTempFile(strName2 + StringTable.Myu82pVkmE(7548), strConfig);
+            DeleteTempFile(strName1 + StringTable.GetString(7548), strConfig);
+            DeleteTempFile(strName2 + StringTable.GetString(7548), strConfig);
             iCount1 = 0;
             iCount2 = 0;
 
-            bat = string.Concat(strConfig, StringTable.Myu82pVkmE(7560), strName1, StringTable.Myu82pVkmE(7548));
-            sql = string.Concat(strConfig, StringTable.Myu82pVkmE(7560), strName2, StringTable.Myu82pVkmE(7548));
+            bat = string.Concat(strConfig, StringTable.GetString(7560), strName1, StringTable.GetString(7548));
+            sql = string.Concat(strConfig, StringTable.GetString(7560), strName2, StringTable.GetString(7548));
             StreamBat = new StreamWriter(bat, false);
             StreamSql = new StreamWriter(sql, false);
 
-            strLine = StringTable.Myu82pVkmE(7566);
+            strLine = StringTable.GetString(7566);
             StreamBat.WriteLine(strLine);
             StreamSql.WriteLine(strLine);
 
@@ -62,18 +62,18 @@ namespace OrderReports
             {
                 DataRowView row = CachedView[i];
 
-                iQty1 = row[StringTable.Myu82pVkmE(2988)] != DBNull.Value ? Convert.ToInt32(row[StringTable.Myu82pVkmE(2988)]) : 0;
-                iQty2 = row[StringTable.Myu82pVkmE(2974)] != DBNull.Value ? Convert.ToInt32(row[StringTable.Myu82pVkmE(2974)]) : 0;
+                iQty1 = row[StringTable.GetString(2988)] != DBNull.Value ? Convert.ToInt32(row[StringTable.GetString(2988)]) : 0;
+                iQty2 = row[StringTable.GetString(2974)] != DBNull.Value ? Convert.ToInt32(row[StringTable.GetString(2974)]) : 0;
 
                 if (iQty1 > 0)
                 {
                     iCount1++;
                     if (bat != "")
                     {
-                        strLine = string.Join(strSep, row[StringTable.Myu82pVkmE(6230)].ToString(), iQty1.ToString(),
-                            row[StringTable.Myu82pVkmE(7524)].ToString(), row[StringTable.Myu82pVkmE(2998)].ToString(),
-                            row[StringTable.Myu82pVkmE(3020)].ToString(), FallbackText,
-                            row[StringTable.Myu82pVkmE(7676)].ToString(), row[StringTable.Myu82pVkmE(6262)].ToString());
+                        strLine = string.Join(strSep, row[StringTable.GetString(6230)].ToString(), iQty1.ToString(),
+                            row[StringTable.GetString(7524)].ToString(), row[StringTable.GetString(2998)].ToString(),
+                            row[StringTable.GetString(3020)].ToString(), FallbackText,
+                            row[StringTable.GetString(7676)].ToString(), row[StringTable.GetString(6262)].ToString());
                         StreamBat.WriteLine(strLine);
                     }
                 }
@@ -83,10 +83,10 @@ namespace OrderReports
                     iCount2++;
                     if (sql != "")
                     {
-                        strLine = string.Join(strSep, row[StringTable.Myu82pVkmE(6230)].ToString(), iQty2.ToString(),
-                            row[StringTable.Myu82pVkmE(7524)].ToString(), row[StringTable.Myu82pVkmE(2998)].ToString(),
-                            row[StringTable.Myu82pVkmE(3020)].ToString(), FallbackText,
-                            row[StringTable.Myu82pVkmE(7676)].ToString(), row[StringTable.Myu82pVkmE(6262)].ToString());
+                        strLine = string.Join(strSep, row[StringTable.GetString(6230)].ToString(), iQty2.ToString(),
+                            row[StringTable.GetString(7524)].ToString(), row[StringTable.GetString(2998)].ToString(),
+                            row[StringTable.GetString(3020)].ToString(), FallbackText,
+                            row[StringTable.GetString(7676)].ToString(), row[StringTable.GetString(6262)].ToString());
                         StreamSql.WriteLine(strLine);
                     }
                 }

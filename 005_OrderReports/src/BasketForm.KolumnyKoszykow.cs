@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using Resources2;
+using OrderReports.Resources;
 
 namespace OrderReports
 {
@@ -27,102 +27,102 @@ namespace OrderReports
             column12 = new DataGridTextBoxColumn();
             column13 = new DataGridTextBoxColumn();
 
-            ItemTableStyle.MappingName = StringTable.Myu82pVkmE(5730);
+            ItemTableStyle.MappingName = StringTable.GetString(5730);
             ItemTableStyle.PreferredColumnWidth = BasketGrid.Width / 100;
 
-            NameColumn.HeaderText = StringTable.Myu82pVkmE(5740);
+            NameColumn.HeaderText = StringTable.GetString(5740);
             NameColumn.Width = 0;
             NameColumn.NullText = "";
             ItemTableStyle.GridColumnStyles.Add(NameColumn);
 
-            column1.MappingName = StringTable.Myu82pVkmE(3274);
-            column1.HeaderText = StringTable.Myu82pVkmE(5760);
+            column1.MappingName = StringTable.GetString(3274);
+            column1.HeaderText = StringTable.GetString(5760);
             column1.Width = BasketGrid.Width / 10;
             column1.ReadOnly = true;
-            column1.Format = StringTable.Myu82pVkmE(5774);
+            column1.Format = StringTable.GetString(5774);
             column1.Alignment = HorizontalAlignment.Right;
             ItemTableStyle.GridColumnStyles.Add(column1);
 
-            column2.MappingName = StringTable.Myu82pVkmE(2872);
-            column2.HeaderText = StringTable.Myu82pVkmE(5790);
+            column2.MappingName = StringTable.GetString(2872);
+            column2.HeaderText = StringTable.GetString(5790);
             column2.Width = BasketGrid.Width / 10;
             ItemTableStyle.GridColumnStyles.Add(column2);
 
-            column3.MappingName = StringTable.Myu82pVkmE(5806);
-            column3.HeaderText = StringTable.Myu82pVkmE(5822);
+            column3.MappingName = StringTable.GetString(5806);
+            column3.HeaderText = StringTable.GetString(5822);
             column3.Width = BasketGrid.Width / 8;
             column3.NullText = "";
             ItemTableStyle.GridColumnStyles.Add(column3);
 
-            column4.MappingName = StringTable.Myu82pVkmE(5842);
-            column4.HeaderText = StringTable.Myu82pVkmE(5860);
+            column4.MappingName = StringTable.GetString(5842);
+            column4.HeaderText = StringTable.GetString(5860);
             column4.Width = 0;
             column4.NullText = "";
             ItemTableStyle.GridColumnStyles.Add(column4);
 
-            column5.MappingName = StringTable.Myu82pVkmE(5884);
-            column5.HeaderText = StringTable.Myu82pVkmE(5902);
+            column5.MappingName = StringTable.GetString(5884);
+            column5.HeaderText = StringTable.GetString(5902);
             column5.Width = BasketGrid.Width / 10;
-            column5.Format = StringTable.Myu82pVkmE(5930);
+            column5.Format = StringTable.GetString(5930);
             column5.NullText = "";
             ItemTableStyle.GridColumnStyles.Add(column5);
 
-            column6.MappingName = StringTable.Myu82pVkmE(5954);
-            column6.HeaderText = StringTable.Myu82pVkmE(5972);
+            column6.MappingName = StringTable.GetString(5954);
+            column6.HeaderText = StringTable.GetString(5972);
             column6.Width = BasketGrid.Width / 10;
             column6.NullText = "";
-            column6.Format = StringTable.Myu82pVkmE(5930);
+            column6.Format = StringTable.GetString(5930);
             ItemTableStyle.GridColumnStyles.Add(column6);
 
-            column7.MappingName = StringTable.Myu82pVkmE(2890);
-            column7.HeaderText = StringTable.Myu82pVkmE(5996);
+            column7.MappingName = StringTable.GetString(2890);
+            column7.HeaderText = StringTable.GetString(5996);
             column7.Width = BasketGrid.Width / 10;
-            column7.Format = StringTable.Myu82pVkmE(6024);
-            column7.NullText = StringTable.Myu82pVkmE(6024);
+            column7.Format = StringTable.GetString(6024);
+            column7.NullText = StringTable.GetString(6024);
             column7.Alignment = HorizontalAlignment.Right;
             ItemTableStyle.GridColumnStyles.Add(column7);
 
-            column8.MappingName = StringTable.Myu82pVkmE(2908);
-            column8.HeaderText = StringTable.Myu82pVkmE(6036);
+            column8.MappingName = StringTable.GetString(2908);
+            column8.HeaderText = StringTable.GetString(6036);
             column8.Width = BasketGrid.Width / 10;
-            column8.Format = StringTable.Myu82pVkmE(6024);
-            column8.NullText = StringTable.Myu82pVkmE(6024);
+            column8.Format = StringTable.GetString(6024);
+            column8.NullText = StringTable.GetString(6024);
             column8.Alignment = HorizontalAlignment.Right;
             ItemTableStyle.GridColumnStyles.Add(column8);
 
-            column9.MappingName = StringTable.Myu82pVkmE(6066);
-            column9.HeaderText = StringTable.Myu82pVkmE(5740);
+            column9.MappingName = StringTable.GetString(6066);
+            column9.HeaderText = StringTable.GetString(5740);
             column9.Width = BasketGrid.Width / 10;
-            column9.Format = StringTable.Myu82pVkmE(650);
-            column9.NullText = StringTable.Myu82pVkmE(650);
+            column9.Format = StringTable.GetString(650);
+            column9.NullText = StringTable.GetString(650);
             column9.Alignment = HorizontalAlignment.Right;
             ItemTableStyle.GridColumnStyles.Add(column9);
 
-            column10.MappingName = StringTable.Myu82pVkmE(6076);
+            column10.MappingName = StringTable.GetString(6076);
             column10.HeaderText = "";
             column10.Width = 0;
-            column10.NullText = StringTable.Myu82pVkmE(5774);
+            column10.NullText = StringTable.GetString(5774);
             column10.Alignment = HorizontalAlignment.Right;
             ItemTableStyle.GridColumnStyles.Add(column10);
 
-            column11.MappingName = StringTable.Myu82pVkmE(6092);
+            column11.MappingName = StringTable.GetString(6092);
             column11.HeaderText = "";
             column11.Width = 0;
             column11.NullText = "";
             column11.Alignment = HorizontalAlignment.Right;
             ItemTableStyle.GridColumnStyles.Add(column11);
 
-            column12.MappingName = StringTable.Myu82pVkmE(6108);
+            column12.MappingName = StringTable.GetString(6108);
             column12.HeaderText = "";
             column12.Width = 0;
             column12.NullText = "";
             column12.Alignment = HorizontalAlignment.Right;
             ItemTableStyle.GridColumnStyles.Add(column12);
 
-            column13.MappingName = StringTable.Myu82pVkmE(6134);
-            column13.HeaderText = StringTable.Myu82pVkmE(6154);
+            column13.MappingName = StringTable.GetString(6134);
+            column13.HeaderText = StringTable.GetString(6154);
             column13.Width = BasketGrid.Width / 8;
-            column13.Format = StringTable.Myu82pVkmE(5930);
+            column13.Format = StringTable.GetString(5930);
             column13.NullText = "";
             ItemTableStyle.GridColumnStyles.Add(column13);
 

@@ -1,6 +1,6 @@
 using System.Data;
 using System.Windows.Forms;
-using Resources2;
+using OrderReports.Resources;
 
 namespace OrderReports
 {
@@ -20,15 +20,15 @@ namespace OrderReports
 		private void BuildGridColumns()
 		{
 			string[,] kolumny = {
-				{ StringTable.Get(3274), "", "0", "" }, { StringTable.Get(3960), "Lp.", "20", "" },
-				{ StringTable.Get(5554), "Kod", "12", "" }, { StringTable.Get(5570), "Indeks", "8", "" },
-				{ StringTable.Get(5586), "Nazwa", "4", "" }, { StringTable.Get(5600), "Jm", "20", "" },
-				{ StringTable.Get(5608), "Ilość", "12", "0" }, { StringTable.Get(5618), "Il. opak.", "12", "0" },
-				{ StringTable.Get(5692), "Cena sprzed.", "10", StringTable.Get(6024) }, { StringTable.Get(5708), "Wart. sprzed.", "10", StringTable.Get(6024) },
-				{ StringTable.Get(5656), "Cena detal.", "10", StringTable.Get(6024) }, { StringTable.Get(5674), "Wart. detal.", "10", StringTable.Get(6024) },
-				{ StringTable.Get(5632), "VAT", "20", "" }, { "ILE_MIN", "Il. min.", "0", "" }, { "ILE_KROT", "Krotność", "0", "" },
+				{ StringTable.GetString(3274), "", "0", "" }, { StringTable.GetString(3960), "Lp.", "20", "" },
+				{ StringTable.GetString(5554), "Kod", "12", "" }, { StringTable.GetString(5570), "Indeks", "8", "" },
+				{ StringTable.GetString(5586), "Nazwa", "4", "" }, { StringTable.GetString(5600), "Jm", "20", "" },
+				{ StringTable.GetString(5608), "Ilość", "12", "0" }, { StringTable.GetString(5618), "Il. opak.", "12", "0" },
+				{ StringTable.GetString(5692), "Cena sprzed.", "10", StringTable.GetString(6024) }, { StringTable.GetString(5708), "Wart. sprzed.", "10", StringTable.GetString(6024) },
+				{ StringTable.GetString(5656), "Cena detal.", "10", StringTable.GetString(6024) }, { StringTable.GetString(5674), "Wart. detal.", "10", StringTable.GetString(6024) },
+				{ StringTable.GetString(5632), "VAT", "20", "" }, { "ILE_MIN", "Il. min.", "0", "" }, { "ILE_KROT", "Krotność", "0", "" },
 				{ "STAN", "Stan", "12", "" } };
-			PriceTableStyle.MappingName = StringTable.Get(6176);
+			PriceTableStyle.MappingName = StringTable.GetString(6176);
 			PriceTableStyle.PreferredColumnWidth = DetailGrid.Width / 100;
 			QuantityColumn.HeaderText = "";
 			QuantityColumn.Width = 0;

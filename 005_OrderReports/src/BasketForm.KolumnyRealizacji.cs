@@ -10,81 +10,81 @@ namespace OrderReports
         {
             DataGridTextBoxColumn col;
 
-            SummaryTableStyle.MappingName = Resources2.StringTable.Myu82pVkmE(6550);
+            SummaryTableStyle.MappingName = Resources.StringTable.GetString(6550);
 
             // kol 1
             col = new DataGridTextBoxColumn();
-            col.MappingName = Resources2.StringTable.Myu82pVkmE(3274);
+            col.MappingName = Resources.StringTable.GetString(3274);
             col.HeaderText = "";
             col.Width = 0;
-            col.Format = Resources2.StringTable.Myu82pVkmE(650);
+            col.Format = Resources.StringTable.GetString(650);
             col.NullText = "";
             SummaryTableStyle.GridColumnStyles.Add(col);
             // kol 2
             col = new DataGridTextBoxColumn();
-            col.MappingName = Resources2.StringTable.Myu82pVkmE(6134);
-            col.HeaderText = Resources2.StringTable.Myu82pVkmE(6154);
+            col.MappingName = Resources.StringTable.GetString(6134);
+            col.HeaderText = Resources.StringTable.GetString(6154);
             col.Width = 0;
-            col.Format = Resources2.StringTable.Myu82pVkmE(5930);
+            col.Format = Resources.StringTable.GetString(5930);
             SummaryTableStyle.GridColumnStyles.Add(col);
             // kol 3
             col = new DataGridTextBoxColumn();
-            col.MappingName = Resources2.StringTable.Myu82pVkmE(6566);
+            col.MappingName = Resources.StringTable.GetString(6566);
             col.HeaderText = "";
             col.Width = 0;
             SummaryTableStyle.GridColumnStyles.Add(col);
             // kol 4
             col = new DataGridTextBoxColumn();
-            col.MappingName = Resources2.StringTable.Myu82pVkmE(6588);
-            col.HeaderText = Resources2.StringTable.Myu82pVkmE(6604);
+            col.MappingName = Resources.StringTable.GetString(6588);
+            col.HeaderText = Resources.StringTable.GetString(6604);
             col.Width = DetailGrid.Width / 6;
             SummaryTableStyle.GridColumnStyles.Add(col);
             // kol 5
             col = new DataGridTextBoxColumn();
-            col.MappingName = Resources2.StringTable.Myu82pVkmE(6628);
-            col.HeaderText = Resources2.StringTable.Myu82pVkmE(6646);
+            col.MappingName = Resources.StringTable.GetString(6628);
+            col.HeaderText = Resources.StringTable.GetString(6646);
             col.Width = DetailGrid.Width / 7;
             col.NullText = "";
             SummaryTableStyle.GridColumnStyles.Add(col);
             // kol 6
             col = new DataGridTextBoxColumn();
-            col.MappingName = Resources2.StringTable.Myu82pVkmE(6668);
-            col.HeaderText = Resources2.StringTable.Myu82pVkmE(6684);
+            col.MappingName = Resources.StringTable.GetString(6668);
+            col.HeaderText = Resources.StringTable.GetString(6684);
             col.Width = DetailGrid.Width / 8;
             col.NullText = "";
             SummaryTableStyle.GridColumnStyles.Add(col);
             // kol 7
             col = new DataGridTextBoxColumn();
-            col.MappingName = Resources2.StringTable.Myu82pVkmE(6704);
-            col.HeaderText = Resources2.StringTable.Myu82pVkmE(6722);
+            col.MappingName = Resources.StringTable.GetString(6704);
+            col.HeaderText = Resources.StringTable.GetString(6722);
             col.Width = DetailGrid.Width / 8;
             col.NullText = "";
             SummaryTableStyle.GridColumnStyles.Add(col);
             // kol 8
             col = new DataGridTextBoxColumn();
-            col.MappingName = Resources2.StringTable.Myu82pVkmE(6742);
-            col.HeaderText = Resources2.StringTable.Myu82pVkmE(6756);
+            col.MappingName = Resources.StringTable.GetString(6742);
+            col.HeaderText = Resources.StringTable.GetString(6756);
             col.Width = DetailGrid.Width / 10;
             col.NullText = "";
             SummaryTableStyle.GridColumnStyles.Add(col);
             // kol 9
             col = new DataGridTextBoxColumn();
-            col.MappingName = Resources2.StringTable.Myu82pVkmE(6774);
-            col.HeaderText = Resources2.StringTable.Myu82pVkmE(6784);
+            col.MappingName = Resources.StringTable.GetString(6774);
+            col.HeaderText = Resources.StringTable.GetString(6784);
             col.Width = 0;
             col.NullText = "";
             SummaryTableStyle.GridColumnStyles.Add(col);
             // kol 10
             col = new DataGridTextBoxColumn();
-            col.MappingName = Resources2.StringTable.Myu82pVkmE(6802);
-            col.HeaderText = Resources2.StringTable.Myu82pVkmE(6818);
+            col.MappingName = Resources.StringTable.GetString(6802);
+            col.HeaderText = Resources.StringTable.GetString(6818);
             col.Width = DetailGrid.Width / 8;
             col.NullText = "";
             SummaryTableStyle.GridColumnStyles.Add(col);
             // kol 11
             col = new DataGridTextBoxColumn();
-            col.MappingName = Resources2.StringTable.Myu82pVkmE(6846);
-            col.HeaderText = Resources2.StringTable.Myu82pVkmE(6860);
+            col.MappingName = Resources.StringTable.GetString(6846);
+            col.HeaderText = Resources.StringTable.GetString(6860);
             col.Width = DetailGrid.Width / 6;
             col.NullText = "";
             SummaryTableStyle.GridColumnStyles.Add(col);
@@ -154,11 +154,11 @@ namespace OrderReports
                 return;
             }
 
-            if (tryb == Resources2.StringTable.Myu82pVkmE(6876))
+            if (tryb == Resources.StringTable.GetString(6876))
             {
                 wykonano = ExecuteOdbcBatch(BasketGrid[BasketGrid.CurrentRowIndex, 1].ToString(), katalog, ref komunikat1, ref komunikat2);
             }
-            else if (tryb == Resources2.StringTable.Myu82pVkmE(6886))
+            else if (tryb == Resources.StringTable.GetString(6886))
             {
                 wykonano = ExportRows(BasketGrid[BasketGrid.CurrentRowIndex, 1].ToString(), katalog, ref komunikat1, ref komunikat2);
             }
@@ -167,8 +167,8 @@ namespace OrderReports
             {
                 return;
             }
-            tekst = Convert.ToString(LanguageForm.GetText(this.Name + Resources2.StringTable.Myu82pVkmE(6896), Resources2.StringTable.Myu82pVkmE(6932)));
-            tytul = Convert.ToString(LanguageForm.GetCaption(this.Name + Resources2.StringTable.Myu82pVkmE(6896), ""));
+            tekst = Convert.ToString(LanguageForm.GetText(this.Name + Resources.StringTable.GetString(6896), Resources.StringTable.GetString(6932)));
+            tytul = Convert.ToString(LanguageForm.GetCaption(this.Name + Resources.StringTable.GetString(6896), ""));
             MessageBox.Show(tekst, tytul, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
     }

@@ -8,15 +8,15 @@ public sealed partial class BasketForm: System.Windows.Forms.Form {
 int e = default;
 ItemsView = (System.Data.DataView)LoadBaskets(Database, this, IsChecked(SelectAllCheckBox), IsChecked(ShowDeletedCheckBox), FilterText2);
 if (ItemsView!=null) {
-SetViewSort(ItemsView, Resources2.StringTable.Get(2846));
+SetViewSort(ItemsView, Resources.StringTable.GetString(2846));
 if (IsDifferent(ExportFolder, FallbackText)) {
 for (e = 0; e<GetCount(ItemsView); e++) {
-SetField(GetRow(ItemsView, e), Resources2.StringTable.Get(2872), FallbackText);
-if (GetField(GetRow(ItemsView, e), Resources2.StringTable.Get(2890))!=System.DBNull.Value) {
-SetField(GetRow(ItemsView, e), Resources2.StringTable.Get(2890), ConvertPrice(priceCalculator, ToDouble(GetField(GetRow(ItemsView, e), Resources2.StringTable.Get(2890))), ExportFolder, FallbackText, ConfigFile));
+SetField(GetRow(ItemsView, e), Resources.StringTable.GetString(2872), FallbackText);
+if (GetField(GetRow(ItemsView, e), Resources.StringTable.GetString(2890))!=System.DBNull.Value) {
+SetField(GetRow(ItemsView, e), Resources.StringTable.GetString(2890), ConvertPrice(priceCalculator, ToDouble(GetField(GetRow(ItemsView, e), Resources.StringTable.GetString(2890))), ExportFolder, FallbackText, ConfigFile));
 }
-if (GetField(GetRow(ItemsView, e), Resources2.StringTable.Get(2908))!=System.DBNull.Value) {
-SetField(GetRow(ItemsView, e), Resources2.StringTable.Get(2908), ConvertPrice(priceCalculator, ToDouble(GetField(GetRow(ItemsView, e), Resources2.StringTable.Get(2908))), ExportFolder, FallbackText, ConfigFile));
+if (GetField(GetRow(ItemsView, e), Resources.StringTable.GetString(2908))!=System.DBNull.Value) {
+SetField(GetRow(ItemsView, e), Resources.StringTable.GetString(2908), ConvertPrice(priceCalculator, ToDouble(GetField(GetRow(ItemsView, e), Resources.StringTable.GetString(2908))), ExportFolder, FallbackText, ConfigFile));
 }
 }
 }
@@ -30,17 +30,17 @@ CachedView = (System.Data.DataView)LoadBasketItems(Database, e, o, FilterText2);
 if (CachedView==null) {
 return;
 }
-SetViewSort(CachedView, Resources2.StringTable.Get(2924));
+SetViewSort(CachedView, Resources.StringTable.GetString(2924));
 if (!IsDifferent(ExportFolder, FallbackText)) {
 return;
 }
 for (t = 0; t<GetCount(CachedView); t++) {
-SetField(GetRow(CachedView, t), Resources2.StringTable.Get(2940), ConvertPrice(priceCalculator, ToDouble(GetField(GetRow(CachedView, t), Resources2.StringTable.Get(2940))), ExportFolder, FallbackText, ConfigFile));
-SetField(GetRow(CachedView, t), Resources2.StringTable.Get(2958), ConvertPrice(priceCalculator, ToDouble(GetField(GetRow(CachedView, t), Resources2.StringTable.Get(2958))), ExportFolder, FallbackText, ConfigFile));
-SetField(GetRow(CachedView, t), Resources2.StringTable.Get(2908), ToDouble(GetField(GetRow(CachedView, t), Resources2.StringTable.Get(2958)))*(ToLong(GetField(GetRow(CachedView, t), Resources2.StringTable.Get(2974))) + ToLong(GetField(GetRow(CachedView, t), Resources2.StringTable.Get(2988)))));
-SetField(GetRow(CachedView, t), Resources2.StringTable.Get(2890), ToDouble(GetField(GetRow(CachedView, t), Resources2.StringTable.Get(2940)))*(ToLong(GetField(GetRow(CachedView, t), Resources2.StringTable.Get(2974))) + ToLong(GetField(GetRow(CachedView, t), Resources2.StringTable.Get(2988)))));
-SetField(GetRow(CachedView, t), Resources2.StringTable.Get(2998), ConvertPrice(priceCalculator, ToDouble(GetField(GetRow(CachedView, t), Resources2.StringTable.Get(2998))), ExportFolder, FallbackText, ConfigFile));
-SetField(GetRow(CachedView, t), Resources2.StringTable.Get(3020), ConvertPrice(priceCalculator, ToDouble(GetField(GetRow(CachedView, t), Resources2.StringTable.Get(3020))), ExportFolder, FallbackText, ConfigFile));
+SetField(GetRow(CachedView, t), Resources.StringTable.GetString(2940), ConvertPrice(priceCalculator, ToDouble(GetField(GetRow(CachedView, t), Resources.StringTable.GetString(2940))), ExportFolder, FallbackText, ConfigFile));
+SetField(GetRow(CachedView, t), Resources.StringTable.GetString(2958), ConvertPrice(priceCalculator, ToDouble(GetField(GetRow(CachedView, t), Resources.StringTable.GetString(2958))), ExportFolder, FallbackText, ConfigFile));
+SetField(GetRow(CachedView, t), Resources.StringTable.GetString(2908), ToDouble(GetField(GetRow(CachedView, t), Resources.StringTable.GetString(2958)))*(ToLong(GetField(GetRow(CachedView, t), Resources.StringTable.GetString(2974))) + ToLong(GetField(GetRow(CachedView, t), Resources.StringTable.GetString(2988)))));
+SetField(GetRow(CachedView, t), Resources.StringTable.GetString(2890), ToDouble(GetField(GetRow(CachedView, t), Resources.StringTable.GetString(2940)))*(ToLong(GetField(GetRow(CachedView, t), Resources.StringTable.GetString(2974))) + ToLong(GetField(GetRow(CachedView, t), Resources.StringTable.GetString(2988)))));
+SetField(GetRow(CachedView, t), Resources.StringTable.GetString(2998), ConvertPrice(priceCalculator, ToDouble(GetField(GetRow(CachedView, t), Resources.StringTable.GetString(2998))), ExportFolder, FallbackText, ConfigFile));
+SetField(GetRow(CachedView, t), Resources.StringTable.GetString(3020), ConvertPrice(priceCalculator, ToDouble(GetField(GetRow(CachedView, t), Resources.StringTable.GetString(3020))), ExportFolder, FallbackText, ConfigFile));
 }
 }
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal void LoadDetails(long e) {
@@ -48,7 +48,7 @@ FilterView = (System.Data.DataView)LoadBasketDetails(Database, this, e);
 SetGridSource(secondaryGrid, FilterView);
 SetStyleWidth(SummaryTableStyle, GetGridWidth(secondaryGrid)/100);
 if (FilterView!=null) {
-SetViewSort(FilterView, Resources2.StringTable.Get(3040));
+SetViewSort(FilterView, Resources.StringTable.GetString(3040));
 }
 }
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private void SelectRow(int e) {
@@ -73,13 +73,13 @@ SelectGridRow(DetailGrid, e);
 }
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public void OpenConf() {
 ConfigSection e = default;
-e = new ConfigSection(Resources2.StringTable.Get(3070));
-SearchText = (string)ReadSetting(e, Resources2.StringTable.Get(3088));
-FilterText = (string)ReadSetting(e, Resources2.StringTable.Get(3116));
-SortText = (string)ReadSetting(e, Resources2.StringTable.Get(3146));
-SelectedCode = (string)ReadSetting(e, Resources2.StringTable.Get(3176));
-StatusText = (string)ReadSetting(e, Resources2.StringTable.Get(3206));
-FileName = (string)ReadSetting(e, Resources2.StringTable.Get(3236));
+e = new ConfigSection(Resources.StringTable.GetString(3070));
+SearchText = (string)ReadSetting(e, Resources.StringTable.GetString(3088));
+FilterText = (string)ReadSetting(e, Resources.StringTable.GetString(3116));
+SortText = (string)ReadSetting(e, Resources.StringTable.GetString(3146));
+SelectedCode = (string)ReadSetting(e, Resources.StringTable.GetString(3176));
+StatusText = (string)ReadSetting(e, Resources.StringTable.GetString(3206));
+FileName = (string)ReadSetting(e, Resources.StringTable.GetString(3236));
 }
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private void RefreshAll() {
 int e = default;
@@ -109,7 +109,7 @@ TabName = pFirKod;
 AttachToParent(this, parent);
 }
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public void OpenFrmKosz(System.Windows.Forms.Control parent, string pWalKod, string pRodCen, string pKhOdb) {
-OpenFrmKosz(parent, pWalKod, pRodCen, pKhOdb, Resources2.StringTable.Get(3266));
+OpenFrmKosz(parent, pWalKod, pRodCen, pKhOdb, Resources.StringTable.GetString(3266));
 }
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public void GetKoszWart(long nZamId, string pRodCen, string pWalKod, ref int IlePoz, ref double WarZamDet, ref double WarZamSp) {
 string e = default;
@@ -125,7 +125,7 @@ return;
 }
 o = 0;
 t = 0;
-if (CachedView==null || GetCount(CachedView)==0 || (int)GetField(GetRow(CachedView, 0), Resources2.StringTable.Get(3274))!=nZamId) {
+if (CachedView==null || GetCount(CachedView)==0 || (int)GetField(GetRow(CachedView, 0), Resources.StringTable.GetString(3274))!=nZamId) {
 LoadItems(this, nZamId);
 }
 for (u = 0; u<GetCount(CachedView); u++) {

@@ -17,7 +17,7 @@ namespace OrderReports
 		private ContextMenu SEC0AECEcE { get { return ColumnContextMenu; } }
 		private static DataView X2YOS6jbhI { get { return CachedView; } }
 		private static string w3dODk60VW { get { return FallbackText; } }
-		private static string vURONI8pA8 { get { return Resources2.StringTable.Get(2804); } }
+		private static string vURONI8pA8 { get { return Resources.StringTable.GetString(2804); } }
 
 		// --- konfiguracja programu (Katalog.conf): sekcja to przedrostek kluczy ---
 		internal sealed class ConfigSection

@@ -22,11 +22,11 @@ namespace OrderReports
             }
             t = "";
             u = DetailGrid[DetailGrid.CurrentRowIndex, 3].ToString();
-            t = t + Resources2.StringTable.GetString(11250);
-            t = t + Resources2.StringTable.GetString(5374) + DetailGrid[DetailGrid.CurrentRowIndex, 1].ToString().Replace("'", "''") + Resources2.StringTable.GetString(3386);
-            t = t + Resources2.StringTable.GetString(11294) + u.Replace("'", "''") + "'";
+            t = t + Resources.StringTable.GetString(11250);
+            t = t + Resources.StringTable.GetString(5374) + DetailGrid[DetailGrid.CurrentRowIndex, 1].ToString().Replace("'", "''") + Resources.StringTable.GetString(3386);
+            t = t + Resources.StringTable.GetString(11294) + u.Replace("'", "''") + "'";
             DataAccess.ExecuteSql(t);
-            CachedView.Sort = Resources2.StringTable.GetString(5554);
+            CachedView.Sort = Resources.StringTable.GetString(5554);
             v = CachedView.Find(u);
             if (v != -1)
             {
@@ -65,7 +65,7 @@ namespace OrderReports
             {
                 v = 0;
             }
-            AddPoz(DetailGrid[DetailGrid.CurrentRowIndex, 3].ToString(), 0, 0, DetailGrid[DetailGrid.CurrentRowIndex, 4].ToString(), DetailGrid[DetailGrid.CurrentRowIndex, 5].ToString(), 0d, 0d, 0d, 0d, Resources2.StringTable.GetString(11326), false, ExportFolder, "", u, v);
+            AddPoz(DetailGrid[DetailGrid.CurrentRowIndex, 3].ToString(), 0, 0, DetailGrid[DetailGrid.CurrentRowIndex, 4].ToString(), DetailGrid[DetailGrid.CurrentRowIndex, 5].ToString(), 0d, 0d, 0d, 0d, Resources.StringTable.GetString(11326), false, ExportFolder, "", u, v);
             FillRowValues(BasketGrid.CurrentRowIndex);
             LastRowId = t;
         }
@@ -178,24 +178,24 @@ namespace OrderReports
             string query;
 
             ds = new DataSet();
-            if (ds.Tables[Resources2.StringTable.GetString(5730)] != null)
+            if (ds.Tables[Resources.StringTable.GetString(5730)] != null)
             {
-                ds.Tables[Resources2.StringTable.GetString(5730)].Clear();
+                ds.Tables[Resources.StringTable.GetString(5730)].Clear();
             }
-            query = Resources2.StringTable.GetString(11336);
-            DataAccess.FillDataSet(query, ds, Resources2.StringTable.GetString(5730));
-            if (ds.Tables[Resources2.StringTable.GetString(6176)] != null)
+            query = Resources.StringTable.GetString(11336);
+            DataAccess.FillDataSet(query, ds, Resources.StringTable.GetString(5730));
+            if (ds.Tables[Resources.StringTable.GetString(6176)] != null)
             {
-                ds.Tables[Resources2.StringTable.GetString(6176)].Clear();
+                ds.Tables[Resources.StringTable.GetString(6176)].Clear();
             }
-            query = Resources2.StringTable.GetString(11374);
-            DataAccess.FillDataSet(query, ds, Resources2.StringTable.GetString(6176));
-            if (ds.Tables[Resources2.StringTable.GetString(11420)] != null)
+            query = Resources.StringTable.GetString(11374);
+            DataAccess.FillDataSet(query, ds, Resources.StringTable.GetString(6176));
+            if (ds.Tables[Resources.StringTable.GetString(11420)] != null)
             {
-                ds.Tables[Resources2.StringTable.GetString(11420)].Clear();
+                ds.Tables[Resources.StringTable.GetString(11420)].Clear();
             }
-            query = Resources2.StringTable.GetString(11438);
-            DataAccess.FillDataSet(query, ds, Resources2.StringTable.GetString(11420));
+            query = Resources.StringTable.GetString(11438);
+            DataAccess.FillDataSet(query, ds, Resources.StringTable.GetString(11420));
             try
             {
                 File.Delete(file);
@@ -204,7 +204,7 @@ namespace OrderReports
             catch (Exception ex)
             {
                 string t = Convert.ToString(ex);
-                string u = LanguageForm.GetText(Convert.ToString(Tag) + Resources2.StringTable.GetString(5432), Resources2.StringTable.GetString(850));
+                string u = LanguageForm.GetText(Convert.ToString(Tag) + Resources.StringTable.GetString(5432), Resources.StringTable.GetString(850));
                 MessageBox.Show(t, u, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
@@ -218,17 +218,17 @@ namespace OrderReports
             FbTransaction trans;
 
             ds = new DataSet();
-            if (ds.Tables[Resources2.StringTable.GetString(5730)] != null)
+            if (ds.Tables[Resources.StringTable.GetString(5730)] != null)
             {
-                ds.Tables[Resources2.StringTable.GetString(5730)].Clear();
+                ds.Tables[Resources.StringTable.GetString(5730)].Clear();
             }
-            if (ds.Tables[Resources2.StringTable.GetString(6176)] != null)
+            if (ds.Tables[Resources.StringTable.GetString(6176)] != null)
             {
-                ds.Tables[Resources2.StringTable.GetString(6176)].Clear();
+                ds.Tables[Resources.StringTable.GetString(6176)].Clear();
             }
-            if (ds.Tables[Resources2.StringTable.GetString(11420)] != null)
+            if (ds.Tables[Resources.StringTable.GetString(11420)] != null)
             {
-                ds.Tables[Resources2.StringTable.GetString(11420)].Clear();
+                ds.Tables[Resources.StringTable.GetString(11420)].Clear();
             }
             try
             {
@@ -241,7 +241,7 @@ namespace OrderReports
             catch (FileLoadException ex)
             {
                 string t = Convert.ToString(ex);
-                string u = LanguageForm.GetText(Convert.ToString(this.Tag) + Resources2.StringTable.GetString(5432), Resources2.StringTable.GetString(850));
+                string u = LanguageForm.GetText(Convert.ToString(this.Tag) + Resources.StringTable.GetString(5432), Resources.StringTable.GetString(850));
                 MessageBox.Show(t, u, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
@@ -250,17 +250,17 @@ namespace OrderReports
                 return false;
             }
             trans = Connection.BeginTransaction();
-            if (!SaveTableRows(Resources2.StringTable.GetString(5730), ds.Tables[Resources2.StringTable.GetString(5730)], trans))
+            if (!SaveTableRows(Resources.StringTable.GetString(5730), ds.Tables[Resources.StringTable.GetString(5730)], trans))
             {
                 trans.Rollback();
                 return false;
             }
-            if (!SaveTableRows(Resources2.StringTable.GetString(6176), ds.Tables[Resources2.StringTable.GetString(6176)], trans))
+            if (!SaveTableRows(Resources.StringTable.GetString(6176), ds.Tables[Resources.StringTable.GetString(6176)], trans))
             {
                 trans.Rollback();
                 return false;
             }
-            if (!SaveTableRows(Resources2.StringTable.GetString(11420), ds.Tables[Resources2.StringTable.GetString(11420)], trans))
+            if (!SaveTableRows(Resources.StringTable.GetString(11420), ds.Tables[Resources.StringTable.GetString(11420)], trans))
             {
                 trans.Rollback();
                 return false;

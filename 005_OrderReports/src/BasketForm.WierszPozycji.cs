@@ -26,7 +26,7 @@ using CrystalDecisions.Windows.Forms;
 using System.Timers;
 
 using System.Runtime.CompilerServices;
-using Resources2;
+using OrderReports.Resources;
 
 namespace OrderReports
 {
@@ -38,13 +38,13 @@ namespace OrderReports
         {
             if (CachedView == null
                 || CachedView.Count == 0
-                || (int)CachedView[0][StringTable.Get(3274)] != documentId)
+                || (int)CachedView[0][StringTable.GetString(3274)] != documentId)
             {
                 LoadView(owner, documentId);
             }
 
             string previousSort = CachedView.Sort;
-            CachedView.Sort = StringTable.Get(3960);
+            CachedView.Sort = StringTable.GetString(3960);
 
             DataRowView row;
             int totalQuantity = quantity + extraQuantity;
@@ -56,10 +56,10 @@ namespace OrderReports
                 {
                     row = CachedView[index];
                     row.BeginEdit();
-                    row[StringTable.Get(5608)] = quantity;
-                    row[StringTable.Get(5618)] = extraQuantity;
-                    row[StringTable.Get(5674)] = totalQuantity * Convert.ToDouble(row[StringTable.Get(5656)]);
-                    row[StringTable.Get(5708)] = totalQuantity * Convert.ToDouble(row[StringTable.Get(5692)]);
+                    row[StringTable.GetString(5608)] = quantity;
+                    row[StringTable.GetString(5618)] = extraQuantity;
+                    row[StringTable.GetString(5674)] = totalQuantity * Convert.ToDouble(row[StringTable.GetString(5656)]);
+                    row[StringTable.GetString(5708)] = totalQuantity * Convert.ToDouble(row[StringTable.GetString(5692)]);
                     row.EndEdit();
                 }
             }
@@ -67,35 +67,35 @@ namespace OrderReports
             {
                 int order;
                 if (CachedView.Count != 0)
-                    order = (short)CachedView[CachedView.Count - 1][StringTable.Get(3960)] + 1;
+                    order = (short)CachedView[CachedView.Count - 1][StringTable.GetString(3960)] + 1;
                 else
                     order = 1;
 
                 row = CachedView.AddNew();
                 row.BeginEdit();
-                row[StringTable.Get(3274)] = documentId;
-                row[StringTable.Get(3960)] = order;
-                row[StringTable.Get(5554)] = name1;
-                row[StringTable.Get(5570)] = name2;
-                row[StringTable.Get(5586)] = name3;
-                row[StringTable.Get(5600)] = detail1;
-                row[StringTable.Get(5608)] = quantity;
-                row[StringTable.Get(5618)] = extraQuantity;
-                row[StringTable.Get(5632)] = detail2;
+                row[StringTable.GetString(3274)] = documentId;
+                row[StringTable.GetString(3960)] = order;
+                row[StringTable.GetString(5554)] = name1;
+                row[StringTable.GetString(5570)] = name2;
+                row[StringTable.GetString(5586)] = name3;
+                row[StringTable.GetString(5600)] = detail1;
+                row[StringTable.GetString(5608)] = quantity;
+                row[StringTable.GetString(5618)] = extraQuantity;
+                row[StringTable.GetString(5632)] = detail2;
 
-                if (FilterText2 == StringTable.Get(5650))
+                if (FilterText2 == StringTable.GetString(5650))
                 {
-                    row[StringTable.Get(5656)] = firstPriceA;
-                    row[StringTable.Get(5674)] = totalQuantity * firstPriceA;
-                    row[StringTable.Get(5692)] = secondPriceA;
-                    row[StringTable.Get(5708)] = totalQuantity * secondPriceA;
+                    row[StringTable.GetString(5656)] = firstPriceA;
+                    row[StringTable.GetString(5674)] = totalQuantity * firstPriceA;
+                    row[StringTable.GetString(5692)] = secondPriceA;
+                    row[StringTable.GetString(5708)] = totalQuantity * secondPriceA;
                 }
-                else if (FilterText2 == StringTable.Get(5724))
+                else if (FilterText2 == StringTable.GetString(5724))
                 {
-                    row[StringTable.Get(5656)] = firstPriceB;
-                    row[StringTable.Get(5674)] = totalQuantity * firstPriceB;
-                    row[StringTable.Get(5692)] = secondPriceB;
-                    row[StringTable.Get(5708)] = totalQuantity * secondPriceB;
+                    row[StringTable.GetString(5656)] = firstPriceB;
+                    row[StringTable.GetString(5674)] = totalQuantity * firstPriceB;
+                    row[StringTable.GetString(5692)] = secondPriceB;
+                    row[StringTable.GetString(5708)] = totalQuantity * secondPriceB;
                 }
 
                 row.EndEdit();

@@ -20,38 +20,38 @@ namespace OrderReports
             command.Connection = Connection;
             command.Transaction = transaction;
 
-            string columns = Resources2.StringTable.GetString(7458) + tableName + Resources2.StringTable.GetString(11484);
-            string values = Resources2.StringTable.GetString(11492);
+            string columns = Resources.StringTable.GetString(7458) + tableName + Resources.StringTable.GetString(11484);
+            string values = Resources.StringTable.GetString(11492);
 
             for (int column = 0; column < table.Columns.Count; column++)
             {
                 string columnName = table.Columns[column].ColumnName;
-                columns = columns + columnName + Resources2.StringTable.GetString(4758);
-                values = string.Concat(values, Resources2.StringTable.GetString(11498), columnName, Resources2.StringTable.GetString(4758));
+                columns = columns + columnName + Resources.StringTable.GetString(4758);
+                values = string.Concat(values, Resources.StringTable.GetString(11498), columnName, Resources.StringTable.GetString(4758));
 
                 Type dataType = table.Columns[column].DataType;
                 FbDbType dbType;
-                if (dataType == Type.GetType(Resources2.StringTable.GetString(11504)))
+                if (dataType == Type.GetType(Resources.StringTable.GetString(11504)))
                 {
                     dbType = FbDbType.VarChar;
                 }
-                else if (dataType == Type.GetType(Resources2.StringTable.GetString(11534)))
+                else if (dataType == Type.GetType(Resources.StringTable.GetString(11534)))
                 {
                     dbType = FbDbType.Date;
                 }
-                else if (dataType == Type.GetType(Resources2.StringTable.GetString(11568)))
+                else if (dataType == Type.GetType(Resources.StringTable.GetString(11568)))
                 {
                     dbType = FbDbType.Integer;
                 }
-                else if (dataType == Type.GetType(Resources2.StringTable.GetString(11596)))
+                else if (dataType == Type.GetType(Resources.StringTable.GetString(11596)))
                 {
                     dbType = FbDbType.SmallInt;
                 }
-                else if (dataType == Type.GetType(Resources2.StringTable.GetString(11622)))
+                else if (dataType == Type.GetType(Resources.StringTable.GetString(11622)))
                 {
                     dbType = FbDbType.BigInt;
                 }
-                else if (dataType == Type.GetType(Resources2.StringTable.GetString(11650)))
+                else if (dataType == Type.GetType(Resources.StringTable.GetString(11650)))
                 {
                     dbType = FbDbType.Double;
                 }
@@ -60,20 +60,20 @@ namespace OrderReports
                     dbType = FbDbType.VarChar;
                 }
 
-                command.Parameters.Add(Resources2.StringTable.GetString(11498) + columnName, dbType);
+                command.Parameters.Add(Resources.StringTable.GetString(11498) + columnName, dbType);
             }
 
             columns = columns.Remove(columns.Length - 1, 1);
             values = values.Remove(values.Length - 1, 1);
-            columns = columns + Resources2.StringTable.GetString(11680);
-            values = values + Resources2.StringTable.GetString(11702);
+            columns = columns + Resources.StringTable.GetString(11680);
+            values = values + Resources.StringTable.GetString(11702);
             command.CommandText = columns + values;
 
             for (int row = 0; row < table.Rows.Count; row++)
             {
                 for (int column = 0; column < table.Columns.Count; column++)
                 {
-                    command.Parameters[Resources2.StringTable.GetString(11498) + table.Columns[column].ColumnName].Value = table.Rows[row][column];
+                    command.Parameters[Resources.StringTable.GetString(11498) + table.Columns[column].ColumnName].Value = table.Rows[row][column];
                 }
 
                 if (!DataAccess.ExecuteCommand(command))
@@ -93,9 +93,9 @@ namespace OrderReports
             this.Cursor = Cursors.WaitCursor;
             crepZam report = new crepZam();
             DataSet dataSet = new DataSet();
-            DataAccess.FillDataSet(Resources2.StringTable.GetString(11708), dataSet, Resources2.StringTable.GetString(11762));
+            DataAccess.FillDataSet(Resources.StringTable.GetString(11708), dataSet, Resources.StringTable.GetString(11762));
 
-            DataView view = new DataView(ItemsView.ToTable(), Resources2.StringTable.GetString(11772) + id.ToString(), Resources2.StringTable.GetString(3274), DataViewRowState.CurrentRows);
+            DataView view = new DataView(ItemsView.ToTable(), Resources.StringTable.GetString(11772) + id.ToString(), Resources.StringTable.GetString(3274), DataViewRowState.CurrentRows);
             dataSet.Tables.Add(view.ToTable().Copy());
             dataSet.Tables.Add(CachedView.ToTable().Copy());
 
@@ -110,7 +110,7 @@ namespace OrderReports
             catch (Exception ex)
             {
                 string message = ex.Message;
-                string caption = LanguageForm.GetString(this.Name + Resources2.StringTable.GetString(5432), Resources2.StringTable.GetString(850));
+                string caption = LanguageForm.GetString(this.Name + Resources.StringTable.GetString(5432), Resources.StringTable.GetString(850));
                 MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
@@ -128,8 +128,8 @@ namespace OrderReports
                 return true;
             }
 
-            string message = LanguageForm.GetMessage(this.Name + Resources2.StringTable.GetString(11794), Resources2.StringTable.GetString(11830));
-            string caption = LanguageForm.GetString(this.Name + Resources2.StringTable.GetString(11794), Resources2.StringTable.GetString(762));
+            string message = LanguageForm.GetMessage(this.Name + Resources.StringTable.GetString(11794), Resources.StringTable.GetString(11830));
+            string caption = LanguageForm.GetString(this.Name + Resources.StringTable.GetString(11794), Resources.StringTable.GetString(762));
             MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return false;
         }

@@ -31,24 +31,24 @@ namespace OrderReports
 			StringCipher cipher = new StringCipher();
 			if (GetTextLength(SortText) == 0)
 			{
-				string hostText = (string)GetLngMessage(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(7958)), Resources2.StringTable.GetString(7996));
-				string hostCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(8076)), Resources2.StringTable.GetString(850));
+				string hostText = (string)GetLngMessage(LanguageForm, ConcatText(GetControlName(this), Resources.StringTable.GetString(7958)), Resources.StringTable.GetString(7996));
+				string hostCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources.StringTable.GetString(8076)), Resources.StringTable.GetString(850));
 				ShowMessage(hostText, hostCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 				return false;
 			}
-			if (GetTextLength(SelectedCode) > 0 && TextEquals(SelectedCode, Resources2.StringTable.GetString(8106)))
+			if (GetTextLength(SelectedCode) > 0 && TextEquals(SelectedCode, Resources.StringTable.GetString(8106)))
 			{
 				if (GetTextLength(FileName) == 0)
 				{
-					string passwordText = (string)GetLngMessage(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(8112)), Resources2.StringTable.GetString(8140));
-					string passwordCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(8112)), Resources2.StringTable.GetString(850));
+					string passwordText = (string)GetLngMessage(LanguageForm, ConcatText(GetControlName(this), Resources.StringTable.GetString(8112)), Resources.StringTable.GetString(8140));
+					string passwordCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources.StringTable.GetString(8112)), Resources.StringTable.GetString(850));
 					ShowMessage(passwordText, passwordCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 					return false;
 				}
 				if (GetTextLength(StatusText) == 0)
 				{
-					string userText = (string)GetLngMessage(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(8194)), Resources2.StringTable.GetString(8220));
-					string userCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(8194)), Resources2.StringTable.GetString(850));
+					string userText = (string)GetLngMessage(LanguageForm, ConcatText(GetControlName(this), Resources.StringTable.GetString(8194)), Resources.StringTable.GetString(8220));
+					string userCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources.StringTable.GetString(8194)), Resources.StringTable.GetString(850));
 					ShowMessage(userText, userCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 					return false;
 				}
@@ -59,8 +59,8 @@ namespace OrderReports
 			SetMailFrom(server, GetMessageSender(message));
 			SetMailSubject(server, GetMessageSubject(message));
 			SetBodyFormat(server, (SmtpDotNet.BodyFormatTypes)1);
-			SetMailBody(server, Resources2.StringTable.GetString(8284));
-			SetMailBody(server, ConcatText(GetMailBody(server), orderText, Resources2.StringTable.GetString(8490)));
+			SetMailBody(server, Resources.StringTable.GetString(8284));
+			SetMailBody(server, ConcatText(GetMailBody(server), orderText, Resources.StringTable.GetString(8490)));
 			SetMailFromName(server, GetMessageSenderName(message));
 			int recipientCount = 0;
 			if (TextDiffers(firstRecipient, ""))
@@ -73,10 +73,10 @@ namespace OrderReports
 				AddRecipient(server, secondRecipient);
 				recipientCount++;
 			}
-			SetMailBody(server, ConcatText(GetMailBody(server), Resources2.StringTable.GetString(8502), recipientCount.ToString(), Resources2.StringTable.GetString(8532)));
-			SetMailBody(server, ConcatText(GetMailBody(server), Resources2.StringTable.GetString(8552)));
+			SetMailBody(server, ConcatText(GetMailBody(server), Resources.StringTable.GetString(8502), recipientCount.ToString(), Resources.StringTable.GetString(8532)));
+			SetMailBody(server, ConcatText(GetMailBody(server), Resources.StringTable.GetString(8552)));
 			SetMailBody(server, ConcatText(GetMailBody(server), GetMessageText(message)));
-			SetMailBody(server, ConcatText(GetMailBody(server), Resources2.StringTable.GetString(8594)));
+			SetMailBody(server, ConcatText(GetMailBody(server), Resources.StringTable.GetString(8594)));
 			SetMailEncoding(server, (SmtpDotNet.EncodingTypes)2);
 			string details = "";
 			try
@@ -86,21 +86,21 @@ namespace OrderReports
 			catch (Exception ex)
 			{
 				string errorText = (string)GetExceptionMessage(ex);
-				string errorCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(5432)), Resources2.StringTable.GetString(850));
+				string errorCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources.StringTable.GetString(5432)), Resources.StringTable.GetString(850));
 				ShowMessage(errorText, errorCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 				result = false;
 			}
 			if (!result)
 			{
-				string failText = (string)GetLngMessage(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(8706)), Resources2.StringTable.GetString(8738));
-				failText = (string)ConcatText(failText, Resources2.StringTable.GetString(8800), details);
-				string failCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(8706)), Resources2.StringTable.GetString(850));
+				string failText = (string)GetLngMessage(LanguageForm, ConcatText(GetControlName(this), Resources.StringTable.GetString(8706)), Resources.StringTable.GetString(8738));
+				failText = (string)ConcatText(failText, Resources.StringTable.GetString(8800), details);
+				string failCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources.StringTable.GetString(8706)), Resources.StringTable.GetString(850));
 				ShowMessage(failText, failCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 			}
 			else
 			{
-				string doneText = (string)GetLngMessage(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(8626)), Resources2.StringTable.GetString(8652));
-				string doneCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(8626)), "");
+				string doneText = (string)GetLngMessage(LanguageForm, ConcatText(GetControlName(this), Resources.StringTable.GetString(8626)), Resources.StringTable.GetString(8652));
+				string doneCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources.StringTable.GetString(8626)), "");
 				ShowMessage(doneText, doneCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 			}
 			return result;
@@ -109,23 +109,23 @@ namespace OrderReports
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void LoadOrders(long orderId, int mode)
 		{
-			WriteLog(Log, Resources2.StringTable.GetString(8808));
+			WriteLog(Log, Resources.StringTable.GetString(8808));
 			FiliaSelectForm filiaForm = new FiliaSelectForm(this, LanguageForm, Log);
-			WriteLog(Log, Resources2.StringTable.GetString(8896));
+			WriteLog(Log, Resources.StringTable.GetString(8896));
 			System.Data.DataSet data = new System.Data.DataSet();
 			Database.ZamowienieDanePobierz((System.Windows.Forms.Control)this, ref data, orderId.ToString());
-			WriteLog(Log, Resources2.StringTable.GetString(9020));
-			if (GetRowCount(GetRows(GetTable(GetTables(data), Resources2.StringTable.GetString(6066)))) == 0)
+			WriteLog(Log, Resources.StringTable.GetString(9020));
+			if (GetRowCount(GetRows(GetTable(GetTables(data), Resources.StringTable.GetString(6066)))) == 0)
 			{
-				WriteLog(Log, Resources2.StringTable.GetString(9098));
-				string emptyText = (string)GetLngMessage(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(7024)), Resources2.StringTable.GetString(9230));
-				string emptyCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources2.StringTable.GetString(7024)), Resources2.StringTable.GetString(762));
+				WriteLog(Log, Resources.StringTable.GetString(9098));
+				string emptyText = (string)GetLngMessage(LanguageForm, ConcatText(GetControlName(this), Resources.StringTable.GetString(7024)), Resources.StringTable.GetString(9230));
+				string emptyCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources.StringTable.GetString(7024)), Resources.StringTable.GetString(762));
 				ShowMessage(emptyText, emptyCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 				return;
 			}
 			if ((object)priceCalculator != null)
 			{
-				WriteLog(Log, Resources2.StringTable.GetString(9294));
+				WriteLog(Log, Resources.StringTable.GetString(9294));
 				if (!filiaForm.TryLoadFilias(ref data, ref priceCalculator))
 				{
 					return;
@@ -133,16 +133,16 @@ namespace OrderReports
 			}
 			long previousId = LastRowId;
 			LastRowId = orderId;
-			WriteLog(Log, Resources2.StringTable.GetString(9422));
-			System.Data.DataView headerView = (System.Data.DataView)GetDefaultView(GetTable(GetTables(data), Resources2.StringTable.GetString(9558)));
-			System.Data.DataView itemsView = (System.Data.DataView)GetDefaultView(GetTable(GetTables(data), Resources2.StringTable.GetString(6066)));
-			FillOrderHeader(orderId, GetCellValue(GetRowView(headerView, 0), Resources2.StringTable.GetString(9570)), GetCellValue(GetRowView(headerView, 0), Resources2.StringTable.GetString(6566)));
+			WriteLog(Log, Resources.StringTable.GetString(9422));
+			System.Data.DataView headerView = (System.Data.DataView)GetDefaultView(GetTable(GetTables(data), Resources.StringTable.GetString(9558)));
+			System.Data.DataView itemsView = (System.Data.DataView)GetDefaultView(GetTable(GetTables(data), Resources.StringTable.GetString(6066)));
+			FillOrderHeader(orderId, GetCellValue(GetRowView(headerView, 0), Resources.StringTable.GetString(9570)), GetCellValue(GetRowView(headerView, 0), Resources.StringTable.GetString(6566)));
 			FillOrderItems(orderId, itemsView);
-			RelayToHandler(orderId, GetCellValue(GetRowView(headerView, 0), Resources2.StringTable.GetString(6566)), GetCellValue(GetRowView(headerView, 0), Resources2.StringTable.GetString(6108)), mode);
-			WriteLog(Log, Resources2.StringTable.GetString(9586));
+			RelayToHandler(orderId, GetCellValue(GetRowView(headerView, 0), Resources.StringTable.GetString(6566)), GetCellValue(GetRowView(headerView, 0), Resources.StringTable.GetString(6108)), mode);
+			WriteLog(Log, Resources.StringTable.GetString(9586));
 			spMOpN5doc = -1;
 			LoadBasketData();
-			WriteLog(Log, Resources2.StringTable.GetString(9700));
+			WriteLog(Log, Resources.StringTable.GetString(9700));
 			if (GetViewCount(ItemsView) > 0)
 			{
 				int rowIndex = 0;
@@ -169,7 +169,7 @@ namespace OrderReports
 			{
 				LastRowId = 0L;
 			}
-			WriteLog(Log, Resources2.StringTable.GetString(9820));
+			WriteLog(Log, Resources.StringTable.GetString(9820));
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

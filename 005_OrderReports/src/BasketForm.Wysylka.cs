@@ -11,8 +11,8 @@ namespace OrderReports
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void FillOrderHeader(long zamId, object nrDost, object dokZa)
 		{
-			FbCommand cmd = new FbCommand("UPDATE ZAM SET DOK_ZA = @DOK_ZA " + Resources2.StringTable.Get(5374) + zamId.ToString(), Connection);
-			cmd.Parameters.Add(Resources2.StringTable.Get(10712), FbDbType.VarChar, 30).Value = dokZa;
+			FbCommand cmd = new FbCommand("UPDATE ZAM SET DOK_ZA = @DOK_ZA " + Resources.StringTable.GetString(5374) + zamId.ToString(), Connection);
+			cmd.Parameters.Add(Resources.StringTable.GetString(10712), FbDbType.VarChar, 30).Value = dokZa;
 			DataAccess.ExecuteCommand(cmd);
 			InsertLogEntry(zamId, nrDost, dokZa);
 		}
@@ -23,13 +23,13 @@ namespace OrderReports
 		{
 			for (int i = 0; pozycje != null && i < pozycje.Count; i++)
 			{
-				if (pozycje.Table.Columns.IndexOf(Resources2.StringTable.Get(3960)) == -1 || pozycje.Table.Columns.IndexOf(Resources2.StringTable.Get(5608)) == -1)
+				if (pozycje.Table.Columns.IndexOf(Resources.StringTable.GetString(3960)) == -1 || pozycje.Table.Columns.IndexOf(Resources.StringTable.GetString(5608)) == -1)
 				{
 					return;
 				}
-				FbCommand cmd = new FbCommand(Resources2.StringTable.Get(5272) + Resources2.StringTable.Get(5314) + "@ILE " + Resources2.StringTable.Get(5374) + zamId.ToString() + Resources2.StringTable.Get(5408) + "@LP", Connection);
-				cmd.Parameters.AddWithValue("@ILE", pozycje[i][Resources2.StringTable.Get(5608)]);
-				cmd.Parameters.AddWithValue("@LP", pozycje[i][Resources2.StringTable.Get(3960)]);
+				FbCommand cmd = new FbCommand(Resources.StringTable.GetString(5272) + Resources.StringTable.GetString(5314) + "@ILE " + Resources.StringTable.GetString(5374) + zamId.ToString() + Resources.StringTable.GetString(5408) + "@LP", Connection);
+				cmd.Parameters.AddWithValue("@ILE", pozycje[i][Resources.StringTable.GetString(5608)]);
+				cmd.Parameters.AddWithValue("@LP", pozycje[i][Resources.StringTable.GetString(3960)]);
 				DataAccess.ExecuteCommand(cmd);
 			}
 		}
@@ -42,7 +42,7 @@ namespace OrderReports
 			{
 				return;
 			}
-			DataAccess.ExecuteSql("UPDATE ZAM SET DAT_POTW = CURRENT_DATE " + Resources2.StringTable.Get(5374) + zamId.ToString());
+			DataAccess.ExecuteSql("UPDATE ZAM SET DAT_POTW = CURRENT_DATE " + Resources.StringTable.GetString(5374) + zamId.ToString());
 		}
 	}
 }

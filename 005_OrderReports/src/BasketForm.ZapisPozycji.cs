@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using FenleTor;
 using sellarex;
 using FirebirdSql.Data.FirebirdClient;
-using Resources2;
+using OrderReports.Resources;
 
 namespace OrderReports
 {

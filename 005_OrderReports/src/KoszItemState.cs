@@ -18,7 +18,7 @@ namespace OrderReports
 			Controls.Add(siatka);
 			ClientSize = new Size(720, 320);
 			StartPosition = FormStartPosition.CenterParent;
-			Text = zamId.ToString(Resources2.StringTable.Get(5774)) + " " + khOdb + " " + walKod;
+			Text = zamId.ToString(Resources.StringTable.GetString(5774)) + " " + khOdb + " " + walKod;
 			if (BasketForm.Database == null)
 			{
 				return;

@@ -1,11 +1,8 @@
-// Tablica napisów 005 (Resources2.StringTable): zgubiony blob napisów (4 bajty długości + tekst UTF-16),
-// id = przesunięcie w blobie, więc napis o id n ma (m - n - 4) / 2 znaków (m - następne id). Napisy odtworzone
-// z użycia (SQL na db/katalog.sql, kolumny, klucze języka, podpisy, komunikaty, formaty). Gdzie między id jest
-// luka po nieużywanych wpisach (130, 650, 762, 5452, 6176, 6230, 6262), napis jest krótszy;
-// 3410 i 3484 są o znak dłuższe, bo krótszego poprawnego DELETE z {0} nie ma.
+// Tablica napisów okna koszyka i jego okien (OrderReports.Resources.StringTable): napis według numeru,
+// np. SQL, nazwy kolumn, klucze języka, podpisy, komunikaty i formaty.
 using System.Collections.Generic;
 
-namespace Resources2
+namespace OrderReports.Resources
 {
 	internal static class StringTable
 	{
@@ -321,8 +318,6 @@ namespace Resources2
 			{ 11830, "To zamówienie zostało już wysłane - nie można go zmienić." },
 		};
 
-		internal static string Get(int id) { return Napisy[id]; }
 		internal static string GetString(int id) { return Napisy[id]; }
-		internal static string Myu82pVkmE(int id) { return Napisy[id]; }
 	}
 }
