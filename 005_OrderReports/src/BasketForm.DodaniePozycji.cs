@@ -73,7 +73,7 @@ namespace OrderReports
 				}
 				
 				do {
-					Add = ColumnLabels.ShowRangeDialog(TowInd, ref nIleFak, ref nIlePar);
+					Add = QuantityInput.ShowQuantityDialog(TowInd, ref nIleFak, ref nIlePar);
 					if (! Add) {
 						return;
 					}

@@ -62,7 +62,7 @@ namespace OrderReports
             string dateText = now.ToString(StringTable.GetString(3550));
             long basketId = DataAccess.ToLong(DataAccess.GetScalar(NextIdSql(StringTable.GetString(3274))));
             object input = dateText;
-            if (!Texts.TryGetInput(ref input))
+            if (!NameInput.TryGetInput(ref input))
             {
                 return;
             }

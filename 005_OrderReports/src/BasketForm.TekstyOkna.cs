@@ -11,8 +11,8 @@ namespace OrderReports
             if (LanguageForm == null)
                 return;
 
-            ColumnLabels.Clear();
-            Texts.Clear();
+            QuantityInput.UstLng();
+            NameInput.UstLng();
 
             Text = LanguageForm.GetText(Name, Text);
             Icon = LanguageForm.Icon;

@@ -100,7 +100,7 @@ namespace OrderReports
             dataSet.Tables.Add(CachedView.ToTable().Copy());
 
             report.SetDataSource(dataSet);
-            ReportViewing.ReportViewerForm viewer = new ReportViewing.ReportViewerForm();
+            FenleTor.frmRepPreview viewer = new FenleTor.frmRepPreview(LanguageForm);
             this.Cursor = Cursors.Default;
 
             try

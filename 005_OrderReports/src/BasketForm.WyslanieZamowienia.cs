@@ -7,7 +7,6 @@ using prisanex;
 using sellarex;
 using CrystalDecisions.Shared;
 using Crypto;
-using SellarexForms;
 
 namespace OrderReports
 {
@@ -126,7 +125,7 @@ namespace OrderReports
 			if ((object)priceCalculator != null)
 			{
 				WriteLog(Log, Resources.StringTable.GetString(9294));
-				if (!filiaForm.TryLoadFilias(ref data, ref priceCalculator))
+				if (!filiaForm.SendOrder(ref data, ref priceCalculator))
 				{
 					return;
 				}

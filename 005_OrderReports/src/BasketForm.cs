@@ -7,11 +7,9 @@ using FenleTor;
 using DataGateway;
 using FirebirdSql.Data.FirebirdClient;
 using NLog;
-using LocalizedDialogs;
 using System.Data;
 using System.Resources;
 using System.Windows.Forms;
-using LanguageForms;
 namespace OrderReports
 {
 	public sealed partial class BasketForm : Form
@@ -82,8 +80,8 @@ namespace OrderReports
 		private MenuItem ColumnHideItem;
 		private MenuItem ColumnShowItem;
 		private System.ComponentModel.IContainer Components;
-		private TextInputDialog Texts;
-		private LanguageEditDialog ColumnLabels;
+		private TextInputDialog NameInput;
+		private QuantityDialog QuantityInput;
 
 		internal static sellarex.sellarex priceCalculator;
 		internal static FenleTor.clsLngForm LanguageForm;
@@ -101,8 +99,8 @@ namespace OrderReports
 			Database = cendb;
 			Connection = connKosz;
 			LanguageForm = cLng;
-			Texts = new TextInputDialog(cLng);
-			ColumnLabels = new LanguageEditDialog(cLng);
+			NameInput = new TextInputDialog(cLng);
+			QuantityInput = new QuantityDialog(cLng);
 			if (cendb != null)
 			{
 				SetPriceView(cendb.GetView());

@@ -1,6 +1,6 @@
 // Zastępstwo środowiska Crystal Reports (renderer raportów, nie do zdobycia):
 // tylko wywoływane składowe; przechowuje źródło danych i wartości parametrów,
-// żeby okna podglądu projektu (FenleTor.frmRepPreview, ReportViewing) mogły je pokazać.
+// żeby okna podglądu projektu (FenleTor.frmRepPreview) mogły je pokazać.
 // Klasy są częściowe (partial): inni dopisują brakujące składowe we własnych plikach tego folderu.
 using System;
 using System.Collections.Generic;

@@ -110,8 +110,8 @@ namespace EVLEVIAKatalog.Tests
 		{
 			return okno =>
 			{
-				((TextBox)Pole(okno, "fromTextBox")).Text = ile;
-				((TextBox)Pole(okno, "toTextBox")).Text = "0";
+				((TextBox)Pole(okno, "quantityTextBox")).Text = ile;
+				((TextBox)Pole(okno, "packageTextBox")).Text = "0";
 				((Button)Pole(okno, "okButton")).PerformClick();
 			};
 		}

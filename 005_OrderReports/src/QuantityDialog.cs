@@ -4,35 +4,35 @@ using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 
-namespace LanguageForms
+namespace OrderReports
 {
-	internal class LanguageEditDialog : Form
+	internal class QuantityDialog : Form
 	{
-		private int firstValue;
-		private int secondValue;
+		private int enteredQuantity;
+		private int enteredPackageQuantity;
 		private FenleTor.clsLngForm languageForm;
 		private Button okButton;
 		private Button cancelButton;
 		private Label titleLabel;
-		private TextBox fromTextBox;
-		private TextBox toTextBox;
-		private Label fromLabel;
-		private Label toLabel;
+		private TextBox quantityTextBox;
+		private TextBox packageTextBox;
+		private Label quantityLabel;
+		private Label packageLabel;
 		private ToolTip toolTip;
 		private PictureBox pictureBox;
 		private IContainer components;
 
-		internal LanguageEditDialog(FenleTor.clsLngForm e)
+		internal QuantityDialog(FenleTor.clsLngForm lng)
 		{
 			InitializeComponent();
-			languageForm = e;
-			if (e != null)
+			languageForm = lng;
+			if (lng != null)
 			{
-				pictureBox.Image = (Image)e.GetImageList48(1);
+				pictureBox.Image = lng.GetImageList48(1);
 			}
 		}
 
-		internal void Clear()
+		internal void UstLng()
 		{
 			if (languageForm == null)
 			{
@@ -41,14 +41,14 @@ namespace LanguageForms
 			Text = languageForm.GetText(Name, Text);
 			titleLabel.Text = languageForm.GetText(Name + "Spravy1kLab", titleLabel.Text);
 			titleLabel.Font = languageForm.pFontNormalBold;
-			fromLabel.Text = languageForm.GetText(Name + "spravy0Lab", fromLabel.Text);
-			fromLabel.Font = languageForm.pFontNormal;
-			toLabel.Text = languageForm.GetText(Name + "Spravy2Lab", toLabel.Text);
-			toLabel.Font = languageForm.pFontNormal;
-			fromTextBox.Font = languageForm.pFontNormal;
-			toolTip.SetToolTip(fromTextBox, languageForm.GetDescription(Name + "HeslOldTxt", toolTip.GetToolTip(fromTextBox)));
-			toTextBox.Font = languageForm.pFontNormal;
-			toolTip.SetToolTip(toTextBox, languageForm.GetDescription(Name + "HeslNewTxt", toolTip.GetToolTip(toTextBox)));
+			quantityLabel.Text = languageForm.GetText(Name + "spravy0Lab", quantityLabel.Text);
+			quantityLabel.Font = languageForm.pFontNormal;
+			packageLabel.Text = languageForm.GetText(Name + "Spravy2Lab", packageLabel.Text);
+			packageLabel.Font = languageForm.pFontNormal;
+			quantityTextBox.Font = languageForm.pFontNormal;
+			toolTip.SetToolTip(quantityTextBox, languageForm.GetDescription(Name + "HeslOldTxt", toolTip.GetToolTip(quantityTextBox)));
+			packageTextBox.Font = languageForm.pFontNormal;
+			toolTip.SetToolTip(packageTextBox, languageForm.GetDescription(Name + "HeslNewTxt", toolTip.GetToolTip(packageTextBox)));
 			okButton.Text = languageForm.GetText(Name + "OkBtn", okButton.Text);
 			okButton.Font = languageForm.pFontNormal;
 			toolTip.SetToolTip(okButton, languageForm.GetDescription(Name + "OkBtn", toolTip.GetToolTip(okButton)));
@@ -70,31 +70,31 @@ namespace LanguageForms
 			{
 				okButton.Width = cancelButton.Width;
 			}
-			cancelButton.Left = fromTextBox.Left + fromTextBox.Width - cancelButton.Width;
+			cancelButton.Left = quantityTextBox.Left + quantityTextBox.Width - cancelButton.Width;
 			okButton.Left = cancelButton.Left - okButton.Width - 10;
 		}
 
-		protected override void Dispose(bool e)
+		protected override void Dispose(bool disposing)
 		{
-			if (e && components != null)
+			if (disposing && components != null)
 			{
 				components.Dispose();
 			}
-			base.Dispose(e);
+			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent()
 		{
 			components = new System.ComponentModel.Container();
-			ResourceManager resourceManager = new(typeof(LanguageEditDialog));
+			ResourceManager resourceManager = new(typeof(QuantityDialog));
 			okButton = new();
 			cancelButton = new();
 			titleLabel = new();
-			fromTextBox = new();
+			quantityTextBox = new();
 			pictureBox = new();
-			toTextBox = new();
-			fromLabel = new();
-			toLabel = new();
+			packageTextBox = new();
+			quantityLabel = new();
+			packageLabel = new();
 			toolTip = new(components);
 			SuspendLayout();
 			okButton.FlatStyle = FlatStyle.System;
@@ -117,13 +117,13 @@ namespace LanguageForms
 			titleLabel.TabIndex = 9;
 			titleLabel.Text = "Dohnata systemu";
 			titleLabel.TextAlign = ContentAlignment.MiddleCenter;
-			fromTextBox.Font = new("Arial", 10f, FontStyle.Bold, GraphicsUnit.Point, 238);
-			fromTextBox.Location = new(216, 48);
-			fromTextBox.Name = "HeslOldTxt";
-			fromTextBox.Size = new(56, 23);
-			fromTextBox.TabIndex = 1;
-			fromTextBox.Text = "";
-			toolTip.SetToolTip(fromTextBox, "Zadejte soucasne platne heslo.");
+			quantityTextBox.Font = new("Arial", 10f, FontStyle.Bold, GraphicsUnit.Point, 238);
+			quantityTextBox.Location = new(216, 48);
+			quantityTextBox.Name = "HeslOldTxt";
+			quantityTextBox.Size = new(56, 23);
+			quantityTextBox.TabIndex = 1;
+			quantityTextBox.Text = "";
+			toolTip.SetToolTip(quantityTextBox, "Zadejte soucasne platne heslo.");
 			pictureBox.Image = (Image)resourceManager.GetObject("PictureBox1.Image");
 			pictureBox.Location = new(8, 72);
 			pictureBox.Name = "PictureBox1";
@@ -131,32 +131,32 @@ namespace LanguageForms
 			pictureBox.SizeMode = PictureBoxSizeMode.AutoSize;
 			pictureBox.TabIndex = 5;
 			pictureBox.TabStop = false;
-			toTextBox.Font = new("Arial", 10f, FontStyle.Bold, GraphicsUnit.Point, 238);
-			toTextBox.Location = new(216, 72);
-			toTextBox.Name = "HeslNewTxt";
-			toTextBox.Size = new(56, 23);
-			toTextBox.TabIndex = 2;
-			toTextBox.Text = "";
-			toolTip.SetToolTip(toTextBox, "Zadejte nove heslo.");
-			fromLabel.Font = new("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 238);
-			fromLabel.Location = new(112, 48);
-			fromLabel.Name = "spravy0Lab";
-			fromLabel.TabIndex = 7;
-			fromLabel.Text = "Stare heslo";
-			toLabel.Font = new("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 238);
-			toLabel.Location = new(112, 72);
-			toLabel.Name = "Spravy2Lab";
-			toLabel.TabIndex = 8;
-			toLabel.Text = "Nove heslo";
+			packageTextBox.Font = new("Arial", 10f, FontStyle.Bold, GraphicsUnit.Point, 238);
+			packageTextBox.Location = new(216, 72);
+			packageTextBox.Name = "HeslNewTxt";
+			packageTextBox.Size = new(56, 23);
+			packageTextBox.TabIndex = 2;
+			packageTextBox.Text = "";
+			toolTip.SetToolTip(packageTextBox, "Zadejte nove heslo.");
+			quantityLabel.Font = new("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 238);
+			quantityLabel.Location = new(112, 48);
+			quantityLabel.Name = "spravy0Lab";
+			quantityLabel.TabIndex = 7;
+			quantityLabel.Text = "Stare heslo";
+			packageLabel.Font = new("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 238);
+			packageLabel.Location = new(112, 72);
+			packageLabel.Name = "Spravy2Lab";
+			packageLabel.TabIndex = 8;
+			packageLabel.Text = "Nove heslo";
 			AcceptButton = okButton;
 			AutoScaleBaseSize = new(5, 13);
 			CancelButton = cancelButton;
 			ClientSize = new(290, 136);
 			ControlBox = false;
-			Controls.Add(toLabel);
-			Controls.Add(fromLabel);
-			Controls.Add(toTextBox);
-			Controls.Add(fromTextBox);
+			Controls.Add(packageLabel);
+			Controls.Add(quantityLabel);
+			Controls.Add(packageTextBox);
+			Controls.Add(quantityTextBox);
 			Controls.Add(pictureBox);
 			Controls.Add(okButton);
 			Controls.Add(cancelButton);
@@ -167,48 +167,48 @@ namespace LanguageForms
 			Name = "LanguageEditDialog";
 			StartPosition = FormStartPosition.CenterParent;
 			Text = "Docasna zmena hesla";
-			Load += new EventHandler(LanguageEditDialog_Load);
+			Load += new EventHandler(QuantityDialog_Load);
 			ResumeLayout(false);
 		}
 
-		internal bool ShowRangeDialog(string e, ref int o, ref int t)
+		internal bool ShowQuantityDialog(string caption, ref int quantity, ref int packageQuantity)
 		{
-			Text = e;
-			fromTextBox.Text = o.ToString();
-			toTextBox.Text = t.ToString();
+			Text = caption;
+			quantityTextBox.Text = quantity.ToString();
+			packageTextBox.Text = packageQuantity.ToString();
 			if (ShowDialog() != DialogResult.OK)
 			{
-				o = 0;
-				t = 0;
+				quantity = 0;
+				packageQuantity = 0;
 				return false;
 			}
-			o = firstValue;
-			t = secondValue;
+			quantity = enteredQuantity;
+			packageQuantity = enteredPackageQuantity;
 			return true;
 		}
 
-		private void OkButton_Click(object e, EventArgs o)
+		private void OkButton_Click(object sender, EventArgs e)
 		{
 			ValidateInput();
 		}
 
 		private void ValidateInput()
 		{
-			if (fromTextBox.Text.Length == 0)
+			if (quantityTextBox.Text.Length == 0)
 			{
-				fromTextBox.Text = "0";
+				quantityTextBox.Text = "0";
 			}
-			if (toTextBox.Text.Length == 0)
+			if (packageTextBox.Text.Length == 0)
 			{
-				toTextBox.Text = "0";
+				packageTextBox.Text = "0";
 			}
 			try
 			{
-				firstValue = Convert.ToInt32(fromTextBox.Text);
-				secondValue = Convert.ToInt32(toTextBox.Text);
-				if (firstValue == 0 && secondValue == 0)
+				enteredQuantity = Convert.ToInt32(quantityTextBox.Text);
+				enteredPackageQuantity = Convert.ToInt32(packageTextBox.Text);
+				if (enteredQuantity == 0 && enteredPackageQuantity == 0)
 				{
-					fromTextBox.Focus();
+					quantityTextBox.Focus();
 					MessageBox.Show(languageForm.GetText(Name + "CwiEr", "CwiErT"), languageForm.GetDescription(Name + "CwiEr", "Pouzivatelske skratky"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return;
 				}
@@ -220,9 +220,9 @@ namespace LanguageForms
 			}
 		}
 
-		private void LanguageEditDialog_Load(object e, EventArgs o)
+		private void QuantityDialog_Load(object sender, EventArgs e)
 		{
-			fromTextBox.Focus();
+			quantityTextBox.Focus();
 		}
 	}
 }

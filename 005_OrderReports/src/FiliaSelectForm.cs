@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using FenleTor;
 using NLog;
 
-namespace SellarexForms
+namespace OrderReports
 {
     internal partial class FiliaSelectForm : Form
     {
@@ -88,7 +88,7 @@ namespace SellarexForms
             this.language = language;
             if (language != null)
             {
-                iconPictureBox.Image = (Image)language.GetImageList48(6);
+                iconPictureBox.Image = language.GetImageList48(6);
             }
             ApplyLocalization();
             filias = new ArrayList();
@@ -483,7 +483,7 @@ namespace SellarexForms
             }
         }
 
-        internal bool TryLoadFilias(ref DataSet catalogue, ref sellarex.sellarex price)
+        internal bool SendOrder(ref DataSet catalogue, ref sellarex.sellarex price)
         {
             catalogueData = catalogue;
             priceService = price;

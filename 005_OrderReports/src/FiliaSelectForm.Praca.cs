@@ -1,7 +1,7 @@
 using System.Data;
 using System.Windows.Forms;
 
-namespace SellarexForms
+namespace OrderReports
 {
     internal partial class FiliaSelectForm : Form
     {

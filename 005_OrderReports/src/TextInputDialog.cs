@@ -2,7 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using FenleTor;
 
-namespace LocalizedDialogs
+namespace OrderReports
 {
 	// Okno podania jednego tekstu (nazwa nowego koszyka), teksty z clsLngForm.
 	internal class TextInputDialog : Form
@@ -13,9 +13,9 @@ namespace LocalizedDialogs
 		private Button okButton;
 		private Button cancelButton;
 
-		internal TextInputDialog(clsLngForm e)
+		internal TextInputDialog(clsLngForm lng)
 		{
-			languageForm = e;
+			languageForm = lng;
 			promptLabel = new Label();
 			inputTextBox = new TextBox();
 			okButton = new Button();
@@ -54,7 +54,7 @@ namespace LocalizedDialogs
 		}
 
 		// Teksty okna w bieżącym języku.
-		internal void Clear()
+		internal void UstLng()
 		{
 			if (languageForm == null)
 			{
