@@ -21,48 +21,48 @@ namespace OrderReports
             this.Components = new System.ComponentModel.Container();
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(BasketForm));
             this.BasketGrid = new System.Windows.Forms.DataGrid();
-            this.ListMenu = new System.Windows.Forms.ContextMenu();
-            this.RowDeleteItem = new System.Windows.Forms.MenuItem();
-            this.EmptyMenuItem = new System.Windows.Forms.MenuItem();
-            this.HeaderContextMenu = new System.Windows.Forms.ContextMenu();
-            this.HeaderHideItem = new System.Windows.Forms.MenuItem();
-            this.HeaderShowItem = new System.Windows.Forms.MenuItem();
+            this.SendMenu = new System.Windows.Forms.ContextMenu();
+            this.SendMailItem = new System.Windows.Forms.MenuItem();
+            this.SendWebItem = new System.Windows.Forms.MenuItem();
+            this.StockMenu = new System.Windows.Forms.ContextMenu();
+            this.StockOnlineItem = new System.Windows.Forms.MenuItem();
+            this.StockLocalItem = new System.Windows.Forms.MenuItem();
             this.IconList = new System.Windows.Forms.ImageList(this.Components);
-            this.DetailGrid = new System.Windows.Forms.DataGrid();
-            this.RestoreButton = new System.Windows.Forms.Button();
-            this.CancelButton = new System.Windows.Forms.Button();
+            this.ItemsGrid = new System.Windows.Forms.DataGrid();
+            this.DeleteItemButton = new System.Windows.Forms.Button();
+            this.EditItemButton = new System.Windows.Forms.Button();
             this.MainToolBar = new System.Windows.Forms.ToolBar();
             this.AddButton = new System.Windows.Forms.ToolBarButton();
-            this.EditButton = new System.Windows.Forms.ToolBarButton();
+            this.ChooseButton = new System.Windows.Forms.ToolBarButton();
             this.DeleteButton = new System.Windows.Forms.ToolBarButton();
-            this.RefreshButton = new System.Windows.Forms.ToolBarButton();
-            this.EmptyButton = new System.Windows.Forms.ToolBarButton();
-            this.CloseButton = new System.Windows.Forms.ToolBarButton();
+            this.SendButton = new System.Windows.Forms.ToolBarButton();
             this.ExportButton = new System.Windows.Forms.ToolBarButton();
-            this.HelpButton = new System.Windows.Forms.ToolBarButton();
+            this.StatusButton = new System.Windows.Forms.ToolBarButton();
+            this.StockButton = new System.Windows.Forms.ToolBarButton();
+            this.PrintButton = new System.Windows.Forms.ToolBarButton();
             this.FolderPicker = new System.Windows.Forms.FolderBrowserDialog();
-            this.SelectAllCheckBox = new System.Windows.Forms.CheckBox();
-            this.ShowDeletedCheckBox = new System.Windows.Forms.CheckBox();
+            this.UnsentCheckBox = new System.Windows.Forms.CheckBox();
+            this.SentCheckBox = new System.Windows.Forms.CheckBox();
             this.MainTabs = new System.Windows.Forms.TabControl();
             this.ItemsTab = new System.Windows.Forms.TabPage();
-            this.SettingsTab = new System.Windows.Forms.TabPage();
-            this.secondaryGrid = new System.Windows.Forms.DataGrid();
-            this.ApplyButton = new System.Windows.Forms.Button();
+            this.RealizationTab = new System.Windows.Forms.TabPage();
+            this.RealizationGrid = new System.Windows.Forms.DataGrid();
+            this.FetchConfirmationButton = new System.Windows.Forms.Button();
             this.TabIcons = new System.Windows.Forms.ImageList(this.Components);
             this.HintTip = new System.Windows.Forms.ToolTip(this.Components);
             this.FileOpener = new System.Windows.Forms.OpenFileDialog();
             this.ButtonIcons = new System.Windows.Forms.ImageList(this.Components);
-            this.BrowseButton = new System.Windows.Forms.Button();
-            this.ColumnContextMenu = new System.Windows.Forms.ContextMenu();
-            this.ColumnCloseItem = new System.Windows.Forms.MenuItem();
-            this.ColumnHideItem = new System.Windows.Forms.MenuItem();
-            this.ColumnShowItem = new System.Windows.Forms.MenuItem();
+            this.HiddenCancelButton = new System.Windows.Forms.Button();
+            this.ExportMenu = new System.Windows.Forms.ContextMenu();
+            this.ExportOdbcItem = new System.Windows.Forms.MenuItem();
+            this.ExportTextItem = new System.Windows.Forms.MenuItem();
+            this.ExportClipboardItem = new System.Windows.Forms.MenuItem();
             ((System.ComponentModel.ISupportInitialize)(this.BasketGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.DetailGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ItemsGrid)).BeginInit();
             this.MainTabs.SuspendLayout();
             this.ItemsTab.SuspendLayout();
-            this.SettingsTab.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.secondaryGrid)).BeginInit();
+            this.RealizationTab.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.RealizationGrid)).BeginInit();
             this.SuspendLayout();
             //
             // BasketGrid
@@ -92,44 +92,44 @@ namespace OrderReports
             this.BasketGrid.SelectionForeColor = System.Drawing.Color.White;
             this.BasketGrid.Size = new System.Drawing.Size(760, 168);
             this.BasketGrid.TabIndex = 0;
-            this.BasketGrid.CurrentCellChanged += new System.EventHandler(this.OnTrashRowSelected);
+            this.BasketGrid.CurrentCellChanged += new System.EventHandler(this.OnBasketCellChanged);
             this.BasketGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.HandleBasketMouseDown);
             //
-            // ListMenu
+            // SendMenu
             //
-            this.ListMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-                this.RowDeleteItem,
-                this.EmptyMenuItem});
+            this.SendMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+                this.SendMailItem,
+                this.SendWebItem});
             //
-            // RowDeleteItem
+            // SendMailItem
             //
-            this.RowDeleteItem.Index = 0;
-            this.RowDeleteItem.Text = StringTable.GetString(1464);
-            this.RowDeleteItem.Click += new System.EventHandler(this.OnSelectionChanged);
+            this.SendMailItem.Index = 0;
+            this.SendMailItem.Text = StringTable.GetString(1464);
+            this.SendMailItem.Click += new System.EventHandler(this.OnSendMailClick);
             //
-            // EmptyMenuItem
+            // SendWebItem
             //
-            this.EmptyMenuItem.Index = 1;
-            this.EmptyMenuItem.Text = StringTable.GetString(1480);
-            this.EmptyMenuItem.Click += new System.EventHandler(this.OnRowRefresh);
+            this.SendWebItem.Index = 1;
+            this.SendWebItem.Text = StringTable.GetString(1480);
+            this.SendWebItem.Click += new System.EventHandler(this.OnSendWebClick);
             //
-            // HeaderContextMenu
+            // StockMenu
             //
-            this.HeaderContextMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-                this.HeaderHideItem,
-                this.HeaderShowItem});
+            this.StockMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+                this.StockOnlineItem,
+                this.StockLocalItem});
             //
-            // HeaderHideItem
+            // StockOnlineItem
             //
-            this.HeaderHideItem.Index = 0;
-            this.HeaderHideItem.Text = StringTable.GetString(1498);
-            this.HeaderHideItem.Click += new System.EventHandler(this.OnTabActivated);
+            this.StockOnlineItem.Index = 0;
+            this.StockOnlineItem.Text = StringTable.GetString(1498);
+            this.StockOnlineItem.Click += new System.EventHandler(this.OnStockOnlineClick);
             //
-            // HeaderShowItem
+            // StockLocalItem
             //
-            this.HeaderShowItem.Index = 1;
-            this.HeaderShowItem.Text = StringTable.GetString(1538);
-            this.HeaderShowItem.Click += new System.EventHandler(this.OnTabLoad);
+            this.StockLocalItem.Index = 1;
+            this.StockLocalItem.Text = StringTable.GetString(1538);
+            this.StockLocalItem.Click += new System.EventHandler(this.OnStockLocalClick);
             //
             // IconList
             //
@@ -137,65 +137,65 @@ namespace OrderReports
             this.IconList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(StringTable.GetString(1580))));
             this.IconList.TransparentColor = System.Drawing.Color.Transparent;
             //
-            // DetailGrid
+            // ItemsGrid
             //
-            this.DetailGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.ItemsGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                 | System.Windows.Forms.AnchorStyles.Left)
                 | System.Windows.Forms.AnchorStyles.Right)));
-            this.DetailGrid.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.DetailGrid.CaptionBackColor = System.Drawing.Color.White;
-            this.DetailGrid.CaptionFont = new System.Drawing.Font(StringTable.GetString(130), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.DetailGrid.CaptionForeColor = System.Drawing.Color.Navy;
-            this.DetailGrid.CaptionText = StringTable.GetString(1628);
-            this.DetailGrid.DataMember = "";
-            this.DetailGrid.HeaderForeColor = System.Drawing.SystemColors.ControlText;
-            this.DetailGrid.Location = new System.Drawing.Point(8, 56);
-            this.DetailGrid.Name = StringTable.GetString(1274);
-            this.DetailGrid.ReadOnly = true;
-            this.DetailGrid.Size = new System.Drawing.Size(768, 201);
-            this.DetailGrid.TabIndex = 0;
-            this.DetailGrid.Click += new System.EventHandler(this.OnGridResized);
-            this.DetailGrid.CurrentCellChanged += new System.EventHandler(this.OnMainGridNavigated);
-            this.DetailGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.HandleSecondaryMouseDown);
+            this.ItemsGrid.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.ItemsGrid.CaptionBackColor = System.Drawing.Color.White;
+            this.ItemsGrid.CaptionFont = new System.Drawing.Font(StringTable.GetString(130), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.ItemsGrid.CaptionForeColor = System.Drawing.Color.Navy;
+            this.ItemsGrid.CaptionText = StringTable.GetString(1628);
+            this.ItemsGrid.DataMember = "";
+            this.ItemsGrid.HeaderForeColor = System.Drawing.SystemColors.ControlText;
+            this.ItemsGrid.Location = new System.Drawing.Point(8, 56);
+            this.ItemsGrid.Name = StringTable.GetString(1274);
+            this.ItemsGrid.ReadOnly = true;
+            this.ItemsGrid.Size = new System.Drawing.Size(768, 201);
+            this.ItemsGrid.TabIndex = 0;
+            this.ItemsGrid.Click += new System.EventHandler(this.OnItemsGridClick);
+            this.ItemsGrid.CurrentCellChanged += new System.EventHandler(this.OnItemsCellChanged);
+            this.ItemsGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.HandleItemsMouseDown);
             //
-            // RestoreButton
+            // DeleteItemButton
             //
-            this.RestoreButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.RestoreButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.RestoreButton.Location = new System.Drawing.Point(96, 16);
-            this.RestoreButton.Name = StringTable.GetString(1196);
-            this.RestoreButton.Size = new System.Drawing.Size(80, 30);
-            this.RestoreButton.TabIndex = 0;
-            this.RestoreButton.Text = StringTable.GetString(1668);
-            this.RestoreButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.HintTip.SetToolTip(this.RestoreButton, StringTable.GetString(1682));
-            this.RestoreButton.Click += new System.EventHandler(this.OnRestoreClick);
+            this.DeleteItemButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.DeleteItemButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.DeleteItemButton.Location = new System.Drawing.Point(96, 16);
+            this.DeleteItemButton.Name = StringTable.GetString(1196);
+            this.DeleteItemButton.Size = new System.Drawing.Size(80, 30);
+            this.DeleteItemButton.TabIndex = 0;
+            this.DeleteItemButton.Text = StringTable.GetString(1668);
+            this.DeleteItemButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.HintTip.SetToolTip(this.DeleteItemButton, StringTable.GetString(1682));
+            this.DeleteItemButton.Click += new System.EventHandler(this.OnDeleteItemClick);
             //
-            // CancelButton
+            // EditItemButton
             //
-            this.CancelButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.CancelButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.CancelButton.Location = new System.Drawing.Point(8, 16);
-            this.CancelButton.Name = StringTable.GetString(1174);
-            this.CancelButton.Size = new System.Drawing.Size(80, 30);
-            this.CancelButton.TabIndex = 0;
-            this.CancelButton.Text = StringTable.GetString(1734);
-            this.CancelButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.HintTip.SetToolTip(this.CancelButton, StringTable.GetString(1750));
-            this.CancelButton.Click += new System.EventHandler(this.OnSaveRowData);
+            this.EditItemButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.EditItemButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.EditItemButton.Location = new System.Drawing.Point(8, 16);
+            this.EditItemButton.Name = StringTable.GetString(1174);
+            this.EditItemButton.Size = new System.Drawing.Size(80, 30);
+            this.EditItemButton.TabIndex = 0;
+            this.EditItemButton.Text = StringTable.GetString(1734);
+            this.EditItemButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.HintTip.SetToolTip(this.EditItemButton, StringTable.GetString(1750));
+            this.EditItemButton.Click += new System.EventHandler(this.OnEditItemClick);
             //
             // MainToolBar
             //
             this.MainToolBar.AutoSize = false;
             this.MainToolBar.Buttons.AddRange(new System.Windows.Forms.ToolBarButton[] {
                 this.AddButton,
-                this.EditButton,
+                this.ChooseButton,
                 this.DeleteButton,
-                this.RefreshButton,
-                this.EmptyButton,
-                this.CloseButton,
+                this.SendButton,
                 this.ExportButton,
-                this.HelpButton});
+                this.StatusButton,
+                this.StockButton,
+                this.PrintButton});
             this.MainToolBar.DropDownArrows = true;
             this.MainToolBar.ImageList = this.IconList;
             this.MainToolBar.Location = new System.Drawing.Point(0, 0);
@@ -215,11 +215,11 @@ namespace OrderReports
             this.AddButton.Text = StringTable.GetString(1832);
             this.AddButton.ToolTipText = StringTable.GetString(1846);
             //
-            // EditButton
+            // ChooseButton
             //
-            this.EditButton.ImageIndex = 1;
-            this.EditButton.Text = StringTable.GetString(1892);
-            this.EditButton.ToolTipText = StringTable.GetString(1908);
+            this.ChooseButton.ImageIndex = 1;
+            this.ChooseButton.Text = StringTable.GetString(1892);
+            this.ChooseButton.ToolTipText = StringTable.GetString(1908);
             //
             // DeleteButton
             //
@@ -227,59 +227,59 @@ namespace OrderReports
             this.DeleteButton.Text = StringTable.GetString(1946);
             this.DeleteButton.ToolTipText = StringTable.GetString(1958);
             //
-            // RefreshButton
+            // SendButton
             //
-            this.RefreshButton.DropDownMenu = this.ListMenu;
-            this.RefreshButton.ImageIndex = 6;
-            this.RefreshButton.Text = StringTable.GetString(1992);
-            this.RefreshButton.ToolTipText = StringTable.GetString(2008);
-            //
-            // EmptyButton
-            //
-            this.EmptyButton.ImageIndex = 5;
-            this.EmptyButton.Text = StringTable.GetString(2050);
-            this.EmptyButton.ToolTipText = StringTable.GetString(2068);
-            //
-            // CloseButton
-            //
-            this.CloseButton.ImageIndex = 8;
-            this.CloseButton.Text = StringTable.GetString(2124);
-            this.CloseButton.ToolTipText = StringTable.GetString(2140);
+            this.SendButton.DropDownMenu = this.SendMenu;
+            this.SendButton.ImageIndex = 6;
+            this.SendButton.Text = StringTable.GetString(1992);
+            this.SendButton.ToolTipText = StringTable.GetString(2008);
             //
             // ExportButton
             //
-            this.ExportButton.DropDownMenu = this.HeaderContextMenu;
-            this.ExportButton.ImageIndex = 4;
-            this.ExportButton.Text = StringTable.GetString(2194);
-            this.ExportButton.ToolTipText = StringTable.GetString(2208);
+            this.ExportButton.ImageIndex = 5;
+            this.ExportButton.Text = StringTable.GetString(2050);
+            this.ExportButton.ToolTipText = StringTable.GetString(2068);
             //
-            // HelpButton
+            // StatusButton
             //
-            this.HelpButton.Text = StringTable.GetString(2262);
-            this.HelpButton.ToolTipText = StringTable.GetString(2278);
+            this.StatusButton.ImageIndex = 8;
+            this.StatusButton.Text = StringTable.GetString(2124);
+            this.StatusButton.ToolTipText = StringTable.GetString(2140);
             //
-            // SelectAllCheckBox
+            // StockButton
             //
-            this.SelectAllCheckBox.Checked = true;
-            this.SelectAllCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.SelectAllCheckBox.Location = new System.Drawing.Point(568, 40);
-            this.SelectAllCheckBox.Name = StringTable.GetString(1218);
-            this.SelectAllCheckBox.Size = new System.Drawing.Size(88, 24);
-            this.SelectAllCheckBox.TabIndex = 5;
-            this.SelectAllCheckBox.Text = StringTable.GetString(2316);
-            this.HintTip.SetToolTip(this.SelectAllCheckBox, StringTable.GetString(2340));
-            this.SelectAllCheckBox.CheckedChanged += new System.EventHandler(this.OnRefreshClick);
+            this.StockButton.DropDownMenu = this.StockMenu;
+            this.StockButton.ImageIndex = 4;
+            this.StockButton.Text = StringTable.GetString(2194);
+            this.StockButton.ToolTipText = StringTable.GetString(2208);
             //
-            // ShowDeletedCheckBox
+            // PrintButton
             //
-            this.ShowDeletedCheckBox.Checked = true;
-            this.ShowDeletedCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.ShowDeletedCheckBox.Location = new System.Drawing.Point(664, 40);
-            this.ShowDeletedCheckBox.Name = StringTable.GetString(1240);
-            this.ShowDeletedCheckBox.TabIndex = 6;
-            this.ShowDeletedCheckBox.Text = StringTable.GetString(2392);
-            this.HintTip.SetToolTip(this.ShowDeletedCheckBox, StringTable.GetString(2410));
-            this.ShowDeletedCheckBox.CheckedChanged += new System.EventHandler(this.OnReloadClick);
+            this.PrintButton.Text = StringTable.GetString(2262);
+            this.PrintButton.ToolTipText = StringTable.GetString(2278);
+            //
+            // UnsentCheckBox
+            //
+            this.UnsentCheckBox.Checked = true;
+            this.UnsentCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.UnsentCheckBox.Location = new System.Drawing.Point(568, 40);
+            this.UnsentCheckBox.Name = StringTable.GetString(1218);
+            this.UnsentCheckBox.Size = new System.Drawing.Size(88, 24);
+            this.UnsentCheckBox.TabIndex = 5;
+            this.UnsentCheckBox.Text = StringTable.GetString(2316);
+            this.HintTip.SetToolTip(this.UnsentCheckBox, StringTable.GetString(2340));
+            this.UnsentCheckBox.CheckedChanged += new System.EventHandler(this.OnUnsentCheckedChanged);
+            //
+            // SentCheckBox
+            //
+            this.SentCheckBox.Checked = true;
+            this.SentCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.SentCheckBox.Location = new System.Drawing.Point(664, 40);
+            this.SentCheckBox.Name = StringTable.GetString(1240);
+            this.SentCheckBox.TabIndex = 6;
+            this.SentCheckBox.Text = StringTable.GetString(2392);
+            this.HintTip.SetToolTip(this.SentCheckBox, StringTable.GetString(2410));
+            this.SentCheckBox.CheckedChanged += new System.EventHandler(this.OnSentCheckedChanged);
             //
             // MainTabs
             //
@@ -287,7 +287,7 @@ namespace OrderReports
                 | System.Windows.Forms.AnchorStyles.Left)
                 | System.Windows.Forms.AnchorStyles.Right)));
             this.MainTabs.Controls.Add(this.ItemsTab);
-            this.MainTabs.Controls.Add(this.SettingsTab);
+            this.MainTabs.Controls.Add(this.RealizationTab);
             this.MainTabs.Location = new System.Drawing.Point(0, 248);
             this.MainTabs.Name = StringTable.GetString(2456);
             this.MainTabs.SelectedIndex = 0;
@@ -296,56 +296,56 @@ namespace OrderReports
             //
             // ItemsTab
             //
-            this.ItemsTab.Controls.Add(this.DetailGrid);
-            this.ItemsTab.Controls.Add(this.CancelButton);
-            this.ItemsTab.Controls.Add(this.RestoreButton);
+            this.ItemsTab.Controls.Add(this.ItemsGrid);
+            this.ItemsTab.Controls.Add(this.EditItemButton);
+            this.ItemsTab.Controls.Add(this.DeleteItemButton);
             this.ItemsTab.Location = new System.Drawing.Point(4, 22);
             this.ItemsTab.Name = StringTable.GetString(1372);
             this.ItemsTab.Size = new System.Drawing.Size(784, 278);
             this.ItemsTab.TabIndex = 0;
             this.ItemsTab.Text = StringTable.GetString(2482);
             //
-            // SettingsTab
+            // RealizationTab
             //
-            this.SettingsTab.Controls.Add(this.secondaryGrid);
-            this.SettingsTab.Controls.Add(this.ApplyButton);
-            this.SettingsTab.Location = new System.Drawing.Point(4, 22);
-            this.SettingsTab.Name = StringTable.GetString(1396);
-            this.SettingsTab.Size = new System.Drawing.Size(784, 278);
-            this.SettingsTab.TabIndex = 1;
-            this.SettingsTab.Text = StringTable.GetString(2500);
+            this.RealizationTab.Controls.Add(this.RealizationGrid);
+            this.RealizationTab.Controls.Add(this.FetchConfirmationButton);
+            this.RealizationTab.Location = new System.Drawing.Point(4, 22);
+            this.RealizationTab.Name = StringTable.GetString(1396);
+            this.RealizationTab.Size = new System.Drawing.Size(784, 278);
+            this.RealizationTab.TabIndex = 1;
+            this.RealizationTab.Text = StringTable.GetString(2500);
             //
-            // secondaryGrid
+            // RealizationGrid
             //
-            this.secondaryGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.RealizationGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                 | System.Windows.Forms.AnchorStyles.Left)
                 | System.Windows.Forms.AnchorStyles.Right)));
-            this.secondaryGrid.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.secondaryGrid.CaptionBackColor = System.Drawing.Color.White;
-            this.secondaryGrid.CaptionFont = new System.Drawing.Font(StringTable.GetString(130), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.secondaryGrid.CaptionForeColor = System.Drawing.Color.Navy;
-            this.secondaryGrid.CaptionText = StringTable.GetString(2524);
-            this.secondaryGrid.DataMember = "";
-            this.secondaryGrid.HeaderForeColor = System.Drawing.SystemColors.ControlText;
-            this.secondaryGrid.Location = new System.Drawing.Point(8, 56);
-            this.secondaryGrid.Name = StringTable.GetString(1296);
-            this.secondaryGrid.ReadOnly = true;
-            this.secondaryGrid.Size = new System.Drawing.Size(768, 200);
-            this.secondaryGrid.TabIndex = 1;
-            this.secondaryGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.HandleTertiaryMouseDown);
+            this.RealizationGrid.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.RealizationGrid.CaptionBackColor = System.Drawing.Color.White;
+            this.RealizationGrid.CaptionFont = new System.Drawing.Font(StringTable.GetString(130), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.RealizationGrid.CaptionForeColor = System.Drawing.Color.Navy;
+            this.RealizationGrid.CaptionText = StringTable.GetString(2524);
+            this.RealizationGrid.DataMember = "";
+            this.RealizationGrid.HeaderForeColor = System.Drawing.SystemColors.ControlText;
+            this.RealizationGrid.Location = new System.Drawing.Point(8, 56);
+            this.RealizationGrid.Name = StringTable.GetString(1296);
+            this.RealizationGrid.ReadOnly = true;
+            this.RealizationGrid.Size = new System.Drawing.Size(768, 200);
+            this.RealizationGrid.TabIndex = 1;
+            this.RealizationGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.HandleRealizationMouseDown);
             //
-            // ApplyButton
+            // FetchConfirmationButton
             //
-            this.ApplyButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.ApplyButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.ApplyButton.Location = new System.Drawing.Point(8, 16);
-            this.ApplyButton.Name = StringTable.GetString(1152);
-            this.ApplyButton.Size = new System.Drawing.Size(88, 30);
-            this.ApplyButton.TabIndex = 0;
-            this.ApplyButton.Text = StringTable.GetString(2586);
-            this.ApplyButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.HintTip.SetToolTip(this.ApplyButton, StringTable.GetString(2604));
-            this.ApplyButton.Click += new System.EventHandler(this.OnRowSelected);
+            this.FetchConfirmationButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.FetchConfirmationButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.FetchConfirmationButton.Location = new System.Drawing.Point(8, 16);
+            this.FetchConfirmationButton.Name = StringTable.GetString(1152);
+            this.FetchConfirmationButton.Size = new System.Drawing.Size(88, 30);
+            this.FetchConfirmationButton.TabIndex = 0;
+            this.FetchConfirmationButton.Text = StringTable.GetString(2586);
+            this.FetchConfirmationButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.HintTip.SetToolTip(this.FetchConfirmationButton, StringTable.GetString(2604));
+            this.FetchConfirmationButton.Click += new System.EventHandler(this.OnFetchConfirmationClick);
             //
             // TabIcons
             //
@@ -358,48 +358,48 @@ namespace OrderReports
             this.ButtonIcons.ImageSize = new System.Drawing.Size(24, 24);
             this.ButtonIcons.TransparentColor = System.Drawing.Color.Transparent;
             //
-            // BrowseButton
+            // HiddenCancelButton
             //
-            this.BrowseButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.BrowseButton.Location = new System.Drawing.Point(536, 40);
-            this.BrowseButton.Name = StringTable.GetString(108);
-            this.BrowseButton.Size = new System.Drawing.Size(0, 0);
-            this.BrowseButton.TabIndex = 7;
-            this.BrowseButton.Text = StringTable.GetString(108);
+            this.HiddenCancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.HiddenCancelButton.Location = new System.Drawing.Point(536, 40);
+            this.HiddenCancelButton.Name = StringTable.GetString(108);
+            this.HiddenCancelButton.Size = new System.Drawing.Size(0, 0);
+            this.HiddenCancelButton.TabIndex = 7;
+            this.HiddenCancelButton.Text = StringTable.GetString(108);
             //
-            // ColumnContextMenu
+            // ExportMenu
             //
-            this.ColumnContextMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-                this.ColumnCloseItem,
-                this.ColumnHideItem,
-                this.ColumnShowItem});
+            this.ExportMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+                this.ExportOdbcItem,
+                this.ExportTextItem,
+                this.ExportClipboardItem});
             //
-            // ColumnCloseItem
+            // ExportOdbcItem
             //
-            this.ColumnCloseItem.Index = 0;
-            this.ColumnCloseItem.Text = StringTable.GetString(2676);
-            this.ColumnCloseItem.Click += new System.EventHandler(this.OnExitClick);
+            this.ExportOdbcItem.Index = 0;
+            this.ExportOdbcItem.Text = StringTable.GetString(2676);
+            this.ExportOdbcItem.Click += new System.EventHandler(this.OnExportOdbcClick);
             //
-            // ColumnHideItem
+            // ExportTextItem
             //
-            this.ColumnHideItem.Index = 1;
-            this.ColumnHideItem.Text = StringTable.GetString(2720);
-            this.ColumnHideItem.Click += new System.EventHandler(this.OnHelpClick);
+            this.ExportTextItem.Index = 1;
+            this.ExportTextItem.Text = StringTable.GetString(2720);
+            this.ExportTextItem.Click += new System.EventHandler(this.OnExportTextClick);
             //
-            // ColumnShowItem
+            // ExportClipboardItem
             //
-            this.ColumnShowItem.Index = 2;
-            this.ColumnShowItem.Text = StringTable.GetString(2764);
-            this.ColumnShowItem.Click += new System.EventHandler(this.OnPrintClick);
+            this.ExportClipboardItem.Index = 2;
+            this.ExportClipboardItem.Text = StringTable.GetString(2764);
+            this.ExportClipboardItem.Click += new System.EventHandler(this.OnExportClipboardClick);
             //
             // BasketForm
             //
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-            base.CancelButton = this.BrowseButton;
+            base.CancelButton = this.HiddenCancelButton;
             this.ClientSize = new System.Drawing.Size(792, 566);
-            this.Controls.Add(this.SelectAllCheckBox);
-            this.Controls.Add(this.BrowseButton);
-            this.Controls.Add(this.ShowDeletedCheckBox);
+            this.Controls.Add(this.UnsentCheckBox);
+            this.Controls.Add(this.HiddenCancelButton);
+            this.Controls.Add(this.SentCheckBox);
             this.Controls.Add(this.MainToolBar);
             this.Controls.Add(this.BasketGrid);
             this.Controls.Add(this.MainTabs);
@@ -407,13 +407,13 @@ namespace OrderReports
             this.Name = StringTable.GetString(2804);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = StringTable.GetString(2822);
-            this.Load += new System.EventHandler(this.OnFilterClick);
+            this.Load += new System.EventHandler(this.OnFormLoad);
             ((System.ComponentModel.ISupportInitialize)(this.BasketGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.DetailGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ItemsGrid)).EndInit();
             this.MainTabs.ResumeLayout(false);
             this.ItemsTab.ResumeLayout(false);
-            this.SettingsTab.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.secondaryGrid)).EndInit();
+            this.RealizationTab.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.RealizationGrid)).EndInit();
             this.ResumeLayout(false);
         }
     }

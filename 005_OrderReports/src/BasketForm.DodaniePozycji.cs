@@ -24,16 +24,16 @@ namespace OrderReports
 			bool Add = false;
 			System.Windows.Forms.DialogResult odp = default(System.Windows.Forms.DialogResult);
 			
-			long NumerDok = ValidateKey(LastRowId);
+			long NumerDok = CheckBasketId(CurrentBasketId);
 			if (NumerDok == 0) {
 				return;
 			}
 			
-			if (pWalKod != ExportFolder) {
-				PSPBr = priceCalculator.PrzelCen(pCenSpBr, pWalKod, ExportFolder, ConfigFile);
-				PSPNt = priceCalculator.PrzelCen(pCenSpNet, pWalKod, ExportFolder, ConfigFile);
-				PDEBr = priceCalculator.PrzelCen(pCenDetBr, pWalKod, ExportFolder, ConfigFile);
-				PDENt = priceCalculator.PrzelCen(pCenDetNet, pWalKod, ExportFolder, ConfigFile);
+			if (pWalKod != BaseCurrency) {
+				PSPBr = priceCalculator.PrzelCen(pCenSpBr, pWalKod, BaseCurrency, CustomerCode);
+				PSPNt = priceCalculator.PrzelCen(pCenSpNet, pWalKod, BaseCurrency, CustomerCode);
+				PDEBr = priceCalculator.PrzelCen(pCenDetBr, pWalKod, BaseCurrency, CustomerCode);
+				PDENt = priceCalculator.PrzelCen(pCenDetNet, pWalKod, BaseCurrency, CustomerCode);
 			} else {
 				PSPBr = pCenSpBr;
 				PSPNt = pCenSpNet;
@@ -41,16 +41,16 @@ namespace OrderReports
 				PDENt = pCenDetNet;
 			}
 			
-			if (CachedView == null || CachedView.Count == 0 || (int)CachedView[0][StringTable.GetString(3274)] != NumerDok) {
-				LoadDocument(NumerDok);
+			if (ItemsView == null || ItemsView.Count == 0 || (int)ItemsView[0][StringTable.GetString(3274)] != NumerDok) {
+				LoadItems(this, NumerDok);
 			}
-			CachedView.Sort = StringTable.GetString(2924);
-			int Wiersz = CachedView.Find(TowKod);
+			ItemsView.Sort = StringTable.GetString(2924);
+			int Wiersz = ItemsView.Find(TowKod);
 			
 			if (Wiersz != -1) {
-				PozId = DataAccess.ToLong(CachedView[Wiersz][StringTable.GetString(3960)]);
-				nIleFak = Convert.ToInt32(DataAccess.ToLong(CachedView[Wiersz][StringTable.GetString(2988)]));
-				nIlePar = Convert.ToInt32(DataAccess.ToLong(CachedView[Wiersz][StringTable.GetString(2974)]));
+				PozId = DataAccess.ToLong(ItemsView[Wiersz][StringTable.GetString(3960)]);
+				nIleFak = Convert.ToInt32(DataAccess.ToLong(ItemsView[Wiersz][StringTable.GetString(2988)]));
+				nIlePar = Convert.ToInt32(DataAccess.ToLong(ItemsView[Wiersz][StringTable.GetString(2974)]));
 				
 				if (WskPyt) {
 					string m1 = LanguageForm.GetMessage(Name + StringTable.GetString(3968), StringTable.GetString(4000));
@@ -150,7 +150,7 @@ namespace OrderReports
 				} while (! Add);
 			}
 			
-			ExecuteCommand(this, NumerDok, PozId, TowKod, TowInd, TowNaz, mIleFak, mIlePar, PSPBr, PSPNt, PDEBr, PDENt, pJm, pVatKod);
+			SaveItem(this, NumerDok, PozId, TowKod, TowInd, TowNaz, mIleFak, mIlePar, PSPBr, PSPNt, PDEBr, PDENt, pJm, pVatKod);
 		}
 
 		#endregion

@@ -9,7 +9,7 @@ namespace OrderReports
     public sealed partial class BasketForm : Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ConfirmAndDelete(long id)
+        private void DeleteKosz(long id)
         {
             string[] commands = new string[2];
             int row;
@@ -34,24 +34,24 @@ namespace OrderReports
                 return;
             }
 
-            LastRowId = 0L;
+            CurrentBasketId = 0L;
             LoadBasketData();
-            if (ItemsView != null && ItemsView.Count > 0)
+            if (BasketsView != null && BasketsView.Count > 0)
             {
                 row = 0;
-                if (LastRowId > 0L)
+                if (CurrentBasketId > 0L)
                 {
-                    row = ItemsView.Find(LastRowId);
+                    row = BasketsView.Find(CurrentBasketId);
                 }
-                spMOpN5doc = -1;
+                CurrentBasketRow = -1;
                 SelectRow(row);
             }
             else
             {
-                CachedView.Table.Clear();
-                DetailGrid.Refresh();
-                FilterView.Table.Clear();
-                secondaryGrid.Refresh();
+                ItemsView.Table.Clear();
+                ItemsGrid.Refresh();
+                RealizationView.Table.Clear();
+                RealizationGrid.Refresh();
             }
         }
 
@@ -72,7 +72,7 @@ namespace OrderReports
             sql = string.Concat(sql, StringTable.GetString(3708));
             FbCommand command = new FbCommand(sql, Connection);
             command.Parameters.Add(StringTable.GetString(3838), FbDbType.Integer).Value = basketId;
-            command.Parameters.Add(StringTable.GetString(3856), FbDbType.VarChar, 6).Value = ExportFolder;
+            command.Parameters.Add(StringTable.GetString(3856), FbDbType.VarChar, 6).Value = BaseCurrency;
             command.Parameters.Add(StringTable.GetString(3876), FbDbType.VarChar, 30).Value = dateText;
             command.Parameters.Add(StringTable.GetString(3894), FbDbType.Date).Value = DateTime.Now;
             command.Parameters.Add(StringTable.GetString(3914), FbDbType.VarChar, 6).Value = KhOdb;
@@ -82,9 +82,9 @@ namespace OrderReports
                 return;
             }
 
-            LastRowId = basketId;
-            FallbackText = pWalKod;
-            ConfigFile = KhOdb;
+            CurrentBasketId = basketId;
+            Currency = pWalKod;
+            CustomerCode = KhOdb;
         }
     }
 }

@@ -21,7 +21,7 @@ namespace OrderReports
     {
         //funkcje i procedury
 
-        private bool Procesuj(string idKlienta, string katalog, ref string tabela1, ref string tabela2)
+        private bool ExportOdbc(string idKlienta, string katalog, ref string tabela1, ref string tabela2)
         {
             string plik1, plik2, komunikat, tytul, polaczenie;
 
@@ -39,7 +39,7 @@ namespace OrderReports
 
             tabela2 = "";
 
-            if (X2YOS6jbhI.Count == 0)
+            if (ItemsView.Count == 0)
             {
                 komunikat = LanguageForm.GetText(this.Name + StringTable.GetString(7024), StringTable.GetString(7064));
 
@@ -75,9 +75,9 @@ namespace OrderReports
 
             il = 0;
 
-            while (il < X2YOS6jbhI.Count)
+            while (il < ItemsView.Count)
             {
-                DataRowView wiersz = X2YOS6jbhI[il];
+                DataRowView wiersz = ItemsView[il];
 
                 if (wiersz[StringTable.GetString(2988)] != DBNull.Value)
                     ilosc1 = Convert.ToInt32(wiersz[StringTable.GetString(2988)]);
@@ -92,7 +92,7 @@ namespace OrderReports
                 if (ilosc1 > 0)
                 {
                     if (tabela1 == "")
-                        tabela1 = ExecuteQuery(plik1, katalog, ref cn);
+                        tabela1 = CreateOdbcTable(plik1, katalog, ref cn);
 
                     if (tabela1 != "")
                     {
@@ -108,7 +108,7 @@ namespace OrderReports
 
                         SQL += wiersz[StringTable.GetString(3020)].ToString().Replace(StringTable.GetString(4758), StringTable.GetString(4764)) + StringTable.GetString(7516);
 
-                        SQL += StringTable.GetString(5138) + w3dODk60VW.Replace("'", "''") + StringTable.GetString(5138);
+                        SQL += StringTable.GetString(5138) + Currency.Replace("'", "''") + StringTable.GetString(5138);
 
                         SQL += StringTable.GetString(7540);
 
@@ -119,7 +119,7 @@ namespace OrderReports
                 if (ilosc2 > 0)
                 {
                     if (tabela2 == "")
-                        tabela2 = ExecuteQuery(plik2, katalog, ref cn);
+                        tabela2 = CreateOdbcTable(plik2, katalog, ref cn);
 
                     if (tabela2 != "")
                     {
@@ -135,7 +135,7 @@ namespace OrderReports
 
                         SQL += wiersz[StringTable.GetString(3020)].ToString().Replace(StringTable.GetString(4758), StringTable.GetString(4764)) + StringTable.GetString(7516);
 
-                        SQL += StringTable.GetString(5138) + w3dODk60VW.Replace("'", "''") + StringTable.GetString(5138);
+                        SQL += StringTable.GetString(5138) + Currency.Replace("'", "''") + StringTable.GetString(5138);
 
                         SQL += StringTable.GetString(7540);
 

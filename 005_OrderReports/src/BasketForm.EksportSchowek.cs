@@ -10,10 +10,10 @@ namespace OrderReports
 	public sealed partial class BasketForm : Form
 	{
 
-		private bool ProcessRecords()
+		private bool ExportClipboard()
 		{
 			Cursor = Cursors.WaitCursor;
-			if (CachedView.Count == 0)
+			if (ItemsView.Count == 0)
 			{
 				string message = LanguageForm.GetMessage(Name + StringTable.GetString(7024), StringTable.GetString(7064));
 				string caption = LanguageForm.GetCaption(Name + StringTable.GetString(7024), StringTable.GetString(762));
@@ -22,14 +22,14 @@ namespace OrderReports
 				return false;
 			}
 
-			CachedView.RowFilter = StringTable.GetString(7694);
+			ItemsView.RowFilter = StringTable.GetString(7694);
 			string text = StringTable.GetString(7566);
-			if (CachedView.Count > 0)
+			if (ItemsView.Count > 0)
 			{
 				string separator = StringTable.GetString(7670);
-				for (Int32 i = 0; i < CachedView.Count; i++)
+				for (Int32 i = 0; i < ItemsView.Count; i++)
 				{
-					DataRowView row = CachedView[i];
+					DataRowView row = ItemsView[i];
 					int amount = 0;
 					if (row[StringTable.GetString(2988)] != DBNull.Value)
 					{
@@ -40,7 +40,7 @@ namespace OrderReports
 					line += separator + (row[StringTable.GetString(7524)] == DBNull.Value ? "" : row[StringTable.GetString(7524)].ToString());
 					line += separator + (row[StringTable.GetString(2998)] == DBNull.Value ? "" : row[StringTable.GetString(2998)].ToString());
 					line += separator + (row[StringTable.GetString(3020)] == DBNull.Value ? "" : row[StringTable.GetString(3020)].ToString());
-					line += separator + FallbackText;
+					line += separator + Currency;
 					line += separator + (row[StringTable.GetString(7676)] == DBNull.Value ? "" : row[StringTable.GetString(7676)].ToString());
 					line += separator + (row[StringTable.GetString(6262)] == DBNull.Value ? "" : row[StringTable.GetString(6262)].ToString());
 
@@ -53,12 +53,12 @@ namespace OrderReports
 				Clipboard.SetText(text);
 			}
 
-			CachedView.RowFilter = "";
+			ItemsView.RowFilter = "";
 			Cursor = Cursors.Default;
 			return true;
 		}
 
-		private string ExecuteQuery(string fileName, string folder, ref OdbcConnection connDataSH)
+		private string CreateOdbcTable(string fileName, string folder, ref OdbcConnection connDataSH)
 		{
 			try {
 				// SQLite (unixODBC): jak w sterowniku DBF tabela to osobny plik <katalog>/<tabela>.dbf - dołączony pod nazwą tabeli

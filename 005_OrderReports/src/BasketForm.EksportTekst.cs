@@ -20,7 +20,7 @@ namespace OrderReports
     public sealed partial class BasketForm : Form
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private bool ExportRows(string strApp, string strConfig, ref string bat, ref string sql)
+        private bool ExportText(string strApp, string strConfig, ref string bat, ref string sql)
         {
             string strName1 = string.Concat(StringTable.GetString(7006), strApp.PadLeft(6, '0'), StringTable.GetString(7012));
             string strName2 = string.Concat(StringTable.GetString(7006), strApp.PadLeft(6, '0'), StringTable.GetString(7018));
@@ -36,7 +36,7 @@ namespace OrderReports
             bat = "";
             sql = "";
 
-            if (CachedView.Count == 0)
+            if (ItemsView.Count == 0)
             {
                 string strMsg = (string)LanguageForm.Trans(Name + StringTable.GetString(7024), StringTable.GetString(7064));
                 string strTitle = (string)LanguageForm.Trans(Name + StringTable.GetString(7024), StringTable.GetString(762));
@@ -58,9 +58,9 @@ namespace OrderReports
             StreamBat.WriteLine(strLine);
             StreamSql.WriteLine(strLine);
 
-            for (int i = 0; i < CachedView.Count; i++)
+            for (int i = 0; i < ItemsView.Count; i++)
             {
-                DataRowView row = CachedView[i];
+                DataRowView row = ItemsView[i];
 
                 iQty1 = row[StringTable.GetString(2988)] != DBNull.Value ? Convert.ToInt32(row[StringTable.GetString(2988)]) : 0;
                 iQty2 = row[StringTable.GetString(2974)] != DBNull.Value ? Convert.ToInt32(row[StringTable.GetString(2974)]) : 0;
@@ -72,7 +72,7 @@ namespace OrderReports
                     {
                         strLine = string.Join(strSep, row[StringTable.GetString(6230)].ToString(), iQty1.ToString(),
                             row[StringTable.GetString(7524)].ToString(), row[StringTable.GetString(2998)].ToString(),
-                            row[StringTable.GetString(3020)].ToString(), FallbackText,
+                            row[StringTable.GetString(3020)].ToString(), Currency,
                             row[StringTable.GetString(7676)].ToString(), row[StringTable.GetString(6262)].ToString());
                         StreamBat.WriteLine(strLine);
                     }
@@ -85,7 +85,7 @@ namespace OrderReports
                     {
                         strLine = string.Join(strSep, row[StringTable.GetString(6230)].ToString(), iQty2.ToString(),
                             row[StringTable.GetString(7524)].ToString(), row[StringTable.GetString(2998)].ToString(),
-                            row[StringTable.GetString(3020)].ToString(), FallbackText,
+                            row[StringTable.GetString(3020)].ToString(), Currency,
                             row[StringTable.GetString(7676)].ToString(), row[StringTable.GetString(6262)].ToString());
                         StreamSql.WriteLine(strLine);
                     }

@@ -6,7 +6,7 @@ namespace OrderReports
 	public sealed partial class BasketForm : Form
 	{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void InitializeColumns()
+        private void BuildBasketsColumns()
         {
             DataGridTextBoxColumn column1, column2, column3,
                 column4, column5, column6, column7,
@@ -27,13 +27,13 @@ namespace OrderReports
             column12 = new DataGridTextBoxColumn();
             column13 = new DataGridTextBoxColumn();
 
-            ItemTableStyle.MappingName = StringTable.GetString(5730);
-            ItemTableStyle.PreferredColumnWidth = BasketGrid.Width / 100;
+            BasketsTableStyle.MappingName = StringTable.GetString(5730);
+            BasketsTableStyle.PreferredColumnWidth = BasketGrid.Width / 100;
 
-            NameColumn.HeaderText = StringTable.GetString(5740);
-            NameColumn.Width = 0;
-            NameColumn.NullText = "";
-            ItemTableStyle.GridColumnStyles.Add(NameColumn);
+            BasketsFirstColumn.HeaderText = StringTable.GetString(5740);
+            BasketsFirstColumn.Width = 0;
+            BasketsFirstColumn.NullText = "";
+            BasketsTableStyle.GridColumnStyles.Add(BasketsFirstColumn);
 
             column1.MappingName = StringTable.GetString(3274);
             column1.HeaderText = StringTable.GetString(5760);
@@ -41,38 +41,38 @@ namespace OrderReports
             column1.ReadOnly = true;
             column1.Format = StringTable.GetString(5774);
             column1.Alignment = HorizontalAlignment.Right;
-            ItemTableStyle.GridColumnStyles.Add(column1);
+            BasketsTableStyle.GridColumnStyles.Add(column1);
 
             column2.MappingName = StringTable.GetString(2872);
             column2.HeaderText = StringTable.GetString(5790);
             column2.Width = BasketGrid.Width / 10;
-            ItemTableStyle.GridColumnStyles.Add(column2);
+            BasketsTableStyle.GridColumnStyles.Add(column2);
 
             column3.MappingName = StringTable.GetString(5806);
             column3.HeaderText = StringTable.GetString(5822);
             column3.Width = BasketGrid.Width / 8;
             column3.NullText = "";
-            ItemTableStyle.GridColumnStyles.Add(column3);
+            BasketsTableStyle.GridColumnStyles.Add(column3);
 
             column4.MappingName = StringTable.GetString(5842);
             column4.HeaderText = StringTable.GetString(5860);
             column4.Width = 0;
             column4.NullText = "";
-            ItemTableStyle.GridColumnStyles.Add(column4);
+            BasketsTableStyle.GridColumnStyles.Add(column4);
 
             column5.MappingName = StringTable.GetString(5884);
             column5.HeaderText = StringTable.GetString(5902);
             column5.Width = BasketGrid.Width / 10;
             column5.Format = StringTable.GetString(5930);
             column5.NullText = "";
-            ItemTableStyle.GridColumnStyles.Add(column5);
+            BasketsTableStyle.GridColumnStyles.Add(column5);
 
             column6.MappingName = StringTable.GetString(5954);
             column6.HeaderText = StringTable.GetString(5972);
             column6.Width = BasketGrid.Width / 10;
             column6.NullText = "";
             column6.Format = StringTable.GetString(5930);
-            ItemTableStyle.GridColumnStyles.Add(column6);
+            BasketsTableStyle.GridColumnStyles.Add(column6);
 
             column7.MappingName = StringTable.GetString(2890);
             column7.HeaderText = StringTable.GetString(5996);
@@ -80,7 +80,7 @@ namespace OrderReports
             column7.Format = StringTable.GetString(6024);
             column7.NullText = StringTable.GetString(6024);
             column7.Alignment = HorizontalAlignment.Right;
-            ItemTableStyle.GridColumnStyles.Add(column7);
+            BasketsTableStyle.GridColumnStyles.Add(column7);
 
             column8.MappingName = StringTable.GetString(2908);
             column8.HeaderText = StringTable.GetString(6036);
@@ -88,7 +88,7 @@ namespace OrderReports
             column8.Format = StringTable.GetString(6024);
             column8.NullText = StringTable.GetString(6024);
             column8.Alignment = HorizontalAlignment.Right;
-            ItemTableStyle.GridColumnStyles.Add(column8);
+            BasketsTableStyle.GridColumnStyles.Add(column8);
 
             column9.MappingName = StringTable.GetString(6066);
             column9.HeaderText = StringTable.GetString(5740);
@@ -96,37 +96,37 @@ namespace OrderReports
             column9.Format = StringTable.GetString(650);
             column9.NullText = StringTable.GetString(650);
             column9.Alignment = HorizontalAlignment.Right;
-            ItemTableStyle.GridColumnStyles.Add(column9);
+            BasketsTableStyle.GridColumnStyles.Add(column9);
 
             column10.MappingName = StringTable.GetString(6076);
             column10.HeaderText = "";
             column10.Width = 0;
             column10.NullText = StringTable.GetString(5774);
             column10.Alignment = HorizontalAlignment.Right;
-            ItemTableStyle.GridColumnStyles.Add(column10);
+            BasketsTableStyle.GridColumnStyles.Add(column10);
 
             column11.MappingName = StringTable.GetString(6092);
             column11.HeaderText = "";
             column11.Width = 0;
             column11.NullText = "";
             column11.Alignment = HorizontalAlignment.Right;
-            ItemTableStyle.GridColumnStyles.Add(column11);
+            BasketsTableStyle.GridColumnStyles.Add(column11);
 
             column12.MappingName = StringTable.GetString(6108);
             column12.HeaderText = "";
             column12.Width = 0;
             column12.NullText = "";
             column12.Alignment = HorizontalAlignment.Right;
-            ItemTableStyle.GridColumnStyles.Add(column12);
+            BasketsTableStyle.GridColumnStyles.Add(column12);
 
             column13.MappingName = StringTable.GetString(6134);
             column13.HeaderText = StringTable.GetString(6154);
             column13.Width = BasketGrid.Width / 8;
             column13.Format = StringTable.GetString(5930);
             column13.NullText = "";
-            ItemTableStyle.GridColumnStyles.Add(column13);
+            BasketsTableStyle.GridColumnStyles.Add(column13);
 
-            this.BasketGrid.TableStyles.Add(ItemTableStyle);
+            this.BasketGrid.TableStyles.Add(BasketsTableStyle);
         }
     }
 }

@@ -14,10 +14,10 @@ namespace OrderReports
 			CennikView = cennik;
 		}
 
-		// Kolumny siatki pozycji (PriceTableStyle, tabela ZAM_POZ): 1 ZAM_ID, 3 TOWKOD, 4 INDEKS, 5 NAZWA, 13 VAT,
-		// 14 ilość minimalna, 15 krotność - tak je czytają OnRestoreClick, OnSaveRowData i UstLng.
+		// Kolumny siatki pozycji (ItemsTableStyle, tabela ZAM_POZ): 1 ZAM_ID, 3 TOWKOD, 4 INDEKS, 5 NAZWA, 13 VAT,
+		// 14 ilość minimalna, 15 krotność - tak je czytają OnDeleteItemClick, OnEditItemClick i UstLng.
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void BuildGridColumns()
+		private void BuildItemsColumns()
 		{
 			string[,] kolumny = {
 				{ StringTable.GetString(3274), "", "0", "" }, { StringTable.GetString(3960), "Lp.", "20", "" },
@@ -28,28 +28,28 @@ namespace OrderReports
 				{ StringTable.GetString(5656), "Cena detal.", "10", StringTable.GetString(6024) }, { StringTable.GetString(5674), "Wart. detal.", "10", StringTable.GetString(6024) },
 				{ StringTable.GetString(5632), "VAT", "20", "" }, { "ILE_MIN", "Il. min.", "0", "" }, { "ILE_KROT", "Krotność", "0", "" },
 				{ "STAN", "Stan", "12", "" } };
-			PriceTableStyle.MappingName = StringTable.GetString(6176);
-			PriceTableStyle.PreferredColumnWidth = DetailGrid.Width / 100;
-			QuantityColumn.HeaderText = "";
-			QuantityColumn.Width = 0;
-			QuantityColumn.NullText = "";
-			PriceTableStyle.GridColumnStyles.Add(QuantityColumn);
+			ItemsTableStyle.MappingName = StringTable.GetString(6176);
+			ItemsTableStyle.PreferredColumnWidth = ItemsGrid.Width / 100;
+			ItemsFirstColumn.HeaderText = "";
+			ItemsFirstColumn.Width = 0;
+			ItemsFirstColumn.NullText = "";
+			ItemsTableStyle.GridColumnStyles.Add(ItemsFirstColumn);
 			for (int i = 0; i < kolumny.GetLength(0); i++)
 			{
 				DataGridTextBoxColumn kol = new DataGridTextBoxColumn();
 				kol.MappingName = kolumny[i, 0];
 				kol.HeaderText = kolumny[i, 1];
 				int dzielnik = int.Parse(kolumny[i, 2]);
-				kol.Width = dzielnik == 0 ? 0 : DetailGrid.Width / dzielnik;
+				kol.Width = dzielnik == 0 ? 0 : ItemsGrid.Width / dzielnik;
 				kol.Format = kolumny[i, 3];
 				kol.NullText = "";
 				if (kol.Format.Length > 0)
 				{
 					kol.Alignment = HorizontalAlignment.Right;
 				}
-				PriceTableStyle.GridColumnStyles.Add(kol);
+				ItemsTableStyle.GridColumnStyles.Add(kol);
 			}
-			DetailGrid.TableStyles.Add(PriceTableStyle);
+			ItemsGrid.TableStyles.Add(ItemsTableStyle);
 		}
 	}
 }

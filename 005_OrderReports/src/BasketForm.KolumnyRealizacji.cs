@@ -6,11 +6,11 @@ namespace OrderReports
 {
     public sealed partial class BasketForm : System.Windows.Forms.Form
     {
-        private void BuildColumnStyle()
+        private void BuildRealizationColumns()
         {
             DataGridTextBoxColumn col;
 
-            SummaryTableStyle.MappingName = Resources.StringTable.GetString(6550);
+            RealizationTableStyle.MappingName = Resources.StringTable.GetString(6550);
 
             // kol 1
             col = new DataGridTextBoxColumn();
@@ -19,112 +19,112 @@ namespace OrderReports
             col.Width = 0;
             col.Format = Resources.StringTable.GetString(650);
             col.NullText = "";
-            SummaryTableStyle.GridColumnStyles.Add(col);
+            RealizationTableStyle.GridColumnStyles.Add(col);
             // kol 2
             col = new DataGridTextBoxColumn();
             col.MappingName = Resources.StringTable.GetString(6134);
             col.HeaderText = Resources.StringTable.GetString(6154);
             col.Width = 0;
             col.Format = Resources.StringTable.GetString(5930);
-            SummaryTableStyle.GridColumnStyles.Add(col);
+            RealizationTableStyle.GridColumnStyles.Add(col);
             // kol 3
             col = new DataGridTextBoxColumn();
             col.MappingName = Resources.StringTable.GetString(6566);
             col.HeaderText = "";
             col.Width = 0;
-            SummaryTableStyle.GridColumnStyles.Add(col);
+            RealizationTableStyle.GridColumnStyles.Add(col);
             // kol 4
             col = new DataGridTextBoxColumn();
             col.MappingName = Resources.StringTable.GetString(6588);
             col.HeaderText = Resources.StringTable.GetString(6604);
-            col.Width = DetailGrid.Width / 6;
-            SummaryTableStyle.GridColumnStyles.Add(col);
+            col.Width = ItemsGrid.Width / 6;
+            RealizationTableStyle.GridColumnStyles.Add(col);
             // kol 5
             col = new DataGridTextBoxColumn();
             col.MappingName = Resources.StringTable.GetString(6628);
             col.HeaderText = Resources.StringTable.GetString(6646);
-            col.Width = DetailGrid.Width / 7;
+            col.Width = ItemsGrid.Width / 7;
             col.NullText = "";
-            SummaryTableStyle.GridColumnStyles.Add(col);
+            RealizationTableStyle.GridColumnStyles.Add(col);
             // kol 6
             col = new DataGridTextBoxColumn();
             col.MappingName = Resources.StringTable.GetString(6668);
             col.HeaderText = Resources.StringTable.GetString(6684);
-            col.Width = DetailGrid.Width / 8;
+            col.Width = ItemsGrid.Width / 8;
             col.NullText = "";
-            SummaryTableStyle.GridColumnStyles.Add(col);
+            RealizationTableStyle.GridColumnStyles.Add(col);
             // kol 7
             col = new DataGridTextBoxColumn();
             col.MappingName = Resources.StringTable.GetString(6704);
             col.HeaderText = Resources.StringTable.GetString(6722);
-            col.Width = DetailGrid.Width / 8;
+            col.Width = ItemsGrid.Width / 8;
             col.NullText = "";
-            SummaryTableStyle.GridColumnStyles.Add(col);
+            RealizationTableStyle.GridColumnStyles.Add(col);
             // kol 8
             col = new DataGridTextBoxColumn();
             col.MappingName = Resources.StringTable.GetString(6742);
             col.HeaderText = Resources.StringTable.GetString(6756);
-            col.Width = DetailGrid.Width / 10;
+            col.Width = ItemsGrid.Width / 10;
             col.NullText = "";
-            SummaryTableStyle.GridColumnStyles.Add(col);
+            RealizationTableStyle.GridColumnStyles.Add(col);
             // kol 9
             col = new DataGridTextBoxColumn();
             col.MappingName = Resources.StringTable.GetString(6774);
             col.HeaderText = Resources.StringTable.GetString(6784);
             col.Width = 0;
             col.NullText = "";
-            SummaryTableStyle.GridColumnStyles.Add(col);
+            RealizationTableStyle.GridColumnStyles.Add(col);
             // kol 10
             col = new DataGridTextBoxColumn();
             col.MappingName = Resources.StringTable.GetString(6802);
             col.HeaderText = Resources.StringTable.GetString(6818);
-            col.Width = DetailGrid.Width / 8;
+            col.Width = ItemsGrid.Width / 8;
             col.NullText = "";
-            SummaryTableStyle.GridColumnStyles.Add(col);
+            RealizationTableStyle.GridColumnStyles.Add(col);
             // kol 11
             col = new DataGridTextBoxColumn();
             col.MappingName = Resources.StringTable.GetString(6846);
             col.HeaderText = Resources.StringTable.GetString(6860);
-            col.Width = DetailGrid.Width / 6;
+            col.Width = ItemsGrid.Width / 6;
             col.NullText = "";
-            SummaryTableStyle.GridColumnStyles.Add(col);
+            RealizationTableStyle.GridColumnStyles.Add(col);
 
-            secondaryGrid.TableStyles.Add(SummaryTableStyle);
+            RealizationGrid.TableStyles.Add(RealizationTableStyle);
         }
 
-        private void FillRowValues(int rownum)
+        private void RefreshBasketTotals(int rownum)
         {
             int cena = 0;
             double bip_brtto = 0, bip_netto = 0;
 
-            GetKoszWart(Convert.ToInt64(BasketGrid[rownum, 1]), FilterText2, FallbackText, ref cena, ref bip_brtto, ref bip_netto);
-            DetailGrid.DataSource = CachedView;
-            PriceTableStyle.RowHeaderWidth = DetailGrid.Width / 100;
-            if (CachedView.Count > 0)
+            GetKoszWart(Convert.ToInt64(BasketGrid[rownum, 1]), PriceKind, Currency, ref cena, ref bip_brtto, ref bip_netto);
+            ItemsGrid.DataSource = ItemsView;
+            ItemsTableStyle.RowHeaderWidth = ItemsGrid.Width / 100;
+            if (ItemsView.Count > 0)
             {
-                ApplyItemSelection(0);
+                SelectItemRow(0);
             }
             BasketGrid[rownum, 7] = bip_brtto.ToString();
             BasketGrid[rownum, 8] = bip_netto.ToString();
             BasketGrid[rownum, 9] = cena.ToString();
         }
 
-        private void OnTrashRowSelected(object sender, System.EventArgs e)
+        private void OnBasketCellChanged(object sender, System.EventArgs e)
         {
             SelectRow(BasketGrid.CurrentCell.RowNumber);
         }
 
-        private void OnGridResized(object sender, System.EventArgs e)
+        private void OnItemsGridClick(object sender, System.EventArgs e)
         {
-            PriceTableStyle.RowHeaderWidth = DetailGrid.Width / 100;
+            ItemsTableStyle.RowHeaderWidth = ItemsGrid.Width / 100;
         }
 
-        private void OnMainGridNavigated(object sender, System.EventArgs e)
+        private void OnItemsCellChanged(object sender, System.EventArgs e)
         {
-            ApplyItemSelection(DetailGrid.CurrentCell.RowNumber);
+            SelectItemRow(ItemsGrid.CurrentCell.RowNumber);
         }
 
-        private void SelectTrashFolder(string tryb)
+        private void ExportToFolder(string tryb)
         {
             string katalog;
             string komunikat1;
@@ -156,11 +156,11 @@ namespace OrderReports
 
             if (tryb == Resources.StringTable.GetString(6876))
             {
-                wykonano = ExecuteOdbcBatch(BasketGrid[BasketGrid.CurrentRowIndex, 1].ToString(), katalog, ref komunikat1, ref komunikat2);
+                wykonano = ExportOdbc(BasketGrid[BasketGrid.CurrentRowIndex, 1].ToString(), katalog, ref komunikat1, ref komunikat2);
             }
             else if (tryb == Resources.StringTable.GetString(6886))
             {
-                wykonano = ExportRows(BasketGrid[BasketGrid.CurrentRowIndex, 1].ToString(), katalog, ref komunikat1, ref komunikat2);
+                wykonano = ExportText(BasketGrid[BasketGrid.CurrentRowIndex, 1].ToString(), katalog, ref komunikat1, ref komunikat2);
             }
 
             if (!wykonano)

@@ -15,192 +15,192 @@ namespace OrderReports
     /// </summary>
     public sealed partial class BasketForm : Form
     {
-        private void SaveRows(DataSet e, long o, int t)
+        private void SaveConfirmation(DataSet confirmation, long zamId, int row)
         {
-            DataView u;
-            FbCommand v;
-            string w;
+            DataView view;
+            FbCommand command;
+            string sql;
 
-            if (!this.IsValidCode(o))
+            if (!this.BasketExists(zamId))
                 return;
 
-            if (e == null)
+            if (confirmation == null)
                 return;
 
-            if (e.Tables.IndexOf(StringTable.GetString(9930)) == -1)
+            if (confirmation.Tables.IndexOf(StringTable.GetString(9930)) == -1)
                 return;
 
-            u = e.Tables[StringTable.GetString(9930)].DefaultView;
+            view = confirmation.Tables[StringTable.GetString(9930)].DefaultView;
 
-            w = "";
-            for (int x = 0; x < u.Count; x++)
+            sql = "";
+            for (int i = 0; i < view.Count; i++)
             {
-                w = StringTable.GetString(9948);
-                w = w + StringTable.GetString(10182) + o.ToString() + StringTable.GetString(10200);
-                w = w + StringTable.GetString(10258);
-                w = w + "@p0" + StringTable.GetString(7516);
-                w = w + "@p1" + StringTable.GetString(7516);
-                w = w + "@p2" + StringTable.GetString(7516);
-                w = w + "@p3" + StringTable.GetString(7516);
-                w = w + "@p4" + StringTable.GetString(7516);
-                w = w + "@p5" + StringTable.GetString(7516);
-                w = w + "@p6" + StringTable.GetString(7516);
-                w = w + "@p7" + StringTable.GetString(7516);
-                w = w + "@p8" + StringTable.GetString(10322);
-                w = w + StringTable.GetString(10350) + o.ToString();
+                sql = StringTable.GetString(9948);
+                sql = sql + StringTable.GetString(10182) + zamId.ToString() + StringTable.GetString(10200);
+                sql = sql + StringTable.GetString(10258);
+                sql = sql + "@p0" + StringTable.GetString(7516);
+                sql = sql + "@p1" + StringTable.GetString(7516);
+                sql = sql + "@p2" + StringTable.GetString(7516);
+                sql = sql + "@p3" + StringTable.GetString(7516);
+                sql = sql + "@p4" + StringTable.GetString(7516);
+                sql = sql + "@p5" + StringTable.GetString(7516);
+                sql = sql + "@p6" + StringTable.GetString(7516);
+                sql = sql + "@p7" + StringTable.GetString(7516);
+                sql = sql + "@p8" + StringTable.GetString(10322);
+                sql = sql + StringTable.GetString(10350) + zamId.ToString();
 
-                v = new FbCommand(w, Connection);
-                v.Parameters.AddWithValue("@p0", u[x][StringTable.GetString(6566)]);
-                v.Parameters.AddWithValue("@p1", u[x][StringTable.GetString(6588)]);
-                v.Parameters.AddWithValue("@p2", u[x][StringTable.GetString(6628)]);
-                v.Parameters.AddWithValue("@p3", u[x][StringTable.GetString(6668)]);
-                v.Parameters.AddWithValue("@p4", u[x][StringTable.GetString(6704)]);
-                v.Parameters.AddWithValue("@p5", u[x][StringTable.GetString(10282)]);
-                v.Parameters.AddWithValue("@p6", u[x][StringTable.GetString(10296)]);
-                v.Parameters.AddWithValue("@p7", u[x][StringTable.GetString(10306)]);
-                v.Parameters.AddWithValue("@p8", u[x][StringTable.GetString(6846)]);
-                v.Parameters.Add(StringTable.GetString(10410), FbDbType.Date).Value = DateTime.Now.ToString(StringTable.GetString(10430));
-                v.Parameters.Add(StringTable.GetString(10454), FbDbType.Time).Value = DateTime.Now.ToString(StringTable.GetString(10476));
+                command = new FbCommand(sql, Connection);
+                command.Parameters.AddWithValue("@p0", view[i][StringTable.GetString(6566)]);
+                command.Parameters.AddWithValue("@p1", view[i][StringTable.GetString(6588)]);
+                command.Parameters.AddWithValue("@p2", view[i][StringTable.GetString(6628)]);
+                command.Parameters.AddWithValue("@p3", view[i][StringTable.GetString(6668)]);
+                command.Parameters.AddWithValue("@p4", view[i][StringTable.GetString(6704)]);
+                command.Parameters.AddWithValue("@p5", view[i][StringTable.GetString(10282)]);
+                command.Parameters.AddWithValue("@p6", view[i][StringTable.GetString(10296)]);
+                command.Parameters.AddWithValue("@p7", view[i][StringTable.GetString(10306)]);
+                command.Parameters.AddWithValue("@p8", view[i][StringTable.GetString(6846)]);
+                command.Parameters.Add(StringTable.GetString(10410), FbDbType.Date).Value = DateTime.Now.ToString(StringTable.GetString(10430));
+                command.Parameters.Add(StringTable.GetString(10454), FbDbType.Time).Value = DateTime.Now.ToString(StringTable.GetString(10476));
 
-                DataAccess.ExecuteCommand(v);
-                v.Dispose();
+                DataAccess.ExecuteCommand(command);
+                command.Dispose();
             }
 
-            if (e.Tables.IndexOf(StringTable.GetString(10496)) != -1)
+            if (confirmation.Tables.IndexOf(StringTable.GetString(10496)) != -1)
             {
-                this.UpdateDetails(o, e.Tables[StringTable.GetString(10496)].DefaultView);
-                this.spMOpN5doc = -1;
+                this.UpdateConfirmationDate(zamId, confirmation.Tables[StringTable.GetString(10496)].DefaultView);
+                this.CurrentBasketRow = -1;
                 this.SelectRow(this.BasketGrid.CurrentCell.RowNumber);
             }
 
-            this.BasketGrid[t, 13] = DateTime.Now.ToString(StringTable.GetString(10430));
+            this.BasketGrid[row, 13] = DateTime.Now.ToString(StringTable.GetString(10430));
         }
 
-        private void InsertLogEntry(long e, object o, object t)
+        private void InsertLogEntry(long zamId, object nrDost, object dokZa)
         {
-            string u = StringTable.GetString(10512);
-            FbCommand v = new FbCommand(u, Connection);
+            string sql = StringTable.GetString(10512);
+            FbCommand command = new FbCommand(sql, Connection);
 
-            v.Parameters.Add(StringTable.GetString(10410), FbDbType.Date).Value = DateTime.Now;
-            v.Parameters.Add(StringTable.GetString(10692), FbDbType.VarChar, 30).Value = o;
-            v.Parameters.Add(StringTable.GetString(10712), FbDbType.VarChar, 30).Value = t;
-            v.Parameters.Add(StringTable.GetString(3838), FbDbType.Integer).Value = e;
+            command.Parameters.Add(StringTable.GetString(10410), FbDbType.Date).Value = DateTime.Now;
+            command.Parameters.Add(StringTable.GetString(10692), FbDbType.VarChar, 30).Value = nrDost;
+            command.Parameters.Add(StringTable.GetString(10712), FbDbType.VarChar, 30).Value = dokZa;
+            command.Parameters.Add(StringTable.GetString(3838), FbDbType.Integer).Value = zamId;
 
-            DataAccess.ExecuteCommand(v);
-            v.Dispose();
+            DataAccess.ExecuteCommand(command);
+            command.Dispose();
         }
 
-        private bool IsValidCode(long e)
+        private bool BasketExists(long zamId)
         {
-            string o = StringTable.GetString(10730) + e.ToString();
-            if (!DataAccess.RecordExists(o))
+            string sql = StringTable.GetString(10730) + zamId.ToString();
+            if (!DataAccess.RecordExists(sql))
                 return false;
 
-            o = StringTable.GetString(10812) + e.ToString();
-            if (!DataAccess.RecordExists(o))
+            sql = StringTable.GetString(10812) + zamId.ToString();
+            if (!DataAccess.RecordExists(sql))
                 return false;
 
             return true;
         }
 
-        private void OnSelectionChanged(object e, System.EventArgs o)
+        private void OnSendMailClick(object sender, System.EventArgs e)
         {
-            string t = "";
-            string u = "";
-            string v = "";
-            long w = 0;
-            string x = "";
-            string y = "";
+            string folder = "";
+            string file1 = "";
+            string file2 = "";
+            long zamId = 0;
+            string subject = "";
+            string text = "";
 
-            if (!this.ValidateSelection())
+            if (!this.IsUnsentSelected())
                 return;
 
-            t = ConfigurationSettings.AppSettings[StringTable.GetString(10886)];
-            u = "";
-            v = "";
-            w = Convert.ToInt64(this.BasketGrid[this.BasketGrid.CurrentRowIndex, 1]);
+            folder = ConfigurationSettings.AppSettings[StringTable.GetString(10886)];
+            file1 = "";
+            file2 = "";
+            zamId = Convert.ToInt64(this.BasketGrid[this.BasketGrid.CurrentRowIndex, 1]);
 
-            this.ExecuteOdbcBatch(this.BasketGrid[this.BasketGrid.CurrentRowIndex, 1].ToString(), t, ref u, ref v);
+            this.ExportOdbc(this.BasketGrid[this.BasketGrid.CurrentRowIndex, 1].ToString(), folder, ref file1, ref file2);
 
-            if (u == "" && v == "")
+            if (file1 == "" && file2 == "")
                 return;
 
-            x = StringTable.GetString(6604);
-            y = "";
-            y = y + StringTable.GetString(10898) + this.BasketGrid[this.BasketGrid.CurrentRowIndex, 1].ToString() + StringTable.GetString(8532);
-            y = y + StringTable.GetString(10940) + this.BasketGrid[this.BasketGrid.CurrentRowIndex, 10].ToString() + StringTable.GetString(8490);
-            y = y + StringTable.GetString(10968) + this.BasketGrid[this.BasketGrid.CurrentRowIndex, 9].ToString() + StringTable.GetString(8490);
-            y = y + StringTable.GetString(11000) + this.BasketGrid[this.BasketGrid.CurrentRowIndex, 3].ToString() + StringTable.GetString(8490);
+            subject = StringTable.GetString(6604);
+            text = "";
+            text = text + StringTable.GetString(10898) + this.BasketGrid[this.BasketGrid.CurrentRowIndex, 1].ToString() + StringTable.GetString(8532);
+            text = text + StringTable.GetString(10940) + this.BasketGrid[this.BasketGrid.CurrentRowIndex, 10].ToString() + StringTable.GetString(8490);
+            text = text + StringTable.GetString(10968) + this.BasketGrid[this.BasketGrid.CurrentRowIndex, 9].ToString() + StringTable.GetString(8490);
+            text = text + StringTable.GetString(11000) + this.BasketGrid[this.BasketGrid.CurrentRowIndex, 3].ToString() + StringTable.GetString(8490);
 
-            if (this.SendOrderMail(u, v, x, y))
+            if (this.SendOrderMail(file1, file2, subject, text))
             {
-                this.InsertLogEntry(w, DBNull.Value, DBNull.Value);
+                this.InsertLogEntry(zamId, DBNull.Value, DBNull.Value);
                 this.BasketGrid[this.BasketGrid.CurrentRowIndex, 6] = DateTime.Now;
             }
 
-            if (!string.IsNullOrEmpty(u))
-                MessageBox.Show(u);
+            if (!string.IsNullOrEmpty(file1))
+                MessageBox.Show(file1);
 
-            if (!string.IsNullOrEmpty(v))
-                MessageBox.Show(v);
+            if (!string.IsNullOrEmpty(file2))
+                MessageBox.Show(file2);
 
-            if (w == this.LastRowId)
-                this.LastRowId = 0;
+            if (zamId == this.CurrentBasketId)
+                this.CurrentBasketId = 0;
         }
 
-        private void OnTabLoad(object e, System.EventArgs o)
+        private void OnStockLocalClick(object sender, System.EventArgs e)
         {
             if (priceCalculator == null)
                 return;
-            if (CachedView == null)
+            if (ItemsView == null)
                 return;
 
             this.Cursor = Cursors.WaitCursor;
-            if (CachedView.Table.Columns.IndexOf("STAN") == -1)
-                CachedView.Table.Columns.Add("STAN", typeof(string)); // GetTabStan wpisuje stan do kolumny STAN pozycji
-            priceCalculator.GetTabStan(ref CachedView, this.TabName);
-            this.DetailGrid.DataSource = CachedView;
-            this.DetailGrid.Refresh();
+            if (ItemsView.Table.Columns.IndexOf("STAN") == -1)
+                ItemsView.Table.Columns.Add("STAN", typeof(string)); // GetTabStan wpisuje stan do kolumny STAN pozycji
+            priceCalculator.GetTabStan(ref ItemsView, this.CompanyCode);
+            this.ItemsGrid.DataSource = ItemsView;
+            this.ItemsGrid.Refresh();
             this.Cursor = Cursors.Default;
         }
 
-        private void OnTabActivated(object e, System.EventArgs o)
+        private void OnStockOnlineClick(object sender, System.EventArgs e)
         {
             if (priceCalculator == null)
                 return;
-            if (CachedView == null)
+            if (ItemsView == null)
                 return;
 
             this.Cursor = Cursors.WaitCursor;
-            priceCalculator.GetTabStanOn(ref CachedView, this.TabName);
-            this.DetailGrid.DataSource = CachedView;
-            this.DetailGrid.Refresh();
+            priceCalculator.GetTabStanOn(ref ItemsView, this.CompanyCode);
+            this.ItemsGrid.DataSource = ItemsView;
+            this.ItemsGrid.Refresh();
             this.Cursor = Cursors.Default;
         }
 
-        private void OnRowRefresh(object e, System.EventArgs o)
+        private void OnSendWebClick(object sender, System.EventArgs e)
         {
             Log.Info(StringTable.GetString(11058));
-            if (!this.ValidateSelection())
+            if (!this.IsUnsentSelected())
                 return;
 
             Log.Info(StringTable.GetString(11142));
-            this.LoadOrders(Convert.ToInt64(this.BasketGrid[this.BasketGrid.CurrentRowIndex, 1]), this.BasketGrid.CurrentRowIndex);
+            this.SendOrderWeb(Convert.ToInt64(this.BasketGrid[this.BasketGrid.CurrentRowIndex, 1]), this.BasketGrid.CurrentRowIndex);
         }
 
-        private void OnHelpClick(object e, System.EventArgs o)
+        private void OnExportTextClick(object sender, System.EventArgs e)
         {
-            this.SelectTrashFolder(StringTable.GetString(6886));
+            this.ExportToFolder(StringTable.GetString(6886));
         }
 
-        private void OnExitClick(object e, System.EventArgs o)
+        private void OnExportOdbcClick(object sender, System.EventArgs e)
         {
-            this.SelectTrashFolder(StringTable.GetString(6876));
+            this.ExportToFolder(StringTable.GetString(6876));
         }
 
-        private void OnPrintClick(object e, System.EventArgs o)
+        private void OnExportClipboardClick(object sender, System.EventArgs e)
         {
-            this.ProcessRecords();
+            this.ExportClipboard();
         }
     }
 }

@@ -8,18 +8,13 @@ using NLog;
 
 namespace OrderReports
 {
-	// Jednowierszowe pomocnicze metody BasketForm (po zaciemniaczu) i drugie nazwy tych samych kontrolek/pól.
+	// Jednowierszowe metody pomocnicze BasketForm: ustawienia, dane koszyków z cendb, widoki, siatki, komunikaty i poczta.
 	public sealed partial class BasketForm : Form
 	{
-		// --- te same kontrolki i pola pod drugą nazwą ---
-		private Button OkButton { get { return RestoreButton; } }
-		private Button Qyq0npESRA { get { return RestoreButton; } }
-		private ContextMenu SEC0AECEcE { get { return ColumnContextMenu; } }
-		private static DataView X2YOS6jbhI { get { return CachedView; } }
-		private static string w3dODk60VW { get { return FallbackText; } }
-		private static string vURONI8pA8 { get { return Resources.StringTable.GetString(2804); } }
+		// nazwa okna (przedrostek kluczy języka) w metodach statycznych
+		private static string FormName { get { return Resources.StringTable.GetString(2804); } }
 
-		// --- konfiguracja programu (Katalog.conf): sekcja to przedrostek kluczy ---
+		// konfiguracja programu (Katalog.conf): sekcja to przedrostek kluczy
 		internal sealed class ConfigSection
 		{
 			internal readonly string Nazwa;
@@ -28,32 +23,23 @@ namespace OrderReports
 		}
 		private static object ReadSetting(ConfigSection e, string klucz) { return e.Conf[e.Nazwa + klucz]; }
 
-		// --- koszyki, pozycje i realizacja z cendb ---
+		// koszyki, pozycje i realizacja z cendb
 		private static DataView LoadBaskets(prisanex.cendb db, object parent, bool niewyslane, bool wyslane, string rodzajCeny) { return db.KoszykListaGet((Control)parent, niewyslane, wyslane, rodzajCeny); }
 		private static DataView LoadBasketItems(prisanex.cendb db, object parent, long zamId, string rodzajCeny) { return db.KoszykPozycjeListaGet((Control)parent, zamId, rodzajCeny); }
 		private static DataView LoadBasketDetails(prisanex.cendb db, object parent, long zamId) { return db.KoszykRealizacjaListaGet((Control)parent, zamId); }
-		private static void LoadItems(object parent, long zamId) { FillBasketRows(parent, zamId); }
-		private static void RefreshView(object parent, long zamId) { FillBasketRows(parent, zamId); }
-		private static void LoadView(object parent, long zamId) { FillBasketRows(parent, zamId); }
-		private void LoadDocument(long zamId) { FillBasketRows(this, zamId); }
 		private static string NextIdSql(string generator) { return "SELECT GEN_ID(" + generator + ", 1) FROM RDB$DATABASE"; }
 		private static int ValidateQuantity(int ilosc) { if (ilosc < 0) throw new ArgumentOutOfRangeException(); return ilosc; }
-		private bool ExecuteOdbcBatch(string idKlienta, string katalog, ref string tabela1, ref string tabela2) { return Procesuj(idKlienta, katalog, ref tabela1, ref tabela2); }
 
-		// --- widoki, wiersze, pola ---
+		// widoki, wiersze, pola
 		private static bool IsChecked(CheckBox c) { return c.Checked; }
 		private static void SetViewSort(DataView v, string sort) { v.Sort = sort; }
 		private static bool IsDifferent(string a, string b) { return a != b; }
 		private static int GetCount(DataView v) { return v.Count; }
-		private static int GetViewCount(DataView v) { return v.Count; }
 		private static DataRowView GetRow(DataView v, int i) { return v[i]; }
-		private static DataRowView GetRowView(DataView v, int i) { return v[i]; }
 		private static object GetField(DataRowView r, string kolumna) { return r[kolumna]; }
-		private static object GetCellValue(DataRowView r, string kolumna) { return r[kolumna]; }
 		private static object GetFieldAt(DataRowView r, int kolumna) { return r[kolumna]; }
 		private static void SetField(DataRowView r, string kolumna, object wartosc) { r[kolumna] = wartosc; }
 		private static int FindRow(DataView v, long id) { return v.Find(id); }
-		private static int FindRowIndex(DataView v, object klucz) { return v.Find(klucz); }
 		private static DataTable GetTable(DataView v) { return v.Table; }
 		private static DataTable GetTable(DataTableCollection t, string nazwa) { return t[nazwa]; }
 		private static DataTableCollection GetTables(DataSet ds) { return ds.Tables; }
@@ -65,7 +51,7 @@ namespace OrderReports
 		private static long ToLong(object o) { return o == null || o == DBNull.Value ? 0L : Convert.ToInt64(o); }
 		private static double ConvertPrice(sellarex.sellarex calc, double cena, string walZ, string walNa, string khKod) { return calc.PrzelCen(cena, walZ, walNa, khKod); }
 
-		// --- siatki i przyciski ---
+		// siatki i przyciski
 		private static void SetGridSource(DataGrid g, DataView v) { g.DataSource = v; }
 		private static void SetStyleWidth(DataGridTableStyle s, int szer) { s.RowHeaderWidth = szer; }
 		private static int GetGridWidth(DataGrid g) { return g.Width; }
@@ -77,7 +63,7 @@ namespace OrderReports
 		private static void SetButtonEnabled(Button b, bool wl) { b.Enabled = wl; }
 		private static void AttachToParent(Form f, Control parent) { if (parent != null) f.ShowDialog(parent); else f.ShowDialog(); }
 
-		// --- napisy, komunikaty, dziennik ---
+		// napisy, komunikaty, dziennik
 		private static object GetControlName(Control c) { return c.Name; }
 		private static object ConcatText(params object[] czesci) { return string.Concat(czesci); }
 		private static int GetTextLength(string s) { return s == null ? 0 : s.Length; }
@@ -89,7 +75,7 @@ namespace OrderReports
 		private static object GetExceptionMessage(Exception ex) { return ex.Message; }
 		private static void WriteLog(Logger log, string tekst) { log.Info(tekst); }
 
-		// --- wiadomość e-mail (okno MailMessageBuilder) i serwer SMTP (SmtpDotNet) ---
+		// wiadomość e-mail (okno MailMessageBuilder) i serwer SMTP (SmtpDotNet)
 		private static void SetMessageSender(MailMessageBuilder m, string s) { m.Nadawca = s; }
 		private static void SetMessageSenderName(MailMessageBuilder m, string s) { m.NazwaNadawcy = s; }
 		private static void SetMessageSubject(MailMessageBuilder m, string s) { m.Temat = s; }
@@ -111,7 +97,7 @@ namespace OrderReports
 		private static void SetMailEncoding(SmtpDotNet.SmtpServer s, SmtpDotNet.EncodingTypes v) { s.Encoding = v; }
 		private static void SetMailBody(SmtpDotNet.SmtpServer s, object v) { s.Body = (string)v; }
 		private static string GetMailBody(SmtpDotNet.SmtpServer s) { return s.Body; }
-		private static void AddRecipient(SmtpDotNet.SmtpServer s, string plik) { s.AddAttachment(plik); }
+		private static void AddAttachment(SmtpDotNet.SmtpServer s, string plik) { s.AddAttachment(plik); }
 		private static void SendMail(SmtpDotNet.SmtpServer s) { s.Send(); }
 	}
 }

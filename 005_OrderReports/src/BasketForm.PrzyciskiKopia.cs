@@ -10,159 +10,159 @@ namespace OrderReports
 {
     public sealed partial class BasketForm : Form
     {
-        private void OnRestoreClick(object e, EventArgs o)
+        private void OnDeleteItemClick(object sender, EventArgs e)
         {
-            string t;
-            string u;
-            int v;
+            string sql;
+            string towKod;
+            int row;
 
-            if (DetailGrid.CurrentRowIndex == -1)
+            if (ItemsGrid.CurrentRowIndex == -1)
             {
                 return;
             }
-            t = "";
-            u = DetailGrid[DetailGrid.CurrentRowIndex, 3].ToString();
-            t = t + Resources.StringTable.GetString(11250);
-            t = t + Resources.StringTable.GetString(5374) + DetailGrid[DetailGrid.CurrentRowIndex, 1].ToString().Replace("'", "''") + Resources.StringTable.GetString(3386);
-            t = t + Resources.StringTable.GetString(11294) + u.Replace("'", "''") + "'";
-            DataAccess.ExecuteSql(t);
-            CachedView.Sort = Resources.StringTable.GetString(5554);
-            v = CachedView.Find(u);
-            if (v != -1)
+            sql = "";
+            towKod = ItemsGrid[ItemsGrid.CurrentRowIndex, 3].ToString();
+            sql = sql + Resources.StringTable.GetString(11250);
+            sql = sql + Resources.StringTable.GetString(5374) + ItemsGrid[ItemsGrid.CurrentRowIndex, 1].ToString().Replace("'", "''") + Resources.StringTable.GetString(3386);
+            sql = sql + Resources.StringTable.GetString(11294) + towKod.Replace("'", "''") + "'";
+            DataAccess.ExecuteSql(sql);
+            ItemsView.Sort = Resources.StringTable.GetString(5554);
+            row = ItemsView.Find(towKod);
+            if (row != -1)
             {
-                CachedView.Delete(v);
+                ItemsView.Delete(row);
             }
-            FillRowValues(BasketGrid.CurrentRowIndex);
+            RefreshBasketTotals(BasketGrid.CurrentRowIndex);
         }
 
-        private void OnSaveRowData(object e, EventArgs o)
+        private void OnEditItemClick(object sender, EventArgs e)
         {
-            long t;
+            long savedBasketId;
 
-            if (DetailGrid.CurrentRowIndex == -1)
+            if (ItemsGrid.CurrentRowIndex == -1)
             {
                 return;
             }
-            ApplyItemSelection(DetailGrid.CurrentRowIndex);
-            t = LastRowId;
-            LastRowId = Convert.ToInt64(BasketGrid[BasketGrid.CurrentRowIndex, 1]);
-            int u = 0;
-            int v = 0;
+            SelectItemRow(ItemsGrid.CurrentRowIndex);
+            savedBasketId = CurrentBasketId;
+            CurrentBasketId = Convert.ToInt64(BasketGrid[BasketGrid.CurrentRowIndex, 1]);
+            int minimum = 0;
+            int multiple = 0;
             try
             {
-                u = (int)DetailGrid[DetailGrid.CurrentRowIndex, 14];
+                minimum = (int)ItemsGrid[ItemsGrid.CurrentRowIndex, 14];
             }
             catch
             {
-                u = 0;
+                minimum = 0;
             }
 
             try
             {
-                v = (int)DetailGrid[DetailGrid.CurrentRowIndex, 15];
+                multiple = (int)ItemsGrid[ItemsGrid.CurrentRowIndex, 15];
             }
             catch
             {
-                v = 0;
+                multiple = 0;
             }
-            AddPoz(DetailGrid[DetailGrid.CurrentRowIndex, 3].ToString(), 0, 0, DetailGrid[DetailGrid.CurrentRowIndex, 4].ToString(), DetailGrid[DetailGrid.CurrentRowIndex, 5].ToString(), 0d, 0d, 0d, 0d, Resources.StringTable.GetString(11326), false, ExportFolder, "", u, v);
-            FillRowValues(BasketGrid.CurrentRowIndex);
-            LastRowId = t;
+            AddPoz(ItemsGrid[ItemsGrid.CurrentRowIndex, 3].ToString(), 0, 0, ItemsGrid[ItemsGrid.CurrentRowIndex, 4].ToString(), ItemsGrid[ItemsGrid.CurrentRowIndex, 5].ToString(), 0d, 0d, 0d, 0d, Resources.StringTable.GetString(11326), false, BaseCurrency, "", minimum, multiple);
+            RefreshBasketTotals(BasketGrid.CurrentRowIndex);
+            CurrentBasketId = savedBasketId;
         }
 
-        private void OnRefreshClick(object e, EventArgs o)
+        private void OnUnsentCheckedChanged(object sender, EventArgs e)
         {
             RefreshAll();
         }
 
-        private void OnReloadClick(object e, EventArgs o)
+        private void OnSentCheckedChanged(object sender, EventArgs e)
         {
             RefreshAll();
         }
 
-        private void OnRowSelected(object e, EventArgs o)
+        private void OnFetchConfirmationClick(object sender, EventArgs e)
         {
-            int t;
-            long u;
+            int row;
+            long zamId;
 
             if (BasketGrid.CurrentRowIndex == -1)
             {
                 return;
             }
-            t = BasketGrid.CurrentRowIndex;
-            u = Convert.ToInt64(BasketGrid[t, 1]);
-            if (FillOrderRow(u, BasketGrid[BasketGrid.CurrentRowIndex, 11], BasketGrid[BasketGrid.CurrentRowIndex, 12], t))
+            row = BasketGrid.CurrentRowIndex;
+            zamId = Convert.ToInt64(BasketGrid[row, 1]);
+            if (FetchConfirmation(zamId, BasketGrid[BasketGrid.CurrentRowIndex, 11], BasketGrid[BasketGrid.CurrentRowIndex, 12], row))
             {
-                LoadDetails(u);
+                LoadRealization(zamId);
             }
         }
 
-        private void OnFilterClick(object e, EventArgs o)
+        private void OnFormLoad(object sender, EventArgs e)
         {
             RefreshAll();
         }
 
         #region Toolbar button click
 
-        private void OnToolBarButtonClick(object e, ToolBarButtonClickEventArgs o)
+        private void OnToolBarButtonClick(object sender, ToolBarButtonClickEventArgs e)
         {
             long lokId;
             Rectangle rect;
 
-            switch (MainToolBar.Buttons.IndexOf(o.Button))
+            switch (MainToolBar.Buttons.IndexOf(e.Button))
             {
                 case 0:
-                    AddKosz(FallbackText, ConfigFile);
+                    AddKosz(Currency, CustomerCode);
                     LoadBasketData();
-                    if (ItemsView.Count > 0)
+                    if (BasketsView.Count > 0)
                     {
-                        spMOpN5doc = -1;
-                        SelectRow(ItemsView.Find(LastRowId));
+                        CurrentBasketRow = -1;
+                        SelectRow(BasketsView.Find(CurrentBasketId));
                     }
                     break;
                 case 1:
-                    if (ValidateSelection())
+                    if (IsUnsentSelected())
                     {
-                        LastRowId = Convert.ToInt64(BasketGrid[BasketGrid.CurrentRowIndex, 1]);
-                        ConfigFile = BasketGrid[BasketGrid.CurrentRowIndex, 10].ToString();
+                        CurrentBasketId = Convert.ToInt64(BasketGrid[BasketGrid.CurrentRowIndex, 1]);
+                        CustomerCode = BasketGrid[BasketGrid.CurrentRowIndex, 10].ToString();
                         this.DialogResult = DialogResult.OK;
                     }
                     break;
                 case 2:
                     if (BasketGrid.CurrentRowIndex != -1)
                     {
-                        ConfirmAndDelete(Convert.ToInt64(BasketGrid[BasketGrid.CurrentRowIndex, 1]));
+                        DeleteKosz(Convert.ToInt64(BasketGrid[BasketGrid.CurrentRowIndex, 1]));
                     }
                     break;
                 case 3:
-                    rect = RefreshButton.Rectangle;
-                    ListMenu.Show(MainToolBar, new Point(rect.X, rect.Height));
+                    rect = SendButton.Rectangle;
+                    SendMenu.Show(MainToolBar, new Point(rect.X, rect.Height));
                     break;
                 case 4:
-                    rect = EmptyButton.Rectangle;
-                    SEC0AECEcE.Show(MainToolBar, new Point(rect.X, rect.Height));
+                    rect = ExportButton.Rectangle;
+                    ExportMenu.Show(MainToolBar, new Point(rect.X, rect.Height));
                     break;
                 case 5:
-                    if (ValidateSelection())
+                    if (IsUnsentSelected())
                     {
                         lokId = Convert.ToInt64(BasketGrid[BasketGrid.CurrentRowIndex, 1]);
 
-                        var itemState = new KoszItemState(lokId, ConfigFile, FallbackText, FilterText2);
+                        var itemState = new KoszItemState(lokId, CustomerCode, Currency, PriceKind);
                         itemState.ShowDialog();
                         itemState.Dispose();
-                        spMOpN5doc = -1;
+                        CurrentBasketRow = -1;
                         SelectRow(BasketGrid.CurrentRowIndex);
-                        FillRowValues(BasketGrid.CurrentRowIndex);
+                        RefreshBasketTotals(BasketGrid.CurrentRowIndex);
                     }
                     break;
                 case 6:
-                    rect = ExportButton.Rectangle;
-                    HeaderContextMenu.Show(MainToolBar, new Point(rect.X, rect.Height));
+                    rect = StockButton.Rectangle;
+                    StockMenu.Show(MainToolBar, new Point(rect.X, rect.Height));
                     break;
                 case 7:
                     if (BasketGrid.CurrentRowIndex != -1)
                     {
-                        LoadRecords(Convert.ToInt64(BasketGrid[BasketGrid.CurrentRowIndex, 1]));
+                        PrintOrder(Convert.ToInt64(BasketGrid[BasketGrid.CurrentRowIndex, 1]));
                     }
                     break;
             }
@@ -203,9 +203,9 @@ namespace OrderReports
             }
             catch (Exception ex)
             {
-                string t = Convert.ToString(ex);
-                string u = LanguageForm.GetText(Convert.ToString(Tag) + Resources.StringTable.GetString(5432), Resources.StringTable.GetString(850));
-                MessageBox.Show(t, u, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                string text = Convert.ToString(ex);
+                string caption = LanguageForm.GetText(Convert.ToString(Tag) + Resources.StringTable.GetString(5432), Resources.StringTable.GetString(850));
+                MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
             ds.Dispose();
@@ -240,9 +240,9 @@ namespace OrderReports
             }
             catch (FileLoadException ex)
             {
-                string t = Convert.ToString(ex);
-                string u = LanguageForm.GetText(Convert.ToString(this.Tag) + Resources.StringTable.GetString(5432), Resources.StringTable.GetString(850));
-                MessageBox.Show(t, u, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                string text = Convert.ToString(ex);
+                string caption = LanguageForm.GetText(Convert.ToString(this.Tag) + Resources.StringTable.GetString(5432), Resources.StringTable.GetString(850));
+                MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
             catch (FileNotFoundException)

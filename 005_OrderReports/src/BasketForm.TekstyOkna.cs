@@ -28,93 +28,93 @@ namespace OrderReports
             DeleteButton.ToolTipText = LanguageForm.GetToolTip(Name + StringTable.GetString(884), DeleteButton.ToolTipText);
             DeleteButton.ImageIndex = 27;
 
-            EditButton.Text = LanguageForm.GetText(Name + StringTable.GetString(906), EditButton.Text);
-            EditButton.ToolTipText = LanguageForm.GetToolTip(Name + StringTable.GetString(906), EditButton.ToolTipText);
-            EditButton.ImageIndex = 26;
+            ChooseButton.Text = LanguageForm.GetText(Name + StringTable.GetString(906), ChooseButton.Text);
+            ChooseButton.ToolTipText = LanguageForm.GetToolTip(Name + StringTable.GetString(906), ChooseButton.ToolTipText);
+            ChooseButton.ImageIndex = 26;
 
-            EmptyButton.Text = LanguageForm.GetText(Name + StringTable.GetString(930), EmptyButton.Text);
-            EmptyButton.ToolTipText = LanguageForm.GetToolTip(Name + StringTable.GetString(930), EmptyButton.ToolTipText);
-            EmptyButton.ImageIndex = 28;
+            ExportButton.Text = LanguageForm.GetText(Name + StringTable.GetString(930), ExportButton.Text);
+            ExportButton.ToolTipText = LanguageForm.GetToolTip(Name + StringTable.GetString(930), ExportButton.ToolTipText);
+            ExportButton.ImageIndex = 28;
 
-            RefreshButton.Text = LanguageForm.GetText(Name + StringTable.GetString(952), RefreshButton.Text);
-            RefreshButton.ToolTipText = LanguageForm.GetToolTip(Name + StringTable.GetString(952), RefreshButton.ToolTipText);
-            RefreshButton.ImageIndex = 29;
+            SendButton.Text = LanguageForm.GetText(Name + StringTable.GetString(952), SendButton.Text);
+            SendButton.ToolTipText = LanguageForm.GetToolTip(Name + StringTable.GetString(952), SendButton.ToolTipText);
+            SendButton.ImageIndex = 29;
 
-            ExportButton.Text = LanguageForm.GetText(Name + StringTable.GetString(976), ExportButton.Text);
-            ExportButton.ToolTipText = LanguageForm.GetToolTip(Name + StringTable.GetString(976), ExportButton.ToolTipText);
-            ExportButton.ImageIndex = 31;
+            StockButton.Text = LanguageForm.GetText(Name + StringTable.GetString(976), StockButton.Text);
+            StockButton.ToolTipText = LanguageForm.GetToolTip(Name + StringTable.GetString(976), StockButton.ToolTipText);
+            StockButton.ImageIndex = 31;
 
-            CloseButton.Text = LanguageForm.GetText(Name + StringTable.GetString(996), CloseButton.Text);
-            CloseButton.ToolTipText = LanguageForm.GetToolTip(Name + StringTable.GetString(996), CloseButton.ToolTipText);
-            CloseButton.ImageIndex = 30;
+            StatusButton.Text = LanguageForm.GetText(Name + StringTable.GetString(996), StatusButton.Text);
+            StatusButton.ToolTipText = LanguageForm.GetToolTip(Name + StringTable.GetString(996), StatusButton.ToolTipText);
+            StatusButton.ImageIndex = 30;
 
-            HelpButton.Text = LanguageForm.GetText(Name + StringTable.GetString(1018), HelpButton.Text);
-            HelpButton.ToolTipText = LanguageForm.GetToolTip(Name + StringTable.GetString(1018), HelpButton.ToolTipText);
-            HelpButton.ImageIndex = 43;
+            PrintButton.Text = LanguageForm.GetText(Name + StringTable.GetString(1018), PrintButton.Text);
+            PrintButton.ToolTipText = LanguageForm.GetToolTip(Name + StringTable.GetString(1018), PrintButton.ToolTipText);
+            PrintButton.ImageIndex = 43;
 
-            RowDeleteItem.Text = LanguageForm.GetText(Name + StringTable.GetString(1038), RowDeleteItem.Text);
-            EmptyMenuItem.Text = LanguageForm.GetText(Name + StringTable.GetString(1066), EmptyMenuItem.Text);
-            HeaderShowItem.Text = LanguageForm.GetText(Name + StringTable.GetString(1090), HeaderShowItem.Text);
-            HeaderHideItem.Text = LanguageForm.GetText(Name + StringTable.GetString(1122), HeaderHideItem.Text);
+            SendMailItem.Text = LanguageForm.GetText(Name + StringTable.GetString(1038), SendMailItem.Text);
+            SendWebItem.Text = LanguageForm.GetText(Name + StringTable.GetString(1066), SendWebItem.Text);
+            StockLocalItem.Text = LanguageForm.GetText(Name + StringTable.GetString(1090), StockLocalItem.Text);
+            StockOnlineItem.Text = LanguageForm.GetText(Name + StringTable.GetString(1122), StockOnlineItem.Text);
 
-            ApplyButton.Text = LanguageForm.GetText(Name + StringTable.GetString(1152), ApplyButton.Text);
-            HintTip.SetToolTip(ApplyButton, LanguageForm.GetToolTip(Name + StringTable.GetString(1152), HintTip.GetToolTip(ApplyButton)));
-            ApplyButton.Font = LanguageForm.Font;
-            ApplyButton.ImageList = LanguageForm.ImageList;
-            ApplyButton.ImageIndex = 32;
+            FetchConfirmationButton.Text = LanguageForm.GetText(Name + StringTable.GetString(1152), FetchConfirmationButton.Text);
+            HintTip.SetToolTip(FetchConfirmationButton, LanguageForm.GetToolTip(Name + StringTable.GetString(1152), HintTip.GetToolTip(FetchConfirmationButton)));
+            FetchConfirmationButton.Font = LanguageForm.Font;
+            FetchConfirmationButton.ImageList = LanguageForm.ImageList;
+            FetchConfirmationButton.ImageIndex = 32;
 
-            CancelButton.Text = LanguageForm.GetText(Name + StringTable.GetString(1174), CancelButton.Text);
-            HintTip.SetToolTip(CancelButton, LanguageForm.GetToolTip(Name + StringTable.GetString(1174), HintTip.GetToolTip(CancelButton)));
-            CancelButton.Font = LanguageForm.Font;
-            CancelButton.ImageList = LanguageForm.ImageList;
-            CancelButton.ImageIndex = 34;
+            EditItemButton.Text = LanguageForm.GetText(Name + StringTable.GetString(1174), EditItemButton.Text);
+            HintTip.SetToolTip(EditItemButton, LanguageForm.GetToolTip(Name + StringTable.GetString(1174), HintTip.GetToolTip(EditItemButton)));
+            EditItemButton.Font = LanguageForm.Font;
+            EditItemButton.ImageList = LanguageForm.ImageList;
+            EditItemButton.ImageIndex = 34;
 
-            OkButton.Text = LanguageForm.GetText(Name + StringTable.GetString(1196), OkButton.Text);
-            HintTip.SetToolTip(OkButton, LanguageForm.GetToolTip(Name + StringTable.GetString(1196), HintTip.GetToolTip(OkButton)));
-            OkButton.Font = LanguageForm.Font;
-            OkButton.ImageList = LanguageForm.ImageList;
-            OkButton.ImageIndex = 33;
+            DeleteItemButton.Text = LanguageForm.GetText(Name + StringTable.GetString(1196), DeleteItemButton.Text);
+            HintTip.SetToolTip(DeleteItemButton, LanguageForm.GetToolTip(Name + StringTable.GetString(1196), HintTip.GetToolTip(DeleteItemButton)));
+            DeleteItemButton.Font = LanguageForm.Font;
+            DeleteItemButton.ImageList = LanguageForm.ImageList;
+            DeleteItemButton.ImageIndex = 33;
 
-            SelectAllCheckBox.Text = LanguageForm.GetText(Name + StringTable.GetString(1218), SelectAllCheckBox.Text);
-            HintTip.SetToolTip(SelectAllCheckBox, LanguageForm.GetToolTip(Name + StringTable.GetString(1218), HintTip.GetToolTip(SelectAllCheckBox)));
-            SelectAllCheckBox.Font = LanguageForm.Font;
+            UnsentCheckBox.Text = LanguageForm.GetText(Name + StringTable.GetString(1218), UnsentCheckBox.Text);
+            HintTip.SetToolTip(UnsentCheckBox, LanguageForm.GetToolTip(Name + StringTable.GetString(1218), HintTip.GetToolTip(UnsentCheckBox)));
+            UnsentCheckBox.Font = LanguageForm.Font;
 
-            ShowDeletedCheckBox.Text = LanguageForm.GetText(Name + StringTable.GetString(1240), ShowDeletedCheckBox.Text);
-            HintTip.SetToolTip(ShowDeletedCheckBox, LanguageForm.GetToolTip(Name + StringTable.GetString(1240), HintTip.GetToolTip(ShowDeletedCheckBox)));
-            ShowDeletedCheckBox.Font = LanguageForm.Font;
+            SentCheckBox.Text = LanguageForm.GetText(Name + StringTable.GetString(1240), SentCheckBox.Text);
+            HintTip.SetToolTip(SentCheckBox, LanguageForm.GetToolTip(Name + StringTable.GetString(1240), HintTip.GetToolTip(SentCheckBox)));
+            SentCheckBox.Font = LanguageForm.Font;
 
             BasketGrid.CaptionText = LanguageForm.GetText(Name + StringTable.GetString(1258), BasketGrid.CaptionText);
             BasketGrid.CaptionFont = LanguageForm.Font;
-            DetailGrid.CaptionText = LanguageForm.GetText(Name + StringTable.GetString(1274), DetailGrid.CaptionText);
-            DetailGrid.CaptionFont = LanguageForm.Font;
-            secondaryGrid.CaptionText = LanguageForm.GetText(Name + StringTable.GetString(1296), secondaryGrid.CaptionText);
-            secondaryGrid.CaptionFont = LanguageForm.Font;
+            ItemsGrid.CaptionText = LanguageForm.GetText(Name + StringTable.GetString(1274), ItemsGrid.CaptionText);
+            ItemsGrid.CaptionFont = LanguageForm.Font;
+            RealizationGrid.CaptionText = LanguageForm.GetText(Name + StringTable.GetString(1296), RealizationGrid.CaptionText);
+            RealizationGrid.CaptionFont = LanguageForm.Font;
 
             BasketGrid.Font = LanguageForm.Font;
-            GridColumnStylesCollection itemColumns = ItemTableStyle.GridColumnStyles;
-            for (int e = 0; e < itemColumns.Count; e++)
-                itemColumns[e].HeaderText = LanguageForm.GetText(Name + StringTable.GetString(1318) + e.ToString(), itemColumns[e].HeaderText);
+            GridColumnStylesCollection itemColumns = BasketsTableStyle.GridColumnStyles;
+            for (int i = 0; i < itemColumns.Count; i++)
+                itemColumns[i].HeaderText = LanguageForm.GetText(Name + StringTable.GetString(1318) + i.ToString(), itemColumns[i].HeaderText);
 
-            DetailGrid.Font = LanguageForm.Font;
-            GridColumnStylesCollection priceColumns = PriceTableStyle.GridColumnStyles;
+            ItemsGrid.Font = LanguageForm.Font;
+            GridColumnStylesCollection priceColumns = ItemsTableStyle.GridColumnStyles;
             for (int i = 0; i <= 10; i++)
                 priceColumns[i].HeaderText = LanguageForm.GetText(Name + StringTable.GetString(1334) + i.ToString(), priceColumns[i].HeaderText);
             priceColumns[11].HeaderText = LanguageForm.GetText(Name + StringTable.GetString(1334) + "11", priceColumns[11].HeaderText) + "";
             priceColumns[12].HeaderText = LanguageForm.GetText(Name + StringTable.GetString(1334) + "12", priceColumns[12].HeaderText) + "";
             priceColumns[13].HeaderText = LanguageForm.GetText(Name + StringTable.GetString(1334) + "13", priceColumns[13].HeaderText) + StringTable.GetString(1348);
 
-            secondaryGrid.Font = LanguageForm.Font;
-            GridColumnStylesCollection summaryColumns = SummaryTableStyle.GridColumnStyles;
-            for (int o = 0; o < summaryColumns.Count; o++)
-                summaryColumns[o].HeaderText = LanguageForm.GetText(Name + StringTable.GetString(1356) + o.ToString(), summaryColumns[o].HeaderText);
+            RealizationGrid.Font = LanguageForm.Font;
+            GridColumnStylesCollection summaryColumns = RealizationTableStyle.GridColumnStyles;
+            for (int i = 0; i < summaryColumns.Count; i++)
+                summaryColumns[i].HeaderText = LanguageForm.GetText(Name + StringTable.GetString(1356) + i.ToString(), summaryColumns[i].HeaderText);
 
             ItemsTab.Text = LanguageForm.GetText(Name + StringTable.GetString(1372), ItemsTab.Text);
             ItemsTab.ToolTipText = LanguageForm.GetToolTip(Name + StringTable.GetString(1372), ItemsTab.ToolTipText);
             ItemsTab.Font = LanguageForm.Font;
 
-            SettingsTab.Text = LanguageForm.GetText(Name + StringTable.GetString(1396), SettingsTab.Text);
-            SettingsTab.ToolTipText = LanguageForm.GetToolTip(Name + StringTable.GetString(1396), SettingsTab.ToolTipText);
-            SettingsTab.Font = LanguageForm.Font;
+            RealizationTab.Text = LanguageForm.GetText(Name + StringTable.GetString(1396), RealizationTab.Text);
+            RealizationTab.ToolTipText = LanguageForm.GetToolTip(Name + StringTable.GetString(1396), RealizationTab.ToolTipText);
+            RealizationTab.Font = LanguageForm.Font;
 
             LayoutControls();
         }

@@ -7,22 +7,22 @@ namespace OrderReports
     {
         private void LayoutControls()
         {
-            LanguageForm.FitCheckBox(SelectAllCheckBox);
-            LanguageForm.FitCheckBox(ShowDeletedCheckBox);
-            LanguageForm.FitButton(CancelButton, 22);
-            LanguageForm.FitButton(Qyq0npESRA, 22);
-            LanguageForm.FitButton(ApplyButton, 22);
-            ShowDeletedCheckBox.Left = BasketGrid.Left + BasketGrid.Width - ShowDeletedCheckBox.Width;
-            SelectAllCheckBox.Left = ShowDeletedCheckBox.Left - SelectAllCheckBox.Width - 5;
-            Qyq0npESRA.Left = CancelButton.Left + CancelButton.Width + 13;
+            LanguageForm.FitCheckBox(UnsentCheckBox);
+            LanguageForm.FitCheckBox(SentCheckBox);
+            LanguageForm.FitButton(EditItemButton, 22);
+            LanguageForm.FitButton(DeleteItemButton, 22);
+            LanguageForm.FitButton(FetchConfirmationButton, 22);
+            SentCheckBox.Left = BasketGrid.Left + BasketGrid.Width - SentCheckBox.Width;
+            UnsentCheckBox.Left = SentCheckBox.Left - UnsentCheckBox.Width - 5;
+            DeleteItemButton.Left = EditItemButton.Left + EditItemButton.Width + 13;
         }
 
         private void UpdateButtonStates()
         {
-            EmptyMenuItem.Enabled = true;
-            HeaderHideItem.Enabled = true;
-            SelectAllCheckBox.Enabled = true;
-            ShowDeletedCheckBox.Enabled = true;
+            SendWebItem.Enabled = true;
+            StockOnlineItem.Enabled = true;
+            UnsentCheckBox.Enabled = true;
+            SentCheckBox.Enabled = true;
         }
 
         protected override void Dispose(bool disposing)

@@ -34,27 +34,27 @@ namespace OrderReports
     public sealed partial class BasketForm : Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        static void FillRowValues(object owner, long documentId, long lineNumber, object name1, object name2, object name3, int quantity, int extraQuantity, double secondPriceA, double secondPriceB, double firstPriceA, double firstPriceB, object detail1, object detail2)
+        static void UpdateItemRow(object owner, long documentId, long lineNumber, object name1, object name2, object name3, int quantity, int extraQuantity, double secondPriceA, double secondPriceB, double firstPriceA, double firstPriceB, object detail1, object detail2)
         {
-            if (CachedView == null
-                || CachedView.Count == 0
-                || (int)CachedView[0][StringTable.GetString(3274)] != documentId)
+            if (ItemsView == null
+                || ItemsView.Count == 0
+                || (int)ItemsView[0][StringTable.GetString(3274)] != documentId)
             {
-                LoadView(owner, documentId);
+                LoadItems(owner, documentId);
             }
 
-            string previousSort = CachedView.Sort;
-            CachedView.Sort = StringTable.GetString(3960);
+            string previousSort = ItemsView.Sort;
+            ItemsView.Sort = StringTable.GetString(3960);
 
             DataRowView row;
             int totalQuantity = quantity + extraQuantity;
 
             if (lineNumber != 0L)
             {
-                int index = CachedView.Find(lineNumber);
+                int index = ItemsView.Find(lineNumber);
                 if (index != -1)
                 {
-                    row = CachedView[index];
+                    row = ItemsView[index];
                     row.BeginEdit();
                     row[StringTable.GetString(5608)] = quantity;
                     row[StringTable.GetString(5618)] = extraQuantity;
@@ -66,12 +66,12 @@ namespace OrderReports
             else
             {
                 int order;
-                if (CachedView.Count != 0)
-                    order = (short)CachedView[CachedView.Count - 1][StringTable.GetString(3960)] + 1;
+                if (ItemsView.Count != 0)
+                    order = (short)ItemsView[ItemsView.Count - 1][StringTable.GetString(3960)] + 1;
                 else
                     order = 1;
 
-                row = CachedView.AddNew();
+                row = ItemsView.AddNew();
                 row.BeginEdit();
                 row[StringTable.GetString(3274)] = documentId;
                 row[StringTable.GetString(3960)] = order;
@@ -83,14 +83,14 @@ namespace OrderReports
                 row[StringTable.GetString(5618)] = extraQuantity;
                 row[StringTable.GetString(5632)] = detail2;
 
-                if (FilterText2 == StringTable.GetString(5650))
+                if (PriceKind == StringTable.GetString(5650))
                 {
                     row[StringTable.GetString(5656)] = firstPriceA;
                     row[StringTable.GetString(5674)] = totalQuantity * firstPriceA;
                     row[StringTable.GetString(5692)] = secondPriceA;
                     row[StringTable.GetString(5708)] = totalQuantity * secondPriceA;
                 }
-                else if (FilterText2 == StringTable.GetString(5724))
+                else if (PriceKind == StringTable.GetString(5724))
                 {
                     row[StringTable.GetString(5656)] = firstPriceB;
                     row[StringTable.GetString(5674)] = totalQuantity * firstPriceB;
@@ -101,7 +101,7 @@ namespace OrderReports
                 row.EndEdit();
             }
 
-            CachedView.Sort = previousSort;
+            ItemsView.Sort = previousSort;
         }
 
     }

@@ -88,16 +88,16 @@ namespace OrderReports
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void LoadRecords(long id)
+        private void PrintOrder(long id)
         {
             this.Cursor = Cursors.WaitCursor;
             crepZam report = new crepZam();
             DataSet dataSet = new DataSet();
             DataAccess.FillDataSet(Resources.StringTable.GetString(11708), dataSet, Resources.StringTable.GetString(11762));
 
-            DataView view = new DataView(ItemsView.ToTable(), Resources.StringTable.GetString(11772) + id.ToString(), Resources.StringTable.GetString(3274), DataViewRowState.CurrentRows);
+            DataView view = new DataView(BasketsView.ToTable(), Resources.StringTable.GetString(11772) + id.ToString(), Resources.StringTable.GetString(3274), DataViewRowState.CurrentRows);
             dataSet.Tables.Add(view.ToTable().Copy());
-            dataSet.Tables.Add(CachedView.ToTable().Copy());
+            dataSet.Tables.Add(ItemsView.ToTable().Copy());
 
             report.SetDataSource(dataSet);
             FenleTor.frmRepPreview viewer = new FenleTor.frmRepPreview(LanguageForm);
@@ -116,7 +116,7 @@ namespace OrderReports
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool ValidateSelection()
+        private bool IsUnsentSelected()
         {
             if (BasketGrid.CurrentRowIndex == -1)
             {
@@ -142,7 +142,7 @@ namespace OrderReports
             if (hit.Type != DataGrid.HitTestType.ColumnHeader && HintTip != null && HintTip.Active)
             {
                 HintTip.Active = false;
-                SortColumn = -1;
+                BasketsTipColumn = -1;
             }
 
             if (hit.Type != DataGrid.HitTestType.ColumnHeader)
@@ -150,32 +150,32 @@ namespace OrderReports
                 return;
             }
 
-            if (SortColumn == hit.Column)
+            if (BasketsTipColumn == hit.Column)
             {
                 return;
             }
 
-            string text = ItemTableStyle.GridColumnStyles[hit.Column].HeaderText;
+            string text = BasketsTableStyle.GridColumnStyles[hit.Column].HeaderText;
             if (text == null || text.Length <= 0)
             {
-                SortColumn = -1;
+                BasketsTipColumn = -1;
                 return;
             }
 
-            SortColumn = hit.Column;
+            BasketsTipColumn = hit.Column;
             HintTip.SetToolTip(BasketGrid, text);
             HintTip.Active = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void HandleTertiaryMouseDown(object sender, MouseEventArgs e)
+        private void HandleRealizationMouseDown(object sender, MouseEventArgs e)
         {
-            DataGrid.HitTestInfo hit = secondaryGrid.HitTest(e.X, e.Y);
+            DataGrid.HitTestInfo hit = RealizationGrid.HitTest(e.X, e.Y);
 
             if (hit.Type != DataGrid.HitTestType.ColumnHeader && HintTip != null && HintTip.Active)
             {
                 HintTip.Active = false;
-                EditingRow = -1;
+                RealizationTipColumn = -1;
             }
 
             if (hit.Type != DataGrid.HitTestType.ColumnHeader)
@@ -183,32 +183,32 @@ namespace OrderReports
                 return;
             }
 
-            if (EditingRow == hit.Column)
+            if (RealizationTipColumn == hit.Column)
             {
                 return;
             }
 
-            string text = SummaryTableStyle.GridColumnStyles[hit.Column].HeaderText;
+            string text = RealizationTableStyle.GridColumnStyles[hit.Column].HeaderText;
             if (text == null || text.Length <= 0)
             {
-                EditingRow = -1;
+                RealizationTipColumn = -1;
                 return;
             }
 
-            EditingRow = hit.Column;
-            HintTip.SetToolTip(secondaryGrid, text);
+            RealizationTipColumn = hit.Column;
+            HintTip.SetToolTip(RealizationGrid, text);
             HintTip.Active = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void HandleSecondaryMouseDown(object sender, MouseEventArgs e)
+        private void HandleItemsMouseDown(object sender, MouseEventArgs e)
         {
-            DataGrid.HitTestInfo hit = DetailGrid.HitTest(e.X, e.Y);
+            DataGrid.HitTestInfo hit = ItemsGrid.HitTest(e.X, e.Y);
 
             if (hit.Type != DataGrid.HitTestType.ColumnHeader && HintTip != null && HintTip.Active)
             {
                 HintTip.Active = false;
-                SortDirection = -1;
+                ItemsTipColumn = -1;
             }
 
             if (hit.Type != DataGrid.HitTestType.ColumnHeader)
@@ -216,27 +216,21 @@ namespace OrderReports
                 return;
             }
 
-            if (SortDirection == hit.Column)
+            if (ItemsTipColumn == hit.Column)
             {
                 return;
             }
 
-            string text = PriceTableStyle.GridColumnStyles[hit.Column].HeaderText;
+            string text = ItemsTableStyle.GridColumnStyles[hit.Column].HeaderText;
             if (text == null || text.Length <= 0)
             {
-                SortDirection = -1;
+                ItemsTipColumn = -1;
                 return;
             }
 
-            SortDirection = hit.Column;
-            HintTip.SetToolTip(DetailGrid, text);
+            ItemsTipColumn = hit.Column;
+            HintTip.SetToolTip(ItemsGrid, text);
             HintTip.Active = true;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void RelayToHandler(long id, object first, object second, int index)
-        {
-            FillOrderRow(id, first, second, index);
         }
     }
 }

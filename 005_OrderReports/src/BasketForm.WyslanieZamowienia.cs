@@ -18,8 +18,8 @@ namespace OrderReports
 			bool result = true;
 			SmtpDotNet.SmtpServer server = new SmtpDotNet.SmtpServer();
 			MailMessageBuilder message = new MailMessageBuilder();
-			SetMessageSender(message, SearchText);
-			SetMessageSenderName(message, FilterText);
+			SetMessageSender(message, SmtpFromAddr);
+			SetMessageSenderName(message, SmtpFromLabel);
 			SetMessageSubject(message, subject);
 			SetMessageText(message, "");
 			ShowMessageDialog(message);
@@ -28,33 +28,33 @@ namespace OrderReports
 				return false;
 			}
 			StringCipher cipher = new StringCipher();
-			if (GetTextLength(SortText) == 0)
+			if (GetTextLength(SmtpServerAdr) == 0)
 			{
 				string hostText = (string)GetLngMessage(LanguageForm, ConcatText(GetControlName(this), Resources.StringTable.GetString(7958)), Resources.StringTable.GetString(7996));
 				string hostCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources.StringTable.GetString(8076)), Resources.StringTable.GetString(850));
 				ShowMessage(hostText, hostCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 				return false;
 			}
-			if (GetTextLength(SelectedCode) > 0 && TextEquals(SelectedCode, Resources.StringTable.GetString(8106)))
+			if (GetTextLength(SmtpAuthorize) > 0 && TextEquals(SmtpAuthorize, Resources.StringTable.GetString(8106)))
 			{
-				if (GetTextLength(FileName) == 0)
+				if (GetTextLength(SmtpLoginPass) == 0)
 				{
 					string passwordText = (string)GetLngMessage(LanguageForm, ConcatText(GetControlName(this), Resources.StringTable.GetString(8112)), Resources.StringTable.GetString(8140));
 					string passwordCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources.StringTable.GetString(8112)), Resources.StringTable.GetString(850));
 					ShowMessage(passwordText, passwordCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 					return false;
 				}
-				if (GetTextLength(StatusText) == 0)
+				if (GetTextLength(SmtpLoginUser) == 0)
 				{
 					string userText = (string)GetLngMessage(LanguageForm, ConcatText(GetControlName(this), Resources.StringTable.GetString(8194)), Resources.StringTable.GetString(8220));
 					string userCaption = (string)GetLngCaption(LanguageForm, ConcatText(GetControlName(this), Resources.StringTable.GetString(8194)), Resources.StringTable.GetString(850));
 					ShowMessage(userText, userCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 					return false;
 				}
-				SetServerUser(server, StatusText);
-				SetServerPassword(server, DecryptText(cipher, FileName));
+				SetServerUser(server, SmtpLoginUser);
+				SetServerPassword(server, DecryptText(cipher, SmtpLoginPass));
 			}
-			SetServerHost(server, SortText);
+			SetServerHost(server, SmtpServerAdr);
 			SetMailFrom(server, GetMessageSender(message));
 			SetMailSubject(server, GetMessageSubject(message));
 			SetBodyFormat(server, (SmtpDotNet.BodyFormatTypes)1);
@@ -64,12 +64,12 @@ namespace OrderReports
 			int recipientCount = 0;
 			if (TextDiffers(firstRecipient, ""))
 			{
-				AddRecipient(server, firstRecipient);
+				AddAttachment(server, firstRecipient);
 				recipientCount++;
 			}
 			if (TextDiffers(secondRecipient, ""))
 			{
-				AddRecipient(server, secondRecipient);
+				AddAttachment(server, secondRecipient);
 				recipientCount++;
 			}
 			SetMailBody(server, ConcatText(GetMailBody(server), Resources.StringTable.GetString(8502), recipientCount.ToString(), Resources.StringTable.GetString(8532)));
@@ -106,7 +106,7 @@ namespace OrderReports
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void LoadOrders(long orderId, int mode)
+		private void SendOrderWeb(long orderId, int mode)
 		{
 			WriteLog(Log, Resources.StringTable.GetString(8808));
 			FiliaSelectForm filiaForm = new FiliaSelectForm(this, LanguageForm, Log);
@@ -130,24 +130,24 @@ namespace OrderReports
 					return;
 				}
 			}
-			long previousId = LastRowId;
-			LastRowId = orderId;
+			long previousId = CurrentBasketId;
+			CurrentBasketId = orderId;
 			WriteLog(Log, Resources.StringTable.GetString(9422));
 			System.Data.DataView headerView = (System.Data.DataView)GetDefaultView(GetTable(GetTables(data), Resources.StringTable.GetString(9558)));
 			System.Data.DataView itemsView = (System.Data.DataView)GetDefaultView(GetTable(GetTables(data), Resources.StringTable.GetString(6066)));
-			FillOrderHeader(orderId, GetCellValue(GetRowView(headerView, 0), Resources.StringTable.GetString(9570)), GetCellValue(GetRowView(headerView, 0), Resources.StringTable.GetString(6566)));
+			FillOrderHeader(orderId, GetField(GetRow(headerView, 0), Resources.StringTable.GetString(9570)), GetField(GetRow(headerView, 0), Resources.StringTable.GetString(6566)));
 			FillOrderItems(orderId, itemsView);
-			RelayToHandler(orderId, GetCellValue(GetRowView(headerView, 0), Resources.StringTable.GetString(6566)), GetCellValue(GetRowView(headerView, 0), Resources.StringTable.GetString(6108)), mode);
+			FetchConfirmation(orderId, GetField(GetRow(headerView, 0), Resources.StringTable.GetString(6566)), GetField(GetRow(headerView, 0), Resources.StringTable.GetString(6108)), mode);
 			WriteLog(Log, Resources.StringTable.GetString(9586));
-			spMOpN5doc = -1;
+			CurrentBasketRow = -1;
 			LoadBasketData();
 			WriteLog(Log, Resources.StringTable.GetString(9700));
-			if (GetViewCount(ItemsView) > 0)
+			if (GetCount(BasketsView) > 0)
 			{
 				int rowIndex = 0;
-				if (LastRowId > 0L)
+				if (CurrentBasketId > 0L)
 				{
-					rowIndex = FindRowIndex(ItemsView, (object)LastRowId);
+					rowIndex = FindRow(BasketsView, CurrentBasketId);
 				}
 				if (rowIndex == -1)
 				{
@@ -162,17 +162,17 @@ namespace OrderReports
 			}
 			if (orderId != previousId)
 			{
-				LastRowId = previousId;
+				CurrentBasketId = previousId;
 			}
 			else
 			{
-				LastRowId = 0L;
+				CurrentBasketId = 0L;
 			}
 			WriteLog(Log, Resources.StringTable.GetString(9820));
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private bool FillOrderRow(long orderId, object confirmationNumber, object orderNumber, int mode)
+		private bool FetchConfirmation(long orderId, object confirmationNumber, object orderNumber, int mode)
 		{
 			System.Data.DataSet rows = new System.Data.DataSet();
 			int rowCount = 0;
@@ -195,7 +195,7 @@ namespace OrderReports
 			{
 				return false;
 			}
-			SaveRows(rows, orderId, mode);
+			SaveConfirmation(rows, orderId, mode);
 			return true;
 		}
 	}

@@ -36,7 +36,7 @@ namespace OrderReports
 
 		// Nagłówek potwierdzenia z serwisu: data potwierdzenia zamówienia.
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void UpdateDetails(long zamId, DataView naglowek)
+		private void UpdateConfirmationDate(long zamId, DataView naglowek)
 		{
 			if (naglowek == null || naglowek.Count == 0)
 			{

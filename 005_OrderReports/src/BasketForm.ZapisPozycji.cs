@@ -19,18 +19,18 @@ namespace OrderReports
       long idRozl;
       string strZapyt;
 
-      idRozl = ValidateKey(LastRowId);
+      idRozl = CheckBasketId(CurrentBasketId);
       if (idRozl == 0)
         return;
-      strZapyt = ConfigFile;
+      strZapyt = CustomerCode;
 
       if (priceCalculator != null)
       {
-        priceCalculator.GetCenSprz(TowKod, strZapyt, ExportFolder, ref d2, ref d1, 1d);
-        priceCalculator.GetCenDetal(TowKod, strZapyt, ExportFolder, ref d4, ref d3, 1d);
+        priceCalculator.GetCenSprz(TowKod, strZapyt, BaseCurrency, ref d2, ref d1, 1d);
+        priceCalculator.GetCenDetal(TowKod, strZapyt, BaseCurrency, ref d4, ref d3, 1d);
       }
 
-      AddPoz(TowKod, Ile, IlePar, TowInd, TowNaz, d1, d2, d3, d4, pJm, true, ExportFolder, pVatKod, iloscMinimalna, iloscKrotnosc);
+      AddPoz(TowKod, Ile, IlePar, TowInd, TowNaz, d1, d2, d3, d4, pJm, true, BaseCurrency, pVatKod, iloscMinimalna, iloscKrotnosc);
     }
     
     #region Procedury ETAP 
@@ -58,21 +58,21 @@ namespace OrderReports
       if (documentId == 0)
         return;
 
-      if (CachedView == null || CachedView.Count == 0
-        || (int)CachedView[0][StringTable.GetString(3274)] != documentId)
-        RefreshView(owner, documentId);
+      if (ItemsView == null || ItemsView.Count == 0
+        || (int)ItemsView[0][StringTable.GetString(3274)] != documentId)
+        LoadItems(owner, documentId);
 
-      _iInt3 = CachedView.Find(itemKey);
+      _iInt3 = ItemsView.Find(itemKey);
       iIdRozliczeniaSprzedaz = 0;
       if (_iInt3 != -1)
-        iIdRozliczeniaSprzedaz = DataAccess.ToLong(CachedView[_iInt3]["IdRozliczeniaSprzedaz"]);
+        iIdRozliczeniaSprzedaz = DataAccess.ToLong(ItemsView[_iInt3]["IdRozliczeniaSprzedaz"]);
 
-      if (!object.Equals(currency, ExportFolder))
+      if (!object.Equals(currency, BaseCurrency))
       {
-        _c1 = priceCalculator.PrzelCen(firstPrice, (string)currency, ExportFolder, ConfigFile);
-        _c2 = priceCalculator.PrzelCen(secondPrice, (string)currency, ExportFolder, ConfigFile);
-        _d3 = priceCalculator.PrzelCen(thirdPrice, (string)currency, ExportFolder, ConfigFile);
-        _d4 = priceCalculator.PrzelCen(fourthPrice, (string)currency, ExportFolder, ConfigFile);
+        _c1 = priceCalculator.PrzelCen(firstPrice, (string)currency, BaseCurrency, CustomerCode);
+        _c2 = priceCalculator.PrzelCen(secondPrice, (string)currency, BaseCurrency, CustomerCode);
+        _d3 = priceCalculator.PrzelCen(thirdPrice, (string)currency, BaseCurrency, CustomerCode);
+        _d4 = priceCalculator.PrzelCen(fourthPrice, (string)currency, BaseCurrency, CustomerCode);
       }
       else
       {
@@ -82,13 +82,13 @@ namespace OrderReports
         _d4 = fourthPrice;
       }
 
-      ExecuteCommand(owner, documentId, iIdRozliczeniaSprzedaz, itemKey, itemName, unitName, _iInt1, _iInt2,
+      SaveItem(owner, documentId, iIdRozliczeniaSprzedaz, itemKey, itemName, unitName, _iInt1, _iInt2,
         _c1, _c2, _d3, _d4, vatCode, extraValue);
     }
     #endregion
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    static void ExecuteCommand(object owner, long documentId, long rowId, object itemKey, object itemName, object unitName, int quantity, int packageQuantity,
+    static void SaveItem(object owner, long documentId, long rowId, object itemKey, object itemName, object unitName, int quantity, int packageQuantity,
       double firstPrice, double secondPrice, double thirdPrice, double fourthPrice, object vatCode, object extraValue)
     {
       #region VariablesDefinition ##########################
@@ -137,7 +137,7 @@ namespace OrderReports
         strCommand = System.String.Concat(astrParamsWhere);
 
         fbCmdNew = new FbCommand(strCommand, Connection);
-        FillRowValues(owner, documentId, rowId, itemKey, itemName, unitName, quantity, packageQuantity,
+        UpdateItemRow(owner, documentId, rowId, itemKey, itemName, unitName, quantity, packageQuantity,
           firstPrice, secondPrice, thirdPrice, fourthPrice, vatCode, extraValue);
       }
       else
@@ -174,7 +174,7 @@ namespace OrderReports
         fbCmdNew.Parameters.Add(StringTable.GetString(5212), FbDbType.VarChar, 6).Value = itemKey;
         fbCmdNew.Parameters.Add(StringTable.GetString(5232), FbDbType.VarChar, 30).Value = itemName;
         fbCmdNew.Parameters.Add(StringTable.GetString(5252), FbDbType.VarChar, 200).Value = LanguageForm.GetText(Convert.ToString(unitName), Convert.ToString(unitName));
-        FillRowValues(owner, documentId, rowId, itemKey, itemName, unitName, quantity, packageQuantity,
+        UpdateItemRow(owner, documentId, rowId, itemKey, itemName, unitName, quantity, packageQuantity,
           firstPrice, secondPrice, thirdPrice, fourthPrice, vatCode, extraValue);
       }
 
@@ -184,21 +184,21 @@ namespace OrderReports
         }
       catch (FbException ex) {
         string str1Tek = ex.Message;  
-        string strMsg = LanguageForm.GetCaption(vURONI8pA8 + StringTable.GetString(5432), @"Dodanie nowej pozycji");
+        string strMsg = LanguageForm.GetCaption(FormName + StringTable.GetString(5432), @"Dodanie nowej pozycji");
         MessageBox.Show(str1Tek, strMsg, MessageBoxButtons.OK, MessageBoxIcon.Stop); 
       }
       fbCmdNew.Dispose();
     }
     
-    static long ValidateKey(long key)
+    static long CheckBasketId(long key)
     {
       string strText, strCaption;
 
       if (key != 0)
         return key;
 
-      strText = LanguageForm.GetMessage(vURONI8pA8 + StringTable.GetString(5452), "Ten koszyk uległ czyszczeniu. Wszystkie pozycje zostały usunięte!");
-      strCaption = LanguageForm.GetCaption(vURONI8pA8 + StringTable.GetString(5452), "Nastąpiła utrata połączenia z bazą Firebird");
+      strText = LanguageForm.GetMessage(FormName + StringTable.GetString(5452), "Ten koszyk uległ czyszczeniu. Wszystkie pozycje zostały usunięte!");
+      strCaption = LanguageForm.GetCaption(FormName + StringTable.GetString(5452), "Nastąpiła utrata połączenia z bazą Firebird");
       MessageBox.Show(strText, strCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
       return 0;
     }

@@ -108,7 +108,7 @@ namespace EVLEVIAKatalog.Tests
 				try
 				{
 					DataGrid g = (DataGrid)Pole(okno, "BasketGrid");
-					DataView v = (DataView)Pole(okno, "ItemsView");
+					DataView v = (DataView)Pole(okno, "BasketsView");
 					int w = Enumerable.Range(0, v.Count).First(i => Convert.ToInt64(v[i]["ZAM_ID"]) == id);
 					g.CurrentRowIndex = w;
 					Wolaj(okno, "SelectRow", w);
@@ -182,12 +182,12 @@ namespace EVLEVIAKatalog.Tests
 
 		void Poczta(BasketForm okno, Smtp s, string autoryzacja, string uzytkownik, string haslo)
 		{
-			Ustaw(okno, "SearchText", "zamowienia@test.example");
-			Ustaw(okno, "FilterText", "Test");
-			Ustaw(okno, "SortText", "127.0.0.1:" + s.Port);
-			Ustaw(okno, "SelectedCode", autoryzacja);
-			Ustaw(okno, "StatusText", uzytkownik);
-			Ustaw(okno, "FileName", haslo);
+			Ustaw(okno, "SmtpFromAddr", "zamowienia@test.example");
+			Ustaw(okno, "SmtpFromLabel", "Test");
+			Ustaw(okno, "SmtpServerAdr", "127.0.0.1:" + s.Port);
+			Ustaw(okno, "SmtpAuthorize", autoryzacja);
+			Ustaw(okno, "SmtpLoginUser", uzytkownik);
+			Ustaw(okno, "SmtpLoginPass", haslo);
 		}
 
 		/// <summary>appSettings programu (EVLEVIAKatalog.exe.config: Path = katalog plików wysyłanych e-mailem) dla procesu
@@ -224,7 +224,7 @@ namespace EVLEVIAKatalog.Tests
 			Okno(id, okno =>
 			{
 				Poczta(okno, s, "0", "", "");
-				Wolaj(okno, "OnSelectionChanged", null, EventArgs.Empty);
+				Wolaj(okno, "OnSendMailClick", null, EventArgs.Empty);
 			}, d => { ((TextBox[])Pole(d, "pola"))[3].Text = "Uwagi testowe"; d.DialogResult = DialogResult.OK; });
 			s.Czekaj();
 			Assert.Contains("Wiadomość została wysłana", komunikaty);
@@ -247,7 +247,7 @@ namespace EVLEVIAKatalog.Tests
 			Okno(id, okno =>
 			{
 				Poczta(okno, s, "1", "uzytkownik", zaszyfrowane);
-				Wolaj(okno, "OnSelectionChanged", null, EventArgs.Empty);
+				Wolaj(okno, "OnSendMailClick", null, EventArgs.Empty);
 			});
 			s.Czekaj();
 			Assert.Equal("uzytkownik", s.Login);
@@ -271,7 +271,7 @@ namespace EVLEVIAKatalog.Tests
 		public void J29_SerwisDostawcyZWyboremFiliiIPotwierdzenie()
 		{
 			long id = Koszyk("T64", "10-001|Filtr oleju|4|0", "10-002|Klocki|5|0");
-			Okno(id, okno => Wolaj(okno, "OnRowRefresh", null, EventArgs.Empty), d =>
+			Okno(id, okno => Wolaj(okno, "OnSendWebClick", null, EventArgs.Empty), d =>
 			{
 				if (d.Controls.Find("txtLogin", true).Length > 0)
 				{
@@ -297,7 +297,7 @@ namespace EVLEVIAKatalog.Tests
 		public void J29_AnulujWOknieFiliiNicNieWysyla()
 		{
 			long id = Koszyk("T65", "10-001|Filtr oleju|1|0");
-			Okno(id, okno => Wolaj(okno, "OnRowRefresh", null, EventArgs.Empty), d =>
+			Okno(id, okno => Wolaj(okno, "OnSendWebClick", null, EventArgs.Empty), d =>
 			{
 				if (d.Controls.Find("txtLogin", true).Length > 0)
 				{
@@ -322,12 +322,12 @@ namespace EVLEVIAKatalog.Tests
 			Okno(id, okno =>
 			{
 				object[] arg = { id.ToString(), dir, "", "" };
-				Assert.True((bool)okno.GetType().GetMethod("ExecuteOdbcBatch", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, arg));
+				Assert.True((bool)okno.GetType().GetMethod("ExportOdbc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, arg));
 				a = (string)arg[2]; b = (string)arg[3];
 				arg = new object[] { id.ToString(), dir, "", "" };
-				okno.GetType().GetMethod("ExportRows", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, arg);
+				okno.GetType().GetMethod("ExportText", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, arg);
 				t1 = (string)arg[2]; t2 = (string)arg[3];
-				Assert.True((bool)Wolaj(okno, "ProcessRecords"));
+				Assert.True((bool)Wolaj(okno, "ExportClipboard"));
 				schowek = Clipboard.GetText();
 			});
 			using (OdbcConnection c = new OdbcConnection("Driver=SQLite3;Database=" + a))
@@ -348,7 +348,7 @@ namespace EVLEVIAKatalog.Tests
 			Assert.Equal(new[] { naglowek, l1, l2 }, File.ReadAllLines(t1));
 			Assert.Equal(new[] { naglowek, string.Join(";", "T6-002", "3", "szt", 61.5.ToString(), 50d.ToString(), "PLN", "23", "Klocki") }, File.ReadAllLines(t2));
 			Assert.Equal(naglowek + "\r\n" + l1 + "\r\n" + l2, schowek);
-			Okno(pusty, okno => Assert.False((bool)Wolaj(okno, "ExportRows", pusty.ToString(), dir, "", "")));
+			Okno(pusty, okno => Assert.False((bool)Wolaj(okno, "ExportText", pusty.ToString(), dir, "", "")));
 			Assert.Contains("Zamówienie nie ma pozycji", komunikaty);
 
 			// indeks z apostrofem trafia do tabeli eksportu ODBC
@@ -356,7 +356,7 @@ namespace EVLEVIAKatalog.Tests
 			Okno(apostrof, okno =>
 			{
 				object[] arg = { apostrof.ToString(), dir, "", "" };
-				okno.GetType().GetMethod("ExecuteOdbcBatch", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, arg);
+				okno.GetType().GetMethod("ExportOdbc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, arg);
 				a = (string)arg[2];
 			});
 			using (OdbcConnection c = new OdbcConnection("Driver=SQLite3;Database=" + a))
@@ -371,7 +371,7 @@ namespace EVLEVIAKatalog.Tests
 			Okno(id, okno =>
 			{
 				((FolderBrowserDialog)Pole(okno, "FolderPicker")).SelectedPath = stary;
-				Wolaj(okno, "SelectTrashFolder", "DBF");
+				Wolaj(okno, "ExportToFolder", "DBF");
 			}, d => d.DialogResult = DialogResult.Cancel);
 			Assert.Empty(Directory.GetFiles(stary));
 		}
@@ -384,14 +384,14 @@ namespace EVLEVIAKatalog.Tests
 			object lokalny = null, serwis = null;
 			Okno(id, okno =>
 			{
-				Wolaj(okno, "OnTabLoad", null, EventArgs.Empty);
-				lokalny = ((DataView)Pole(okno, "CachedView"))[0]["STAN"];
+				Wolaj(okno, "OnStockLocalClick", null, EventArgs.Empty);
+				lokalny = ((DataView)Pole(okno, "ItemsView"))[0]["STAN"];
 				f.K.cp.UserLogin(null);
 			}, d => { d.Controls.Find("txtLogin", true)[0].Text = "jan"; d.Controls.Find("txtHaslo", true)[0].Text = "tajne1"; ((Button)d.Controls.Find("btnOK", true)[0]).PerformClick(); });
 			Okno(id, okno =>
 			{
-				Wolaj(okno, "OnTabActivated", null, EventArgs.Empty);
-				serwis = ((DataView)Pole(okno, "CachedView"))[0]["STAN"];
+				Wolaj(okno, "OnStockOnlineClick", null, EventArgs.Empty);
+				serwis = ((DataView)Pole(okno, "ItemsView"))[0]["STAN"];
 			}, null, "01");
 			Assert.Equal(7m, Convert.ToDecimal(lokalny));
 			Assert.Equal("12", serwis);

@@ -154,18 +154,18 @@ namespace EVLEVIAKatalog.Tests
 				long pierwszy = Convert.ToInt64(Skalar("SELECT ZAM_ID FROM ZAM WHERE KH_ODB = 'T51' AND ZAM_ID <> " + drugi));
 
 				Sql("INSERT INTO ZAM_LOG (ZAM_ID, DATA) VALUES (" + drugi + ", CURRENT_DATE)");
-				((CheckBox)Pole(f, "SelectAllCheckBox")).Checked = false;
-				DataView lista = (DataView)Pole(f, "ItemsView");
+				((CheckBox)Pole(f, "UnsentCheckBox")).Checked = false;
+				DataView lista = (DataView)Pole(f, "BasketsView");
 				Assert.NotEqual(-1, Wiersz(lista, "ZAM_ID", (int)drugi));
 				Assert.Equal(-1, Wiersz(lista, "ZAM_ID", (int)pierwszy));
-				((CheckBox)Pole(f, "SelectAllCheckBox")).Checked = true;
-				((CheckBox)Pole(f, "ShowDeletedCheckBox")).Checked = false;
-				lista = (DataView)Pole(f, "ItemsView");
+				((CheckBox)Pole(f, "UnsentCheckBox")).Checked = true;
+				((CheckBox)Pole(f, "SentCheckBox")).Checked = false;
+				lista = (DataView)Pole(f, "BasketsView");
 				Assert.Equal(-1, Wiersz(lista, "ZAM_ID", (int)drugi));
 				Assert.NotEqual(-1, Wiersz(lista, "ZAM_ID", (int)pierwszy));
 
-				((CheckBox)Pole(f, "ShowDeletedCheckBox")).Checked = true;
-				lista = (DataView)Pole(f, "ItemsView");
+				((CheckBox)Pole(f, "SentCheckBox")).Checked = true;
+				lista = (DataView)Pole(f, "BasketsView");
 				f.pCurrKosz = 0;
 				f.BasketGrid.CurrentRowIndex = lista.Find(drugi);
 				odpowiedzi.Enqueue(Odpowiedz(DialogResult.OK));
@@ -190,9 +190,9 @@ namespace EVLEVIAKatalog.Tests
 			{
 				f.pCurrKosz = id;
 				f.AddPoz("T1", 1, 0, "IND1", "Towar 1", 10, 8, 20, 16, "szt", false, "PLN", "23", 0, 0);
-				DataView lista = (DataView)Pole(f, "ItemsView");
+				DataView lista = (DataView)Pole(f, "BasketsView");
 				Wolaj(f, "RefreshAll");
-				lista = (DataView)Pole(f, "ItemsView");
+				lista = (DataView)Pole(f, "BasketsView");
 				f.BasketGrid.CurrentRowIndex = lista.Find(id);
 				odpowiedzi.Enqueue(Odpowiedz(DialogResult.Yes));
 				Przycisk(f, 2);
@@ -226,17 +226,17 @@ namespace EVLEVIAKatalog.Tests
 				Assert.Equal(3 * 24.6 + 4 * 6 + 2 * 2, det, 6);
 
 				Wolaj(f, "RefreshAll");
-				DataView lista = (DataView)Pole(f, "ItemsView");
+				DataView lista = (DataView)Pole(f, "BasketsView");
 				f.BasketGrid.CurrentRowIndex = lista.Find(id);
-				DataGrid poz = (DataGrid)Pole(f, "DetailGrid");
-				DataView pozycje = (DataView)Pole(f, "CachedView");
+				DataGrid poz = (DataGrid)Pole(f, "ItemsGrid");
+				DataView pozycje = (DataView)Pole(f, "ItemsView");
 				poz.CurrentRowIndex = Wiersz(pozycje, "TOWKOD", "T2");
-				Wolaj(f, "OnRestoreClick", null, EventArgs.Empty);
+				Wolaj(f, "OnDeleteItemClick", null, EventArgs.Empty);
 				Assert.Equal(0, Convert.ToInt32(Skalar("SELECT COUNT(*) FROM ZAM_POZ WHERE ZAM_ID = " + id + " AND TOWKOD = 'T2'")));
 
 				poz.CurrentRowIndex = Wiersz(pozycje, "TOWKOD", "T3");
 				odpowiedzi.Enqueue(Ilosc("6"));
-				Wolaj(f, "OnSaveRowData", null, EventArgs.Empty);
+				Wolaj(f, "OnEditItemClick", null, EventArgs.Empty);
 				Assert.Equal(6, Convert.ToInt32(Skalar("SELECT ILE FROM ZAM_POZ WHERE ZAM_ID = " + id + " AND TOWKOD = 'T3'")));
 				f.GetKoszWart(id, "B", "PLN", ref ile, ref det, ref sp);
 				Assert.Equal(2, ile);
