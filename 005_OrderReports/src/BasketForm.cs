@@ -14,7 +14,7 @@ namespace OrderReports
 {
 	public sealed partial class BasketForm : Form
 	{
-		internal static Logger Log = (Logger)CreateLogger(Resources.StringTable.GetString(2804));
+		internal static Logger Log = LogManager.GetLogger(Resources.StringTable.GetString(2804));
 		private static FbConnection Connection;
 		internal static DataAccessLayer DataAccess;
 		private DataView BasketsView;

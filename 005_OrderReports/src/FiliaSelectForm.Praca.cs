@@ -5,11 +5,6 @@ namespace OrderReports
 {
     internal partial class FiliaSelectForm : Form
     {
-        // Start zaciemniacza dla okna (nic do przygotowania).
-        private static void PrepareForm(Form form)
-        {
-        }
-
         // Wątek wysyłki: zamówienie (catalogueData) do serwisu dostawcy przez sellarex.AddZamow.
         private void RunWorker()
         {

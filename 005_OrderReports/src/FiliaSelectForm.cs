@@ -80,7 +80,6 @@ namespace OrderReports
         {
             descriptionValue = "";
             workDone = new ManualResetEvent(false);
-            PrepareForm(this);
             InitializeComponent();
             this.logger = logger;
             ownerControl = owner;

@@ -4,16 +4,6 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
-namespace OrderReports
-{
-	public sealed partial class BasketForm : Form
-	{
-		internal static object CreateLogger(object name)
-		{
-			return NLog.LogManager.GetLogger((string)name);
-		}
-	}
-}
 namespace Crypto
 {
 	internal partial class StringCipher
@@ -24,8 +14,6 @@ namespace Crypto
 
 		internal StringCipher()
 		{
-			Initialize();
-			PrepareInstance(this);
 			mDesCrypto = new DESCryptoServiceProvider();
 			SetKey(mDesCrypto, FromBase64("QBUcICEjJSY="));
 			SetIV(mDesCrypto, FromBase64("Oyc6ODw/IUE="));
@@ -62,11 +50,6 @@ namespace Crypto
 			byte[] value = (byte[])ComputeHash2(mD, bytes);
 			return (string)ToHexString(value);
 		}
-		internal static void Initialize()
-		{
-			Bootstrap.Bootstrapper.Prime();
-		}
-		internal static void PrepareInstance(object A_0) { }
 		internal static object FromBase64(object A_0)
 		{
 			return Convert.FromBase64String((string)A_0);
