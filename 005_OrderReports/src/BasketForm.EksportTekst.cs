@@ -38,8 +38,8 @@ namespace OrderReports
 
             if (ItemsView.Count == 0)
             {
-                string strMsg = (string)LanguageForm.Trans(Name + StringTable.GetString(7024), StringTable.GetString(7064));
-                string strTitle = (string)LanguageForm.Trans(Name + StringTable.GetString(7024), StringTable.GetString(762));
+                string strMsg = LanguageForm.Trans(Name + StringTable.GetString(7024), StringTable.GetString(7064));
+                string strTitle = LanguageForm.Trans(Name + StringTable.GetString(7024), StringTable.GetString(762));
                 MessageBox.Show(strMsg, strTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }

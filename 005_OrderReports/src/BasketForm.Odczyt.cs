@@ -6,7 +6,7 @@ namespace OrderReports {
 	public sealed partial class BasketForm: System.Windows.Forms.Form {
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private void LoadBasketData() {
 			int i = default;
-			BasketsView = (System.Data.DataView)LoadBaskets(Database, this, IsChecked(UnsentCheckBox), IsChecked(SentCheckBox), PriceKind);
+			BasketsView = LoadBaskets(Database, this, IsChecked(UnsentCheckBox), IsChecked(SentCheckBox), PriceKind);
 			if (BasketsView!=null) {
 				SetViewSort(BasketsView, Resources.StringTable.GetString(2846));
 				if (IsDifferent(BaseCurrency, Currency)) {
@@ -26,7 +26,7 @@ namespace OrderReports {
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private static void LoadItems(object parent, long zamId) {
 			int i = default;
-			ItemsView = (System.Data.DataView)LoadBasketItems(Database, parent, zamId, PriceKind);
+			ItemsView = LoadBasketItems(Database, parent, zamId, PriceKind);
 			if (ItemsView==null) {
 				return;
 			}
@@ -44,7 +44,7 @@ namespace OrderReports {
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal void LoadRealization(long zamId) {
-			RealizationView = (System.Data.DataView)LoadBasketDetails(Database, this, zamId);
+			RealizationView = LoadBasketDetails(Database, this, zamId);
 			SetGridSource(RealizationGrid, RealizationView);
 			SetStyleWidth(RealizationTableStyle, GetGridWidth(RealizationGrid)/100);
 			if (RealizationView!=null) {

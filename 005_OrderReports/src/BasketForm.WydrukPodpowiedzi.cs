@@ -123,7 +123,7 @@ namespace OrderReports
                 return false;
             }
 
-            if (BasketGrid[BasketGrid.CurrentRowIndex, 6] == (object)DBNull.Value)
+            if (BasketGrid[BasketGrid.CurrentRowIndex, 6] == DBNull.Value)
             {
                 return true;
             }

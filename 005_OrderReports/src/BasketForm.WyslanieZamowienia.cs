@@ -57,7 +57,7 @@ namespace OrderReports
 			SetServerHost(server, SmtpServerAdr);
 			SetMailFrom(server, GetMessageSender(message));
 			SetMailSubject(server, GetMessageSubject(message));
-			SetBodyFormat(server, (SmtpDotNet.BodyFormatTypes)1);
+			SetBodyFormat(server, SmtpDotNet.BodyFormatTypes.HTML);
 			SetMailBody(server, Resources.StringTable.GetString(8284));
 			SetMailBody(server, ConcatText(GetMailBody(server), orderText, Resources.StringTable.GetString(8490)));
 			SetMailFromName(server, GetMessageSenderName(message));
@@ -76,7 +76,7 @@ namespace OrderReports
 			SetMailBody(server, ConcatText(GetMailBody(server), Resources.StringTable.GetString(8552)));
 			SetMailBody(server, ConcatText(GetMailBody(server), GetMessageText(message)));
 			SetMailBody(server, ConcatText(GetMailBody(server), Resources.StringTable.GetString(8594)));
-			SetMailEncoding(server, (SmtpDotNet.EncodingTypes)2);
+			SetMailEncoding(server, SmtpDotNet.EncodingTypes.UTF8);
 			string details = "";
 			try
 			{
@@ -112,7 +112,7 @@ namespace OrderReports
 			FiliaSelectForm filiaForm = new FiliaSelectForm(this, LanguageForm, Log);
 			WriteLog(Log, Resources.StringTable.GetString(8896));
 			System.Data.DataSet data = new System.Data.DataSet();
-			Database.ZamowienieDanePobierz((System.Windows.Forms.Control)this, ref data, orderId.ToString());
+			Database.ZamowienieDanePobierz(this, ref data, orderId.ToString());
 			WriteLog(Log, Resources.StringTable.GetString(9020));
 			if (GetRowCount(GetRows(GetTable(GetTables(data), Resources.StringTable.GetString(6066)))) == 0)
 			{
@@ -122,7 +122,7 @@ namespace OrderReports
 				ShowMessage(emptyText, emptyCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 				return;
 			}
-			if ((object)priceCalculator != null)
+			if (priceCalculator != null)
 			{
 				WriteLog(Log, Resources.StringTable.GetString(9294));
 				if (!filiaForm.SendOrder(ref data, ref priceCalculator))
@@ -179,11 +179,11 @@ namespace OrderReports
 			string info = "";
 			string confirmationText = "";
 			string orderText = "";
-			if (orderNumber != (object)System.DBNull.Value)
+			if (orderNumber != System.DBNull.Value)
 			{
 				orderText = orderNumber.ToString();
 			}
-			else if (confirmationNumber != (object)System.DBNull.Value)
+			else if (confirmationNumber != System.DBNull.Value)
 			{
 				confirmationText = confirmationNumber.ToString();
 			}
@@ -191,7 +191,7 @@ namespace OrderReports
 			{
 				return false;
 			}
-			if (!priceCalculator.SprPotwZam((System.Windows.Forms.Control)this, ref rows, ref rowCount, ref info, confirmationText, orderText))
+			if (!priceCalculator.SprPotwZam(this, ref rows, ref rowCount, ref info, confirmationText, orderText))
 			{
 				return false;
 			}

@@ -3,7 +3,7 @@ using System.Data;
 
 namespace OrderReports
 {
-	// Brakujące części typowanego DataSetu wydruku zamówienia (FIR, ZAM, ZAM_POZ): DataSet, wiersze, zdarzenia.
+	// Typowany DataSet wydruku zamówienia (FIR, ZAM, ZAM_POZ): zbiór tabel, tabela ZAM, wiersze i zdarzenia.
 	public partial class OrderReportDataSet : DataSet
 	{
 		public OrderReportDataSet()
@@ -45,13 +45,13 @@ namespace OrderReports
 				columnNrOdb = new DataColumn("NR_ODB", typeof(string), null, MappingType.Element);
 				columnNrDost = new DataColumn("NR_DOST", typeof(string), null, MappingType.Element);
 				columnDatUtw = new DataColumn("DAT_UTW", typeof(DateTime), null, MappingType.Element);
-				columnDAT_WYS = new DataColumn("DAT_WYS", typeof(DateTime), null, MappingType.Element);
+				columnDatWys = new DataColumn("DAT_WYS", typeof(DateTime), null, MappingType.Element);
 				columnKhOdb = new DataColumn("KH_ODB", typeof(string), null, MappingType.Element);
 				columnDokZa = new DataColumn("DOK_ZA", typeof(string), null, MappingType.Element);
-				amountColumn = new DataColumn("WAR_DET", typeof(float), null, MappingType.Element);
+				columnWarDet = new DataColumn("WAR_DET", typeof(float), null, MappingType.Element);
 				columnWarSp = new DataColumn("WAR_SP", typeof(float), null, MappingType.Element);
 				columnPoz = new DataColumn("POZ", typeof(int), null, MappingType.Element);
-				Columns.AddRange(new DataColumn[] { columnZamId, columnWalKod, columnNrOdb, columnNrDost, columnDatUtw, columnDAT_WYS, columnKhOdb, columnDokZa, amountColumn, columnWarSp, columnPoz });
+				Columns.AddRange(new DataColumn[] { columnZamId, columnWalKod, columnNrOdb, columnNrDost, columnDatUtw, columnDatWys, columnKhOdb, columnDokZa, columnWarDet, columnWarSp, columnPoz });
 				Constraints.Add(new UniqueConstraint("Constraint1", new DataColumn[] { columnZamId }, true));
 				columnZamId.AllowDBNull = false;
 			}
@@ -66,7 +66,7 @@ namespace OrderReports
 
 		public partial class ZAM_POZDataTable
 		{
-			private DataColumn orderIdColumn, lineNumberColumn, productCodeColumn, statusColumn, indexNumberColumn, plannedQuantityColumn, m7K8rnbaAn, retailPriceColumn, wholesalePriceColumn, nameColumn, remarksColumn, reservedQuantityColumn, unitColumn, wholesaleWarningColumn, retailWarningColumn, orderQuantityColumn;
+			private DataColumn orderIdColumn, lineNumberColumn, productCodeColumn, indexColumn, nameColumn, quantityColumn, packageQuantityColumn, retailPriceColumn, wholesalePriceColumn, unitColumn, remarksColumn, reservedQuantityColumn, stockColumn, wholesaleValueColumn, retailValueColumn, orderQuantityColumn;
 			private ZAM_POZRowChangeEventHandler rowChangedHandler, rowDeletingHandler, rowDeletedHandler;
 
 			public ZAM_POZDataTable()

@@ -15,13 +15,13 @@ namespace OrderReports {
 
             private global::System.Data.DataColumn columnDatUtw;
 
-            private global::System.Data.DataColumn columnDAT_WYS;
+            private global::System.Data.DataColumn columnDatWys;
 
             private global::System.Data.DataColumn columnKhOdb;
 
             private global::System.Data.DataColumn columnDokZa;
 
-            private global::System.Data.DataColumn amountColumn;
+            private global::System.Data.DataColumn columnWarDet;
 
             private global::System.Data.DataColumn columnWarSp;
 
@@ -76,10 +76,10 @@ namespace OrderReports {
                 this.columnNrOdb = base.Columns["NR_ODB"];
                 this.columnNrDost = base.Columns["NR_DOST"];
                 this.columnDatUtw = base.Columns["DAT_UTW"];
-                this.columnDAT_WYS = base.Columns["DAT_WYS"];
+                this.columnDatWys = base.Columns["DAT_WYS"];
                 this.columnKhOdb = base.Columns["KH_ODB"];
                 this.columnDokZa = base.Columns["DOK_ZA"];
-                this.amountColumn = base.Columns["WAR_DET"];
+                this.columnWarDet = base.Columns["WAR_DET"];
                 this.columnWarSp = base.Columns["WAR_SP"];
                 this.columnPoz = base.Columns["POZ"];
             }
@@ -128,7 +128,7 @@ namespace OrderReports {
             public global::System.Data.DataColumn DAT_WYSColumn {
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
-                    return this.columnDAT_WYS;
+                    return this.columnDatWys;
                 }
             }
             
@@ -152,7 +152,7 @@ namespace OrderReports {
             public global::System.Data.DataColumn WAR_DETColumn {
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
-                    return this.amountColumn;
+                    return this.columnWarDet;
                 }
             }
             
