@@ -53,10 +53,10 @@ namespace OrderReports
 				nIlePar = Convert.ToInt32(DataAccess.ToLong(ItemsView[Wiersz][StringTable.GetString(2974)]));
 				
 				if (WskPyt) {
-					string m1 = LanguageForm.GetMessage(Name + StringTable.GetString(3968), StringTable.GetString(4000));
-					m1 = m1.Replace(StringTable.GetString(4152), TowInd);
-					string tp = LanguageForm.GetCaption(Name + StringTable.GetString(3968), StringTable.GetString(3392));
-					odp = MessageBox.Show(m1, tp, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+					string text = LanguageForm.GetMessage(Name + StringTable.GetString(3968), StringTable.GetString(4000));
+					text = text.Replace(StringTable.GetString(4152), TowInd);
+					string caption = LanguageForm.GetCaption(Name + StringTable.GetString(3968), StringTable.GetString(3392));
+					odp = MessageBox.Show(text, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 					
 					if (System.Windows.Forms.DialogResult.Yes != odp) {
 						return;
@@ -83,8 +83,8 @@ namespace OrderReports
 					} catch {
 						string text = LanguageForm.GetMessage(Name + StringTable.GetString(4172), StringTable.GetString(4204));
 						text = text.Replace(StringTable.GetString(4312), nIleFak.ToString());
-						string ate = LanguageForm.GetCaption(Name + StringTable.GetString(4172), StringTable.GetString(850));
-						MessageBox.Show(text, ate, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						string caption = LanguageForm.GetCaption(Name + StringTable.GetString(4172), StringTable.GetString(850));
+						MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						Add = false;
 						nIleFak = 1;
 					}
@@ -94,8 +94,8 @@ namespace OrderReports
 					} catch {
 						string text = LanguageForm.GetMessage(Name + StringTable.GetString(4172), StringTable.GetString(4204));
 						text = text.Replace(StringTable.GetString(4312), nIlePar.ToString());
-						string ate = LanguageForm.GetCaption(Name + StringTable.GetString(4172), StringTable.GetString(850));
-						MessageBox.Show(text, ate, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						string caption = LanguageForm.GetCaption(Name + StringTable.GetString(4172), StringTable.GetString(850));
+						MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						Add = false;
 						nIlePar = 1;
 					}
@@ -109,8 +109,8 @@ namespace OrderReports
 							string text = LanguageForm.GetMessage(Name + StringTable.GetString(4330), StringTable.GetString(4374));
 							text = text.Replace(StringTable.GetString(4312), mIleFak.ToString());
 							text = text.Replace(StringTable.GetString(4554), iloscMinimalna.ToString());
-							string ate = LanguageForm.GetCaption(Name + StringTable.GetString(4330), StringTable.GetString(850));
-							MessageBox.Show(text, ate, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							string caption = LanguageForm.GetCaption(Name + StringTable.GetString(4330), StringTable.GetString(850));
+							MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							Add = false;
 							nIleFak = iloscMinimalna;
 						}
@@ -119,8 +119,8 @@ namespace OrderReports
 							string text = LanguageForm.GetMessage(Name + StringTable.GetString(4568), StringTable.GetString(4610));
 							text = text.Replace(StringTable.GetString(4312), mIleFak.ToString());
 							text = text.Replace(StringTable.GetString(4744), iloscKrotnosc.ToString());
-							string ate = LanguageForm.GetCaption(Name + StringTable.GetString(4568), StringTable.GetString(850));
-							MessageBox.Show(text, ate, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							string caption = LanguageForm.GetCaption(Name + StringTable.GetString(4568), StringTable.GetString(850));
+							MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							Add = false;
 							nIleFak = Convert.ToInt32(Convert.ToDouble(iloscKrotnosc) * Math.Ceiling(Convert.ToDouble(mIleFak) / Convert.ToDouble(iloscKrotnosc)));
 						}
@@ -131,8 +131,8 @@ namespace OrderReports
 							string text = LanguageForm.GetMessage(Name + StringTable.GetString(4330), StringTable.GetString(4374));
 							text = text.Replace(StringTable.GetString(4312), mIlePar.ToString());
 							text = text.Replace(StringTable.GetString(4554), iloscMinimalna.ToString());
-							string ate = LanguageForm.GetCaption(Name + StringTable.GetString(4330), StringTable.GetString(850));
-							MessageBox.Show(text, ate, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							string caption = LanguageForm.GetCaption(Name + StringTable.GetString(4330), StringTable.GetString(850));
+							MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							Add = false;
 							nIlePar = iloscMinimalna;
 						}
@@ -141,8 +141,8 @@ namespace OrderReports
 							string text = LanguageForm.GetMessage(Name + StringTable.GetString(4568), StringTable.GetString(4610));
 							text = text.Replace(StringTable.GetString(4312), mIlePar.ToString());
 							text = text.Replace(StringTable.GetString(4744), iloscKrotnosc.ToString());
-							string ate = LanguageForm.GetCaption(Name + StringTable.GetString(4568), StringTable.GetString(850));
-							MessageBox.Show(text, ate, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							string caption = LanguageForm.GetCaption(Name + StringTable.GetString(4568), StringTable.GetString(850));
+							MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							Add = false;
 							nIlePar = Convert.ToInt32(Convert.ToDouble(iloscKrotnosc) * Math.Ceiling(Convert.ToDouble(mIlePar) / Convert.ToDouble(iloscKrotnosc)));
 						}

@@ -21,7 +21,7 @@ namespace OrderReports
     {
         //funkcje i procedury
 
-        private bool ExportOdbc(string idKlienta, string katalog, ref string tabela1, ref string tabela2)
+        private bool ExportOdbc(string zamId, string katalog, ref string sciezka1, ref string sciezka2)
         {
             string plik1, plik2, komunikat, tytul, polaczenie;
 
@@ -31,13 +31,13 @@ namespace OrderReports
 
             OdbcConnection cn = null;
 
-            plik1 = StringTable.GetString(7006) + idKlienta.PadLeft(6, '0') + StringTable.GetString(7012);
+            plik1 = StringTable.GetString(7006) + zamId.PadLeft(6, '0') + StringTable.GetString(7012);
 
-            plik2 = StringTable.GetString(7006) + idKlienta.PadLeft(6, '0') + StringTable.GetString(7018);
+            plik2 = StringTable.GetString(7006) + zamId.PadLeft(6, '0') + StringTable.GetString(7018);
 
-            tabela1 = "";
+            sciezka1 = "";
 
-            tabela2 = "";
+            sciezka2 = "";
 
             if (ItemsView.Count == 0)
             {
@@ -91,10 +91,10 @@ namespace OrderReports
 
                 if (ilosc1 > 0)
                 {
-                    if (tabela1 == "")
-                        tabela1 = CreateOdbcTable(plik1, katalog, ref cn);
+                    if (sciezka1 == "")
+                        sciezka1 = CreateOdbcTable(plik1, katalog, ref cn);
 
-                    if (tabela1 != "")
+                    if (sciezka1 != "")
                     {
                         SQL = StringTable.GetString(7458) + plik1 + StringTable.GetString(3386);
 
@@ -118,10 +118,10 @@ namespace OrderReports
 
                 if (ilosc2 > 0)
                 {
-                    if (tabela2 == "")
-                        tabela2 = CreateOdbcTable(plik2, katalog, ref cn);
+                    if (sciezka2 == "")
+                        sciezka2 = CreateOdbcTable(plik2, katalog, ref cn);
 
-                    if (tabela2 != "")
+                    if (sciezka2 != "")
                     {
                         SQL = StringTable.GetString(7458) + plik2 + StringTable.GetString(3386);
 

@@ -58,17 +58,17 @@ namespace OrderReports
 			return true;
 		}
 
-		private string CreateOdbcTable(string fileName, string folder, ref OdbcConnection connDataSH)
+		private string CreateOdbcTable(string fileName, string folder, ref OdbcConnection connection)
 		{
 			try {
 				// SQLite (unixODBC): jak w sterowniku DBF tabela to osobny plik <katalog>/<tabela>.dbf - dołączony pod nazwą tabeli
-				new OdbcCommand("ATTACH DATABASE '" + (folder + StringTable.GetString(7560) + fileName + StringTable.GetString(7118)).Replace("'", "''") + "' AS " + fileName, connDataSH).ExecuteNonQuery();
-				OdbcCommand cmdDataSH = new OdbcCommand(StringTable.GetString(7720) + fileName + "." + fileName + StringTable.GetString(7750), connDataSH);
-				cmdDataSH.ExecuteNonQuery();
-			} catch (OdbcException exDataSH) {
-				string errorMessageDataSH = exDataSH.Message;
-				string technicalMessageDataSH = LanguageForm.GetCaption(Name + StringTable.GetString(5432), StringTable.GetString(850));
-				MessageBox.Show(errorMessageDataSH, technicalMessageDataSH, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				new OdbcCommand("ATTACH DATABASE '" + (folder + StringTable.GetString(7560) + fileName + StringTable.GetString(7118)).Replace("'", "''") + "' AS " + fileName, connection).ExecuteNonQuery();
+				OdbcCommand command = new OdbcCommand(StringTable.GetString(7720) + fileName + "." + fileName + StringTable.GetString(7750), connection);
+				command.ExecuteNonQuery();
+			} catch (OdbcException ex) {
+				string errorMessage = ex.Message;
+				string caption = LanguageForm.GetCaption(Name + StringTable.GetString(5432), StringTable.GetString(850));
+				MessageBox.Show(errorMessage, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return string.Empty;
 			}
 			return folder + StringTable.GetString(7560) + fileName + StringTable.GetString(7118);

@@ -20,21 +20,21 @@ namespace OrderReports
     public sealed partial class BasketForm : Form
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private bool ExportText(string strApp, string strConfig, ref string bat, ref string sql)
+        private bool ExportText(string strZamId, string strFolder, ref string strFile1, ref string strFile2)
         {
-            string strName1 = string.Concat(StringTable.GetString(7006), strApp.PadLeft(6, '0'), StringTable.GetString(7012));
-            string strName2 = string.Concat(StringTable.GetString(7006), strApp.PadLeft(6, '0'), StringTable.GetString(7018));
+            string strName1 = string.Concat(StringTable.GetString(7006), strZamId.PadLeft(6, '0'), StringTable.GetString(7012));
+            string strName2 = string.Concat(StringTable.GetString(7006), strZamId.PadLeft(6, '0'), StringTable.GetString(7018));
             string strSep = StringTable.GetString(7670);
             string strLine;
             int iCount1;
             int iCount2;
             int iQty1;
             int iQty2;
-            StreamWriter StreamBat;
-            StreamWriter StreamSql;
+            StreamWriter streamFile1;
+            StreamWriter streamFile2;
 
-            bat = "";
-            sql = "";
+            strFile1 = "";
+            strFile2 = "";
 
             if (ItemsView.Count == 0)
             {
@@ -44,19 +44,19 @@ namespace OrderReports
                 return false;
             }
 
-            DeleteTempFile(strName1 + StringTable.GetString(7548), strConfig);
-            DeleteTempFile(strName2 + StringTable.GetString(7548), strConfig);
+            DeleteTempFile(strName1 + StringTable.GetString(7548), strFolder);
+            DeleteTempFile(strName2 + StringTable.GetString(7548), strFolder);
             iCount1 = 0;
             iCount2 = 0;
 
-            bat = string.Concat(strConfig, StringTable.GetString(7560), strName1, StringTable.GetString(7548));
-            sql = string.Concat(strConfig, StringTable.GetString(7560), strName2, StringTable.GetString(7548));
-            StreamBat = new StreamWriter(bat, false);
-            StreamSql = new StreamWriter(sql, false);
+            strFile1 = string.Concat(strFolder, StringTable.GetString(7560), strName1, StringTable.GetString(7548));
+            strFile2 = string.Concat(strFolder, StringTable.GetString(7560), strName2, StringTable.GetString(7548));
+            streamFile1 = new StreamWriter(strFile1, false);
+            streamFile2 = new StreamWriter(strFile2, false);
 
             strLine = StringTable.GetString(7566);
-            StreamBat.WriteLine(strLine);
-            StreamSql.WriteLine(strLine);
+            streamFile1.WriteLine(strLine);
+            streamFile2.WriteLine(strLine);
 
             for (int i = 0; i < ItemsView.Count; i++)
             {
@@ -68,45 +68,45 @@ namespace OrderReports
                 if (iQty1 > 0)
                 {
                     iCount1++;
-                    if (bat != "")
+                    if (strFile1 != "")
                     {
                         strLine = string.Join(strSep, row[StringTable.GetString(6230)].ToString(), iQty1.ToString(),
                             row[StringTable.GetString(7524)].ToString(), row[StringTable.GetString(2998)].ToString(),
                             row[StringTable.GetString(3020)].ToString(), Currency,
                             row[StringTable.GetString(7676)].ToString(), row[StringTable.GetString(6262)].ToString());
-                        StreamBat.WriteLine(strLine);
+                        streamFile1.WriteLine(strLine);
                     }
                 }
 
                 if (iQty2 > 0)
                 {
                     iCount2++;
-                    if (sql != "")
+                    if (strFile2 != "")
                     {
                         strLine = string.Join(strSep, row[StringTable.GetString(6230)].ToString(), iQty2.ToString(),
                             row[StringTable.GetString(7524)].ToString(), row[StringTable.GetString(2998)].ToString(),
                             row[StringTable.GetString(3020)].ToString(), Currency,
                             row[StringTable.GetString(7676)].ToString(), row[StringTable.GetString(6262)].ToString());
-                        StreamSql.WriteLine(strLine);
+                        streamFile2.WriteLine(strLine);
                     }
                 }
             }
 
-            StreamSql.Close();
-            StreamBat.Close();
+            streamFile2.Close();
+            streamFile1.Close();
 
             if (iCount1 == 0)
             {
-                if (File.Exists(bat))
-                    File.Delete(bat);
-                bat = "";
+                if (File.Exists(strFile1))
+                    File.Delete(strFile1);
+                strFile1 = "";
             }
 
             if (iCount2 == 0)
             {
-                if (File.Exists(sql))
-                    File.Delete(sql);
-                sql = "";
+                if (File.Exists(strFile2))
+                    File.Delete(strFile2);
+                strFile2 = "";
             }
 
             return true;

@@ -94,19 +94,19 @@ namespace OrderReports
 
         private void RefreshBasketTotals(int rownum)
         {
-            int cena = 0;
-            double bip_brtto = 0, bip_netto = 0;
+            int ilePoz = 0;
+            double warDet = 0, warSp = 0;
 
-            GetKoszWart(Convert.ToInt64(BasketGrid[rownum, 1]), PriceKind, Currency, ref cena, ref bip_brtto, ref bip_netto);
+            GetKoszWart(Convert.ToInt64(BasketGrid[rownum, 1]), PriceKind, Currency, ref ilePoz, ref warDet, ref warSp);
             ItemsGrid.DataSource = ItemsView;
             ItemsTableStyle.RowHeaderWidth = ItemsGrid.Width / 100;
             if (ItemsView.Count > 0)
             {
                 SelectItemRow(0);
             }
-            BasketGrid[rownum, 7] = bip_brtto.ToString();
-            BasketGrid[rownum, 8] = bip_netto.ToString();
-            BasketGrid[rownum, 9] = cena.ToString();
+            BasketGrid[rownum, 7] = warDet.ToString();
+            BasketGrid[rownum, 8] = warSp.ToString();
+            BasketGrid[rownum, 9] = ilePoz.ToString();
         }
 
         private void OnBasketCellChanged(object sender, System.EventArgs e)
@@ -127,8 +127,8 @@ namespace OrderReports
         private void ExportToFolder(string tryb)
         {
             string katalog;
-            string komunikat1;
-            string komunikat2;
+            string sciezka1;
+            string sciezka2;
             bool wykonano;
             string tekst;
             string tytul;
@@ -142,8 +142,8 @@ namespace OrderReports
                 return;
             }
             katalog = FolderPicker.SelectedPath;
-            komunikat1 = "";
-            komunikat2 = "";
+            sciezka1 = "";
+            sciezka2 = "";
             wykonano = false;
             if (katalog == "")
             {
@@ -156,11 +156,11 @@ namespace OrderReports
 
             if (tryb == Resources.StringTable.GetString(6876))
             {
-                wykonano = ExportOdbc(BasketGrid[BasketGrid.CurrentRowIndex, 1].ToString(), katalog, ref komunikat1, ref komunikat2);
+                wykonano = ExportOdbc(BasketGrid[BasketGrid.CurrentRowIndex, 1].ToString(), katalog, ref sciezka1, ref sciezka2);
             }
             else if (tryb == Resources.StringTable.GetString(6886))
             {
-                wykonano = ExportText(BasketGrid[BasketGrid.CurrentRowIndex, 1].ToString(), katalog, ref komunikat1, ref komunikat2);
+                wykonano = ExportText(BasketGrid[BasketGrid.CurrentRowIndex, 1].ToString(), katalog, ref sciezka1, ref sciezka2);
             }
 
             if (!wykonano)

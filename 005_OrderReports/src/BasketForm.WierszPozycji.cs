@@ -34,30 +34,30 @@ namespace OrderReports
     public sealed partial class BasketForm : Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        static void UpdateItemRow(object owner, long documentId, long lineNumber, object name1, object name2, object name3, int quantity, int extraQuantity, double secondPriceA, double secondPriceB, double firstPriceA, double firstPriceB, object detail1, object detail2)
+        static void UpdateItemRow(object owner, long zamId, long lp, object towKod, object towInd, object towNaz, int quantity, int packageQuantity, double cenSpBr, double cenSpNet, double cenDetBr, double cenDetNet, object jm, object vatKod)
         {
             if (ItemsView == null
                 || ItemsView.Count == 0
-                || (int)ItemsView[0][StringTable.GetString(3274)] != documentId)
+                || (int)ItemsView[0][StringTable.GetString(3274)] != zamId)
             {
-                LoadItems(owner, documentId);
+                LoadItems(owner, zamId);
             }
 
             string previousSort = ItemsView.Sort;
             ItemsView.Sort = StringTable.GetString(3960);
 
             DataRowView row;
-            int totalQuantity = quantity + extraQuantity;
+            int totalQuantity = quantity + packageQuantity;
 
-            if (lineNumber != 0L)
+            if (lp != 0L)
             {
-                int index = ItemsView.Find(lineNumber);
+                int index = ItemsView.Find(lp);
                 if (index != -1)
                 {
                     row = ItemsView[index];
                     row.BeginEdit();
                     row[StringTable.GetString(5608)] = quantity;
-                    row[StringTable.GetString(5618)] = extraQuantity;
+                    row[StringTable.GetString(5618)] = packageQuantity;
                     row[StringTable.GetString(5674)] = totalQuantity * Convert.ToDouble(row[StringTable.GetString(5656)]);
                     row[StringTable.GetString(5708)] = totalQuantity * Convert.ToDouble(row[StringTable.GetString(5692)]);
                     row.EndEdit();
@@ -73,29 +73,29 @@ namespace OrderReports
 
                 row = ItemsView.AddNew();
                 row.BeginEdit();
-                row[StringTable.GetString(3274)] = documentId;
+                row[StringTable.GetString(3274)] = zamId;
                 row[StringTable.GetString(3960)] = order;
-                row[StringTable.GetString(5554)] = name1;
-                row[StringTable.GetString(5570)] = name2;
-                row[StringTable.GetString(5586)] = name3;
-                row[StringTable.GetString(5600)] = detail1;
+                row[StringTable.GetString(5554)] = towKod;
+                row[StringTable.GetString(5570)] = towInd;
+                row[StringTable.GetString(5586)] = towNaz;
+                row[StringTable.GetString(5600)] = jm;
                 row[StringTable.GetString(5608)] = quantity;
-                row[StringTable.GetString(5618)] = extraQuantity;
-                row[StringTable.GetString(5632)] = detail2;
+                row[StringTable.GetString(5618)] = packageQuantity;
+                row[StringTable.GetString(5632)] = vatKod;
 
                 if (PriceKind == StringTable.GetString(5650))
                 {
-                    row[StringTable.GetString(5656)] = firstPriceA;
-                    row[StringTable.GetString(5674)] = totalQuantity * firstPriceA;
-                    row[StringTable.GetString(5692)] = secondPriceA;
-                    row[StringTable.GetString(5708)] = totalQuantity * secondPriceA;
+                    row[StringTable.GetString(5656)] = cenDetBr;
+                    row[StringTable.GetString(5674)] = totalQuantity * cenDetBr;
+                    row[StringTable.GetString(5692)] = cenSpBr;
+                    row[StringTable.GetString(5708)] = totalQuantity * cenSpBr;
                 }
                 else if (PriceKind == StringTable.GetString(5724))
                 {
-                    row[StringTable.GetString(5656)] = firstPriceB;
-                    row[StringTable.GetString(5674)] = totalQuantity * firstPriceB;
-                    row[StringTable.GetString(5692)] = secondPriceB;
-                    row[StringTable.GetString(5708)] = totalQuantity * secondPriceB;
+                    row[StringTable.GetString(5656)] = cenDetNet;
+                    row[StringTable.GetString(5674)] = totalQuantity * cenDetNet;
+                    row[StringTable.GetString(5692)] = cenSpNet;
+                    row[StringTable.GetString(5708)] = totalQuantity * cenSpNet;
                 }
 
                 row.EndEdit();

@@ -15,29 +15,27 @@ namespace OrderReports
     public void AddPoz(string TowKod, int Ile, int IlePar, string TowInd, string TowNaz, string pJm,
       string pVatKod, int iloscMinimalna, int iloscKrotnosc)
     {
-      double d1 = 0, d2 = 0, d3 = 0, d4 = 0;
-      long idRozl;
-      string strZapyt;
+      double cenSpBr = 0, cenSpNet = 0, cenDetBr = 0, cenDetNet = 0;
+      long zamId;
 
-      idRozl = CheckBasketId(CurrentBasketId);
-      if (idRozl == 0)
+      zamId = CheckBasketId(CurrentBasketId);
+      if (zamId == 0)
         return;
-      strZapyt = CustomerCode;
 
       if (priceCalculator != null)
       {
-        priceCalculator.GetCenSprz(TowKod, strZapyt, BaseCurrency, ref d2, ref d1, 1d);
-        priceCalculator.GetCenDetal(TowKod, strZapyt, BaseCurrency, ref d4, ref d3, 1d);
+        priceCalculator.GetCenSprz(TowKod, CustomerCode, BaseCurrency, ref cenSpNet, ref cenSpBr, 1d);
+        priceCalculator.GetCenDetal(TowKod, CustomerCode, BaseCurrency, ref cenDetNet, ref cenDetBr, 1d);
       }
 
-      AddPoz(TowKod, Ile, IlePar, TowInd, TowNaz, d1, d2, d3, d4, pJm, true, BaseCurrency, pVatKod, iloscMinimalna, iloscKrotnosc);
+      AddPoz(TowKod, Ile, IlePar, TowInd, TowNaz, cenSpBr, cenSpNet, cenDetBr, cenDetNet, pJm, true, BaseCurrency, pVatKod, iloscMinimalna, iloscKrotnosc);
     }
     
     #region Procedury ETAP 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static void UpdateRowPrices(object owner, long documentId, object itemKey, object itemName, object unitName,
-      int quantity, int packageQuantity, double firstPrice, double secondPrice, double thirdPrice, double fourthPrice,
-      object vatCode, object currency, object extraValue, short extraFlag, object extraObject,
+    internal static void UpdateRowPrices(object owner, long zamId, object towKod, object towInd, object towNaz,
+      int quantity, int packageQuantity, double cenSpBr, double cenSpNet, double cenDetBr, double cenDetNet,
+      object jm, object walKod, object vatKod, short extraFlag, object extraObject,
       int extraFirst, int extraSecond, short extraKind)
     {
       #region VariablesDefinition ############
@@ -55,46 +53,46 @@ namespace OrderReports
       {
         return;
       }
-      if (documentId == 0)
+      if (zamId == 0)
         return;
 
       if (ItemsView == null || ItemsView.Count == 0
-        || (int)ItemsView[0][StringTable.GetString(3274)] != documentId)
-        LoadItems(owner, documentId);
+        || (int)ItemsView[0][StringTable.GetString(3274)] != zamId)
+        LoadItems(owner, zamId);
 
-      _iInt3 = ItemsView.Find(itemKey);
+      _iInt3 = ItemsView.Find(towKod);
       iIdRozliczeniaSprzedaz = 0;
       if (_iInt3 != -1)
         iIdRozliczeniaSprzedaz = DataAccess.ToLong(ItemsView[_iInt3]["IdRozliczeniaSprzedaz"]);
 
-      if (!object.Equals(currency, BaseCurrency))
+      if (!object.Equals(walKod, BaseCurrency))
       {
-        _c1 = priceCalculator.PrzelCen(firstPrice, (string)currency, BaseCurrency, CustomerCode);
-        _c2 = priceCalculator.PrzelCen(secondPrice, (string)currency, BaseCurrency, CustomerCode);
-        _d3 = priceCalculator.PrzelCen(thirdPrice, (string)currency, BaseCurrency, CustomerCode);
-        _d4 = priceCalculator.PrzelCen(fourthPrice, (string)currency, BaseCurrency, CustomerCode);
+        _c1 = priceCalculator.PrzelCen(cenSpBr, (string)walKod, BaseCurrency, CustomerCode);
+        _c2 = priceCalculator.PrzelCen(cenSpNet, (string)walKod, BaseCurrency, CustomerCode);
+        _d3 = priceCalculator.PrzelCen(cenDetBr, (string)walKod, BaseCurrency, CustomerCode);
+        _d4 = priceCalculator.PrzelCen(cenDetNet, (string)walKod, BaseCurrency, CustomerCode);
       }
       else
       {
-        _c1 = firstPrice;
-        _c2 = secondPrice;
-        _d3 = thirdPrice;
-        _d4 = fourthPrice;
+        _c1 = cenSpBr;
+        _c2 = cenSpNet;
+        _d3 = cenDetBr;
+        _d4 = cenDetNet;
       }
 
-      SaveItem(owner, documentId, iIdRozliczeniaSprzedaz, itemKey, itemName, unitName, _iInt1, _iInt2,
-        _c1, _c2, _d3, _d4, vatCode, extraValue);
+      SaveItem(owner, zamId, iIdRozliczeniaSprzedaz, towKod, towInd, towNaz, _iInt1, _iInt2,
+        _c1, _c2, _d3, _d4, jm, vatKod);
     }
     #endregion
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    static void SaveItem(object owner, long documentId, long rowId, object itemKey, object itemName, object unitName, int quantity, int packageQuantity,
-      double firstPrice, double secondPrice, double thirdPrice, double fourthPrice, object vatCode, object extraValue)
+    static void SaveItem(object owner, long zamId, long lp, object towKod, object towInd, object towNaz, int quantity, int packageQuantity,
+      double cenSpBr, double cenSpNet, double cenDetBr, double cenDetNet, object jm, object vatKod)
     {
       #region VariablesDefinition ##########################
       string strCommand;
-      FbCommand fbCmdNew;
-      string strFirstPrice, strSecondPrice, strThirdPrice, strFourthPrice;
+      FbCommand command;
+      string strCenSpBr, strCenSpNet, strCenDetBr, strCenDetNet;
       string[] astrParams;
       string[] astrParamsSet;
       string[] astrParamsWhere;
@@ -103,12 +101,12 @@ namespace OrderReports
       if (quantity <= 0 && packageQuantity <= 0)
         return;
 
-      strThirdPrice = thirdPrice.ToString().Replace(StringTable.GetString(4758), StringTable.GetString(4764));
-      strFourthPrice = fourthPrice.ToString().Replace(StringTable.GetString(4758), StringTable.GetString(4764));
-      strFirstPrice = firstPrice.ToString().Replace(StringTable.GetString(4758), StringTable.GetString(4764));
-      strSecondPrice = secondPrice.ToString().Replace(StringTable.GetString(4758), StringTable.GetString(4764));
+      strCenDetBr = cenDetBr.ToString().Replace(StringTable.GetString(4758), StringTable.GetString(4764));
+      strCenDetNet = cenDetNet.ToString().Replace(StringTable.GetString(4758), StringTable.GetString(4764));
+      strCenSpBr = cenSpBr.ToString().Replace(StringTable.GetString(4758), StringTable.GetString(4764));
+      strCenSpNet = cenSpNet.ToString().Replace(StringTable.GetString(4758), StringTable.GetString(4764));
 
-      if (rowId != 0)
+      if (lp != 0)
       {
         strCommand = StringTable.GetString(5272);
         if (quantity >= 0 && packageQuantity >= 0)
@@ -130,15 +128,15 @@ namespace OrderReports
         astrParamsWhere = new string[6];
         astrParamsWhere[0] = strCommand;
         astrParamsWhere[1] = StringTable.GetString(5374);
-        astrParamsWhere[2] = documentId.ToString();
+        astrParamsWhere[2] = zamId.ToString();
         astrParamsWhere[3] = StringTable.GetString(5408);
-        astrParamsWhere[4] = rowId.ToString();
+        astrParamsWhere[4] = lp.ToString();
         astrParamsWhere[5] = "";
         strCommand = System.String.Concat(astrParamsWhere);
 
-        fbCmdNew = new FbCommand(strCommand, Connection);
-        UpdateItemRow(owner, documentId, rowId, itemKey, itemName, unitName, quantity, packageQuantity,
-          firstPrice, secondPrice, thirdPrice, fourthPrice, vatCode, extraValue);
+        command = new FbCommand(strCommand, Connection);
+        UpdateItemRow(owner, zamId, lp, towKod, towInd, towNaz, quantity, packageQuantity,
+          cenSpBr, cenSpNet, cenDetBr, cenDetNet, jm, vatKod);
       }
       else
       {
@@ -156,38 +154,38 @@ namespace OrderReports
         astrParams[ 3] = StringTable.GetString(4758);
         astrParams[ 4] = packageQuantity.ToString();
         astrParams[ 5] = StringTable.GetString(4758);
-        astrParams[ 6] = strFourthPrice;
+        astrParams[ 6] = strCenDetNet;
         astrParams[ 7] = StringTable.GetString(4758);
-        astrParams[ 8] = strThirdPrice;
+        astrParams[ 8] = strCenDetBr;
         astrParams[ 9] = StringTable.GetString(4758);
-        astrParams[10] = strSecondPrice;
+        astrParams[10] = strCenSpNet;
         astrParams[11] = StringTable.GetString(4758);
-        astrParams[12] = strFirstPrice;
+        astrParams[12] = strCenSpBr;
         astrParams[13] = StringTable.GetString(4758);
         strCommand = System.String.Concat(astrParams);
 
-        strCommand = strCommand + StringTable.GetString(5138) + extraValue + StringTable.GetString(5138) + StringTable.GetString(4758) + StringTable.GetString(5138) + vatCode + StringTable.GetString(5144);
-        strCommand = strCommand + StringTable.GetString(5152) + documentId.ToString();
+        strCommand = strCommand + StringTable.GetString(5138) + vatKod + StringTable.GetString(5138) + StringTable.GetString(4758) + StringTable.GetString(5138) + jm + StringTable.GetString(5144);
+        strCommand = strCommand + StringTable.GetString(5152) + zamId.ToString();
 
-        fbCmdNew = new FbCommand(strCommand, Connection);
-        fbCmdNew.Parameters.Add(StringTable.GetString(3838), FbDbType.Integer).Value = documentId;
-        fbCmdNew.Parameters.Add(StringTable.GetString(5212), FbDbType.VarChar, 6).Value = itemKey;
-        fbCmdNew.Parameters.Add(StringTable.GetString(5232), FbDbType.VarChar, 30).Value = itemName;
-        fbCmdNew.Parameters.Add(StringTable.GetString(5252), FbDbType.VarChar, 200).Value = LanguageForm.GetText(Convert.ToString(unitName), Convert.ToString(unitName));
-        UpdateItemRow(owner, documentId, rowId, itemKey, itemName, unitName, quantity, packageQuantity,
-          firstPrice, secondPrice, thirdPrice, fourthPrice, vatCode, extraValue);
+        command = new FbCommand(strCommand, Connection);
+        command.Parameters.Add(StringTable.GetString(3838), FbDbType.Integer).Value = zamId;
+        command.Parameters.Add(StringTable.GetString(5212), FbDbType.VarChar, 6).Value = towKod;
+        command.Parameters.Add(StringTable.GetString(5232), FbDbType.VarChar, 30).Value = towInd;
+        command.Parameters.Add(StringTable.GetString(5252), FbDbType.VarChar, 200).Value = LanguageForm.GetText(Convert.ToString(towNaz), Convert.ToString(towNaz));
+        UpdateItemRow(owner, zamId, lp, towKod, towInd, towNaz, quantity, packageQuantity,
+          cenSpBr, cenSpNet, cenDetBr, cenDetNet, jm, vatKod);
       }
 
       try 
         {
-          fbCmdNew.ExecuteNonQuery();
+          command.ExecuteNonQuery();
         }
       catch (FbException ex) {
         string str1Tek = ex.Message;  
         string strMsg = LanguageForm.GetCaption(FormName + StringTable.GetString(5432), @"Dodanie nowej pozycji");
         MessageBox.Show(str1Tek, strMsg, MessageBoxButtons.OK, MessageBoxIcon.Stop); 
       }
-      fbCmdNew.Dispose();
+      command.Dispose();
     }
     
     static long CheckBasketId(long key)

@@ -44,20 +44,20 @@ namespace OrderReports
         private Button cancelButton;
         private Button okButton;
         private Label titleLabel;
-        private Label filiaNumberLabel;
+        private Label orderNumberLabel;
         private Label optionLabel;
         private Label operatorLabel;
-        private TextBox filiaNumberTextBox;
+        private TextBox orderNumberTextBox;
         private TextBox operatorTextBox;
         private ComboBox optionComboBox;
         private IContainer components;
-        private DataSet catalogueData;
+        private DataSet orderData;
         private sellarex.sellarex priceService;
         private bool workSucceeded;
         private string workMessage;
         private string yesText;
         private string noText;
-        private string descriptionValue;
+        private string partialDefault;
         private bool showOperatorWarning;
         private Thread workerThread;
         private ManualResetEvent workDone;
@@ -78,7 +78,7 @@ namespace OrderReports
 
         internal FiliaSelectForm(Control owner, clsLngForm language, Logger logger)
         {
-            descriptionValue = "";
+            partialDefault = "";
             workDone = new ManualResetEvent(false);
             InitializeComponent();
             this.logger = logger;
@@ -110,8 +110,8 @@ namespace OrderReports
             titleLabel.Font = language.pFontNormalBold;
             operatorLabel.Text = language.GetText(Name + "label12", operatorLabel.Text);
             operatorLabel.Font = language.pFontNormal;
-            filiaNumberLabel.Text = language.GetText(Name + "label7", filiaNumberLabel.Text);
-            filiaNumberLabel.Font = language.pFontNormal;
+            orderNumberLabel.Text = language.GetText(Name + "label7", orderNumberLabel.Text);
+            orderNumberLabel.Font = language.pFontNormal;
             optionLabel.Text = language.GetText(Name + "label9", optionLabel.Text);
             optionLabel.Font = language.pFontNormal;
             infoLabel.Text = language.GetText(Name + "label2", infoLabel.Text);
@@ -125,7 +125,7 @@ namespace OrderReports
             cancelButton.Font = language.pFontNormal;
             toolTip.SetToolTip(cancelButton, language.GetDescription(Name + "_btnCan", toolTip.GetToolTip(cancelButton)));
             operatorTextBox.Font = language.pFontNormal;
-            filiaNumberTextBox.Font = language.pFontNormal;
+            orderNumberTextBox.Font = language.pFontNormal;
             roundingTextBox.Font = language.pFontNormal;
             dateTextBox.Font = language.pFontNormal;
             userInfoTextBox.Font = language.pFontNormal;
@@ -149,7 +149,7 @@ namespace OrderReports
             {
                 okButton.Width = cancelButton.Width;
             }
-            cancelButton.Left = filiaNumberTextBox.Left + filiaNumberTextBox.Width - cancelButton.Width;
+            cancelButton.Left = orderNumberTextBox.Left + orderNumberTextBox.Width - cancelButton.Width;
             okButton.Left = cancelButton.Left - okButton.Width - 13;
         }
 
@@ -171,10 +171,10 @@ namespace OrderReports
             progressBar = new ProgressBar();
             iconPictureBox = new PictureBox();
             titleLabel = new Label();
-            filiaNumberLabel = new Label();
+            orderNumberLabel = new Label();
             optionLabel = new Label();
             operatorLabel = new Label();
-            filiaNumberTextBox = new TextBox();
+            orderNumberTextBox = new TextBox();
             operatorTextBox = new TextBox();
             optionComboBox = new ComboBox();
             toolTip = new ToolTip(components);
@@ -237,14 +237,14 @@ namespace OrderReports
             titleLabel.TabIndex = 4;
             titleLabel.Text = "Wysłanie zamówienia do dostawcy";
             // 
-            // filiaNumberLabel
+            // orderNumberLabel
             // 
-            filiaNumberLabel.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
-            filiaNumberLabel.Location = new Point(10, 231);
-            filiaNumberLabel.Name = "label7";
-            filiaNumberLabel.Size = new Size(220, 26);
-            filiaNumberLabel.TabIndex = 5;
-            filiaNumberLabel.Text = "Numer zamówienia";
+            orderNumberLabel.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
+            orderNumberLabel.Location = new Point(10, 231);
+            orderNumberLabel.Name = "label7";
+            orderNumberLabel.Size = new Size(220, 26);
+            orderNumberLabel.TabIndex = 5;
+            orderNumberLabel.Text = "Numer zamówienia";
             // 
             // optionLabel
             // 
@@ -264,14 +264,14 @@ namespace OrderReports
             operatorLabel.TabIndex = 7;
             operatorLabel.Text = "Utworzył";
             // 
-            // filiaNumberTextBox
+            // orderNumberTextBox
             // 
-            filiaNumberTextBox.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
-            filiaNumberTextBox.Location = new Point(240, 231);
-            filiaNumberTextBox.Name = "FilNum";
-            filiaNumberTextBox.ReadOnly = true;
-            filiaNumberTextBox.Size = new Size(173, 24);
-            filiaNumberTextBox.TabIndex = 8;
+            orderNumberTextBox.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
+            orderNumberTextBox.Location = new Point(240, 231);
+            orderNumberTextBox.Name = "FilNum";
+            orderNumberTextBox.ReadOnly = true;
+            orderNumberTextBox.Size = new Size(173, 24);
+            orderNumberTextBox.TabIndex = 8;
             // 
             // operatorTextBox
             // 
@@ -381,10 +381,10 @@ namespace OrderReports
             Controls.Add(filiaComboBox);
             Controls.Add(optionComboBox);
             Controls.Add(operatorTextBox);
-            Controls.Add(filiaNumberTextBox);
+            Controls.Add(orderNumberTextBox);
             Controls.Add(operatorLabel);
             Controls.Add(optionLabel);
-            Controls.Add(filiaNumberLabel);
+            Controls.Add(orderNumberLabel);
             Controls.Add(titleLabel);
             Controls.Add(iconPictureBox);
             Controls.Add(progressBar);
@@ -404,7 +404,7 @@ namespace OrderReports
         private void OkButtonClick(object sender, EventArgs e)
         {
             okButton.Enabled = false;
-            DataView catalogueView = catalogueData.Tables["NAGL"].DefaultView;
+            DataView headerView = orderData.Tables["NAGL"].DefaultView;
             if (showOperatorWarning)
             {
                 logger.Info("Before create thread");
@@ -413,26 +413,26 @@ namespace OrderReports
                 MessageBox.Show(this, text, caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             Cursor = Cursors.WaitCursor;
-            catalogueView[0]["CZESCIOWA"] = "False";
+            headerView[0]["CZESCIOWA"] = "False";
             if (optionComboBox.SelectedIndex == 0)
             {
-                catalogueView[0]["CZESCIOWA"] = "False";
+                headerView[0]["CZESCIOWA"] = "False";
             }
             else if (optionComboBox.SelectedIndex == 1)
             {
-                catalogueView[0]["CZESCIOWA"] = "True";
+                headerView[0]["CZESCIOWA"] = "True";
             }
             if (filiaComboBox.SelectedIndex != -1)
             {
-                catalogueView[0]["FILIA"] = filiaComboBox.SelectedValue;
+                headerView[0]["FILIA"] = filiaComboBox.SelectedValue;
             }
             if (catalogueComboBox.SelectedIndex != -1)
             {
-                if (catalogueView.Table.Columns.IndexOf("KATALOG") == -1)
+                if (headerView.Table.Columns.IndexOf("KATALOG") == -1)
                 {
-                    catalogueView.Table.Columns.Add("KATALOG", Type.GetType("System.Boolean"));
+                    headerView.Table.Columns.Add("KATALOG", Type.GetType("System.Boolean"));
                 }
-                catalogueView[0]["KATALOG"] = catalogueComboBox.SelectedValue;
+                headerView[0]["KATALOG"] = catalogueComboBox.SelectedValue;
             }
             workerThread.Start();
             while (workerThread.IsAlive)
@@ -472,7 +472,7 @@ namespace OrderReports
             optionComboBox.Items.Clear();
             optionComboBox.Items.Add(noText);
             optionComboBox.Items.Add(yesText);
-            if (descriptionValue == "False")
+            if (partialDefault == "False")
             {
                 optionComboBox.SelectedIndex = 0;
             }
@@ -482,14 +482,14 @@ namespace OrderReports
             }
         }
 
-        internal bool SendOrder(ref DataSet catalogue, ref sellarex.sellarex price)
+        internal bool SendOrder(ref DataSet order, ref sellarex.sellarex calculator)
         {
-            catalogueData = catalogue;
-            priceService = price;
+            orderData = order;
+            priceService = calculator;
             logger.Info("1");
-            DataView catalogueView = catalogueData.Tables["NAGL"].DefaultView;
-            operatorTextBox.Text = catalogueView[0]["UZYTKOWNIK"].ToString();
-            filiaNumberTextBox.Text = catalogueView[0]["NR_ODB"].ToString();
+            DataView headerView = orderData.Tables["NAGL"].DefaultView;
+            operatorTextBox.Text = headerView[0]["UZYTKOWNIK"].ToString();
+            orderNumberTextBox.Text = headerView[0]["NR_ODB"].ToString();
             logger.Info("4");
             if (!priceService.UsrIsAutoris())
             {
@@ -530,7 +530,7 @@ namespace OrderReports
                     }
                     if (userRow["Opis"] != DBNull.Value)
                     {
-                        descriptionValue = userRow["Opis"].ToString();
+                        partialDefault = userRow["Opis"].ToString();
                     }
                     showOperatorWarning = false;
                 }
@@ -586,7 +586,7 @@ namespace OrderReports
                 return false;
             }
             logger.Info("8");
-            catalogue = catalogueData;
+            order = orderData;
             return workSucceeded;
         }
 
