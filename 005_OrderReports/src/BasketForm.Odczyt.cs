@@ -44,7 +44,7 @@ namespace OrderReports {
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal void LoadRealization(long zamId) {
-			RealizationView = LoadBasketDetails(Database, this, zamId);
+			RealizationView = LoadBasketRealization(Database, this, zamId);
 			SetGridSource(RealizationGrid, RealizationView);
 			SetStyleWidth(RealizationTableStyle, GetGridWidth(RealizationGrid)/100);
 			if (RealizationView!=null) {

@@ -26,7 +26,7 @@ namespace OrderReports
 		// koszyki, pozycje i realizacja z cendb
 		private static DataView LoadBaskets(prisanex.cendb db, object parent, bool niewyslane, bool wyslane, string rodzajCeny) { return db.KoszykListaGet((Control)parent, niewyslane, wyslane, rodzajCeny); }
 		private static DataView LoadBasketItems(prisanex.cendb db, object parent, long zamId, string rodzajCeny) { return db.KoszykPozycjeListaGet((Control)parent, zamId, rodzajCeny); }
-		private static DataView LoadBasketDetails(prisanex.cendb db, object parent, long zamId) { return db.KoszykRealizacjaListaGet((Control)parent, zamId); }
+		private static DataView LoadBasketRealization(prisanex.cendb db, object parent, long zamId) { return db.KoszykRealizacjaListaGet((Control)parent, zamId); }
 		private static string NextIdSql(string generator) { return "SELECT GEN_ID(" + generator + ", 1) FROM RDB$DATABASE"; }
 		private static int ValidateQuantity(int ilosc) { if (ilosc < 0) throw new ArgumentOutOfRangeException(); return ilosc; }
 
@@ -68,7 +68,6 @@ namespace OrderReports
 		private static object ConcatText(params object[] czesci) { return string.Concat(czesci); }
 		private static int GetTextLength(string s) { return s == null ? 0 : s.Length; }
 		private static bool TextEquals(string a, string b) { return a == b; }
-		private static bool TextDiffers(string a, string b) { return a != b; }
 		private static object GetLngMessage(clsLngForm lng, object klucz, string tekst) { return lng.GetMessage((string)klucz, tekst); }
 		private static object GetLngCaption(clsLngForm lng, object klucz, string tekst) { return lng.GetCaption((string)klucz, tekst); }
 		private static void ShowMessage(string tekst, string tytul, MessageBoxButtons b, MessageBoxIcon i) { MessageBox.Show(tekst, tytul, b, i); }

@@ -106,7 +106,7 @@ namespace OrderReports
 
         private void OnToolBarButtonClick(object sender, ToolBarButtonClickEventArgs e)
         {
-            long lokId;
+            long zamId;
             Rectangle rect;
 
             switch (MainToolBar.Buttons.IndexOf(e.Button))
@@ -145,9 +145,9 @@ namespace OrderReports
                 case 5:
                     if (IsUnsentSelected())
                     {
-                        lokId = Convert.ToInt64(BasketGrid[BasketGrid.CurrentRowIndex, 1]);
+                        zamId = Convert.ToInt64(BasketGrid[BasketGrid.CurrentRowIndex, 1]);
 
-                        var itemState = new KoszItemState(lokId, CustomerCode, Currency, PriceKind);
+                        var itemState = new KoszItemState(zamId, CustomerCode, Currency, PriceKind);
                         itemState.ShowDialog();
                         itemState.Dispose();
                         CurrentBasketRow = -1;

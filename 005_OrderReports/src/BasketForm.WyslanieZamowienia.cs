@@ -13,7 +13,7 @@ namespace OrderReports
 	public sealed partial class BasketForm : System.Windows.Forms.Form
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private bool SendOrderMail(string firstRecipient, string secondRecipient, string subject, string orderText)
+		private bool SendOrderMail(string firstAttachment, string secondAttachment, string subject, string orderText)
 		{
 			bool result = true;
 			SmtpDotNet.SmtpServer server = new SmtpDotNet.SmtpServer();
@@ -61,18 +61,18 @@ namespace OrderReports
 			SetMailBody(server, Resources.StringTable.GetString(8284));
 			SetMailBody(server, ConcatText(GetMailBody(server), orderText, Resources.StringTable.GetString(8490)));
 			SetMailFromName(server, GetMessageSenderName(message));
-			int recipientCount = 0;
-			if (TextDiffers(firstRecipient, ""))
+			int attachmentCount = 0;
+			if (IsDifferent(firstAttachment, ""))
 			{
-				AddAttachment(server, firstRecipient);
-				recipientCount++;
+				AddAttachment(server, firstAttachment);
+				attachmentCount++;
 			}
-			if (TextDiffers(secondRecipient, ""))
+			if (IsDifferent(secondAttachment, ""))
 			{
-				AddAttachment(server, secondRecipient);
-				recipientCount++;
+				AddAttachment(server, secondAttachment);
+				attachmentCount++;
 			}
-			SetMailBody(server, ConcatText(GetMailBody(server), Resources.StringTable.GetString(8502), recipientCount.ToString(), Resources.StringTable.GetString(8532)));
+			SetMailBody(server, ConcatText(GetMailBody(server), Resources.StringTable.GetString(8502), attachmentCount.ToString(), Resources.StringTable.GetString(8532)));
 			SetMailBody(server, ConcatText(GetMailBody(server), Resources.StringTable.GetString(8552)));
 			SetMailBody(server, ConcatText(GetMailBody(server), GetMessageText(message)));
 			SetMailBody(server, ConcatText(GetMailBody(server), Resources.StringTable.GetString(8594)));
