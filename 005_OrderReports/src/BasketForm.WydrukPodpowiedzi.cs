@@ -100,7 +100,7 @@ namespace OrderReports
             dataSet.Tables.Add(ItemsView.ToTable().Copy());
 
             report.SetDataSource(dataSet);
-            FenleTor.frmRepPreview viewer = new FenleTor.frmRepPreview(LanguageForm);
+            ReportViewing.ReportViewerForm viewer = new ReportViewing.ReportViewerForm();
             this.Cursor = Cursors.Default;
 
             try

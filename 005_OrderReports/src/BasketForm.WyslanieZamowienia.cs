@@ -7,6 +7,7 @@ using prisanex;
 using sellarex;
 using CrystalDecisions.Shared;
 using Crypto;
+using SellarexForms;
 
 namespace OrderReports
 {

@@ -7,9 +7,11 @@ using FenleTor;
 using DataGateway;
 using FirebirdSql.Data.FirebirdClient;
 using NLog;
+using LocalizedDialogs;
 using System.Data;
 using System.Resources;
 using System.Windows.Forms;
+using LanguageForms;
 namespace OrderReports
 {
 	public sealed partial class BasketForm : Form
@@ -81,7 +83,7 @@ namespace OrderReports
 		private MenuItem ExportClipboardItem;
 		private System.ComponentModel.IContainer Components;
 		private TextInputDialog NameInput;
-		private QuantityDialog QuantityInput;
+		private LanguageEditDialog QuantityInput;
 
 		internal static sellarex.sellarex priceCalculator;
 		internal static FenleTor.clsLngForm LanguageForm;
@@ -100,7 +102,7 @@ namespace OrderReports
 			Connection = connKosz;
 			LanguageForm = cLng;
 			NameInput = new TextInputDialog(cLng);
-			QuantityInput = new QuantityDialog(cLng);
+			QuantityInput = new LanguageEditDialog(cLng);
 			if (cendb != null)
 			{
 				SetPriceView(cendb.GetView());

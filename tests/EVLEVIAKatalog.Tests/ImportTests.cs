@@ -300,7 +300,7 @@ namespace EVLEVIAKatalog.Tests
 				using (Okienka o = new Okienka(typeof(OrderReports.BasketForm), f => f.Close()))
 					Menu(k, "Koszyk zamówień").PerformClick();
 				k.kosz.pCurrKosz = id;
-				using (Okienka o = new Okienka(typeof(OrderReports.BasketForm).Assembly.GetType("OrderReports.QuantityDialog"), f => {
+				using (Okienka o = new Okienka(typeof(OrderReports.BasketForm).Assembly.GetType("LanguageForms.LanguageEditDialog"), f => {
 					((TextBox)f.GetType().GetField("quantityTextBox", bf).GetValue(f)).Text = "2";
 					((Button)f.GetType().GetField("okButton", bf).GetValue(f)).PerformClick();
 				}))

@@ -4,9 +4,9 @@ using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 
-namespace OrderReports
+namespace LanguageForms
 {
-	internal class QuantityDialog : Form
+	internal class LanguageEditDialog : Form
 	{
 		private int enteredQuantity;
 		private int enteredPackageQuantity;
@@ -22,7 +22,7 @@ namespace OrderReports
 		private PictureBox pictureBox;
 		private IContainer components;
 
-		internal QuantityDialog(FenleTor.clsLngForm lng)
+		internal LanguageEditDialog(FenleTor.clsLngForm lng)
 		{
 			InitializeComponent();
 			languageForm = lng;
@@ -86,7 +86,7 @@ namespace OrderReports
 		private void InitializeComponent()
 		{
 			components = new System.ComponentModel.Container();
-			ResourceManager resourceManager = new(typeof(QuantityDialog));
+			ResourceManager resourceManager = new(typeof(LanguageEditDialog));
 			okButton = new();
 			cancelButton = new();
 			titleLabel = new();
@@ -167,7 +167,7 @@ namespace OrderReports
 			Name = "LanguageEditDialog";
 			StartPosition = FormStartPosition.CenterParent;
 			Text = "Docasna zmena hesla";
-			Load += new EventHandler(QuantityDialog_Load);
+			Load += new EventHandler(LanguageEditDialog_Load);
 			ResumeLayout(false);
 		}
 
@@ -220,7 +220,7 @@ namespace OrderReports
 			}
 		}
 
-		private void QuantityDialog_Load(object sender, EventArgs e)
+		private void LanguageEditDialog_Load(object sender, EventArgs e)
 		{
 			quantityTextBox.Focus();
 		}

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using FenleTor;
 using NLog;
 
-namespace OrderReports
+namespace SellarexForms
 {
     internal partial class FiliaSelectForm : Form
     {

@@ -1,7 +1,7 @@
 using System.Data;
 using System.Windows.Forms;
 
-namespace OrderReports
+namespace SellarexForms
 {
     internal partial class FiliaSelectForm : Form
     {

@@ -2,7 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using FenleTor;
 
-namespace OrderReports
+namespace LocalizedDialogs
 {
 	// Okno podania jednego tekstu (nazwa nowego koszyka), teksty z clsLngForm.
 	internal class TextInputDialog : Form
