@@ -20,38 +20,38 @@ namespace OrderReports
             command.Connection = Connection;
             command.Transaction = transaction;
 
-            string columns = Resources2.StringTable.GetString(7458) + tableName + Resources2.StringTable.GetString(11484);
-            string values = Resources2.StringTable.GetString(11492);
+            string columns = Resources.StringTable.GetString(7458) + tableName + Resources.StringTable.GetString(11484);
+            string values = Resources.StringTable.GetString(11492);
 
             for (int column = 0; column < table.Columns.Count; column++)
             {
                 string columnName = table.Columns[column].ColumnName;
-                columns = columns + columnName + Resources2.StringTable.GetString(4758);
-                values = string.Concat(values, Resources2.StringTable.GetString(11498), columnName, Resources2.StringTable.GetString(4758));
+                columns = columns + columnName + Resources.StringTable.GetString(4758);
+                values = string.Concat(values, Resources.StringTable.GetString(11498), columnName, Resources.StringTable.GetString(4758));
 
                 Type dataType = table.Columns[column].DataType;
                 FbDbType dbType;
-                if (dataType == Type.GetType(Resources2.StringTable.GetString(11504)))
+                if (dataType == Type.GetType(Resources.StringTable.GetString(11504)))
                 {
                     dbType = FbDbType.VarChar;
                 }
-                else if (dataType == Type.GetType(Resources2.StringTable.GetString(11534)))
+                else if (dataType == Type.GetType(Resources.StringTable.GetString(11534)))
                 {
                     dbType = FbDbType.Date;
                 }
-                else if (dataType == Type.GetType(Resources2.StringTable.GetString(11568)))
+                else if (dataType == Type.GetType(Resources.StringTable.GetString(11568)))
                 {
                     dbType = FbDbType.Integer;
                 }
-                else if (dataType == Type.GetType(Resources2.StringTable.GetString(11596)))
+                else if (dataType == Type.GetType(Resources.StringTable.GetString(11596)))
                 {
                     dbType = FbDbType.SmallInt;
                 }
-                else if (dataType == Type.GetType(Resources2.StringTable.GetString(11622)))
+                else if (dataType == Type.GetType(Resources.StringTable.GetString(11622)))
                 {
                     dbType = FbDbType.BigInt;
                 }
-                else if (dataType == Type.GetType(Resources2.StringTable.GetString(11650)))
+                else if (dataType == Type.GetType(Resources.StringTable.GetString(11650)))
                 {
                     dbType = FbDbType.Double;
                 }
@@ -60,20 +60,20 @@ namespace OrderReports
                     dbType = FbDbType.VarChar;
                 }
 
-                command.Parameters.Add(Resources2.StringTable.GetString(11498) + columnName, dbType);
+                command.Parameters.Add(Resources.StringTable.GetString(11498) + columnName, dbType);
             }
 
             columns = columns.Remove(columns.Length - 1, 1);
             values = values.Remove(values.Length - 1, 1);
-            columns = columns + Resources2.StringTable.GetString(11680);
-            values = values + Resources2.StringTable.GetString(11702);
+            columns = columns + Resources.StringTable.GetString(11680);
+            values = values + Resources.StringTable.GetString(11702);
             command.CommandText = columns + values;
 
             for (int row = 0; row < table.Rows.Count; row++)
             {
                 for (int column = 0; column < table.Columns.Count; column++)
                 {
-                    command.Parameters[Resources2.StringTable.GetString(11498) + table.Columns[column].ColumnName].Value = table.Rows[row][column];
+                    command.Parameters[Resources.StringTable.GetString(11498) + table.Columns[column].ColumnName].Value = table.Rows[row][column];
                 }
 
                 if (!DataAccess.ExecuteCommand(command))
@@ -88,16 +88,16 @@ namespace OrderReports
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void LoadRecords(long id)
+        private void PrintOrder(long id)
         {
             this.Cursor = Cursors.WaitCursor;
             crepZam report = new crepZam();
             DataSet dataSet = new DataSet();
-            DataAccess.FillDataSet(Resources2.StringTable.GetString(11708), dataSet, Resources2.StringTable.GetString(11762));
+            DataAccess.FillDataSet(Resources.StringTable.GetString(11708), dataSet, Resources.StringTable.GetString(11762));
 
-            DataView view = new DataView(ItemsView.ToTable(), Resources2.StringTable.GetString(11772) + id.ToString(), Resources2.StringTable.GetString(3274), DataViewRowState.CurrentRows);
+            DataView view = new DataView(BasketsView.ToTable(), Resources.StringTable.GetString(11772) + id.ToString(), Resources.StringTable.GetString(3274), DataViewRowState.CurrentRows);
             dataSet.Tables.Add(view.ToTable().Copy());
-            dataSet.Tables.Add(CachedView.ToTable().Copy());
+            dataSet.Tables.Add(ItemsView.ToTable().Copy());
 
             report.SetDataSource(dataSet);
             ReportViewing.ReportViewerForm viewer = new ReportViewing.ReportViewerForm();
@@ -110,26 +110,26 @@ namespace OrderReports
             catch (Exception ex)
             {
                 string message = ex.Message;
-                string caption = LanguageForm.GetText(this.Name + Resources2.StringTable.GetString(5432), Resources2.StringTable.GetString(850));
+                string caption = LanguageForm.GetText(this.Name + Resources.StringTable.GetString(5432), Resources.StringTable.GetString(850));
                 MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool ValidateSelection()
+        private bool IsUnsentSelected()
         {
             if (BasketGrid.CurrentRowIndex == -1)
             {
                 return false;
             }
 
-            if (BasketGrid[BasketGrid.CurrentRowIndex, 6] == (object)DBNull.Value)
+            if (BasketGrid[BasketGrid.CurrentRowIndex, 6] == DBNull.Value)
             {
                 return true;
             }
 
-            string message = LanguageForm.GetMessage(this.Name + Resources2.StringTable.GetString(11794), Resources2.StringTable.GetString(11830));
-            string caption = LanguageForm.GetText(this.Name + Resources2.StringTable.GetString(11794), Resources2.StringTable.GetString(762));
+            string message = LanguageForm.GetMessage(this.Name + Resources.StringTable.GetString(11794), Resources.StringTable.GetString(11830));
+            string caption = LanguageForm.GetText(this.Name + Resources.StringTable.GetString(11794), Resources.StringTable.GetString(762));
             MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return false;
         }
@@ -142,7 +142,7 @@ namespace OrderReports
             if (hit.Type != DataGrid.HitTestType.ColumnHeader && HintTip != null && HintTip.Active)
             {
                 HintTip.Active = false;
-                SortColumn = -1;
+                BasketsTipColumn = -1;
             }
 
             if (hit.Type != DataGrid.HitTestType.ColumnHeader)
@@ -150,32 +150,32 @@ namespace OrderReports
                 return;
             }
 
-            if (SortColumn == hit.Column)
+            if (BasketsTipColumn == hit.Column)
             {
                 return;
             }
 
-            string text = ItemTableStyle.GridColumnStyles[hit.Column].HeaderText;
+            string text = BasketsTableStyle.GridColumnStyles[hit.Column].HeaderText;
             if (text == null || text.Length <= 0)
             {
-                SortColumn = -1;
+                BasketsTipColumn = -1;
                 return;
             }
 
-            SortColumn = hit.Column;
+            BasketsTipColumn = hit.Column;
             HintTip.SetToolTip(BasketGrid, text);
             HintTip.Active = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void HandleTertiaryMouseDown(object sender, MouseEventArgs e)
+        private void HandleRealizationMouseDown(object sender, MouseEventArgs e)
         {
-            DataGrid.HitTestInfo hit = secondaryGrid.HitTest(e.X, e.Y);
+            DataGrid.HitTestInfo hit = RealizationGrid.HitTest(e.X, e.Y);
 
             if (hit.Type != DataGrid.HitTestType.ColumnHeader && HintTip != null && HintTip.Active)
             {
                 HintTip.Active = false;
-                EditingRow = -1;
+                RealizationTipColumn = -1;
             }
 
             if (hit.Type != DataGrid.HitTestType.ColumnHeader)
@@ -183,32 +183,32 @@ namespace OrderReports
                 return;
             }
 
-            if (EditingRow == hit.Column)
+            if (RealizationTipColumn == hit.Column)
             {
                 return;
             }
 
-            string text = SummaryTableStyle.GridColumnStyles[hit.Column].HeaderText;
+            string text = RealizationTableStyle.GridColumnStyles[hit.Column].HeaderText;
             if (text == null || text.Length <= 0)
             {
-                EditingRow = -1;
+                RealizationTipColumn = -1;
                 return;
             }
 
-            EditingRow = hit.Column;
-            HintTip.SetToolTip(secondaryGrid, text);
+            RealizationTipColumn = hit.Column;
+            HintTip.SetToolTip(RealizationGrid, text);
             HintTip.Active = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void HandleSecondaryMouseDown(object sender, MouseEventArgs e)
+        private void HandleItemsMouseDown(object sender, MouseEventArgs e)
         {
-            DataGrid.HitTestInfo hit = DetailGrid.HitTest(e.X, e.Y);
+            DataGrid.HitTestInfo hit = ItemsGrid.HitTest(e.X, e.Y);
 
             if (hit.Type != DataGrid.HitTestType.ColumnHeader && HintTip != null && HintTip.Active)
             {
                 HintTip.Active = false;
-                SortDirection = -1;
+                ItemsTipColumn = -1;
             }
 
             if (hit.Type != DataGrid.HitTestType.ColumnHeader)
@@ -216,27 +216,21 @@ namespace OrderReports
                 return;
             }
 
-            if (SortDirection == hit.Column)
+            if (ItemsTipColumn == hit.Column)
             {
                 return;
             }
 
-            string text = PriceTableStyle.GridColumnStyles[hit.Column].HeaderText;
+            string text = ItemsTableStyle.GridColumnStyles[hit.Column].HeaderText;
             if (text == null || text.Length <= 0)
             {
-                SortDirection = -1;
+                ItemsTipColumn = -1;
                 return;
             }
 
-            SortDirection = hit.Column;
-            HintTip.SetToolTip(DetailGrid, text);
+            ItemsTipColumn = hit.Column;
+            HintTip.SetToolTip(ItemsGrid, text);
             HintTip.Active = true;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void RelayToHandler(long id, object first, object second, int index)
-        {
-            FillOrderRow(id, first, second, index);
         }
     }
 }
