@@ -9,27 +9,27 @@ namespace sellarex
 	{
 		private void InitializeGrid()
 		{
-			((System.ComponentModel.ISupportInitialize)ql1eJLX5V).BeginInit();
-			ql1eJLX5V.AllowUserToAddRows = false;
-			ql1eJLX5V.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-			ql1eJLX5V.MultiSelect = false;
-			ql1eJLX5V.AllowUserToDeleteRows = false;
-			if (Ft8x7cPHS != null)
+			((System.ComponentModel.ISupportInitialize)dgvNaleznosci).BeginInit();
+			dgvNaleznosci.AllowUserToAddRows = false;
+			dgvNaleznosci.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+			dgvNaleznosci.MultiSelect = false;
+			dgvNaleznosci.AllowUserToDeleteRows = false;
+			if (Flng != null)
 			{
-				ql1eJLX5V.DefaultCellStyle.BackColor = Ft8x7cPHS.GridBackColor;
-				ql1eJLX5V.AlternatingRowsDefaultCellStyle.BackColor = Ft8x7cPHS.GridAlternateBackColor;
-				ql1eJLX5V.Font = Ft8x7cPHS.GridFont;
-				ql1eJLX5V.GridColor = Ft8x7cPHS.GridLineColor;
+				dgvNaleznosci.DefaultCellStyle.BackColor = Flng.GridBackColor;
+				dgvNaleznosci.AlternatingRowsDefaultCellStyle.BackColor = Flng.GridAlternateBackColor;
+				dgvNaleznosci.Font = Flng.GridFont;
+				dgvNaleznosci.GridColor = Flng.GridLineColor;
 			}
-			ql1eJLX5V.AllowUserToResizeRows = false;
-			ql1eJLX5V.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-			ql1eJLX5V.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-			ql1eJLX5V.RowHeadersVisible = false;
-			ql1eJLX5V.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.False;
+			dgvNaleznosci.AllowUserToResizeRows = false;
+			dgvNaleznosci.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+			dgvNaleznosci.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+			dgvNaleznosci.RowHeadersVisible = false;
+			dgvNaleznosci.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.False;
 			CreateGridColumns();
 			UstNaglowki();
 			UstSzerokosci();
-			((System.ComponentModel.ISupportInitialize)ql1eJLX5V).EndInit();
+			((System.ComponentModel.ISupportInitialize)dgvNaleznosci).EndInit();
 		}
 
 		private void CreateGridColumns()
@@ -126,7 +126,7 @@ namespace sellarex
 			colText9.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 			colText9.ReadOnly = true;
 
-			ql1eJLX5V.Columns.AddRange(new DataGridViewColumn[]
+			dgvNaleznosci.Columns.AddRange(new DataGridViewColumn[]
 			{
 				colCheck,
 				colText1,

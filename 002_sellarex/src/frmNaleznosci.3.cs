@@ -11,65 +11,65 @@ namespace sellarex
         {
             get
             {
-                return HIotUiqSY.Text;
+                return txtKWOTA.Text;
             }
             set
             {
-                HIotUiqSY.Text = value;
+                txtKWOTA.Text = value;
             }
         }
         // -------------------- Ustawia zasoby językowe -------------------------
         public void UstLng()
         {
-            if (Ft8x7cPHS == null)
+            if (Flng == null)
                 return;
 
-            uJjMgVMYx.Image = Ft8x7cPHS.Obraz(11);
+            pictureBox1.Image = Flng.Obraz(11);
 
-            xWnXwPdsn.Font = Ft8x7cPHS.Czcionka1;
-            i7hbjajiC.Font = Ft8x7cPHS.Czcionka1;
-            hVj2oP273.Font = Ft8x7cPHS.Czcionka1;
-            TVWmwDHFD.Font = Ft8x7cPHS.Czcionka1;
-            fiF82NpSm.Font = Ft8x7cPHS.Czcionka1;
-            SZdl23HbO.Font = Ft8x7cPHS.Czcionka2;
-            Cd9qiENF4.Font = Ft8x7cPHS.Czcionka2;
-            LXqE2iwHr.Font = Ft8x7cPHS.Czcionka1;
+            lblFrmTitle.Font = Flng.Czcionka1;
+            lblKWOTA.Font = Flng.Czcionka1;
+            lblPrzet.Font = Flng.Czcionka1;
+            lblPrzet07.Font = Flng.Czcionka1;
+            lblPrzet30.Font = Flng.Czcionka1;
+            lblKlient.Font = Flng.Czcionka2;
+            lblOdbiorca.Font = Flng.Czcionka2;
+            lblTERMPLAT.Font = Flng.Czcionka1;
 
-            Dt0FcmTgC.Font = Ft8x7cPHS.Czcionka2;
-            T6MweYVRl.Font = Ft8x7cPHS.Czcionka2;
-            HIotUiqSY.Font = Ft8x7cPHS.Czcionka1;
-            OWrQIGbkA.Font = Ft8x7cPHS.Czcionka1;
+            btnDrukuj.Font = Flng.Czcionka2;
+            btnAnuluj.Font = Flng.Czcionka2;
+            txtKWOTA.Font = Flng.Czcionka1;
+            txtPrzet.Font = Flng.Czcionka1;
 
-            PnCIbACRc.Font = Ft8x7cPHS.Czcionka1;
-            jc9T8JFGx.Font = Ft8x7cPHS.Czcionka1;
+            txtPrzet30.Font = Flng.Czcionka1;
+            txtPrzet07.Font = Flng.Czcionka1;
 
-            z4n40tRMM.Font = Ft8x7cPHS.Czcionka2;
-            z4dVLFC3g.Font = Ft8x7cPHS.Czcionka2;
+            lblKlientMiasto.Font = Flng.Czcionka2;
+            lblKlientAdres.Font = Flng.Czcionka2;
 
-            QKQ52CwSA.Font = Ft8x7cPHS.Czcionka2;
-            mXpO4WjjW.Font = Ft8x7cPHS.Czcionka2;
+            lblKlientKod.Font = Flng.Czcionka2;
+            lblKlientNazwa.Font = Flng.Czcionka2;
 
-            hITP7jAVC.Font = Ft8x7cPHS.Czcionka2;
+            cboODBIORCY.Font = Flng.Czcionka2;
 
-            this.Text                = Ft8x7cPHS.Tekst(this.Name, this.Text);
-            xWnXwPdsn.Text           = Ft8x7cPHS.Tekst(this.Name + StringTable.GetString(2058), xWnXwPdsn.Text) + StringTable.GetString(2082);
-            fiF82NpSm.Text           = Ft8x7cPHS.Tekst(this.Name + fiF82NpSm.Name, fiF82NpSm.Text);
-            SZdl23HbO.Text           = Ft8x7cPHS.Tekst(this.Name + StringTable.GetString(1032), SZdl23HbO.Text);
-            TVWmwDHFD.Text           = Ft8x7cPHS.Tekst(this.Name + TVWmwDHFD.Name, TVWmwDHFD.Text);
-            hVj2oP273.Text           = Ft8x7cPHS.Tekst(this.Name + hVj2oP273.Name, hVj2oP273.Text);
-            i7hbjajiC.Text           = Ft8x7cPHS.Tekst(this.Name + i7hbjajiC.Name, i7hbjajiC.Text);
-            Cd9qiENF4.Text           = Ft8x7cPHS.Tekst(this.Name + StringTable.GetString(852), Cd9qiENF4.Text);
-            LXqE2iwHr.Text           = Ft8x7cPHS.Tekst(this.Name + LXqE2iwHr.Name, LXqE2iwHr.Text);
-            Dt0FcmTgC.Text           = Ft8x7cPHS.Tekst(this.Name + Dt0FcmTgC.Name, Dt0FcmTgC.Text);
-            T6MweYVRl.Text           = Ft8x7cPHS.Tekst(this.Name + T6MweYVRl.Name, T6MweYVRl.Text);
+            this.Text                = Flng.Tekst(this.Name, this.Text);
+            lblFrmTitle.Text           = Flng.Tekst(this.Name + StringTable.GetString(2058), lblFrmTitle.Text) + StringTable.GetString(2082);
+            lblPrzet30.Text           = Flng.Tekst(this.Name + lblPrzet30.Name, lblPrzet30.Text);
+            lblKlient.Text           = Flng.Tekst(this.Name + StringTable.GetString(1032), lblKlient.Text);
+            lblPrzet07.Text           = Flng.Tekst(this.Name + lblPrzet07.Name, lblPrzet07.Text);
+            lblPrzet.Text           = Flng.Tekst(this.Name + lblPrzet.Name, lblPrzet.Text);
+            lblKWOTA.Text           = Flng.Tekst(this.Name + lblKWOTA.Name, lblKWOTA.Text);
+            lblOdbiorca.Text           = Flng.Tekst(this.Name + StringTable.GetString(852), lblOdbiorca.Text);
+            lblTERMPLAT.Text           = Flng.Tekst(this.Name + lblTERMPLAT.Name, lblTERMPLAT.Text);
+            btnDrukuj.Text           = Flng.Tekst(this.Name + btnDrukuj.Name, btnDrukuj.Text);
+            btnAnuluj.Text           = Flng.Tekst(this.Name + btnAnuluj.Name, btnAnuluj.Text);
 
-            RaXLf505C.SetToolTip(PnCIbACRc, Ft8x7cPHS.TekstPodpowiedzi(this.Name + PnCIbACRc.Name, RaXLf505C.GetToolTip(PnCIbACRc)));
-            RaXLf505C.SetToolTip(jc9T8JFGx, Ft8x7cPHS.TekstPodpowiedzi(this.Name + jc9T8JFGx.Name, RaXLf505C.GetToolTip(jc9T8JFGx)));
-            RaXLf505C.SetToolTip(OWrQIGbkA, Ft8x7cPHS.TekstPodpowiedzi(this.Name + OWrQIGbkA.Name, RaXLf505C.GetToolTip(OWrQIGbkA)));
+            toolTip1.SetToolTip(txtPrzet30, Flng.TekstPodpowiedzi(this.Name + txtPrzet30.Name, toolTip1.GetToolTip(txtPrzet30)));
+            toolTip1.SetToolTip(txtPrzet07, Flng.TekstPodpowiedzi(this.Name + txtPrzet07.Name, toolTip1.GetToolTip(txtPrzet07)));
+            toolTip1.SetToolTip(txtPrzet, Flng.TekstPodpowiedzi(this.Name + txtPrzet.Name, toolTip1.GetToolTip(txtPrzet)));
 
-            RaXLf505C.SetToolTip(T6MweYVRl, Ft8x7cPHS.TekstPodpowiedzi(this.Name + T6MweYVRl.Name, RaXLf505C.GetToolTip(T6MweYVRl)));
-            RaXLf505C.SetToolTip(HIotUiqSY, Ft8x7cPHS.TekstPodpowiedzi(this.Name + HIotUiqSY.Name, RaXLf505C.GetToolTip(HIotUiqSY)));
-            RaXLf505C.SetToolTip(Dt0FcmTgC, Ft8x7cPHS.TekstPodpowiedzi(this.Name + Dt0FcmTgC.Name, RaXLf505C.GetToolTip(Dt0FcmTgC)));
+            toolTip1.SetToolTip(btnAnuluj, Flng.TekstPodpowiedzi(this.Name + btnAnuluj.Name, toolTip1.GetToolTip(btnAnuluj)));
+            toolTip1.SetToolTip(txtKWOTA, Flng.TekstPodpowiedzi(this.Name + txtKWOTA.Name, toolTip1.GetToolTip(txtKWOTA)));
+            toolTip1.SetToolTip(btnDrukuj, Flng.TekstPodpowiedzi(this.Name + btnDrukuj.Name, toolTip1.GetToolTip(btnDrukuj)));
 
             UstLngDodatkowe();
         }
@@ -80,8 +80,8 @@ namespace sellarex
 
         private void UstNaglowki()
         {
-            if (Ft8x7cPHS != null)
-                ql1eJLX5V.Font = Ft8x7cPHS.CzcionkaSiatki;
+            if (Flng != null)
+                dgvNaleznosci.Font = Flng.CzcionkaSiatki;
 
             UstNaglowek(StringTable.GetString(1416), StringTable.GetString(1770), StringTable.GetString(1386));
             UstNaglowek(StringTable.GetString(1468), StringTable.GetString(1806), StringTable.GetString(1432));
@@ -95,25 +95,25 @@ namespace sellarex
 
         private void UstNaglowek(string kolumna, string klucz, string domyslny)
         {
-            ql1eJLX5V.Columns[kolumna].HeaderText = Ft8x7cPHS != null
-                ? Ft8x7cPHS.Tekst(this.Name + klucz, domyslny)
+            dgvNaleznosci.Columns[kolumna].HeaderText = Flng != null
+                ? Flng.Tekst(this.Name + klucz, domyslny)
                 : domyslny;
         }
 
         private void UstSzerokosci()
         {
-            ql1eJLX5V.Columns[StringTable.GetString(1416)].FillWeight = 200f;
-            ql1eJLX5V.Columns[StringTable.GetString(1468)].FillWeight = 125f;
-            ql1eJLX5V.Columns[StringTable.GetString(1516)].FillWeight = 125f;
-            ql1eJLX5V.Columns[StringTable.GetString(1566)].FillWeight = 75f;
-            ql1eJLX5V.Columns[StringTable.GetString(1616)].FillWeight = 100f;
-            ql1eJLX5V.Columns[StringTable.GetString(1688)].FillWeight = 100f;
-            ql1eJLX5V.Columns[StringTable.GetString(1706)].FillWeight = 100f;
-            ql1eJLX5V.Columns[StringTable.GetString(1738)].FillWeight = 100f;
+            dgvNaleznosci.Columns[StringTable.GetString(1416)].FillWeight = 200f;
+            dgvNaleznosci.Columns[StringTable.GetString(1468)].FillWeight = 125f;
+            dgvNaleznosci.Columns[StringTable.GetString(1516)].FillWeight = 125f;
+            dgvNaleznosci.Columns[StringTable.GetString(1566)].FillWeight = 75f;
+            dgvNaleznosci.Columns[StringTable.GetString(1616)].FillWeight = 100f;
+            dgvNaleznosci.Columns[StringTable.GetString(1688)].FillWeight = 100f;
+            dgvNaleznosci.Columns[StringTable.GetString(1706)].FillWeight = 100f;
+            dgvNaleznosci.Columns[StringTable.GetString(1738)].FillWeight = 100f;
         }
         void CzyscSiatke()
         {
-            ql1eJLX5V.DataSource = null;
+            dgvNaleznosci.DataSource = null;
         }
     }
 }

@@ -10,11 +10,11 @@ namespace sellarex
         {
             get
             {
-                return this.OWrQIGbkA.Text;
+                return this.txtPrzet.Text;
             }
             set
             {
-                this.OWrQIGbkA.Text = value;
+                this.txtPrzet.Text = value;
             }
         }
 
@@ -22,11 +22,11 @@ namespace sellarex
         {
             get
             {
-                return this.jc9T8JFGx.Text;
+                return this.txtPrzet07.Text;
             }
             set
             {
-                this.jc9T8JFGx.Text = value;
+                this.txtPrzet07.Text = value;
             }
         }
 
@@ -34,11 +34,11 @@ namespace sellarex
         {
             get
             {
-                return this.PnCIbACRc.Text;
+                return this.txtPrzet30.Text;
             }
             set
             {
-                this.PnCIbACRc.Text = value;
+                this.txtPrzet30.Text = value;
             }
         }
 
@@ -46,11 +46,11 @@ namespace sellarex
         {
             get
             {
-                return this.RLDAOyOO7;
+                return this.__ds;
             }
             set
             {
-                this.RLDAOyOO7 = value;
+                this.__ds = value;
                 this.formLoadData();
             }
         }
@@ -59,11 +59,11 @@ namespace sellarex
         {
             get
             {
-                return this.yA6Uos1pt;
+                return this.ar_odbiorca;
             }
             set
             {
-                this.yA6Uos1pt = value;
+                this.ar_odbiorca = value;
             }
         }
 
@@ -72,14 +72,14 @@ namespace sellarex
             DataRow dataRow = null;
             string kod;
             int num;
-            frmNaleznosci.slcV6aEUlFc2bPCgRB odbiorca;
+            frmNaleznosci.OdbiorcaItem odbiorca;
             string kodOdbiorcy;
             string opisOdbiorcy;
 
-            this.QKQ52CwSA.Text = "";
-            this.mXpO4WjjW.Text = "";
-            this.z4dVLFC3g.Text = "";
-            this.z4n40tRMM.Text = "";
+            this.lblKlientKod.Text = "";
+            this.lblKlientNazwa.Text = "";
+            this.lblKlientAdres.Text = "";
+            this.lblKlientMiasto.Text = "";
             kod = "";
             if (this.pUzytkownikData != null && this.pUzytkownikData.Tables.Count > 0 && this.pUzytkownikData.Tables[0] != null && this.pUzytkownikData.Tables[0].Rows.Count > 0)
             {
@@ -96,56 +96,56 @@ namespace sellarex
                     }
                     if (dataRow[Resources.StringTable.GetString(2112)] != DBNull.Value)
                     {
-                        this.QKQ52CwSA.Text = dataRow[Resources.StringTable.GetString(2112)].ToString();
+                        this.lblKlientKod.Text = dataRow[Resources.StringTable.GetString(2112)].ToString();
                     }
                     else
                     {
-                        this.QKQ52CwSA.Text = "";
+                        this.lblKlientKod.Text = "";
                     }
                     if (dataRow[Resources.StringTable.GetString(2130)] != DBNull.Value)
                     {
-                        this.mXpO4WjjW.Text = dataRow[Resources.StringTable.GetString(2130)].ToString();
+                        this.lblKlientNazwa.Text = dataRow[Resources.StringTable.GetString(2130)].ToString();
                     }
                     else
                     {
-                        this.mXpO4WjjW.Text = "";
+                        this.lblKlientNazwa.Text = "";
                     }
                     if (dataRow[Resources.StringTable.GetString(2152)] != DBNull.Value)
                     {
-                        this.z4dVLFC3g.Text = dataRow[Resources.StringTable.GetString(2152)].ToString();
+                        this.lblKlientAdres.Text = dataRow[Resources.StringTable.GetString(2152)].ToString();
                     }
                     else
                     {
-                        this.z4dVLFC3g.Text = "";
+                        this.lblKlientAdres.Text = "";
                     }
                     if (dataRow[Resources.StringTable.GetString(2170)] != DBNull.Value)
                     {
-                        this.z4n40tRMM.Text = dataRow[Resources.StringTable.GetString(2170)].ToString() + Resources.StringTable.GetString(2188);
+                        this.lblKlientMiasto.Text = dataRow[Resources.StringTable.GetString(2170)].ToString() + Resources.StringTable.GetString(2188);
                     }
                     else
                     {
-                        this.z4n40tRMM.Text = "";
+                        this.lblKlientMiasto.Text = "";
                     }
                     if (dataRow[Resources.StringTable.GetString(2194)] != DBNull.Value)
                     {
-                        this.z4n40tRMM.Text = this.z4n40tRMM.Text + dataRow[Resources.StringTable.GetString(2194)].ToString();
+                        this.lblKlientMiasto.Text = this.lblKlientMiasto.Text + dataRow[Resources.StringTable.GetString(2194)].ToString();
                     }
                 }
             }
             if (this.pUzytkownikData != null && this.pUzytkownikData.Tables.IndexOf(Resources.StringTable.GetString(2212)) != -1 && this.pUzytkownikData.Tables[Resources.StringTable.GetString(2212)] != null)
             {
-                this.hITP7jAVC.BindingContext[this.RygCfT5o0, ""].SuspendBinding();
-                if (this.RygCfT5o0 == null)
+                this.cboODBIORCY.BindingContext[this.alODBIORCY, ""].SuspendBinding();
+                if (this.alODBIORCY == null)
                 {
                     return;
                 }
-                if (this.RygCfT5o0.Count > 0)
+                if (this.alODBIORCY.Count > 0)
                 {
-                    this.RygCfT5o0.Clear();
+                    this.alODBIORCY.Clear();
                 }
                 kodOdbiorcy = "";
                 opisOdbiorcy = "";
-                this.RygCfT5o0.Add(new frmNaleznosci.slcV6aEUlFc2bPCgRB(kodOdbiorcy, opisOdbiorcy));
+                this.alODBIORCY.Add(new frmNaleznosci.OdbiorcaItem(kodOdbiorcy, opisOdbiorcy));
                 foreach (DataRow row in this.pUzytkownikData.Tables[Resources.StringTable.GetString(2212)].Rows)
                 {
                     kodOdbiorcy = "";
@@ -158,23 +158,23 @@ namespace sellarex
                     {
                         opisOdbiorcy = row[Resources.StringTable.GetString(2240)].ToString();
                     }
-                    this.RygCfT5o0.Add(new frmNaleznosci.slcV6aEUlFc2bPCgRB(kodOdbiorcy, opisOdbiorcy));
+                    this.alODBIORCY.Add(new frmNaleznosci.OdbiorcaItem(kodOdbiorcy, opisOdbiorcy));
                 }
-                this.hITP7jAVC.BindingContext[this.RygCfT5o0, ""].ResumeBinding();
-                ((CurrencyManager)this.hITP7jAVC.BindingContext[this.RygCfT5o0, ""]).Refresh(); // Mono: ResumeBinding nie odświeża pozycji listy
+                this.cboODBIORCY.BindingContext[this.alODBIORCY, ""].ResumeBinding();
+                ((CurrencyManager)this.cboODBIORCY.BindingContext[this.alODBIORCY, ""]).Refresh(); // Mono: ResumeBinding nie odświeża pozycji listy
             }
-            if (kod == this.QKQ52CwSA.Text)
+            if (kod == this.lblKlientKod.Text)
             {
-                for (num = 0; num < this.hITP7jAVC.Items.Count; num++)
+                for (num = 0; num < this.cboODBIORCY.Items.Count; num++)
                 {
-                    odbiorca = (frmNaleznosci.slcV6aEUlFc2bPCgRB)this.hITP7jAVC.Items[num];
+                    odbiorca = (frmNaleznosci.OdbiorcaItem)this.cboODBIORCY.Items[num];
                     if (odbiorca.OdbiorcaKod == kod)
                     {
-                        this.hITP7jAVC.SelectedIndex = num;
+                        this.cboODBIORCY.SelectedIndex = num;
                         break;
                     }
                 }
-                this.hITP7jAVC.Enabled = false;
+                this.cboODBIORCY.Enabled = false;
             }
         }
 
@@ -182,28 +182,28 @@ namespace sellarex
         {
             get
             {
-                return this.RUjZ2jSNZ.Text;
+                return this.TERMPLAT.Text;
             }
             set
             {
-                this.RUjZ2jSNZ.Text = value;
+                this.TERMPLAT.Text = value;
             }
         }
 
         public void FakturyLoadData(DataView table)
         {
-            if (this.hITP7jAVC.SelectedIndex != -1 && this.hITP7jAVC.SelectedValue != DBNull.Value && !this.hITP7jAVC.SelectedValue.Equals(""))
+            if (this.cboODBIORCY.SelectedIndex != -1 && this.cboODBIORCY.SelectedValue != DBNull.Value && !this.cboODBIORCY.SelectedValue.Equals(""))
             {
-                table.RowFilter = Resources.StringTable.GetString(2250) + this.hITP7jAVC.SelectedValue.ToString() + Resources.StringTable.GetString(2278);
+                table.RowFilter = Resources.StringTable.GetString(2250) + this.cboODBIORCY.SelectedValue.ToString() + Resources.StringTable.GetString(2278);
             }
             else
             {
                 table.RowFilter = "";
             }
-            this.ql1eJLX5V.DataSource = table;
+            this.dgvNaleznosci.DataSource = table;
         }
 
-        private void iHP3jjKKM(object sender, EventArgs e)
+        private void btnDrukuj_Click(object sender, EventArgs e)
         {
             this.Drukuj();
         }

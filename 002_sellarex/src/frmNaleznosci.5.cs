@@ -5,10 +5,10 @@ namespace sellarex
 	public partial class frmNaleznosci
 	{
 		// dane klienta z serwisu (tabela "klient") do nagłówka dowodu KW: pOdbiorca[0] -> MIASTO-NI, [1..3] -> KOD1..KOD3
-		public string KlientMiasto { get { return yA6Uos1pt[0]; } set { yA6Uos1pt[0] = value; } }
-		public string KlientNazwa { get { return yA6Uos1pt[1]; } set { yA6Uos1pt[1] = value; } }
-		public string KlientAdres { get { return yA6Uos1pt[2]; } set { yA6Uos1pt[2] = value; } }
-		public string KlientNip { get { return yA6Uos1pt[3]; } set { yA6Uos1pt[3] = value; } }
+		public string KlientMiasto { get { return ar_odbiorca[0]; } set { ar_odbiorca[0] = value; } }
+		public string KlientNazwa { get { return ar_odbiorca[1]; } set { ar_odbiorca[1] = value; } }
+		public string KlientAdres { get { return ar_odbiorca[2]; } set { ar_odbiorca[2] = value; } }
+		public string KlientNip { get { return ar_odbiorca[3]; } set { ar_odbiorca[3] = value; } }
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private static void ApplyFormStyle(Form f)
@@ -17,13 +17,13 @@ namespace sellarex
 			f.ShowInTaskbar = false;
 		}
 
-		/// <summary>Pozycja listy odbiorców (OdbiorcaItem): kod i opis odbiorcy.</summary>
-		public class slcV6aEUlFc2bPCgRB
+		/// <summary>Pozycja listy odbiorców: kod i opis odbiorcy.</summary>
+		public class OdbiorcaItem
 		{
 			private string kod;
 			private string opis;
 
-			public slcV6aEUlFc2bPCgRB(string kod, string opis)
+			public OdbiorcaItem(string kod, string opis)
 			{
 				this.kod = kod;
 				this.opis = opis;

@@ -5,51 +5,51 @@ namespace sellarex
 {
 	public partial class frmNaleznosci
 	{
-		// kontrolki używane w .3/.4 pod nazwami, których nikt nie deklarował
-		private Label hVj2oP273;
-		private Label TVWmwDHFD;
-		private Label fiF82NpSm;
-		private Label SZdl23HbO;
-		private Label Cd9qiENF4;
-		private Button Dt0FcmTgC;
-		private TextBox OWrQIGbkA;
-		private TextBox PnCIbACRc;
-		private TextBox jc9T8JFGx;
-		private Label QKQ52CwSA;
-		private Label mXpO4WjjW;
-		private Label z4dVLFC3g;
-		private Label z4n40tRMM;
+		// etykiety danych klienta i sald, pola sald, przycisk wydruku
+		private Label lblPrzet;
+		private Label lblPrzet07;
+		private Label lblPrzet30;
+		private Label lblKlient;
+		private Label lblOdbiorca;
+		private Button btnDrukuj;
+		private TextBox txtPrzet;
+		private TextBox txtPrzet30;
+		private TextBox txtPrzet07;
+		private Label lblKlientKod;
+		private Label lblKlientNazwa;
+		private Label lblKlientAdres;
+		private Label lblKlientMiasto;
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
 			components = new System.ComponentModel.Container();
-			RaXLf505C = new ToolTip(components);
+			toolTip1 = new ToolTip(components);
 			panel1 = new Panel();
-			uJjMgVMYx = new PictureBox();
-			xWnXwPdsn = new Label();
+			pictureBox1 = new PictureBox();
+			lblFrmTitle = new Label();
 			tlpMain = new TableLayoutPanel();
-			SZdl23HbO = new Label();
-			QKQ52CwSA = new Label();
-			mXpO4WjjW = new Label();
-			z4dVLFC3g = new Label();
-			z4n40tRMM = new Label();
-			Cd9qiENF4 = new Label();
-			hITP7jAVC = new ComboBox();
-			i7hbjajiC = new Label();
-			HIotUiqSY = new TextBox();
-			hVj2oP273 = new Label();
-			OWrQIGbkA = new TextBox();
-			TVWmwDHFD = new Label();
-			jc9T8JFGx = new TextBox();
-			fiF82NpSm = new Label();
-			PnCIbACRc = new TextBox();
-			LXqE2iwHr = new Label();
-			RUjZ2jSNZ = new TextBox();
-			ql1eJLX5V = new DataGridView();
+			lblKlient = new Label();
+			lblKlientKod = new Label();
+			lblKlientNazwa = new Label();
+			lblKlientAdres = new Label();
+			lblKlientMiasto = new Label();
+			lblOdbiorca = new Label();
+			cboODBIORCY = new ComboBox();
+			lblKWOTA = new Label();
+			txtKWOTA = new TextBox();
+			lblPrzet = new Label();
+			txtPrzet = new TextBox();
+			lblPrzet07 = new Label();
+			txtPrzet07 = new TextBox();
+			lblPrzet30 = new Label();
+			txtPrzet30 = new TextBox();
+			lblTERMPLAT = new Label();
+			TERMPLAT = new TextBox();
+			dgvNaleznosci = new DataGridView();
 			panel2 = new Panel();
-			Dt0FcmTgC = new Button();
-			T6MweYVRl = new Button();
+			btnDrukuj = new Button();
+			btnAnuluj = new Button();
 			btnZapisz = new Button();
 			lblFVAT = new Label();
 			PREFVAT = new TextBox();
@@ -60,24 +60,24 @@ namespace sellarex
 			SuspendControlLayout(panel1);
 			SuspendPanelLayout(tlpMain);
 			SuspendControlLayout(panel2);
-			BeginInitialization(uJjMgVMYx);
+			BeginInitialization(pictureBox1);
 			SuspendLayout();
 
 			// nagłówek: obrazek i tytuł
 			SetDock(panel1, DockStyle.Top);
 			SetSize(panel1, new Size(880, 56));
 			SetName(panel1, "panel1");
-			SetLocation(uJjMgVMYx, new Point(8, 4));
-			SetSize(uJjMgVMYx, new Size(48, 48));
-			uJjMgVMYx.SizeMode = PictureBoxSizeMode.Zoom;
-			SetName(uJjMgVMYx, "pictureBox1");
-			SetLocation(xWnXwPdsn, new Point(64, 4));
-			SetSize(xWnXwPdsn, new Size(600, 48));
-			SetLabelTextAlign(xWnXwPdsn, ContentAlignment.MiddleLeft);
-			SetName(xWnXwPdsn, "lblFrmTitle");
-			SetText(xWnXwPdsn, "Należności");
-			panel1.Controls.Add(uJjMgVMYx);
-			panel1.Controls.Add(xWnXwPdsn);
+			SetLocation(pictureBox1, new Point(8, 4));
+			SetSize(pictureBox1, new Size(48, 48));
+			pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
+			SetName(pictureBox1, "pictureBox1");
+			SetLocation(lblFrmTitle, new Point(64, 4));
+			SetSize(lblFrmTitle, new Size(600, 48));
+			SetLabelTextAlign(lblFrmTitle, ContentAlignment.MiddleLeft);
+			SetName(lblFrmTitle, "lblFrmTitle");
+			SetText(lblFrmTitle, "Należności");
+			panel1.Controls.Add(pictureBox1);
+			panel1.Controls.Add(lblFrmTitle);
 
 			// dane klienta (lewo), salda i termin płatności (prawo)
 			SetDock(tlpMain, DockStyle.Top);
@@ -91,10 +91,10 @@ namespace sellarex
 			SetRowCount(tlpMain, 5);
 			for (int i = 0; i < 5; i++)
 				AddRowStyle(GetRowStyles(tlpMain), new RowStyle(SizeType.Absolute, 26f));
-			Control[] kol0 = { SZdl23HbO, null, null, null, Cd9qiENF4 };
-			Control[] kol1 = { QKQ52CwSA, mXpO4WjjW, z4dVLFC3g, z4n40tRMM, hITP7jAVC };
-			Control[] kol2 = { i7hbjajiC, hVj2oP273, TVWmwDHFD, fiF82NpSm, LXqE2iwHr };
-			Control[] kol3 = { HIotUiqSY, OWrQIGbkA, jc9T8JFGx, PnCIbACRc, RUjZ2jSNZ };
+			Control[] kol0 = { lblKlient, null, null, null, lblOdbiorca };
+			Control[] kol1 = { lblKlientKod, lblKlientNazwa, lblKlientAdres, lblKlientMiasto, cboODBIORCY };
+			Control[] kol2 = { lblKWOTA, lblPrzet, lblPrzet07, lblPrzet30, lblTERMPLAT };
+			Control[] kol3 = { txtKWOTA, txtPrzet, txtPrzet07, txtPrzet30, TERMPLAT };
 			string[] nazwy0 = { "lblKlient", null, null, null, "lblOdbiorca" };
 			string[] nazwy1 = { "lblKlientKod", "lblKlientNazwa", "lblKlientAdres", "lblKlientMiasto", "cboODBIORCY" };
 			string[] nazwy2 = { "lblKWOTA", "lblPrzet", "lblPrzet07", "lblPrzet30", "lblTERMPLAT" };
@@ -125,44 +125,44 @@ namespace sellarex
 				SetName(kol3[i], nazwy3[i]);
 				AddPanelControl(GetPanelControls(tlpMain), kol3[i], 3, i);
 			}
-			SetText(SZdl23HbO, "Klient:");
-			SetText(Cd9qiENF4, "Odbiorca:");
-			hITP7jAVC.DropDownStyle = ComboBoxStyle.DropDownList;
-			hITP7jAVC.SelectedIndexChanged += cmbUzytkownicy_SelectedIndexChanged;
-			RaXLf505C.SetToolTip(HIotUiqSY, "Saldo należności klienta");
-			RaXLf505C.SetToolTip(OWrQIGbkA, "Suma należności po terminie płatności");
-			RaXLf505C.SetToolTip(jc9T8JFGx, "Suma należności do 7 dni po terminie");
-			RaXLf505C.SetToolTip(PnCIbACRc, "Suma należności ponad 30 dni po terminie");
+			SetText(lblKlient, "Klient:");
+			SetText(lblOdbiorca, "Odbiorca:");
+			cboODBIORCY.DropDownStyle = ComboBoxStyle.DropDownList;
+			cboODBIORCY.SelectedIndexChanged += cmbUzytkownicy_SelectedIndexChanged;
+			toolTip1.SetToolTip(txtKWOTA, "Saldo należności klienta");
+			toolTip1.SetToolTip(txtPrzet, "Suma należności po terminie płatności");
+			toolTip1.SetToolTip(txtPrzet07, "Suma należności do 7 dni po terminie");
+			toolTip1.SetToolTip(txtPrzet30, "Suma należności ponad 30 dni po terminie");
 
 			// lista należności
-			SetDock(ql1eJLX5V, DockStyle.Fill);
-			SetName(ql1eJLX5V, "dgvNaleznosci");
-			SetRowHeight(GetRowTemplate(ql1eJLX5V), 20);
-			SetTabIndex(ql1eJLX5V, 0);
-			ql1eJLX5V.CellFormatting += dGV_CellFormatting;
+			SetDock(dgvNaleznosci, DockStyle.Fill);
+			SetName(dgvNaleznosci, "dgvNaleznosci");
+			SetRowHeight(GetRowTemplate(dgvNaleznosci), 20);
+			SetTabIndex(dgvNaleznosci, 0);
+			dgvNaleznosci.CellFormatting += dGV_CellFormatting;
 
 			// przyciski i ukryte pola zapisu
 			SetDock(panel2, DockStyle.Bottom);
 			SetSize(panel2, new Size(880, 40));
 			SetName(panel2, "panel2");
-			SetAnchor(Dt0FcmTgC, AnchorStyles.Top | AnchorStyles.Right);
-			SetLocation(Dt0FcmTgC, new Point(640, 8));
-			SetSize(Dt0FcmTgC, new Size(112, 26));
-			SetName(Dt0FcmTgC, "btnDrukuj");
-			SetText(Dt0FcmTgC, "Drukuj KW");
-			SetFlatStyle(Dt0FcmTgC, FlatStyle.System);
-			SetTabIndex(Dt0FcmTgC, 1);
-			RaXLf505C.SetToolTip(Dt0FcmTgC, "Drukuje dowód KW dla zaznaczonych pozycji");
-			Dt0FcmTgC.Click += iHP3jjKKM;
-			SetAnchor(T6MweYVRl, AnchorStyles.Top | AnchorStyles.Right);
-			SetLocation(T6MweYVRl, new Point(760, 8));
-			SetSize(T6MweYVRl, new Size(112, 26));
-			SetName(T6MweYVRl, "btnAnuluj");
-			SetText(T6MweYVRl, "Zamknij");
-			SetFlatStyle(T6MweYVRl, FlatStyle.System);
-			SetButtonDialogResult(T6MweYVRl, DialogResult.Cancel);
-			SetTabIndex(T6MweYVRl, 2);
-			RaXLf505C.SetToolTip(T6MweYVRl, "Zamyka okno");
+			SetAnchor(btnDrukuj, AnchorStyles.Top | AnchorStyles.Right);
+			SetLocation(btnDrukuj, new Point(640, 8));
+			SetSize(btnDrukuj, new Size(112, 26));
+			SetName(btnDrukuj, "btnDrukuj");
+			SetText(btnDrukuj, "Drukuj KW");
+			SetFlatStyle(btnDrukuj, FlatStyle.System);
+			SetTabIndex(btnDrukuj, 1);
+			toolTip1.SetToolTip(btnDrukuj, "Drukuje dowód KW dla zaznaczonych pozycji");
+			btnDrukuj.Click += btnDrukuj_Click;
+			SetAnchor(btnAnuluj, AnchorStyles.Top | AnchorStyles.Right);
+			SetLocation(btnAnuluj, new Point(760, 8));
+			SetSize(btnAnuluj, new Size(112, 26));
+			SetName(btnAnuluj, "btnAnuluj");
+			SetText(btnAnuluj, "Zamknij");
+			SetFlatStyle(btnAnuluj, FlatStyle.System);
+			SetButtonDialogResult(btnAnuluj, DialogResult.Cancel);
+			SetTabIndex(btnAnuluj, 2);
+			toolTip1.SetToolTip(btnAnuluj, "Zamyka okno");
 			SetName(btnZapisz, "btnZapisz");
 			SetName(lblFVAT, "lblFVAT");
 			SetName(PREFVAT, "PREFVAT");
@@ -170,19 +170,19 @@ namespace sellarex
 			SetName(ZAPLACO, "ZAPLACO");
 			SetName(lblOPIS, "lblOPIS");
 			SetName(txtOPIS, "txtOPIS");
-			panel2.Controls.AddRange(new Control[] { Dt0FcmTgC, T6MweYVRl, btnZapisz, lblFVAT, PREFVAT, FVAT, ZAPLACO, lblOPIS, txtOPIS });
+			panel2.Controls.AddRange(new Control[] { btnDrukuj, btnAnuluj, btnZapisz, lblFVAT, PREFVAT, FVAT, ZAPLACO, lblOPIS, txtOPIS });
 
 			AutoScaleMode = AutoScaleMode.Font;
 			ClientSize = new Size(880, 560);
-			Controls.Add(ql1eJLX5V);
+			Controls.Add(dgvNaleznosci);
 			Controls.Add(panel2);
 			Controls.Add(tlpMain);
 			Controls.Add(panel1);
-			CancelButton = T6MweYVRl;
+			CancelButton = btnAnuluj;
 			MinimumSize = new Size(640, 400);
 			SetName(this, "frmNaleznosci");
 			SetText(this, "Należności");
-			((System.ComponentModel.ISupportInitialize)uJjMgVMYx).EndInit();
+			((System.ComponentModel.ISupportInitialize)pictureBox1).EndInit();
 			panel1.ResumeLayout(false);
 			tlpMain.ResumeLayout(false);
 			panel2.ResumeLayout(false);

@@ -25,8 +25,8 @@ namespace sellarex
             DataSetKWRep.DataTablePozycjeRow row;
             double w;
 
-            ql1eJLX5V.EndEdit();
-            foreach (DataGridViewRow r in ql1eJLX5V.Rows)
+            dgvNaleznosci.EndEdit();
+            foreach (DataGridViewRow r in dgvNaleznosci.Rows)
             {
                 if (r.Cells["U"].Value == null) { continue; }
                 if (!((bool)r.Cells["U"].Value)) { continue; }
@@ -43,8 +43,8 @@ namespace sellarex
 
             if (kwData.Pozycje.Rows.Count == 0)
             {
-                string tekst = Ft8x7cPHS.GetMessage(this.Name + ".Messages", "msgBrakPozycji");
-                string tytul = Ft8x7cPHS.GetCaption(this.Name + ".Messages", "msgUwaga");
+                string tekst = Flng.GetMessage(this.Name + ".Messages", "msgBrakPozycji");
+                string tytul = Flng.GetCaption(this.Name + ".Messages", "msgUwaga");
                 MessageBox.Show(tekst, tytul, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.Cursor = Cursors.Default;
                 return;
@@ -60,16 +60,16 @@ namespace sellarex
             #endregion
 
             #region Naglowek
-            rep.SetParameterValue("FIRMA", OwZ66Xagt);
-            rep.SetParameterValue("MIASTO-NI", yA6Uos1pt[0]);
-            rep.SetParameterValue("KOD1", yA6Uos1pt[1]);
-            rep.SetParameterValue("KOD2", yA6Uos1pt[2]);
-            rep.SetParameterValue("KOD3", yA6Uos1pt[3]);
+            rep.SetParameterValue("FIRMA", DBAppName);
+            rep.SetParameterValue("MIASTO-NI", ar_odbiorca[0]);
+            rep.SetParameterValue("KOD1", ar_odbiorca[1]);
+            rep.SetParameterValue("KOD2", ar_odbiorca[2]);
+            rep.SetParameterValue("KOD3", ar_odbiorca[3]);
             var n = new NumSlownie();
             rep.SetParameterValue("SLOWNIE", n.GetNumStr((double)nal));
             #endregion
 
-            var podglad = new FenleTor.frmRepPreview(Ft8x7cPHS);
+            var podglad = new FenleTor.frmRepPreview(Flng);
             this.Cursor = Cursors.Default;
             try
             {
@@ -90,8 +90,8 @@ namespace sellarex
         private void dGV_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             Color c1 = Color.Black; decimal kw = 0;
-            if (ql1eJLX5V["kwota", e.RowIndex].Value == DBNull.Value) { kw = 0; }
-            else { kw = (decimal)ql1eJLX5V["kwota", e.RowIndex].Value; }
+            if (dgvNaleznosci["kwota", e.RowIndex].Value == DBNull.Value) { kw = 0; }
+            else { kw = (decimal)dgvNaleznosci["kwota", e.RowIndex].Value; }
 
             if (kw == 30)
             {
@@ -107,12 +107,12 @@ namespace sellarex
             }
             else
             {
-                c1 = ql1eJLX5V.ForeColor;
+                c1 = dgvNaleznosci.ForeColor;
             }
 
             if (kw == 0)
             {
-                e.CellStyle.Font = czcionkaPogrubiona ?? (czcionkaPogrubiona = new Font(ql1eJLX5V.Font, FontStyle.Bold));
+                e.CellStyle.Font = czcionkaPogrubiona ?? (czcionkaPogrubiona = new Font(dgvNaleznosci.Font, FontStyle.Bold));
             }
             e.CellStyle.ForeColor = c1;
         }
@@ -120,16 +120,16 @@ namespace sellarex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbUzytkownicy_SelectedIndexChanged(object sender, EventArgs e)
         {
-            DataView filterExpresion = (DataView)ql1eJLX5V.DataSource;
+            DataView filterExpresion = (DataView)dgvNaleznosci.DataSource;
             if (filterExpresion == null) { return; }
 
-            if (hITP7jAVC.SelectedIndex == -1 || hITP7jAVC.SelectedValue == System.DBNull.Value || hITP7jAVC.SelectedValue.Equals(""))
+            if (cboODBIORCY.SelectedIndex == -1 || cboODBIORCY.SelectedValue == System.DBNull.Value || cboODBIORCY.SelectedValue.Equals(""))
             {
                 filterExpresion.RowFilter = "";
             }
             else
             {
-                filterExpresion.RowFilter = "Uzytkownik= " + hITP7jAVC.SelectedValue.ToString();
+                filterExpresion.RowFilter = "Uzytkownik= " + cboODBIORCY.SelectedValue.ToString();
             }
         }
     }

@@ -80,12 +80,12 @@ namespace EVLEVIAKatalog.Tests
 		{
 			using (frmNaleznosci f = Okno("1", "1"))
 			{
-				ComboBox c = Pole<ComboBox>(f, "hITP7jAVC");
+				ComboBox c = Pole<ComboBox>(f, "cboODBIORCY");
 				Assert.Equal("1", c.SelectedValue);
 				Assert.False(c.Enabled);
-				Assert.Equal(new[] { "FV 1/2024", "FV 9/2024" }, Idy(Pole<DataGridView>(f, "ql1eJLX5V")));
-				Assert.Equal("Auto-Części Test", Pole<Label>(f, "mXpO4WjjW").Text);
-				Assert.Equal("00-950 Warszawa", Pole<Label>(f, "z4n40tRMM").Text);
+				Assert.Equal(new[] { "FV 1/2024", "FV 9/2024" }, Idy(Pole<DataGridView>(f, "dgvNaleznosci")));
+				Assert.Equal("Auto-Części Test", Pole<Label>(f, "lblKlientNazwa").Text);
+				Assert.Equal("00-950 Warszawa", Pole<Label>(f, "lblKlientMiasto").Text);
 			}
 		}
 
@@ -94,15 +94,15 @@ namespace EVLEVIAKatalog.Tests
 		{
 			using (frmNaleznosci f = Okno("2", "1"))
 			{
-				ComboBox c = Pole<ComboBox>(f, "hITP7jAVC");
-				DataGridView g = Pole<DataGridView>(f, "ql1eJLX5V");
+				ComboBox c = Pole<ComboBox>(f, "cboODBIORCY");
+				DataGridView g = Pole<DataGridView>(f, "dgvNaleznosci");
 				Assert.Equal(4, g.Rows.Count);
 				c.SelectedIndex = 2;
 				Assert.Equal(new[] { "FV 7/2024", "FV 11/2024" }, Idy(g));
 				c.SelectedIndex = 0;
 				Assert.Equal(4, g.Rows.Count);
 				// odbiorca bez kodu albo bez opisu nie bierze ich z poprzedniego wiersza
-				frmNaleznosci.slcV6aEUlFc2bPCgRB[] o = c.Items.Cast<frmNaleznosci.slcV6aEUlFc2bPCgRB>().ToArray();
+				frmNaleznosci.OdbiorcaItem[] o = c.Items.Cast<frmNaleznosci.OdbiorcaItem>().ToArray();
 				Assert.Equal(new[] { "", "1", "2", "", "3" }, o.Select(x => x.OdbiorcaKod));
 				Assert.Equal(new[] { "", "Centrala", "Oddział Radom", "Oddział Kielce", "" }, o.Select(x => x.ODBIORCA));
 			}
@@ -113,7 +113,7 @@ namespace EVLEVIAKatalog.Tests
 		{
 			using (frmNaleznosci f = Okno("2", "1"))
 			{
-				DataGridView g = Pole<DataGridView>(f, "ql1eJLX5V");
+				DataGridView g = Pole<DataGridView>(f, "dgvNaleznosci");
 				int kol = g.Columns["ID"].Index;
 				Color[] kolory = new Color[4];
 				bool[] pogrubione = new bool[4];
@@ -139,7 +139,7 @@ namespace EVLEVIAKatalog.Tests
 			List<KeyValuePair<string, double>> pozycje = new List<KeyValuePair<string, double>>();
 			using (frmNaleznosci f = Okno("2", "1"))
 			{
-				DataGridView g = Pole<DataGridView>(f, "ql1eJLX5V");
+				DataGridView g = Pole<DataGridView>(f, "dgvNaleznosci");
 				g.Rows[0].Cells["U"].Value = true;
 				g.Rows[1].Cells["U"].Value = true;
 				using (new Okienka(typeof(FenleTor.frmRepPreview), p => {
@@ -150,7 +150,7 @@ namespace EVLEVIAKatalog.Tests
 						pozycje.Add(new KeyValuePair<string, double>((string)r["ID"], (double)r["Wartosc"]));
 					p.Close();
 				}))
-					Wywolaj(Pole<Button>(f, "Dt0FcmTgC"), typeof(Button), "OnClick", EventArgs.Empty);
+					Wywolaj(Pole<Button>(f, "btnDrukuj"), typeof(Button), "OnClick", EventArgs.Empty);
 			}
 			Assert.Equal(new[] { new KeyValuePair<string, double>("FV 1/2024", 1230.5), new KeyValuePair<string, double>("FV 7/2024", 200.0) }, pozycje);
 			Dictionary<string, string> p2 = parametry.ToDictionary(a => a[0], a => a[1]);
@@ -169,7 +169,7 @@ namespace EVLEVIAKatalog.Tests
 			using (frmNaleznosci f = Okno("2", "1"))
 			using (Okienka o = new Okienka(typeof(FenleTor.frmRepPreview), p => { podglad = true; p.Close(); }))
 			{
-				Wywolaj(Pole<Button>(f, "Dt0FcmTgC"), typeof(Button), "OnClick", EventArgs.Empty);
+				Wywolaj(Pole<Button>(f, "btnDrukuj"), typeof(Button), "OnClick", EventArgs.Empty);
 				Assert.Single(o.Teksty);
 			}
 			Assert.False(podglad);
