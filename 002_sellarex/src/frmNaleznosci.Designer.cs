@@ -57,44 +57,44 @@ namespace sellarex
 			ZAPLACO = new TextBox();
 			lblOPIS = new Label();
 			txtOPIS = new TextBox();
-			SuspendControlLayout(panel1);
-			SuspendPanelLayout(tlpMain);
-			SuspendControlLayout(panel2);
-			BeginInitialization(pictureBox1);
+			panel1.SuspendLayout();
+			tlpMain.SuspendLayout();
+			panel2.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)pictureBox1).BeginInit();
 			SuspendLayout();
 
 			// nagłówek: obrazek i tytuł
-			SetDock(panel1, DockStyle.Top);
-			SetSize(panel1, new Size(880, 56));
-			SetName(panel1, "panel1");
-			SetLocation(pictureBox1, new Point(8, 4));
-			SetSize(pictureBox1, new Size(48, 48));
+			panel1.Dock = DockStyle.Top;
+			panel1.Size = new Size(880, 56);
+			panel1.Name = "panel1";
+			pictureBox1.Location = new Point(8, 4);
+			pictureBox1.Size = new Size(48, 48);
 			pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
-			SetName(pictureBox1, "pictureBox1");
-			SetLocation(lblFrmTitle, new Point(64, 4));
-			SetSize(lblFrmTitle, new Size(600, 48));
-			SetLabelTextAlign(lblFrmTitle, ContentAlignment.MiddleLeft);
-			SetName(lblFrmTitle, "lblFrmTitle");
-			SetText(lblFrmTitle, "Należności");
+			pictureBox1.Name = "pictureBox1";
+			lblFrmTitle.Location = new Point(64, 4);
+			lblFrmTitle.Size = new Size(600, 48);
+			lblFrmTitle.TextAlign = ContentAlignment.MiddleLeft;
+			lblFrmTitle.Name = "lblFrmTitle";
+			lblFrmTitle.Text = "Należności";
 			panel1.Controls.Add(pictureBox1);
 			panel1.Controls.Add(lblFrmTitle);
 
 			// dane klienta (lewo), salda i termin płatności (prawo)
-			SetDock(tlpMain, DockStyle.Top);
-			SetSize(tlpMain, new Size(880, 140));
-			SetName(tlpMain, "tlpMain");
-			SetColumnCount(tlpMain, 4);
-			AddColumnStyle(GetColumnStyles(tlpMain), new ColumnStyle(SizeType.Absolute, 110f));
-			AddColumnStyle(GetColumnStyles(tlpMain), new ColumnStyle(SizeType.Percent, 100f));
-			AddColumnStyle(GetColumnStyles(tlpMain), new ColumnStyle(SizeType.Absolute, 200f));
-			AddColumnStyle(GetColumnStyles(tlpMain), new ColumnStyle(SizeType.Absolute, 140f));
-			SetRowCount(tlpMain, 5);
+			tlpMain.Dock = DockStyle.Top;
+			tlpMain.Size = new Size(880, 140);
+			tlpMain.Name = "tlpMain";
+			tlpMain.ColumnCount = 4;
+			tlpMain.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 110f));
+			tlpMain.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
+			tlpMain.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 200f));
+			tlpMain.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 140f));
+			tlpMain.RowCount = 5;
 			for (int i = 0; i < 5; i++)
-				AddRowStyle(GetRowStyles(tlpMain), new RowStyle(SizeType.Absolute, 26f));
-			Control[] kol0 = { lblKlient, null, null, null, lblOdbiorca };
+				tlpMain.RowStyles.Add(new RowStyle(SizeType.Absolute, 26f));
+			Label[] kol0 = { lblKlient, null, null, null, lblOdbiorca };
 			Control[] kol1 = { lblKlientKod, lblKlientNazwa, lblKlientAdres, lblKlientMiasto, cboODBIORCY };
-			Control[] kol2 = { lblKWOTA, lblPrzet, lblPrzet07, lblPrzet30, lblTERMPLAT };
-			Control[] kol3 = { txtKWOTA, txtPrzet, txtPrzet07, txtPrzet30, TERMPLAT };
+			Label[] kol2 = { lblKWOTA, lblPrzet, lblPrzet07, lblPrzet30, lblTERMPLAT };
+			TextBox[] kol3 = { txtKWOTA, txtPrzet, txtPrzet07, txtPrzet30, TERMPLAT };
 			string[] nazwy0 = { "lblKlient", null, null, null, "lblOdbiorca" };
 			string[] nazwy1 = { "lblKlientKod", "lblKlientNazwa", "lblKlientAdres", "lblKlientMiasto", "cboODBIORCY" };
 			string[] nazwy2 = { "lblKWOTA", "lblPrzet", "lblPrzet07", "lblPrzet30", "lblTERMPLAT" };
@@ -104,29 +104,29 @@ namespace sellarex
 			{
 				if (kol0[i] != null)
 				{
-					SetDock(kol0[i], DockStyle.Fill);
-					SetLabelTextAlign(kol0[i], ContentAlignment.MiddleLeft);
-					SetName(kol0[i], nazwy0[i]);
-					AddPanelControl(GetPanelControls(tlpMain), kol0[i], 0, i);
+					kol0[i].Dock = DockStyle.Fill;
+					kol0[i].TextAlign = ContentAlignment.MiddleLeft;
+					kol0[i].Name = nazwy0[i];
+					tlpMain.Controls.Add(kol0[i], 0, i);
 				}
-				SetDock(kol1[i], DockStyle.Fill);
+				kol1[i].Dock = DockStyle.Fill;
 				if (kol1[i] is Label)
-					SetLabelTextAlign(kol1[i], ContentAlignment.MiddleLeft);
-				SetName(kol1[i], nazwy1[i]);
-				AddPanelControl(GetPanelControls(tlpMain), kol1[i], 1, i);
-				SetDock(kol2[i], DockStyle.Fill);
-				SetLabelTextAlign(kol2[i], ContentAlignment.MiddleRight);
-				SetName(kol2[i], nazwy2[i]);
-				SetText(kol2[i], teksty2[i]);
-				AddPanelControl(GetPanelControls(tlpMain), kol2[i], 2, i);
-				SetDock(kol3[i], DockStyle.Fill);
-				SetTextBoxReadOnly(kol3[i], true);
-				SetTextBoxTextAlign(kol3[i], HorizontalAlignment.Right);
-				SetName(kol3[i], nazwy3[i]);
-				AddPanelControl(GetPanelControls(tlpMain), kol3[i], 3, i);
+					((Label)kol1[i]).TextAlign = ContentAlignment.MiddleLeft;
+				kol1[i].Name = nazwy1[i];
+				tlpMain.Controls.Add(kol1[i], 1, i);
+				kol2[i].Dock = DockStyle.Fill;
+				kol2[i].TextAlign = ContentAlignment.MiddleRight;
+				kol2[i].Name = nazwy2[i];
+				kol2[i].Text = teksty2[i];
+				tlpMain.Controls.Add(kol2[i], 2, i);
+				kol3[i].Dock = DockStyle.Fill;
+				kol3[i].ReadOnly = true;
+				kol3[i].TextAlign = HorizontalAlignment.Right;
+				kol3[i].Name = nazwy3[i];
+				tlpMain.Controls.Add(kol3[i], 3, i);
 			}
-			SetText(lblKlient, "Klient:");
-			SetText(lblOdbiorca, "Odbiorca:");
+			lblKlient.Text = "Klient:";
+			lblOdbiorca.Text = "Odbiorca:";
 			cboODBIORCY.DropDownStyle = ComboBoxStyle.DropDownList;
 			cboODBIORCY.SelectedIndexChanged += cmbUzytkownicy_SelectedIndexChanged;
 			toolTip1.SetToolTip(txtKWOTA, "Saldo należności klienta");
@@ -135,41 +135,41 @@ namespace sellarex
 			toolTip1.SetToolTip(txtPrzet30, "Suma należności ponad 30 dni po terminie");
 
 			// lista należności
-			SetDock(dgvNaleznosci, DockStyle.Fill);
-			SetName(dgvNaleznosci, "dgvNaleznosci");
-			SetRowHeight(GetRowTemplate(dgvNaleznosci), 20);
-			SetTabIndex(dgvNaleznosci, 0);
+			dgvNaleznosci.Dock = DockStyle.Fill;
+			dgvNaleznosci.Name = "dgvNaleznosci";
+			dgvNaleznosci.RowTemplate.Height = 20;
+			dgvNaleznosci.TabIndex = 0;
 			dgvNaleznosci.CellFormatting += dGV_CellFormatting;
 
 			// przyciski i ukryte pola zapisu
-			SetDock(panel2, DockStyle.Bottom);
-			SetSize(panel2, new Size(880, 40));
-			SetName(panel2, "panel2");
-			SetAnchor(btnDrukuj, AnchorStyles.Top | AnchorStyles.Right);
-			SetLocation(btnDrukuj, new Point(640, 8));
-			SetSize(btnDrukuj, new Size(112, 26));
-			SetName(btnDrukuj, "btnDrukuj");
-			SetText(btnDrukuj, "Drukuj KW");
-			SetFlatStyle(btnDrukuj, FlatStyle.System);
-			SetTabIndex(btnDrukuj, 1);
+			panel2.Dock = DockStyle.Bottom;
+			panel2.Size = new Size(880, 40);
+			panel2.Name = "panel2";
+			btnDrukuj.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			btnDrukuj.Location = new Point(640, 8);
+			btnDrukuj.Size = new Size(112, 26);
+			btnDrukuj.Name = "btnDrukuj";
+			btnDrukuj.Text = "Drukuj KW";
+			btnDrukuj.FlatStyle = FlatStyle.System;
+			btnDrukuj.TabIndex = 1;
 			toolTip1.SetToolTip(btnDrukuj, "Drukuje dowód KW dla zaznaczonych pozycji");
 			btnDrukuj.Click += btnDrukuj_Click;
-			SetAnchor(btnAnuluj, AnchorStyles.Top | AnchorStyles.Right);
-			SetLocation(btnAnuluj, new Point(760, 8));
-			SetSize(btnAnuluj, new Size(112, 26));
-			SetName(btnAnuluj, "btnAnuluj");
-			SetText(btnAnuluj, "Zamknij");
-			SetFlatStyle(btnAnuluj, FlatStyle.System);
-			SetButtonDialogResult(btnAnuluj, DialogResult.Cancel);
-			SetTabIndex(btnAnuluj, 2);
+			btnAnuluj.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			btnAnuluj.Location = new Point(760, 8);
+			btnAnuluj.Size = new Size(112, 26);
+			btnAnuluj.Name = "btnAnuluj";
+			btnAnuluj.Text = "Zamknij";
+			btnAnuluj.FlatStyle = FlatStyle.System;
+			btnAnuluj.DialogResult = DialogResult.Cancel;
+			btnAnuluj.TabIndex = 2;
 			toolTip1.SetToolTip(btnAnuluj, "Zamyka okno");
-			SetName(btnZapisz, "btnZapisz");
-			SetName(lblFVAT, "lblFVAT");
-			SetName(PREFVAT, "PREFVAT");
-			SetName(FVAT, "FVAT");
-			SetName(ZAPLACO, "ZAPLACO");
-			SetName(lblOPIS, "lblOPIS");
-			SetName(txtOPIS, "txtOPIS");
+			btnZapisz.Name = "btnZapisz";
+			lblFVAT.Name = "lblFVAT";
+			PREFVAT.Name = "PREFVAT";
+			FVAT.Name = "FVAT";
+			ZAPLACO.Name = "ZAPLACO";
+			lblOPIS.Name = "lblOPIS";
+			txtOPIS.Name = "txtOPIS";
 			panel2.Controls.AddRange(new Control[] { btnDrukuj, btnAnuluj, btnZapisz, lblFVAT, PREFVAT, FVAT, ZAPLACO, lblOPIS, txtOPIS });
 
 			AutoScaleMode = AutoScaleMode.Font;
@@ -180,8 +180,8 @@ namespace sellarex
 			Controls.Add(panel1);
 			CancelButton = btnAnuluj;
 			MinimumSize = new Size(640, 400);
-			SetName(this, "frmNaleznosci");
-			SetText(this, "Należności");
+			Name = "frmNaleznosci";
+			Text = "Należności";
 			((System.ComponentModel.ISupportInitialize)pictureBox1).EndInit();
 			panel1.ResumeLayout(false);
 			tlpMain.ResumeLayout(false);
