@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using quoteinsc;
 using FenleTor;
 using System.Collections.Generic;
 using csUtility;
@@ -96,7 +95,7 @@ public partial class frmFaktury : Form
         DataGridViewTextBoxColumn8.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
         DataGridViewTextBoxColumn8.ReadOnly = true;
 
-        xypH7r09Wk.Columns.AddRange([DataGridViewTextBoxColumn,
+        dataGridViewInvoices.Columns.AddRange([DataGridViewTextBoxColumn,
             DataGridViewTextBoxColumn2,
             DataGridViewTextBoxColumn3,
             DataGridViewTextBoxColumn4,
@@ -110,47 +109,47 @@ public partial class frmFaktury : Form
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void ApplyLanguage()
     {
-        if (Smo1Sx0CGx != null)
+        if (m_cLng != null)
         {
-            xypH7r09Wk.Font = Smo1Sx0CGx.Font;
+            dataGridViewInvoices.Font = m_cLng.Font;
         }
 
-        xypH7r09Wk.Columns[StringTable.GetString(3742)].HeaderText = GetColumnText(StringTable.GetString(1770), StringTable.GetString(3728));
-        xypH7r09Wk.Columns[StringTable.GetString(3770)].HeaderText = GetColumnText(StringTable.GetString(1806), StringTable.GetString(3750));
-        xypH7r09Wk.Columns[StringTable.GetString(3806)].HeaderText = GetColumnText(StringTable.GetString(1842), StringTable.GetString(3788));
-        xypH7r09Wk.Columns[StringTable.GetString(3824)].HeaderText = GetColumnText(StringTable.GetString(1878), StringTable.GetString(1432));
-        xypH7r09Wk.Columns[StringTable.GetString(3870)].HeaderText = GetColumnText(StringTable.GetString(1914), StringTable.GetString(1484));
-        xypH7r09Wk.Columns[StringTable.GetString(3906)].HeaderText = GetColumnText(StringTable.GetString(1950), StringTable.GetString(3886));
-        xypH7r09Wk.Columns[StringTable.GetString(3930)].HeaderText = GetColumnText(StringTable.GetString(1986), StringTable.GetString(3914));
-        xypH7r09Wk.Columns[StringTable.GetString(3984)].HeaderText = GetColumnText(StringTable.GetString(2022), StringTable.GetString(3948));
+        dataGridViewInvoices.Columns[StringTable.GetString(3742)].HeaderText = GetColumnText(StringTable.GetString(1770), StringTable.GetString(3728));
+        dataGridViewInvoices.Columns[StringTable.GetString(3770)].HeaderText = GetColumnText(StringTable.GetString(1806), StringTable.GetString(3750));
+        dataGridViewInvoices.Columns[StringTable.GetString(3806)].HeaderText = GetColumnText(StringTable.GetString(1842), StringTable.GetString(3788));
+        dataGridViewInvoices.Columns[StringTable.GetString(3824)].HeaderText = GetColumnText(StringTable.GetString(1878), StringTable.GetString(1432));
+        dataGridViewInvoices.Columns[StringTable.GetString(3870)].HeaderText = GetColumnText(StringTable.GetString(1914), StringTable.GetString(1484));
+        dataGridViewInvoices.Columns[StringTable.GetString(3906)].HeaderText = GetColumnText(StringTable.GetString(1950), StringTable.GetString(3886));
+        dataGridViewInvoices.Columns[StringTable.GetString(3930)].HeaderText = GetColumnText(StringTable.GetString(1986), StringTable.GetString(3914));
+        dataGridViewInvoices.Columns[StringTable.GetString(3984)].HeaderText = GetColumnText(StringTable.GetString(2022), StringTable.GetString(3948));
     }
 
     private string GetColumnText(string keySuffix, string defaultText)
     {
-        if (Smo1Sx0CGx == null)
+        if (m_cLng == null)
         {
             return defaultText;
         }
 
-        return Smo1Sx0CGx.GetText(Name + keySuffix, defaultText);
+        return m_cLng.GetText(Name + keySuffix, defaultText);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void SetColumnFillWeights()
     {
-        xypH7r09Wk.Columns[StringTable.GetString(3742)].FillWeight = 50f;
-        xypH7r09Wk.Columns[StringTable.GetString(3770)].FillWeight = 50f;
-        xypH7r09Wk.Columns[StringTable.GetString(3806)].FillWeight = 40f;
-        xypH7r09Wk.Columns[StringTable.GetString(3824)].FillWeight = 60f;
-        xypH7r09Wk.Columns[StringTable.GetString(3870)].FillWeight = 60f;
-        xypH7r09Wk.Columns[StringTable.GetString(3906)].FillWeight = 215f;
-        xypH7r09Wk.Columns[StringTable.GetString(3930)].FillWeight = 30f;
-        xypH7r09Wk.Columns[StringTable.GetString(3984)].FillWeight = 40f;
+        dataGridViewInvoices.Columns[StringTable.GetString(3742)].FillWeight = 50f;
+        dataGridViewInvoices.Columns[StringTable.GetString(3770)].FillWeight = 50f;
+        dataGridViewInvoices.Columns[StringTable.GetString(3806)].FillWeight = 40f;
+        dataGridViewInvoices.Columns[StringTable.GetString(3824)].FillWeight = 60f;
+        dataGridViewInvoices.Columns[StringTable.GetString(3870)].FillWeight = 60f;
+        dataGridViewInvoices.Columns[StringTable.GetString(3906)].FillWeight = 215f;
+        dataGridViewInvoices.Columns[StringTable.GetString(3930)].FillWeight = 30f;
+        dataGridViewInvoices.Columns[StringTable.GetString(3984)].FillWeight = 40f;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void ClearGrid()
     {
-        xypH7r09Wk.DataSource = null;
+        dataGridViewInvoices.DataSource = null;
     }
 }

@@ -5,10 +5,6 @@ namespace sellarex
 
     public partial class frmFaktury : Form
     {
-        // Drugie nazwy siatki faktur i obiektu językowego (pliki .2, .3 i Designer)
-        private DataGridView xypH7r09Wk { get { return dataGridViewInvoices; } }
-        private FenleTor.clsLngForm Smo1Sx0CGx { get { return m_cLng; } }
-
         private System.Windows.Forms.Button buttonEksportXML;
         private System.Windows.Forms.Button buttonEksportOptima;
         private System.Windows.Forms.Button buttonEksportENOVA;
@@ -53,7 +49,7 @@ namespace sellarex
             this.labelCounterInvoices = new System.Windows.Forms.Label();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.dataGridViewInvoices = new System.Windows.Forms.DataGridView();
-            this.Y30HYmR1Um = new System.Windows.Forms.DataGridView();
+            this.dataGridViewDetails = new System.Windows.Forms.DataGridView();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.cmPrintMenu = new System.Windows.Forms.ContextMenu();
             this.miPrnFVS = new System.Windows.Forms.MenuItem();
@@ -207,15 +203,15 @@ namespace sellarex
             this.splitContainer1.Name = "splitContainer1";
             this.splitContainer1.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer1.Panel1.Controls.Add(this.dataGridViewInvoices);
-            this.splitContainer1.Panel2.Controls.Add(this.Y30HYmR1Um);
+            this.splitContainer1.Panel2.Controls.Add(this.dataGridViewDetails);
             this.splitContainer1.SplitterDistance = 260;
             this.dataGridViewInvoices.AutoGenerateColumns = false;
             this.dataGridViewInvoices.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridViewInvoices.Name = "dataGridViewInvoices";
             this.dataGridViewInvoices.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.InvoicesGrid_CellClick);
-            this.Y30HYmR1Um.AutoGenerateColumns = false;
-            this.Y30HYmR1Um.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.Y30HYmR1Um.Name = "dataGridViewDetails";
+            this.dataGridViewDetails.AutoGenerateColumns = false;
+            this.dataGridViewDetails.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridViewDetails.Name = "dataGridViewDetails";
             //
             // cmPrintMenu
             //
@@ -259,7 +255,7 @@ namespace sellarex
             this.ResumeLayout(false);
         }
 
-        // Kolumny siatki faktur: kolumny, nagłówki w języku, szerokości (.2)
+        // Kolumny siatki faktur: kolumny, nagłówki w języku, szerokości
         private void CreateInvoiceColumns()
         {
             InitializeGridColumns();
@@ -267,13 +263,9 @@ namespace sellarex
             SetColumnFillWeights();
         }
 
-        private void InitializeDetailsGrid() { InitGrid(); }
-
-        private void rgq1BEPrbr() { SetDetailsColumnWeights(); }
-
         private void ApplyGridColors()
         {
-            foreach (DataGridView dgv in new DataGridView[] { xypH7r09Wk, Y30HYmR1Um })
+            foreach (DataGridView dgv in new DataGridView[] { dataGridViewInvoices, dataGridViewDetails })
             {
                 dgv.BackgroundColor = m_ColorBackground;
                 dgv.GridColor = m_ColorGridLine;
@@ -313,7 +305,7 @@ namespace sellarex
             else
             {
                 m_dvFaktury.Sort = Resources.StringTable.GetString(3870) + ", " + Resources.StringTable.GetString(3742);
-                xypH7r09Wk.DataSource = m_dvFaktury;
+                dataGridViewInvoices.DataSource = m_dvFaktury;
             }
             panel9.Enabled = m_dvFaktury != null && m_dvFaktury.Count > 0;
             SetFilter(textBoxFilterInvoice.Text);
@@ -328,7 +320,7 @@ namespace sellarex
             m_dvPozycje = m_DataSet.Tables.Contains("pozycje")
                 ? new System.Data.DataView(m_DataSet.Tables["pozycje"], warunek, Resources.StringTable.GetString(4006), System.Data.DataViewRowState.CurrentRows)
                 : null;
-            Y30HYmR1Um.DataSource = m_dvPozycje;
+            dataGridViewDetails.DataSource = m_dvPozycje;
         }
 
         // Filtr listy faktur: numer, dokument, magazyn, odbiorca, waluta zawierające tekst
@@ -409,7 +401,7 @@ namespace sellarex
         private void buttonEksportXML_Click(object sender, System.EventArgs e)
         {
             if (WybranaFaktura() && m_dvPozycje != null)
-                Q6C1mnb1Or(m_dvFaktura, m_dvPozycje);
+                ExportInvoiceToXml(m_dvFaktura, m_dvPozycje);
         }
 
         private void buttonEksportOptima_Click(object sender, System.EventArgs e)

@@ -9,7 +9,7 @@ namespace sellarex
     public partial class frmFaktury : System.Windows.Forms.Form
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void Q6C1mnb1Or(System.Data.DataView invoices, System.Data.DataView items)
+        private void ExportInvoiceToXml(System.Data.DataView invoices, System.Data.DataView items)
         {
             if (invoices.Count == 0)
             {
@@ -21,10 +21,10 @@ namespace sellarex
             }
 
             System.Windows.Forms.SaveFileDialog dialog = new System.Windows.Forms.SaveFileDialog();
-            GoxW6qwOKGcRTkXNAJ5(dialog, StringTable.GetString(5740));
-            Q6uu33wlNJTIT07uH3V(dialog, StringTable.GetString(5750));
+            dialog.DefaultExt = StringTable.GetString(5740);
+            dialog.Filter = StringTable.GetString(5750);
             dialog.ShowDialog();
-            string fileName = (string)dialog.FileName;
+            string fileName = dialog.FileName;
             if (fileName.Length == 0)
             {
                 return;
@@ -65,8 +65,8 @@ namespace sellarex
             itemsTable.Columns.Add(StringTable.GetString(6354), Type.GetType(StringTable.GetString(5842)));
             itemsTable.Columns.Add(StringTable.GetString(6364), Type.GetType(StringTable.GetString(5842)));
 
-            System.Data.DataRow headerRow = (System.Data.DataRow)headerTable.NewRow();
-            NiBlOewyjocQejNp7gu(headerRow);
+            System.Data.DataRow headerRow = headerTable.NewRow();
+            headerRow.BeginEdit();
             headerRow[StringTable.GetString(5818)] = invoices[0][StringTable.GetString(6380)];
             headerRow[StringTable.GetString(5872)] = invoices[0][StringTable.GetString(5872)];
             headerRow[StringTable.GetString(5896)] = "";
@@ -78,20 +78,20 @@ namespace sellarex
             headerRow[StringTable.GetString(6064)] = invoices[0][StringTable.GetString(6064)];
             headerRow[StringTable.GetString(6078)] = invoices[0][StringTable.GetString(6078)];
             headerRow[StringTable.GetString(6092)] = invoices[0][StringTable.GetString(6092)];
-            headerRow[StringTable.GetString(6106)] = (object)0d;
+            headerRow[StringTable.GetString(6106)] = 0d;
             headerRow[StringTable.GetString(6124)] = invoices[0][StringTable.GetString(6078)];
-            headerRow[StringTable.GetString(6140)] = (object)0d;
+            headerRow[StringTable.GetString(6140)] = 0d;
             headerRow[StringTable.GetString(6160)] = invoices[0][StringTable.GetString(6396)];
-            BmuSiKw1hWFif4NoWw7(headerRow);
+            headerRow.EndEdit();
             headerTable.Rows.Add(headerRow);
 
             for (int index = 0; index < items.Count; index++)
             {
-                System.Data.DataRow itemRow = (System.Data.DataRow)itemsTable.NewRow();
+                System.Data.DataRow itemRow = itemsTable.NewRow();
                 itemRow[StringTable.GetString(5678)] = items[index][StringTable.GetString(5678)];
                 itemRow[StringTable.GetString(6194)] = "";
-                itemRow[StringTable.GetString(6212)] = (object)0;
-                itemRow[StringTable.GetString(6230)] = (object)0;
+                itemRow[StringTable.GetString(6212)] = 0;
+                itemRow[StringTable.GetString(6230)] = 0;
                 itemRow[StringTable.GetString(6248)] = "";
                 itemRow[StringTable.GetString(6262)] = items[index][StringTable.GetString(6422)];
                 itemRow[StringTable.GetString(6278)] = "";
@@ -100,7 +100,7 @@ namespace sellarex
                 itemRow[StringTable.GetString(6318)] = items[index][StringTable.GetString(6454)];
                 itemRow[StringTable.GetString(6332)] = items[index][StringTable.GetString(6464)];
                 itemRow[StringTable.GetString(6344)] = items[index][StringTable.GetString(6344)];
-                if (items[index][StringTable.GetString(6482)] == (object)System.DBNull.Value)
+                if (items[index][StringTable.GetString(6482)] == System.DBNull.Value)
                 {
                     itemRow[StringTable.GetString(6354)] = "";
                 }
@@ -114,10 +114,5 @@ namespace sellarex
 
             dataSet.WriteXml(fileName, System.Data.XmlWriteMode.WriteSchema);
         }
-
-        private static void GoxW6qwOKGcRTkXNAJ5(System.Windows.Forms.SaveFileDialog dialog, string ext) { dialog.DefaultExt = ext; }
-        private static void Q6uu33wlNJTIT07uH3V(System.Windows.Forms.SaveFileDialog dialog, string filtr) { dialog.Filter = filtr; }
-        private static void NiBlOewyjocQejNp7gu(System.Data.DataRow row) { row.BeginEdit(); }
-        private static void BmuSiKw1hWFif4NoWw7(System.Data.DataRow row) { row.EndEdit(); }
     }
 }

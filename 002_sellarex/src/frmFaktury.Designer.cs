@@ -5,29 +5,29 @@ namespace sellarex
 {
     public partial class frmFaktury : Form
     {
-        void InitGrid()
+        void InitializeDetailsGrid()
         {
-            Y30HYmR1Um.SuspendLayout();
-            Y30HYmR1Um.ReadOnly = true;
-            Y30HYmR1Um.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            Y30HYmR1Um.AllowUserToAddRows = false;
-            Y30HYmR1Um.AllowUserToDeleteRows = false;
-            if (Smo1Sx0CGx != null)
+            dataGridViewDetails.SuspendLayout();
+            dataGridViewDetails.ReadOnly = true;
+            dataGridViewDetails.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            dataGridViewDetails.AllowUserToAddRows = false;
+            dataGridViewDetails.AllowUserToDeleteRows = false;
+            if (m_cLng != null)
             {
-                Y30HYmR1Um.DefaultCellStyle.Font = Smo1Sx0CGx.CellFont;
-                Y30HYmR1Um.ColumnHeadersDefaultCellStyle.Font = Smo1Sx0CGx.HeaderFont;
-                Y30HYmR1Um.BackgroundColor = Smo1Sx0CGx.BackColor;
-                Y30HYmR1Um.GridColor = Smo1Sx0CGx.GridColor;
+                dataGridViewDetails.DefaultCellStyle.Font = m_cLng.CellFont;
+                dataGridViewDetails.ColumnHeadersDefaultCellStyle.Font = m_cLng.HeaderFont;
+                dataGridViewDetails.BackgroundColor = m_cLng.BackColor;
+                dataGridViewDetails.GridColor = m_cLng.GridColor;
             }
-            Y30HYmR1Um.RowHeadersVisible = false;
-            Y30HYmR1Um.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            Y30HYmR1Um.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            Y30HYmR1Um.AllowUserToResizeRows = false;
-            Y30HYmR1Um.RowsDefaultCellStyle.WrapMode = DataGridViewTriState.False;
+            dataGridViewDetails.RowHeadersVisible = false;
+            dataGridViewDetails.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            dataGridViewDetails.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            dataGridViewDetails.AllowUserToResizeRows = false;
+            dataGridViewDetails.RowsDefaultCellStyle.WrapMode = DataGridViewTriState.False;
             CreateColumns();
             SetColumnHeaders();
-            rgq1BEPrbr();
-            Y30HYmR1Um.ResumeLayout();
+            SetDetailsColumnWeights();
+            dataGridViewDetails.ResumeLayout();
         }
 
         void CreateColumns()
@@ -91,48 +91,48 @@ namespace sellarex
             column7.DefaultCellStyle.NullValue = Resources.StringTable.GetString(1646);
             column7.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
-            Y30HYmR1Um.Columns.AddRange(new DataGridViewColumn[] { column1, column2, column3, column4, column5, column6, column7 });
+            dataGridViewDetails.Columns.AddRange(new DataGridViewColumn[] { column1, column2, column3, column4, column5, column6, column7 });
         }
 
         void SetColumnHeaders()
         {
-            if (Smo1Sx0CGx != null)
-                Y30HYmR1Um.Font = Smo1Sx0CGx.Font;
+            if (m_cLng != null)
+                dataGridViewDetails.Font = m_cLng.Font;
 
-            if (Smo1Sx0CGx != null)
-                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4006)].HeaderText = Smo1Sx0CGx.GetText(Name + Resources.StringTable.GetString(4246), Resources.StringTable.GetString(3998));
+            if (m_cLng != null)
+                dataGridViewDetails.Columns[Resources.StringTable.GetString(4006)].HeaderText = m_cLng.GetText(Name + Resources.StringTable.GetString(4246), Resources.StringTable.GetString(3998));
             else
-                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4006)].HeaderText = Resources.StringTable.GetString(3998);
+                dataGridViewDetails.Columns[Resources.StringTable.GetString(4006)].HeaderText = Resources.StringTable.GetString(3998);
 
-            if (Smo1Sx0CGx != null)
-                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4030)].HeaderText = Smo1Sx0CGx.GetText(Name + Resources.StringTable.GetString(4294), Resources.StringTable.GetString(4014));
+            if (m_cLng != null)
+                dataGridViewDetails.Columns[Resources.StringTable.GetString(4030)].HeaderText = m_cLng.GetText(Name + Resources.StringTable.GetString(4294), Resources.StringTable.GetString(4014));
             else
-                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4030)].HeaderText = Resources.StringTable.GetString(4014);
+                dataGridViewDetails.Columns[Resources.StringTable.GetString(4030)].HeaderText = Resources.StringTable.GetString(4014);
 
-            if (Smo1Sx0CGx != null)
-                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4058)].HeaderText = Smo1Sx0CGx.GetText(Name + Resources.StringTable.GetString(4342), Resources.StringTable.GetString(4044));
+            if (m_cLng != null)
+                dataGridViewDetails.Columns[Resources.StringTable.GetString(4058)].HeaderText = m_cLng.GetText(Name + Resources.StringTable.GetString(4342), Resources.StringTable.GetString(4044));
             else
-                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4058)].HeaderText = Resources.StringTable.GetString(4044);
+                dataGridViewDetails.Columns[Resources.StringTable.GetString(4058)].HeaderText = Resources.StringTable.GetString(4044);
 
-            if (Smo1Sx0CGx != null)
-                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4090)].HeaderText = Smo1Sx0CGx.GetText(Name + Resources.StringTable.GetString(4390), Resources.StringTable.GetString(4076));
+            if (m_cLng != null)
+                dataGridViewDetails.Columns[Resources.StringTable.GetString(4090)].HeaderText = m_cLng.GetText(Name + Resources.StringTable.GetString(4390), Resources.StringTable.GetString(4076));
             else
-                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4090)].HeaderText = Resources.StringTable.GetString(4076);
+                dataGridViewDetails.Columns[Resources.StringTable.GetString(4090)].HeaderText = Resources.StringTable.GetString(4076);
 
-            if (Smo1Sx0CGx != null)
-                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4130)].HeaderText = Smo1Sx0CGx.GetText(Name + Resources.StringTable.GetString(4466), Resources.StringTable.GetString(4438));
+            if (m_cLng != null)
+                dataGridViewDetails.Columns[Resources.StringTable.GetString(4130)].HeaderText = m_cLng.GetText(Name + Resources.StringTable.GetString(4466), Resources.StringTable.GetString(4438));
             else
-                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4130)].HeaderText = Resources.StringTable.GetString(4438);
+                dataGridViewDetails.Columns[Resources.StringTable.GetString(4130)].HeaderText = Resources.StringTable.GetString(4438);
 
-            if (Smo1Sx0CGx != null)
-                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4174)].HeaderText = Smo1Sx0CGx.GetText(Name + Resources.StringTable.GetString(4544), Resources.StringTable.GetString(4514));
+            if (m_cLng != null)
+                dataGridViewDetails.Columns[Resources.StringTable.GetString(4174)].HeaderText = m_cLng.GetText(Name + Resources.StringTable.GetString(4544), Resources.StringTable.GetString(4514));
             else
-                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4174)].HeaderText = Resources.StringTable.GetString(4514);
+                dataGridViewDetails.Columns[Resources.StringTable.GetString(4174)].HeaderText = Resources.StringTable.GetString(4514);
 
-            if (Smo1Sx0CGx != null)
-                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4226)].HeaderText = Smo1Sx0CGx.GetText(Name + Resources.StringTable.GetString(4592), Resources.StringTable.GetString(3948));
+            if (m_cLng != null)
+                dataGridViewDetails.Columns[Resources.StringTable.GetString(4226)].HeaderText = m_cLng.GetText(Name + Resources.StringTable.GetString(4592), Resources.StringTable.GetString(3948));
             else
-                Y30HYmR1Um.Columns[Resources.StringTable.GetString(4226)].HeaderText = Resources.StringTable.GetString(3948);
+                dataGridViewDetails.Columns[Resources.StringTable.GetString(4226)].HeaderText = Resources.StringTable.GetString(3948);
         }
     }
 }

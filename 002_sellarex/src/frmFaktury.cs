@@ -50,7 +50,7 @@ namespace sellarex
         private System.Windows.Forms.TextBox textBoxFilterInvoice;
         private System.Windows.Forms.SplitContainer splitContainer1;
         private System.Windows.Forms.DataGridView dataGridViewInvoices;
-        private System.Windows.Forms.DataGridView Y30HYmR1Um;
+        private System.Windows.Forms.DataGridView dataGridViewDetails;
         private System.Windows.Forms.MenuItem miPrintA4;
         private string m_strWorkDir;
         private string m_strFormCHOOSEINVOICE = Resources.StringTable.GetString(3304);

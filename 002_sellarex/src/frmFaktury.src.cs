@@ -9,7 +9,6 @@ using System.Text;
 using sellarex;
 using NLog;
 using csUtility;
-using csUtility.encoding;
 using CrystalDecisions.CrystalReports.Engine;
 using sellarex.export.optima;
 using sellarex.raporty.xsd;

@@ -100,7 +100,7 @@ namespace EVLEVIAKatalog.Tests
 
 		static void Kliknij(sellarex.frmFaktury frm, int idFaktury)
 		{
-			DataGridView g = Pole<DataGridView>(frm, "xypH7r09Wk");
+			DataGridView g = Pole<DataGridView>(frm, "dataGridViewInvoices");
 			int w = g.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(((DataRowView)r.DataBoundItem)["ID_FAKTURY"]) == idFaktury).Index;
 			Wolaj(frm, "InvoicesGrid_CellClick", g, new DataGridViewCellEventArgs(0, w));
 		}
@@ -125,14 +125,14 @@ namespace EVLEVIAKatalog.Tests
 			using (Okna okna = new Okna())
 			using (sellarex.frmFaktury frm = Okno(okna, Katalog()))
 			{
-				DataGridView g = Pole<DataGridView>(frm, "xypH7r09Wk");
+				DataGridView g = Pole<DataGridView>(frm, "dataGridViewInvoices");
 				Label licznik = Pole<Label>(frm, "labelCounterInvoices");
 				Assert.Equal(2, g.Rows.Count);
 				Assert.EndsWith(" 2", licznik.Text);
 				Assert.True(Pole<Panel>(frm, "panel9").Enabled);
 
 				Kliknij(frm, 1);
-				DataGridView poz = Pole<DataGridView>(frm, "Y30HYmR1Um");
+				DataGridView poz = Pole<DataGridView>(frm, "dataGridViewDetails");
 				Assert.Equal(new[] { "Filtr oleju", "Klocki hamulcowe" }, poz.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nazwatw"].Value.ToString()).ToArray());
 
 				// filtr po magazynie / odbiorcy; przycisk i pozycja menu czyszczą go
@@ -160,7 +160,7 @@ namespace EVLEVIAKatalog.Tests
 				Pole<TextBox>(frm, "textBoxSymbolFaktury").Text = "FV 1";
 				Pole<Button>(frm, "buttonPrzelicz").PerformClick();
 				Assert.Equal(new[] { sellarex.Resources.StringTable.GetString(3042) }, okna.Komunikaty);
-				Assert.Equal(2, Pole<DataGridView>(frm, "xypH7r09Wk").Rows.Count);
+				Assert.Equal(2, Pole<DataGridView>(frm, "dataGridViewInvoices").Rows.Count);
 			}
 		}
 

@@ -1,3 +1,0 @@
-// Przestrzenie nazw, które części frmFaktury tylko importują (using), bez wołanych składowych.
-namespace quoteinsc { internal static class NamespaceMarker { } }
-namespace csUtility.encoding { internal static class NamespaceMarker { } }
