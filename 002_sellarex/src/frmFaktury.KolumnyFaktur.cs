@@ -16,93 +16,85 @@ public partial class frmFaktury : Form
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void InitializeGridColumns()
     {
-        DataGridViewTextBoxColumn DataGridViewTextBoxColumn = default(DataGridViewTextBoxColumn);
-        DataGridViewTextBoxColumn DataGridViewTextBoxColumn2 = default(DataGridViewTextBoxColumn);
-        DataGridViewTextBoxColumn DataGridViewTextBoxColumn3 = default(DataGridViewTextBoxColumn);
-        DataGridViewTextBoxColumn DataGridViewTextBoxColumn4 = default(DataGridViewTextBoxColumn);
-        DataGridViewTextBoxColumn DataGridViewTextBoxColumn5 = default(DataGridViewTextBoxColumn);
-        DataGridViewTextBoxColumn DataGridViewTextBoxColumn6 = default(DataGridViewTextBoxColumn);
-        DataGridViewTextBoxColumn DataGridViewTextBoxColumn7 = default(DataGridViewTextBoxColumn);
-        DataGridViewTextBoxColumn DataGridViewTextBoxColumn8 = default(DataGridViewTextBoxColumn);
-        DataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
-        DataGridViewTextBoxColumn2 = new DataGridViewTextBoxColumn();
-        DataGridViewTextBoxColumn3 = new DataGridViewTextBoxColumn();
-        DataGridViewTextBoxColumn4 = new DataGridViewTextBoxColumn();
-        DataGridViewTextBoxColumn5 = new DataGridViewTextBoxColumn();
-        DataGridViewTextBoxColumn6 = new DataGridViewTextBoxColumn();
-        DataGridViewTextBoxColumn7 = new DataGridViewTextBoxColumn();
-        DataGridViewTextBoxColumn8 = new DataGridViewTextBoxColumn();
+        DataGridViewTextBoxColumn column1 = new DataGridViewTextBoxColumn();
+        DataGridViewTextBoxColumn column2 = new DataGridViewTextBoxColumn();
+        DataGridViewTextBoxColumn column3 = new DataGridViewTextBoxColumn();
+        DataGridViewTextBoxColumn column4 = new DataGridViewTextBoxColumn();
+        DataGridViewTextBoxColumn column5 = new DataGridViewTextBoxColumn();
+        DataGridViewTextBoxColumn column6 = new DataGridViewTextBoxColumn();
+        DataGridViewTextBoxColumn column7 = new DataGridViewTextBoxColumn();
+        DataGridViewTextBoxColumn column8 = new DataGridViewTextBoxColumn();
 
-        DataGridViewTextBoxColumn.HeaderText = StringTable.GetString(3728);
-        DataGridViewTextBoxColumn.DataPropertyName = StringTable.GetString(3742);
-        DataGridViewTextBoxColumn.Name = StringTable.GetString(3742);
-        DataGridViewTextBoxColumn.DefaultCellStyle.Format = "";
-        DataGridViewTextBoxColumn.Width = 75;
-        DataGridViewTextBoxColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-        DataGridViewTextBoxColumn.ReadOnly = true;
+        column1.HeaderText = StringTable.GetString(3728);
+        column1.DataPropertyName = StringTable.GetString(3742);
+        column1.Name = StringTable.GetString(3742);
+        column1.DefaultCellStyle.Format = "";
+        column1.Width = 75;
+        column1.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+        column1.ReadOnly = true;
 
-        DataGridViewTextBoxColumn2.HeaderText = StringTable.GetString(3750);
-        DataGridViewTextBoxColumn2.DataPropertyName = StringTable.GetString(3770);
-        DataGridViewTextBoxColumn2.Name = StringTable.GetString(3770);
-        DataGridViewTextBoxColumn2.DefaultCellStyle.Format = "";
-        DataGridViewTextBoxColumn2.Width = 75;
-        DataGridViewTextBoxColumn2.ReadOnly = true;
+        column2.HeaderText = StringTable.GetString(3750);
+        column2.DataPropertyName = StringTable.GetString(3770);
+        column2.Name = StringTable.GetString(3770);
+        column2.DefaultCellStyle.Format = "";
+        column2.Width = 75;
+        column2.ReadOnly = true;
 
-        DataGridViewTextBoxColumn3.HeaderText = StringTable.GetString(3788);
-        DataGridViewTextBoxColumn3.DataPropertyName = StringTable.GetString(3806);
-        DataGridViewTextBoxColumn3.Name = StringTable.GetString(3806);
-        DataGridViewTextBoxColumn3.DefaultCellStyle.Format = "";
-        DataGridViewTextBoxColumn3.Width = 75;
-        DataGridViewTextBoxColumn3.ReadOnly = true;
+        column3.HeaderText = StringTable.GetString(3788);
+        column3.DataPropertyName = StringTable.GetString(3806);
+        column3.Name = StringTable.GetString(3806);
+        column3.DefaultCellStyle.Format = "";
+        column3.Width = 75;
+        column3.ReadOnly = true;
 
-        DataGridViewTextBoxColumn4.HeaderText = StringTable.GetString(1432);
-        DataGridViewTextBoxColumn4.DataPropertyName = StringTable.GetString(3824);
-        DataGridViewTextBoxColumn4.Name = StringTable.GetString(3824);
-        DataGridViewTextBoxColumn4.DefaultCellStyle.Format = "";
-        DataGridViewTextBoxColumn4.Width = 75;
-        DataGridViewTextBoxColumn4.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-        DataGridViewTextBoxColumn4.DefaultCellStyle.Format = "";
-        DataGridViewTextBoxColumn4.ReadOnly = true;
+        column4.HeaderText = StringTable.GetString(1432);
+        column4.DataPropertyName = StringTable.GetString(3824);
+        column4.Name = StringTable.GetString(3824);
+        column4.DefaultCellStyle.Format = "";
+        column4.Width = 75;
+        column4.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+        column4.DefaultCellStyle.Format = "";
+        column4.ReadOnly = true;
 
-        DataGridViewTextBoxColumn5.HeaderText = StringTable.GetString(3838);
-        DataGridViewTextBoxColumn5.DataPropertyName = StringTable.GetString(3870);
-        DataGridViewTextBoxColumn5.Name = StringTable.GetString(3870);
-        DataGridViewTextBoxColumn5.DefaultCellStyle.Format = "";
-        DataGridViewTextBoxColumn5.Width = 75;
-        DataGridViewTextBoxColumn5.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-        DataGridViewTextBoxColumn5.ReadOnly = true;
+        column5.HeaderText = StringTable.GetString(3838);
+        column5.DataPropertyName = StringTable.GetString(3870);
+        column5.Name = StringTable.GetString(3870);
+        column5.DefaultCellStyle.Format = "";
+        column5.Width = 75;
+        column5.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+        column5.ReadOnly = true;
 
-        DataGridViewTextBoxColumn6.HeaderText = StringTable.GetString(3886);
-        DataGridViewTextBoxColumn6.DataPropertyName = StringTable.GetString(3906);
-        DataGridViewTextBoxColumn6.Name = StringTable.GetString(3906);
-        DataGridViewTextBoxColumn6.DefaultCellStyle.Format = "";
-        DataGridViewTextBoxColumn6.Width = 75;
-        DataGridViewTextBoxColumn6.ReadOnly = true;
+        column6.HeaderText = StringTable.GetString(3886);
+        column6.DataPropertyName = StringTable.GetString(3906);
+        column6.Name = StringTable.GetString(3906);
+        column6.DefaultCellStyle.Format = "";
+        column6.Width = 75;
+        column6.ReadOnly = true;
 
-        DataGridViewTextBoxColumn7.HeaderText = StringTable.GetString(3914);
-        DataGridViewTextBoxColumn7.DataPropertyName = StringTable.GetString(3930);
-        DataGridViewTextBoxColumn7.Name = StringTable.GetString(3930);
-        DataGridViewTextBoxColumn7.DefaultCellStyle.Format = "";
-        DataGridViewTextBoxColumn7.Width = 75;
-        DataGridViewTextBoxColumn7.ReadOnly = true;
+        column7.HeaderText = StringTable.GetString(3914);
+        column7.DataPropertyName = StringTable.GetString(3930);
+        column7.Name = StringTable.GetString(3930);
+        column7.DefaultCellStyle.Format = "";
+        column7.Width = 75;
+        column7.ReadOnly = true;
 
-        DataGridViewTextBoxColumn8.HeaderText = StringTable.GetString(3948);
-        DataGridViewTextBoxColumn8.DataPropertyName = StringTable.GetString(3984);
-        DataGridViewTextBoxColumn8.Name = StringTable.GetString(3984);
-        DataGridViewTextBoxColumn8.DefaultCellStyle.Format = StringTable.GetString(1634);
-        DataGridViewTextBoxColumn8.Width = 100;
-        DataGridViewTextBoxColumn8.DefaultCellStyle.NullValue = StringTable.GetString(1646);
-        DataGridViewTextBoxColumn8.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-        DataGridViewTextBoxColumn8.ReadOnly = true;
+        column8.HeaderText = StringTable.GetString(3948);
+        column8.DataPropertyName = StringTable.GetString(3984);
+        column8.Name = StringTable.GetString(3984);
+        column8.DefaultCellStyle.Format = StringTable.GetString(1634);
+        column8.Width = 100;
+        column8.DefaultCellStyle.NullValue = StringTable.GetString(1646);
+        column8.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+        column8.ReadOnly = true;
 
-        dataGridViewInvoices.Columns.AddRange([DataGridViewTextBoxColumn,
-            DataGridViewTextBoxColumn2,
-            DataGridViewTextBoxColumn3,
-            DataGridViewTextBoxColumn4,
-            DataGridViewTextBoxColumn5,
-            DataGridViewTextBoxColumn6,
-            DataGridViewTextBoxColumn7,
-            DataGridViewTextBoxColumn8
+        dataGridViewInvoices.Columns.AddRange([column1,
+            column2,
+            column3,
+            column4,
+            column5,
+            column6,
+            column7,
+            column8
         ]);
     }
 

@@ -48,12 +48,12 @@ namespace sellarex
             DSFaktury dsFaktury = new DSFaktury();
             DSFaktury.FakturyListaRow row;
             string sqlFkat = "";
-            bool m_first = true;
+            bool first = true;
             for (int i = 0, cnt = Numery.Length; i < cnt; ++i)
             {
-                if (!m_first)
+                if (!first)
                     sqlFkat += ",";
-                m_first = false;
+                first = false;
                 sqlFkat += "'" + (Numery[i] ?? "").Replace("'", "''") + "'";
             }
             SqlCmd = "Select * from VW_FAKTRAPDOKUMENT vw where numer in (" + sqlFkat + ")";

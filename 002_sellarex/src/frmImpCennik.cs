@@ -41,7 +41,7 @@ namespace sellarex
         /// <summary>
         /// Event signalled when the import thread has finished
         /// </summary>
-        private ManualResetEvent rocess = new ManualResetEvent(false);
+        private ManualResetEvent m_finished = new ManualResetEvent(false);
         /// <summary>
         /// Event signalled when the user cancels the import
         /// </summary>
@@ -362,7 +362,7 @@ namespace sellarex
             fok = clng_Form.GetText(this.Name + lbProgress.Name + "_Finish", "Dokončovanie importu...");
             FinishImport();
             fok = "";
-            rocess.Set();
+            m_finished.Set();
             logger.Info("Completed");
         }
 
@@ -433,7 +433,7 @@ namespace sellarex
             while (m_thrImpExp.IsAlive)
             {
                 events = new ManualResetEvent[1];
-                events[0] = rocess;
+                events[0] = m_finished;
                 if (WaitHandle.WaitAll(events, 1000, true)) break;
             }
             this.timer1.Dispose();

@@ -31,9 +31,6 @@ namespace sellarex
         private string currentGroup;
         private string currentItem;
 
-        // Wywołanie konstruktora bazowego Form przez obfuskator; konstruktor bazowy już się wykonał.
-        private static void c69HfTIQ1uTLvLL0k8Y(Form form) { }
-
         private static string EscapeSql(string value)
         {
             return value == null ? null : value.Replace("'", "''");
@@ -79,7 +76,6 @@ namespace sellarex
         {
             currentGroup = "";
             currentItem = "";
-            c69HfTIQ1uTLvLL0k8Y(this);
             InitializeComponent();
             database = new zufjG8BJJbThtyJnJd.FV98MIVlMT8A4Eptoc(connection);
             language = languageForm;
@@ -87,10 +83,10 @@ namespace sellarex
             {
                 pictureBox.Image = languageForm.GetImageList48(5);
             }
-            MdFcN0vpF0();
+            UstLng();
         }
 
-        public void MdFcN0vpF0()
+        public void UstLng()
         {
             if (language == null)
             {

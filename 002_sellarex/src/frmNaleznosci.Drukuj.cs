@@ -66,7 +66,7 @@ namespace sellarex
             rep.SetParameterValue("KOD2", ar_odbiorca[2]);
             rep.SetParameterValue("KOD3", ar_odbiorca[3]);
             var n = new NumSlownie();
-            rep.SetParameterValue("SLOWNIE", n.GetNumStr((double)nal));
+            rep.SetParameterValue("SLOWNIE", n.GetNumStr(nal));
             #endregion
 
             var podglad = new FenleTor.frmRepPreview(Flng);
