@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Data;
 using System.Drawing;
@@ -9,7 +8,6 @@ using FenleTor;
 using System.Resources;
 using System.Data.OleDb;
 using sellarex.raporty.xsd;
-using System.Collections;
 using sellarex.raporty;
 
 namespace sellarex
