@@ -9,7 +9,6 @@ namespace prisanex
   {
     ///CENNIK Z KATALOGIEM ART SKLADNIKA - wsad dla dostawcy
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public DataView CennikKatalogArtSkladGetTable()
       {
           DataView view = null;
@@ -25,7 +24,6 @@ namespace prisanex
 
 
       ///POBRANIE CENNIKA z katalogami ART SKLADNIKOW ORAZ CEN WYLICZONYCH
-      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public DataView CennikArtFromKatalog(string towkod)
       {
           DataView view = null;
@@ -51,7 +49,6 @@ namespace prisanex
 
 
       ///POBRANIE INFORMACJI O CENNIKU - STO ORAZ JEGO KONTRAHENT I WARUNKI HANDLOWE
-      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public DataView CennikInfoGet(string kodtow)
       {
           DataView view = null;
@@ -102,7 +99,6 @@ namespace prisanex
 
 
       ///POBRANE CENNIKI KONTRAHENTA do ewentualnych przeszukań - przy zakupach i fakturowaniu
-      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public DataView CennikKontrahGet(int ilosc)
       {
           DataView view = null;
@@ -129,7 +125,6 @@ namespace prisanex
 
 
       ///POBIERA PODSTAWOWE INFORMACJE DLA SEKCJI CENOTWORZY
-      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public DataView CennikDBDataUtw()
       {
           DataView view = null;
@@ -155,7 +150,6 @@ namespace prisanex
       }
 
       ///lista stanow danych aktualny stan + lista stanow archiwalnych - z datami
-      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public DataView CennikStanyDataAkt()
       {
           DataView view = null;
@@ -184,7 +178,6 @@ namespace prisanex
 
       ///LISTA WALUT UZYWANYCH BIEZACO W MAGAZYNIE / EWENTUALNIE NA ZAPAS W REZERWIE
       ///PRZY UTWORZENIU REZERWY LUB AKTYWACJI STANU
-      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public DataView CennikWalutyLista()
       {
           DataView view = null;
@@ -211,7 +204,6 @@ namespace prisanex
 
       ///CENNIK - METODY SPECJALNE!!!!
       //tworzenie pliku BACKUP danych
-      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public bool CennikKoszBackupWrite(string file)
       {
           DataSet ds = new DataSet();

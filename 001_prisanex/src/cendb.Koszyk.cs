@@ -3,13 +3,10 @@ using System.Data;
 using System.Windows.Forms;
 using FirebirdSql;
 using FirebirdSql.Data.FirebirdClient;
-using System.Runtime.CompilerServices;
-
 namespace prisanex
 {
     public partial class cendb
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
 		public DataView KoszykCenyListaGet(Control parent, string kodtowList)
         {
             DataView dwResult = null;
@@ -50,7 +47,6 @@ namespace prisanex
             return dwResult;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
 		public DataView KoszykListaGet(Control parent, bool niewyslane, bool wyslane, string rodzajceny)
         {
             DataView dwResult = null;
@@ -83,7 +79,6 @@ namespace prisanex
             return dwResult;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
 		public DataView KoszykPozycjeListaGet(Control parent, long zamowienieid, string rodzajceny)
         {
             DataView dwResult = null;
@@ -114,7 +109,6 @@ namespace prisanex
             return dwResult;
         }
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
 		public DataView KoszykRealizacjaListaGet(Control parent, long zamowienieid)
         {
             DataView dwResult = null;
@@ -131,7 +125,6 @@ namespace prisanex
             return dwResult;
         }
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
 		public void ZamowienieDanePobierz(Control parent, ref DataSet ds, string zamowienieListaId)
         {
             string sqlPoz;
@@ -147,7 +140,6 @@ namespace prisanex
             dp.FillTable(sqlPoz, "POZ", ds, fbConnection);
         }
         
-        [MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int TekstDlugosc(object tekst)
         {
             return ((string)tekst).Length;

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Runtime.CompilerServices;
 using prisanex.Resources;
 
 namespace prisanex
@@ -8,7 +7,6 @@ namespace prisanex
     public partial class cendb
     {
         //! Pobranie nastepnej listy cennika
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void CennikListaGetReaderNext(sellarex.sellarex cp)
         {
             DataView view = null;
@@ -176,7 +174,6 @@ namespace prisanex
         }
 
         //! pobranie listy cennik w postaci DataView
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataView CennikListaGetTable()
         {
             DataView view = null;
@@ -188,7 +185,6 @@ namespace prisanex
             return view;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataView CennikListaShow()
         {
             DataView view = null;

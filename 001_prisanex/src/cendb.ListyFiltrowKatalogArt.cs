@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Runtime.CompilerServices;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
@@ -20,7 +19,6 @@ namespace prisanex
     #region dbo.ceceny
     public partial class cendb
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataView CennikStatusGet()
         {
             DataView dt = null;
@@ -59,7 +57,6 @@ namespace prisanex
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataView CennikAsortymentGet()
         {
             DataView dt = null;
@@ -95,7 +92,6 @@ namespace prisanex
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataView CennikStanyLokalizacjeGet()
         {
             DataView dt = null;
@@ -126,7 +122,6 @@ namespace prisanex
             return dt;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private DataView KatalogArtGet(DataView katart, string firkod, string tableName)
         {
             DataView dt = null;
@@ -236,20 +231,17 @@ namespace prisanex
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataView CennikKatalogArtGet(DataView katart, string firkod)
         {
             return KatalogArtGet(katart, firkod, "CCENYM");
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataView CennikKatalogArtSkladGet(DataView katartsklad, string firkod)
         {
             return KatalogArtGet(katartsklad, firkod, "CCENYM1");
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataView CennikKatalogArtGetTable()
         {
             DataView dt = null;
