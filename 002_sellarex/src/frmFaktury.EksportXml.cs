@@ -8,7 +8,6 @@ namespace sellarex
 {
     public partial class frmFaktury : System.Windows.Forms.Form
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ExportInvoiceToXml(System.Data.DataView invoices, System.Data.DataView items)
         {
             if (invoices.Count == 0)

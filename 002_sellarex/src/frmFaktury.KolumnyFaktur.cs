@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -13,7 +12,6 @@ namespace sellarex;
 
 public partial class frmFaktury : Form
 {
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void InitializeGridColumns()
     {
         DataGridViewTextBoxColumn column1 = new DataGridViewTextBoxColumn();
@@ -98,7 +96,6 @@ public partial class frmFaktury : Form
         ]);
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void ApplyLanguage()
     {
         if (m_cLng != null)
@@ -126,7 +123,6 @@ public partial class frmFaktury : Form
         return m_cLng.GetText(Name + keySuffix, defaultText);
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void SetColumnFillWeights()
     {
         dataGridViewInvoices.Columns[StringTable.GetString(3742)].FillWeight = 50f;
@@ -139,7 +135,6 @@ public partial class frmFaktury : Form
         dataGridViewInvoices.Columns[StringTable.GetString(3984)].FillWeight = 40f;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void ClearGrid()
     {
         dataGridViewInvoices.DataSource = null;

@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using System.Data;
 using FirebirdSql.Data.FirebirdClient;
 using System.Drawing.Imaging;
@@ -10,7 +9,6 @@ namespace sellarex
 {
 	public partial class frmFaktury : Form
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string GetRowText(DataRowView e)
 		{
 			string text = e[Resources.StringTable.GetString(5678)].ToString() + Resources.StringTable.GetString(5686);

@@ -20,7 +20,6 @@ namespace sellarex
 		private Label lblKlientAdres;
 		private Label lblKlientMiasto;
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
 			components = new System.ComponentModel.Container();

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Data;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using FenleTor;
 using System.Resources;
@@ -14,7 +13,6 @@ namespace sellarex
 {
     public partial class frmNaleznosci : Form
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Drukuj()
         {
             this.Cursor = Cursors.WaitCursor;
@@ -84,7 +82,6 @@ namespace sellarex
             rep.Dispose();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void dGV_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             Color c1 = Color.Black; decimal kw = 0;
@@ -115,7 +112,6 @@ namespace sellarex
             e.CellStyle.ForeColor = c1;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbUzytkownicy_SelectedIndexChanged(object sender, EventArgs e)
         {
             DataView filterExpresion = (DataView)dgvNaleznosci.DataSource;

@@ -10,7 +10,6 @@ namespace sellarex
 		public string KlientAdres { get { return ar_odbiorca[2]; } set { ar_odbiorca[2] = value; } }
 		public string KlientNip { get { return ar_odbiorca[3]; } set { ar_odbiorca[3] = value; } }
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private static void ApplyFormStyle(Form f)
 		{
 			f.StartPosition = FormStartPosition.CenterParent;

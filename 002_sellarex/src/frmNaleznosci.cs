@@ -40,7 +40,6 @@ namespace sellarex
 		private DataSet __ds;
 		private System.Collections.ArrayList alODBIORCY;
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public frmNaleznosci(FenleTor.clsLngForm cLng, string appName)
 		{
 			InitializeComponent();
@@ -62,7 +61,6 @@ namespace sellarex
 			UstLng();
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void SzablonWyciaguCNF()
 		{
 			alODBIORCY = new System.Collections.ArrayList();
@@ -75,7 +73,6 @@ namespace sellarex
 			BindingContext[alODBIORCY, ""].ResumeBinding();
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components != null)

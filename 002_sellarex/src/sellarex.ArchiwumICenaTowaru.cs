@@ -9,7 +9,6 @@ namespace sellarex
 {
     public sealed partial class sellarex
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ExtractArchive(string archivePath, ref string extractedPath)
         {
             string str = default;
@@ -47,7 +46,6 @@ namespace sellarex
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadPriceInfo(string towKod)
         {
             string cmdtext = default;

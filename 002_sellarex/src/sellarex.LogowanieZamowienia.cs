@@ -10,7 +10,6 @@ namespace sellarex
 {
     public sealed partial class sellarex
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void UserLogin(System.Windows.Forms.Control parent, string pInfo)
         {
             frmLogin usrLog;
@@ -22,7 +21,6 @@ namespace sellarex
             usrLog.Get(ref usrKod, ref sesjaId, ref userData, ref userCompanyData);
         }
         //------------------------------------------------------
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool UsrIsAutoris()
         {
             if ("" == usrKod)
@@ -30,7 +28,6 @@ namespace sellarex
             return true;
         }
         //------------------------------------------------------
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool UserZalogowany(System.Windows.Forms.Control parent)
         {
             logger.Info(Resources.StringTable.GetString(35086));
@@ -46,7 +43,6 @@ namespace sellarex
             return true;
         }
         //------------------------------------------------------
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool SprPotwZam(  System.Windows.Forms.Control parent, ref DataSet dsPotw,
                                  ref int ErrNumb, ref string ErrKom,
                                  string DokZaList, string pDokZaGuid)
@@ -93,7 +89,6 @@ namespace sellarex
             return true;
         }
         //------------------------------------------------------
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool AddZamow( System.Windows.Forms.Control parent, ref System.Data.DataSet dsZamow,
                                ref int ErrNumb, ref string ErrKom)
         {
@@ -138,7 +133,6 @@ namespace sellarex
             return true;
         }
         //------------------------------------------------------
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool CennikOfertyBackupWrite(string file)
         {
             DataSet dsTmp;

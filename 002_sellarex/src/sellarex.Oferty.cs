@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using System.Runtime.CompilerServices;
 using NLog;
 
 namespace sellarex
@@ -13,7 +12,6 @@ namespace sellarex
     {
 		#region Other methods
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		int LoadItemValue(int itemId)
 		{
 			string firstPart = string.Concat(Resources.StringTable.GetString(28150), towarGrupa, Resources.StringTable.GetString(2278));
@@ -51,7 +49,6 @@ namespace sellarex
 			return 6 - Convert.ToInt32(dv[0][0]);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		void ApplyPrices(string code, string otherCode, string group)
 		{
 			if (dvOfe != null && dvOfe.Count == 0 && dvOfeOg != null && dvOfeOg.Count == 0)
@@ -84,7 +81,6 @@ namespace sellarex
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		void LoadView(string query, bool original)
 		{
 			DataSet ds = new DataSet();
@@ -105,7 +101,6 @@ namespace sellarex
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		void UpdateFilteredRows(string code, string group, string type)
 		{
 			if (dvOfe == null)
@@ -158,7 +153,6 @@ namespace sellarex
 			dvOfe.RowFilter = "";
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		void FindOriginalRow(string code, string group, string type)
 		{
 			if (ofertaOgolnaId != System.DBNull.Value)

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 using SevenZip;
 using NLog;
 using csUtility;
@@ -11,7 +10,6 @@ namespace sellarex
 {
     public sealed partial class sellarex
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void WarAkp(string code, string ost, string grupa)
         {
             string sqlStr = "";
@@ -109,7 +107,6 @@ namespace sellarex
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private int NvlZero(object wartosc)
         {
             if (wartosc == System.DBNull.Value)
@@ -118,7 +115,6 @@ namespace sellarex
             }
             return (int)wartosc;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private int Nvl999(object wartosc)
         {
             if (wartosc == System.DBNull.Value)
@@ -127,7 +123,6 @@ namespace sellarex
             }
             return (int)wartosc;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string NvlStr(object wartosc)
         {
             if (wartosc == System.DBNull.Value)
@@ -136,7 +131,6 @@ namespace sellarex
             }
             return wartosc.ToString();
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string NvlStrDomyslny(object wartosc)
         {
             if (wartosc == System.DBNull.Value)
@@ -145,7 +139,6 @@ namespace sellarex
             }
             return wartosc.ToString();
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string NazwaInst(string nazwaDomyslna)
         {
             string res = default;
@@ -161,7 +154,6 @@ namespace sellarex
 
             return res;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private object WykonajZapytanie(string kody)
         {
             string sql = default;
@@ -177,7 +169,6 @@ namespace sellarex
 
             return System.DBNull.Value;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdWarFile(string pFilePath)
         {
             DataSet ds;
@@ -203,7 +194,6 @@ namespace sellarex
             logger.Info(Resources.StringTable.GetString(32372));
             modMain.Syserr(msg, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdWarWww(System.Windows.Forms.Control parent)
         {
             DataSet ds;

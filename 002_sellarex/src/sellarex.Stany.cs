@@ -13,7 +13,6 @@ namespace sellarex
 {
 	public sealed partial class sellarex
 	{
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void OpenConf()
 		{
 			clsConf conf;
@@ -70,7 +69,6 @@ namespace sellarex
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void GetTabStan(ref System.Data.DataView dvTow, string pFirKod)
 		{
 			string tstrStanP;
@@ -100,7 +98,6 @@ namespace sellarex
 				dvTow[i][Resources.StringTable.GetString(23844)] = tstrStan;
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void GetTabStanOn(ref System.Data.DataView dvTow, string pFirKod)
 		{
 			string strEr;
@@ -138,7 +135,6 @@ namespace sellarex
 			}
 
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public DataView OpenStanOn(string pTowKod)
 		{
 			DataSet objDS;
@@ -182,7 +178,6 @@ namespace sellarex
 			return dvCen;
 
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public DataView OpenStanOn(string pTowKod, string pFirKod)
 		{
 			DataSet objDS;
@@ -225,12 +220,10 @@ namespace sellarex
 			return dvCen;
 
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public DataView OpenStan(string pTowKod)
 		{
 			return OpenStan(pTowKod, "");
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public DataView OpenStan(string pTowKod, string pFirKod)
 		{
 			string str;
@@ -268,7 +261,6 @@ namespace sellarex
 			return pValue.Replace("'", "''");
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void ImpStanyFtp(string pUrl, string pFile)
 		{
 			string tstrPlik;
@@ -283,7 +275,6 @@ namespace sellarex
 			}
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void ImpStany(string pFile)
 		{
 			string strNazPli;

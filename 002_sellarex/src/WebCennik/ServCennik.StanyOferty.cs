@@ -8,7 +8,6 @@ namespace sellarex.WebCennik {
     
     
     public partial class ServCennik : System.Web.Services.Protocols.SoapHttpClientProtocol {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnUsrOpenDataOperationCompleted(object arg) {
             if ((this.UsrOpenDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -16,7 +15,6 @@ namespace sellarex.WebCennik {
             }
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://fenletor.pl/webservices/OpenStany", RequestNamespace="http://fenletor.pl/webservices/", ResponseNamespace="http://fenletor.pl/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool OpenStany(ref System.Data.DataSet refDataSet, ref string refErrStr, string pTowKod, string pFirKod) {
             object[] results = this.Invoke("OpenStany", new object[] {
@@ -29,7 +27,6 @@ namespace sellarex.WebCennik {
             return ((bool)(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult BeginOpenStany(System.Data.DataSet refDataSet, string refErrStr, string pTowKod, string pFirKod, System.AsyncCallback callback, object asyncState) {
             return this.BeginInvoke("OpenStany", new object[] {
                         refDataSet,
@@ -38,7 +35,6 @@ namespace sellarex.WebCennik {
                         pFirKod}, callback, asyncState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool EndOpenStany(System.IAsyncResult asyncResult, out System.Data.DataSet refDataSet, out string refErrStr) {
             object[] results = this.EndInvoke(asyncResult);
             refDataSet = ((System.Data.DataSet)(results[1]));
@@ -46,12 +42,10 @@ namespace sellarex.WebCennik {
             return ((bool)(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void OpenStanyAsync(System.Data.DataSet refDataSet, string refErrStr, string pTowKod, string pFirKod) {
             this.OpenStanyAsync(refDataSet, refErrStr, pTowKod, pFirKod, null);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void OpenStanyAsync(System.Data.DataSet refDataSet, string refErrStr, string pTowKod, string pFirKod, object userState) {
             if ((this.OpenStanyOperationCompleted == null)) {
                 this.OpenStanyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnOpenStanyOperationCompleted);
@@ -63,7 +57,6 @@ namespace sellarex.WebCennik {
                         pFirKod}, this.OpenStanyOperationCompleted, userState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnOpenStanyOperationCompleted(object arg) {
             if ((this.OpenStanyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -71,7 +64,6 @@ namespace sellarex.WebCennik {
             }
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://fenletor.pl/webservices/OpenStanyDostawy", RequestNamespace="http://fenletor.pl/webservices/", ResponseNamespace="http://fenletor.pl/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool OpenStanyDostawy(ref System.Data.DataSet refDataSet, ref string refErrStr, string pTowKod, string pFirKod, string pUsrKod, string pUsrSid) {
             object[] results = this.Invoke("OpenStanyDostawy", new object[] {
@@ -86,7 +78,6 @@ namespace sellarex.WebCennik {
             return ((bool)(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult BeginOpenStanyDostawy(System.Data.DataSet refDataSet, string refErrStr, string pTowKod, string pFirKod, string pUsrKod, string pUsrSid, System.AsyncCallback callback, object asyncState) {
             return this.BeginInvoke("OpenStanyDostawy", new object[] {
                         refDataSet,
@@ -97,7 +88,6 @@ namespace sellarex.WebCennik {
                         pUsrSid}, callback, asyncState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool EndOpenStanyDostawy(System.IAsyncResult asyncResult, out System.Data.DataSet refDataSet, out string refErrStr) {
             object[] results = this.EndInvoke(asyncResult);
             refDataSet = ((System.Data.DataSet)(results[1]));
@@ -105,12 +95,10 @@ namespace sellarex.WebCennik {
             return ((bool)(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void OpenStanyDostawyAsync(System.Data.DataSet refDataSet, string refErrStr, string pTowKod, string pFirKod, string pUsrKod, string pUsrSid) {
             this.OpenStanyDostawyAsync(refDataSet, refErrStr, pTowKod, pFirKod, pUsrKod, pUsrSid, null);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void OpenStanyDostawyAsync(System.Data.DataSet refDataSet, string refErrStr, string pTowKod, string pFirKod, string pUsrKod, string pUsrSid, object userState) {
             if ((this.OpenStanyDostawyOperationCompleted == null)) {
                 this.OpenStanyDostawyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnOpenStanyDostawyOperationCompleted);
@@ -124,7 +112,6 @@ namespace sellarex.WebCennik {
                         pUsrSid}, this.OpenStanyDostawyOperationCompleted, userState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnOpenStanyDostawyOperationCompleted(object arg) {
             if ((this.OpenStanyDostawyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -132,7 +119,6 @@ namespace sellarex.WebCennik {
             }
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://fenletor.pl/webservices/OpenStanyTab", RequestNamespace="http://fenletor.pl/webservices/", ResponseNamespace="http://fenletor.pl/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool OpenStanyTab(ref System.Data.DataSet refDataSet, ref string refErrStr, string pFirKod) {
             object[] results = this.Invoke("OpenStanyTab", new object[] {
@@ -144,7 +130,6 @@ namespace sellarex.WebCennik {
             return ((bool)(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult BeginOpenStanyTab(System.Data.DataSet refDataSet, string refErrStr, string pFirKod, System.AsyncCallback callback, object asyncState) {
             return this.BeginInvoke("OpenStanyTab", new object[] {
                         refDataSet,
@@ -152,7 +137,6 @@ namespace sellarex.WebCennik {
                         pFirKod}, callback, asyncState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool EndOpenStanyTab(System.IAsyncResult asyncResult, out System.Data.DataSet refDataSet, out string refErrStr) {
             object[] results = this.EndInvoke(asyncResult);
             refDataSet = ((System.Data.DataSet)(results[1]));
@@ -160,12 +144,10 @@ namespace sellarex.WebCennik {
             return ((bool)(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void OpenStanyTabAsync(System.Data.DataSet refDataSet, string refErrStr, string pFirKod) {
             this.OpenStanyTabAsync(refDataSet, refErrStr, pFirKod, null);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void OpenStanyTabAsync(System.Data.DataSet refDataSet, string refErrStr, string pFirKod, object userState) {
             if ((this.OpenStanyTabOperationCompleted == null)) {
                 this.OpenStanyTabOperationCompleted = new System.Threading.SendOrPostCallback(this.OnOpenStanyTabOperationCompleted);
@@ -176,7 +158,6 @@ namespace sellarex.WebCennik {
                         pFirKod}, this.OpenStanyTabOperationCompleted, userState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnOpenStanyTabOperationCompleted(object arg) {
             if ((this.OpenStanyTabCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -184,7 +165,6 @@ namespace sellarex.WebCennik {
             }
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://fenletor.pl/webservices/GenOfeKh", RequestNamespace="http://fenletor.pl/webservices/", ResponseNamespace="http://fenletor.pl/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool GenOfeKh(ref System.Data.DataSet dsOdbWar, ref string refErrStr, string pUsrKod, string pSesionId) {
             object[] results = this.Invoke("GenOfeKh", new object[] {
@@ -197,7 +177,6 @@ namespace sellarex.WebCennik {
             return ((bool)(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult BeginGenOfeKh(System.Data.DataSet dsOdbWar, string refErrStr, string pUsrKod, string pSesionId, System.AsyncCallback callback, object asyncState) {
             return this.BeginInvoke("GenOfeKh", new object[] {
                         dsOdbWar,
@@ -206,7 +185,6 @@ namespace sellarex.WebCennik {
                         pSesionId}, callback, asyncState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool EndGenOfeKh(System.IAsyncResult asyncResult, out System.Data.DataSet dsOdbWar, out string refErrStr) {
             object[] results = this.EndInvoke(asyncResult);
             dsOdbWar = ((System.Data.DataSet)(results[1]));
@@ -214,12 +192,10 @@ namespace sellarex.WebCennik {
             return ((bool)(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GenOfeKhAsync(System.Data.DataSet dsOdbWar, string refErrStr, string pUsrKod, string pSesionId) {
             this.GenOfeKhAsync(dsOdbWar, refErrStr, pUsrKod, pSesionId, null);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GenOfeKhAsync(System.Data.DataSet dsOdbWar, string refErrStr, string pUsrKod, string pSesionId, object userState) {
             if ((this.GenOfeKhOperationCompleted == null)) {
                 this.GenOfeKhOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGenOfeKhOperationCompleted);
@@ -231,7 +207,6 @@ namespace sellarex.WebCennik {
                         pSesionId}, this.GenOfeKhOperationCompleted, userState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnGenOfeKhOperationCompleted(object arg) {
             if ((this.GenOfeKhCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));

@@ -57,7 +57,6 @@ namespace sellarex.WebCennik {
         
         private bool useDefaultCredentialsSetExplicitly;
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ServCennik() {
             this.Url = global::sellarex.Properties.Settings.Default.sellarex_WebCennik_ServCennik;
             if ((this.IsLocalFileSystemWebService(this.Url) == true)) {
@@ -70,11 +69,9 @@ namespace sellarex.WebCennik {
         }
         
         public new string Url {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return base.Url;
             }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 if ((((this.IsLocalFileSystemWebService(base.Url) == true) 
                             && (this.useDefaultCredentialsSetExplicitly == false)) 
@@ -86,11 +83,9 @@ namespace sellarex.WebCennik {
         }
         
         public new bool UseDefaultCredentials {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return base.UseDefaultCredentials;
             }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 base.UseDefaultCredentials = value;
                 this.useDefaultCredentialsSetExplicitly = true;
@@ -169,7 +164,6 @@ namespace sellarex.WebCennik {
         [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public event PingServiceCompletedEventHandler PingServiceCompleted;
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://pricelist.example/webservices/UsrLogin", RequestNamespace="http://pricelist.example/webservices/", ResponseNamespace="http://pricelist.example/webservices/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool UsrLogin(ref string refErrStr, ref string refUsrKod, ref string refUsrRole, string pUsrLogin, string pUsrPass, string pSesionId) {
             object[] results = this.Invoke("UsrLogin", new object[] {
@@ -185,7 +179,6 @@ namespace sellarex.WebCennik {
             return ((bool)(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult BeginUsrLogin(string refErrStr, string refUsrKod, string refUsrRole, string pUsrLogin, string pUsrPass, string pSesionId, System.AsyncCallback callback, object asyncState) {
             return this.BeginInvoke("UsrLogin", new object[] {
                         refErrStr,
@@ -196,7 +189,6 @@ namespace sellarex.WebCennik {
                         pSesionId}, callback, asyncState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool EndUsrLogin(System.IAsyncResult asyncResult, out string refErrStr, out string refUsrKod, out string refUsrRole) {
             object[] results = this.EndInvoke(asyncResult);
             refErrStr = ((string)(results[1]));
