@@ -30,7 +30,6 @@ namespace FenleTor.Forms {
 			public ItemTypeEditor(Type type) : base(type) {
 			}
 			
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			protected override Type[] CreateNewItemTypes() {
 				Type[] types; 
 				types = new Type[ 4 ];

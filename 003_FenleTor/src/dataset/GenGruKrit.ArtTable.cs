@@ -2,7 +2,6 @@ namespace FenleTor.dataset {
 	public partial class GenGruKrit : global::System.Data.DataSet {
 		public partial class GenGruKritArtTableDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			protected GenGruKritArtTableDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
 					base(info, context) {
 				this.InitColumns();
@@ -10,7 +9,6 @@ namespace FenleTor.dataset {
 			
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			public global::System.Data.DataColumn arttypidColumn {
-				[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 				get {
 					return this.arttypidColumnField;
 				}
@@ -18,7 +16,6 @@ namespace FenleTor.dataset {
 			
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			public global::System.Data.DataColumn kritidColumn {
-				[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 				get {
 					return this.kritidColumnField;
 				}
@@ -26,7 +23,6 @@ namespace FenleTor.dataset {
 			
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			public global::System.Data.DataColumn artidColumn {
-				[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 				get {
 					return this.artidColumnField;
 				}
@@ -34,7 +30,6 @@ namespace FenleTor.dataset {
 			
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			public global::System.Data.DataColumn id_krit_ggkvColumn {
-				[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 				get {
 					return this.idKritGgkvColumnField;
 				}
@@ -43,7 +38,6 @@ namespace FenleTor.dataset {
 			[global::System.ComponentModel.Browsable(false)]
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			public int Count {
-				[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 				get {
 					return this.Rows.Count;
 				}
@@ -51,14 +45,12 @@ namespace FenleTor.dataset {
 			
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			public GenGruKritArtTableRow this[int index] {
-				[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 				get {
 					return ((GenGruKritArtTableRow)(this.Rows[index]));
 				}
 			}
 			
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal void InitColumns() {
 				this.arttypidColumnField = base.Columns["arttypid"];
 				this.kritidColumnField = base.Columns["kritid"];
@@ -111,13 +103,11 @@ namespace FenleTor.dataset {
 			}
 			
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public void AddGenGruKritArtTableRow(GenGruKritArtTableRow row) {
 				this.Rows.Add(row);
 			}
 			
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public GenGruKritArtTableRow AddGenGruKritArtTableRow(int arttypid, int kritid, int artid, GenGruKritValTableRow parentGenGruKritValTableRowByGenGruKritValTable_GenGruKritArtTable) {
 				GenGruKritArtTableRow rowGenGruKritArtTableRow = ((GenGruKritArtTableRow)(this.NewRow()));
 				object[] columnValuesArray = new object[] {
@@ -131,13 +121,11 @@ namespace FenleTor.dataset {
 			}
 			
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public virtual global::System.Collections.IEnumerator GetEnumerator() {
 				return this.Rows.GetEnumerator();
 			}
 			
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public override global::System.Data.DataTable Clone() {
 				GenGruKritArtTableDataTable cln = ((GenGruKritArtTableDataTable)(base.Clone()));
 				cln.InitColumns();
@@ -145,13 +133,11 @@ namespace FenleTor.dataset {
 			}
 			
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			protected override global::System.Data.DataTable CreateInstance() {
 				return new GenGruKritArtTableDataTable();
 			}
 			
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			private void CreateColumns() {
 				this.arttypidColumnField = new global::System.Data.DataColumn("arttypid", typeof(int), null, global::System.Data.MappingType.Element);
 				base.Columns.Add(this.arttypidColumnField);
@@ -164,25 +150,21 @@ namespace FenleTor.dataset {
 			}
 			
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public GenGruKritArtTableRow NewGenGruKritArtTableRow() {
 				return ((GenGruKritArtTableRow)(this.NewRow()));
 			}
 			
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
 				return new GenGruKritArtTableRow(builder);
 			}
 			
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			protected override global::System.Type GetRowType() {
 				return typeof(GenGruKritArtTableRow);
 			}
 			
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
 				base.OnRowChanged(e);
 				if ((this.rowChangedHandler != null)) {
@@ -191,7 +173,6 @@ namespace FenleTor.dataset {
 			}
 			
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
 				base.OnRowChanging(e);
 				if ((this.rowChangingHandler != null)) {
@@ -200,7 +181,6 @@ namespace FenleTor.dataset {
 			}
 			
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
 				base.OnRowDeleted(e);
 				if ((this.rowDeletedHandler != null)) {
@@ -209,7 +189,6 @@ namespace FenleTor.dataset {
 			}
 			
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
 				base.OnRowDeleting(e);
 				if ((this.rowDeletingHandler != null)) {
@@ -218,13 +197,11 @@ namespace FenleTor.dataset {
 			}
 			
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public void RemoveGenGruKritArtTableRow(GenGruKritArtTableRow row) {
 				this.Rows.Remove(row);
 			}
 			
 			[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
 				global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
 				global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
@@ -253,32 +230,26 @@ namespace FenleTor.dataset {
 				return type;
 			}
 			
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal static void SetTableName(object table, object name) {
 				((global::System.Data.DataTable)(table)).TableName = ((string)(name));
 			}
 			
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal static void BeginTableInit(object table) {
 				((global::System.Data.DataTable)(table)).BeginInit();
 			}
 			
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal static void EndTableInit(object table) {
 				((global::System.Data.DataTable)(table)).EndInit();
 			}
 			
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal static object GetTableName(object table) {
 				return ((global::System.Data.DataTable)(table)).TableName;
 			}
 			
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal static bool GetCaseSensitive(object table) {
 				return ((global::System.Data.DataTable)(table)).CaseSensitive;
 			}
 			
-			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal static object GetDataSet(object table) {
 				return ((global::System.Data.DataTable)(table)).DataSet;
 			}

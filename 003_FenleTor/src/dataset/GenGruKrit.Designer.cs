@@ -13,7 +13,6 @@ namespace FenleTor.dataset {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
                 global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
                 global::System.Xml.Schema.XmlSchemaSequence sequence = new global::System.Xml.Schema.XmlSchemaSequence();
@@ -42,302 +41,242 @@ namespace FenleTor.dataset {
                 return type;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetTableName(object table, object name) {
                 ((global::System.Data.DataTable)(table)).TableName = ((string)(name));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void BeginTableInit(object table) {
                 ((global::System.Data.DataTable)(table)).BeginInit();
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void EndTableInit(object table) {
                 ((global::System.Data.DataTable)(table)).EndInit();
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetTableName(object table) {
                 return ((global::System.Data.DataTable)(table)).TableName;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static bool GetCaseSensitive(object table) {
                 return ((global::System.Data.DataTable)(table)).CaseSensitive;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetDataSet(object table) {
                 return ((global::System.Data.DataTable)(table)).DataSet;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static bool GetDataSetCaseSensitive(object dataSet) {
                 return ((global::System.Data.DataSet)(dataSet)).CaseSensitive;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetCaseSensitive(object table, bool caseSensitive) {
                 ((global::System.Data.DataTable)(table)).CaseSensitive = caseSensitive;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetLocale(object table) {
                 return ((global::System.Data.DataTable)(table)).Locale;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetDataSetLocale(object dataSet) {
                 return ((global::System.Data.DataSet)(dataSet)).Locale;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static bool NotEqualStrings(object a, object b) {
                 return ((string)(a)) != ((string)(b));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetLocale(object table, object locale) {
                 ((global::System.Data.DataTable)(table)).Locale = ((global::System.Globalization.CultureInfo)(locale));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetNamespace(object table) {
                 return ((global::System.Data.DataTable)(table)).Namespace;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetDataSetNamespace(object dataSet) {
                 return ((global::System.Data.DataSet)(dataSet)).Namespace;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetNamespace(object table, object namespaceName) {
                 ((global::System.Data.DataTable)(table)).Namespace = ((string)(namespaceName));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetPrefix(object table) {
                 return ((global::System.Data.DataTable)(table)).Prefix;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetPrefix(object table, object prefix) {
                 ((global::System.Data.DataTable)(table)).Prefix = ((string)(prefix));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static int GetMinimumCapacity(object table) {
                 return ((global::System.Data.DataTable)(table)).MinimumCapacity;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetMinimumCapacity(object table, int capacity) {
                 ((global::System.Data.DataTable)(table)).MinimumCapacity = capacity;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetRows(object table) {
                 return ((global::System.Data.DataTable)(table)).Rows;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static int GetRowCount(object collection) {
                 return ((global::System.Data.InternalDataCollectionBase)(collection)).Count;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetRowAt(object rows, int index) {
                 return ((global::System.Data.DataRowCollection)(rows))[index];
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object CombineDelegates(object a, object b) {
                 return global::System.Delegate.Combine(((global::System.Delegate)(a)), ((global::System.Delegate)(b)));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object RemoveDelegate(object source, object value) {
                 return global::System.Delegate.Remove(((global::System.Delegate)(source)), ((global::System.Delegate)(value)));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void AddRow(object rows, object row) {
                 ((global::System.Data.DataRowCollection)(rows)).Add(((global::System.Data.DataRow)(row)));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object NewTableRow(object table) {
                 return ((global::System.Data.DataTable)(table)).NewRow();
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetRowItem(object row, int index) {
                 return ((global::System.Data.DataRow)(row))[index];
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetItemArray(object row, object values) {
                 ((global::System.Data.DataRow)(row)).ItemArray = ((object[])(values));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object FindRow(object rows, object keys) {
                 return ((global::System.Data.DataRowCollection)(rows)).Find(((object[])(keys)));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetCollectionEnumerator(object collection) {
                 return ((global::System.Data.InternalDataCollectionBase)(collection)).GetEnumerator();
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object CloneTable(object table) {
                 return ((global::System.Data.DataTable)(table)).Clone();
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void InvokeInitVars(object table) {
                 ((GenGruKrit.GenGruKritValTableDataTable)(table)).InitVars();
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetColumns(object table) {
                 return ((global::System.Data.DataTable)(table)).Columns;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetColumnByName(object columns, object name) {
                 return ((global::System.Data.DataColumnCollection)(columns))[((string)(name))];
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static global::System.Type GetTypeFromHandle(global::System.RuntimeTypeHandle handle) {
                 return global::System.Type.GetTypeFromHandle(handle);
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void AddColumn(object columns, object column) {
                 ((global::System.Data.DataColumnCollection)(columns)).Add(((global::System.Data.DataColumn)(column)));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetConstraints(object table) {
                 return ((global::System.Data.DataTable)(table)).Constraints;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void AddConstraint(object constraints, object constraint) {
                 ((global::System.Data.ConstraintCollection)(constraints)).Add(((global::System.Data.Constraint)(constraint)));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetAllowDBNull(object column, bool allowDBNull) {
                 ((global::System.Data.DataColumn)(column)).AllowDBNull = allowDBNull;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetUnique(object column, bool unique) {
                 ((global::System.Data.DataColumn)(column)).Unique = unique;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void OnRowChangedInvoke(object table, object args) {
                 ((GenGruKrit.GenGruKritValTableDataTable)(table)).OnRowChanged(((global::System.Data.DataRowChangeEventArgs)(args)));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetRow(object args) {
                 return ((global::System.Data.DataRowChangeEventArgs)(args)).Row;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static global::System.Data.DataRowAction GetAction(object args) {
                 return ((global::System.Data.DataRowChangeEventArgs)(args)).Action;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void InvokeRowChangeHandler(object handler, object sender, object args) {
                 ((GenGruKrit.GenGruKritValTableRowChangeEventHandler)(handler)).Invoke(sender, ((GenGruKrit.GenGruKritValTableRowChangeEvent)(args)));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void OnRowChangingInvoke(object table, object args) {
                 ((GenGruKrit.GenGruKritValTableDataTable)(table)).OnRowChanging(((global::System.Data.DataRowChangeEventArgs)(args)));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void OnRowDeletedInvoke(object table, object args) {
                 ((GenGruKrit.GenGruKritValTableDataTable)(table)).OnRowDeleted(((global::System.Data.DataRowChangeEventArgs)(args)));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void OnRowDeletingInvoke(object table, object args) {
                 ((GenGruKrit.GenGruKritValTableDataTable)(table)).OnRowDeleting(((global::System.Data.DataRowChangeEventArgs)(args)));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void RemoveRow(object rows, object row) {
                 ((global::System.Data.DataRowCollection)(rows)).Remove(((global::System.Data.DataRow)(row)));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetDataSetSchema(object dataSet) {
                 return ((GenGruKrit)(dataSet)).GetSchemaSerializable();
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object AddSchema(object schemaSet, object schema) {
                 return ((global::System.Xml.Schema.XmlSchemaSet)(schemaSet)).Add(((global::System.Xml.Schema.XmlSchema)(schema)));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetAnyNamespace(object any, object namespaceName) {
                 ((global::System.Xml.Schema.XmlSchemaAny)(any)).Namespace = ((string)(namespaceName));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetMinOccurs(object particle, decimal value) {
                 ((global::System.Xml.Schema.XmlSchemaParticle)(particle)).MinOccurs = value;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetMaxOccurs(object particle, decimal value) {
                 ((global::System.Xml.Schema.XmlSchemaParticle)(particle)).MaxOccurs = value;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetProcessContents(object any, global::System.Xml.Schema.XmlSchemaContentProcessing value) {
                 ((global::System.Xml.Schema.XmlSchemaAny)(any)).ProcessContents = value;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetGroupItems(object group) {
                 return ((global::System.Xml.Schema.XmlSchemaGroupBase)(group)).Items;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static int AddSchemaObject(object items, object item) {
                 return ((global::System.Xml.Schema.XmlSchemaObjectCollection)(items)).Add(((global::System.Xml.Schema.XmlSchemaObject)(item)));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetAttributeName(object attribute, object name) {
                 ((global::System.Xml.Schema.XmlSchemaAttribute)(attribute)).Name = ((string)(name));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetFixedValue(object attribute, object value) {
                 ((global::System.Xml.Schema.XmlSchemaAttribute)(attribute)).FixedValue = ((string)(value));
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetAttributes(object type) {
                 return ((global::System.Xml.Schema.XmlSchemaComplexType)(type)).Attributes;
             }
 
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetParticle(object type, object particle) {
                 ((global::System.Xml.Schema.XmlSchemaComplexType)(type)).Particle = ((global::System.Xml.Schema.XmlSchemaParticle)(particle));
             }
@@ -368,7 +307,6 @@ namespace FenleTor.dataset {
             private GenGruKritArtTableRowChangeEventHandler rowDeletedHandler;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public GenGruKritArtTableDataTable() {
                 this.TableName = global::Resources.StringTable.GetString(1616);
                 this.BeginInit();
@@ -377,7 +315,6 @@ namespace FenleTor.dataset {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal GenGruKritArtTableDataTable(global::System.Data.DataTable table) {
                 this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {

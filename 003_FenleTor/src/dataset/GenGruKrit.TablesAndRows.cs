@@ -46,7 +46,6 @@ namespace FenleTor.dataset {
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void InitVars() {
             this.tableGenGruKritTable = ((GenGruKritTableDataTable)(base.Tables["GenGruKritTable"]));
             if ((this.tableGenGruKritTable != null)) {
@@ -74,7 +73,6 @@ namespace FenleTor.dataset {
         public partial class GenGruKritTableDataTable {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private void InitClass() {
                 this.idColumnField = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.idColumnField);

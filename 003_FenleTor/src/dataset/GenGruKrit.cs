@@ -9,7 +9,6 @@ namespace FenleTor.dataset {
     public partial class GenGruKrit : global::System.Data.DataSet {
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeClass() {
             this.DataSetName = "GenGruKrit";
             this.Prefix = "";
@@ -33,25 +32,21 @@ namespace FenleTor.dataset {
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool ShouldSerializeTables2() {
             return false;
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool ShouldSerializeRelations2() {
             return false;
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool ShouldSerializeSchema() {
             return false;
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnTablesChanged(object sender, global::System.ComponentModel.CollectionChangeEventArgs e) {
             if ((e.Action == global::System.ComponentModel.CollectionChangeAction.Remove)) {
                 this.InitVars();
@@ -59,7 +54,6 @@ namespace FenleTor.dataset {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedDataSetSchema(global::System.Xml.Schema.XmlSchemaSet xs) {
             GenGruKrit ds = new GenGruKrit();
             global::System.Xml.Schema.XmlSchemaComplexType type = new global::System.Xml.Schema.XmlSchemaComplexType();
@@ -72,282 +66,226 @@ namespace FenleTor.dataset {
             return type;
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void BeginDataSetInit(object dataSet) {
             ((global::System.Data.DataSet)(dataSet)).BeginInit();
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetTables(object dataSet) {
             return ((global::System.Data.DataSet)(dataSet)).Tables;
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AddTablesChangedHandler(object tables, object handler) {
             ((global::System.Data.DataTableCollection)(tables)).CollectionChanged += ((global::System.ComponentModel.CollectionChangeEventHandler)(handler));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetRelations(object dataSet) {
             return ((global::System.Data.DataSet)(dataSet)).Relations;
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AddRelationsChangedHandler(object relations, object handler) {
             ((global::System.Data.DataRelationCollection)(relations)).CollectionChanged += ((global::System.ComponentModel.CollectionChangeEventHandler)(handler));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void EndDataSetInit(object dataSet) {
             ((global::System.Data.DataSet)(dataSet)).EndInit();
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool CheckBinarySerialized(object dataSet, object info, global::System.Runtime.Serialization.StreamingContext context) {
             return ((GenGruKrit)(dataSet)).IsBinarySerialized(((global::System.Runtime.Serialization.SerializationInfo)(info)), context);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static global::System.Type TypeFromHandle(global::System.RuntimeTypeHandle handle) {
             return global::System.Type.GetTypeFromHandle(handle);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetSerializedValue(object info, object name, global::System.Type type) {
             return ((global::System.Runtime.Serialization.SerializationInfo)(info)).GetValue(((string)(name)), type);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static global::System.Data.SchemaSerializationMode DetermineSerializationMode(object dataSet, object info, global::System.Runtime.Serialization.StreamingContext context) {
             return ((GenGruKrit)(dataSet)).DetermineSchemaSerializationMode(((global::System.Runtime.Serialization.SerializationInfo)(info)), context);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ReadDataSetSchema(object dataSet, object reader) {
             ((global::System.Data.DataSet)(dataSet)).ReadXmlSchema(((global::System.Xml.XmlReader)(reader)));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetTableCollection(object dataSet) {
             return ((global::System.Data.DataSet)(dataSet)).Tables;
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetTableByName(object tables, object name) {
             return ((global::System.Data.DataTableCollection)(tables))[((string)(name))];
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AddTable(object tables, object table) {
             ((global::System.Data.DataTableCollection)(tables)).Add(((global::System.Data.DataTable)(table)));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetDataSetName(object dataSet) {
             return ((global::System.Data.DataSet)(dataSet)).DataSetName;
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetDataSetName(object dataSet, object name) {
             ((global::System.Data.DataSet)(dataSet)).DataSetName = ((string)(name));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetPrefix(object dataSet) {
             return ((global::System.Data.DataSet)(dataSet)).Prefix;
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetPrefix(object dataSet, object prefix) {
             ((global::System.Data.DataSet)(dataSet)).Prefix = ((string)(prefix));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetNamespaceName(object dataSet) {
             return ((global::System.Data.DataSet)(dataSet)).Namespace;
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetNamespaceName(object dataSet, object namespaceName) {
             ((global::System.Data.DataSet)(dataSet)).Namespace = ((string)(namespaceName));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetLocale(object dataSet) {
             return ((global::System.Data.DataSet)(dataSet)).Locale;
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetLocale(object dataSet, object locale) {
             ((global::System.Data.DataSet)(dataSet)).Locale = ((global::System.Globalization.CultureInfo)(locale));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool GetCaseSensitive(object dataSet) {
             return ((global::System.Data.DataSet)(dataSet)).CaseSensitive;
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetCaseSensitive(object dataSet, bool caseSensitive) {
             ((global::System.Data.DataSet)(dataSet)).CaseSensitive = caseSensitive;
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool GetEnforceConstraints(object dataSet) {
             return ((global::System.Data.DataSet)(dataSet)).EnforceConstraints;
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetEnforceConstraints(object dataSet, bool enforceConstraints) {
             ((global::System.Data.DataSet)(dataSet)).EnforceConstraints = enforceConstraints;
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void MergeDataSet(object dataSet, object other, bool preserveChanges, global::System.Data.MissingSchemaAction missingSchemaAction) {
             ((global::System.Data.DataSet)(dataSet)).Merge(((global::System.Data.DataSet)(other)), preserveChanges, missingSchemaAction);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ReadSchemaFromReader(object dataSet, object reader) {
             ((global::System.Data.DataSet)(dataSet)).ReadXmlSchema(((global::System.Xml.XmlReader)(reader)));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InvokeGetSerializationData(object dataSet, object info, global::System.Runtime.Serialization.StreamingContext context) {
             ((GenGruKrit)(dataSet)).GetSerializationData(((global::System.Runtime.Serialization.SerializationInfo)(info)), context);
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object CloneDataSet(object dataSet) {
             return ((global::System.Data.DataSet)(dataSet)).Clone();
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InvokeInitVars(object dataSet) {
             ((GenGruKrit)(dataSet)).InitVars();
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static global::System.Data.SchemaSerializationMode GetSchemaSerializationMode(object dataSet) {
             return ((global::System.Data.DataSet)(dataSet)).SchemaSerializationMode;
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetSchemaSerializationMode(object dataSet, global::System.Data.SchemaSerializationMode mode) {
             ((global::System.Data.DataSet)(dataSet)).SchemaSerializationMode = mode;
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static global::System.Data.SchemaSerializationMode DetermineSchemaSerializationModeFromReader(object dataSet, object reader) {
             return ((GenGruKrit)(dataSet)).DetermineSchemaSerializationMode(((global::System.Xml.XmlReader)(reader)));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ResetDataSet(object dataSet) {
             ((global::System.Data.DataSet)(dataSet)).Reset();
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static global::System.Data.XmlReadMode ReadXmlData(object dataSet, object reader) {
             return ((global::System.Data.DataSet)(dataSet)).ReadXml(((global::System.Xml.XmlReader)(reader)));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static global::System.Data.XmlReadMode ReadXmlDataAlt(object dataSet, object reader) {
             return ((global::System.Data.DataSet)(dataSet)).ReadXml(((global::System.Xml.XmlReader)(reader)));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void WriteSchemaToWriter(object dataSet, object writer) {
             ((global::System.Data.DataSet)(dataSet)).WriteXmlSchema(((global::System.Xml.XmlWriter)(writer)));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetStreamPosition(object stream, long position) {
             ((global::System.IO.Stream)(stream)).Position = position;
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ReadSchemaFile(object reader, object handler) {
             return global::System.Xml.Schema.XmlSchema.Read(((global::System.Xml.XmlReader)(reader)), ((global::System.Xml.Schema.ValidationEventHandler)(handler)));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InitRootTableVars(object table) {
             ((GenGruKritTableDataTable)(table)).InitColumns();
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InitMiddleTableVars(object table) {
             ((GenGruKritValTableDataTable)(table)).InitVars();
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InitLeafTableVars(object table) {
             ((GenGruKritArtTableDataTable)(table)).InitColumns();
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetRelationByName(object relations, object name) {
             return ((global::System.Data.DataRelationCollection)(relations))[((string)(name))];
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetRootIdColumn(object table) {
             return ((GenGruKritTableDataTable)(table)).idColumn;
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetMiddleIdGgkColumn(object table) {
             return ((GenGruKritValTableDataTable)(table)).id_ggkColumn;
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AddRelation(object relations, object relation) {
             ((global::System.Data.DataRelationCollection)(relations)).Add(((global::System.Data.DataRelation)(relation)));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetMiddleIdKritColumn(object table) {
             return ((GenGruKritValTableDataTable)(table)).id_kritColumn;
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetLeafIdKritGgkvColumn(object table) {
             return ((GenGruKritArtTableDataTable)(table)).id_krit_ggkvColumn;
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static global::System.ComponentModel.CollectionChangeAction GetCollectionChangeAction(object args) {
             return ((global::System.ComponentModel.CollectionChangeEventArgs)(args)).Action;
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object InvokeGetSchemaSerializable(object dataSet) {
             return ((GenGruKrit)(dataSet)).GetSchemaSerializable();
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object AddSchema(object schemaSet, object schema) {
             return ((global::System.Xml.Schema.XmlSchemaSet)(schemaSet)).Add(((global::System.Xml.Schema.XmlSchema)(schema)));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetAnyNamespace(object any, object namespaceName) {
             ((global::System.Xml.Schema.XmlSchemaAny)(any)).Namespace = ((string)(namespaceName));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetGroupItems(object group) {
             return ((global::System.Xml.Schema.XmlSchemaGroupBase)(group)).Items;
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int AddSchemaObject(object items, object item) {
             return ((global::System.Xml.Schema.XmlSchemaObjectCollection)(items)).Add(((global::System.Xml.Schema.XmlSchemaObject)(item)));
         }
         
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetParticle(object type, object particle) {
             ((global::System.Xml.Schema.XmlSchemaComplexType)(type)).Particle = ((global::System.Xml.Schema.XmlSchemaParticle)(particle));
         }
@@ -375,7 +313,6 @@ namespace FenleTor.dataset {
             private GenGruKritTableRowChangeEventHandler rowDeletedHandler;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public GenGruKritTableDataTable() {
                 this.TableName = "GenGruKritTable";
                 this.BeginInit();
