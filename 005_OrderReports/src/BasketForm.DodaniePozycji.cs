@@ -7,7 +7,6 @@ namespace OrderReports
 	{
 		
 		#region "Metody dodawania pozycji do zamówienia"
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void AddPoz(string TowKod, int IleFak, int IlePar, string TowInd, string TowNaz, double pCenSpBr, double pCenSpNet, double pCenDetBr, double pCenDetNet, string pJm, bool WskPyt, string pWalKod, string pVatKod, int iloscMinimalna, int iloscKrotnosc)
 		{
 			double PSPBr = 0;

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using OrderReports.Resources;
@@ -8,7 +7,6 @@ namespace OrderReports
 {
     public sealed partial class BasketForm : Form
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void DeleteKosz(long id)
         {
             string[] commands = new string[2];
@@ -55,7 +53,6 @@ namespace OrderReports
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddKosz(string pWalKod, string KhOdb)
         {
             DateTime now = DateTime.Now;

@@ -19,7 +19,6 @@ namespace OrderReports
 {
     public sealed partial class BasketForm : Form
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool ExportText(string strZamId, string strFolder, ref string strFile1, ref string strFile2)
         {
             string strName1 = string.Concat(StringTable.GetString(7006), strZamId.PadLeft(6, '0'), StringTable.GetString(7012));

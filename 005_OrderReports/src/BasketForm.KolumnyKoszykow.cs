@@ -5,7 +5,6 @@ namespace OrderReports
 {
 	public sealed partial class BasketForm : Form
 	{
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void BuildBasketsColumns()
         {
             DataGridTextBoxColumn column1, column2, column3,

@@ -8,7 +8,6 @@ namespace OrderReports
 	{
 		private DataView CennikView;
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void SetPriceView(DataView cennik)
 		{
 			CennikView = cennik;
@@ -16,7 +15,6 @@ namespace OrderReports
 
 		// Kolumny siatki pozycji (ItemsTableStyle, tabela ZAM_POZ): 1 ZAM_ID, 3 TOWKOD, 4 INDEKS, 5 NAZWA, 13 VAT,
 		// 14 ilość minimalna, 15 krotność - tak je czytają OnDeleteItemClick, OnEditItemClick i UstLng.
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void BuildItemsColumns()
 		{
 			string[,] kolumny = {

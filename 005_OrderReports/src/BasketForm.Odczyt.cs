@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Microsoft.CSharp;
 namespace OrderReports {
 	public sealed partial class BasketForm: System.Windows.Forms.Form {
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private void LoadBasketData() {
+		private void LoadBasketData() {
 			int i = default;
 			BasketsView = LoadBaskets(Database, this, IsChecked(UnsentCheckBox), IsChecked(SentCheckBox), PriceKind);
 			if (BasketsView!=null) {
@@ -24,7 +24,7 @@ namespace OrderReports {
 			SetGridSource(BasketGrid, BasketsView);
 			SetStyleWidth(BasketsTableStyle, GetGridWidth(BasketGrid)/100);
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private static void LoadItems(object parent, long zamId) {
+		private static void LoadItems(object parent, long zamId) {
 			int i = default;
 			ItemsView = LoadBasketItems(Database, parent, zamId, PriceKind);
 			if (ItemsView==null) {
@@ -43,7 +43,7 @@ namespace OrderReports {
 				SetField(GetRow(ItemsView, i), Resources.StringTable.GetString(3020), ConvertPrice(priceCalculator, ToDouble(GetField(GetRow(ItemsView, i), Resources.StringTable.GetString(3020))), BaseCurrency, Currency, CustomerCode));
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal void LoadRealization(long zamId) {
+		internal void LoadRealization(long zamId) {
 			RealizationView = LoadBasketRealization(Database, this, zamId);
 			SetGridSource(RealizationGrid, RealizationView);
 			SetStyleWidth(RealizationTableStyle, GetGridWidth(RealizationGrid)/100);
@@ -51,7 +51,7 @@ namespace OrderReports {
 				SetViewSort(RealizationView, Resources.StringTable.GetString(3040));
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private void SelectRow(int row) {
+		private void SelectRow(int row) {
 			if (row==-1) {row = 0;}
 			MarkGridRow(BasketGrid, BasketsFirstColumn, row);
 			SelectGridRow(BasketGrid, row);
@@ -67,11 +67,11 @@ namespace OrderReports {
 			SetButtonEnabled(DeleteItemButton, false);
 			SetButtonEnabled(EditItemButton, false);
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private void SelectItemRow(int row) {
+		private void SelectItemRow(int row) {
 			MarkGridRow(ItemsGrid, ItemsFirstColumn, row);
 			SelectGridRow(ItemsGrid, row);
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public void OpenConf() {
+		public void OpenConf() {
 			ConfigSection section = default;
 			section = new ConfigSection(Resources.StringTable.GetString(3070));
 			SmtpFromAddr = (string)ReadSetting(section, Resources.StringTable.GetString(3088));
@@ -81,7 +81,7 @@ namespace OrderReports {
 			SmtpLoginUser = (string)ReadSetting(section, Resources.StringTable.GetString(3206));
 			SmtpLoginPass = (string)ReadSetting(section, Resources.StringTable.GetString(3236));
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] private void RefreshAll() {
+		private void RefreshAll() {
 			int row = default;
 			CurrentBasketRow = -1;
 			LoadBasketData();
@@ -100,7 +100,7 @@ namespace OrderReports {
 				RefreshGrid(ItemsGrid);
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public void OpenFrmKosz(System.Windows.Forms.Control parent, string pWalKod, string pRodCen, string pKhOdb, string pFirKod) {
+		public void OpenFrmKosz(System.Windows.Forms.Control parent, string pWalKod, string pRodCen, string pKhOdb, string pFirKod) {
 			Currency = pWalKod;
 			if (BaseCurrency == null) {BaseCurrency = pWalKod;}
 			PriceKind = pRodCen;
@@ -108,10 +108,10 @@ namespace OrderReports {
 			CompanyCode = pFirKod;
 			AttachToParent(this, parent);
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public void OpenFrmKosz(System.Windows.Forms.Control parent, string pWalKod, string pRodCen, string pKhOdb) {
+		public void OpenFrmKosz(System.Windows.Forms.Control parent, string pWalKod, string pRodCen, string pKhOdb) {
 			OpenFrmKosz(parent, pWalKod, pRodCen, pKhOdb, Resources.StringTable.GetString(3266));
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] public void GetKoszWart(long nZamId, string pRodCen, string pWalKod, ref int IlePoz, ref double WarZamDet, ref double WarZamSp) {
+		public void GetKoszWart(long nZamId, string pRodCen, string pWalKod, ref int IlePoz, ref double WarZamDet, ref double WarZamSp) {
 			string savedPriceKind = default;
 			double warDet = default, warSp = default;
 			int i = default;
@@ -143,14 +143,14 @@ namespace OrderReports {
 			PriceKind = savedPriceKind;
 		}
 		public long pCurrKosz {
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get {
+			get {
 				return CurrentBasketId;
 			}
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set {
+			set {
 				CurrentBasketId = value;
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] internal string GetPriceKind() {
+		internal string GetPriceKind() {
 			return PriceKind;
 		}
 	}

@@ -5,7 +5,6 @@ namespace OrderReports
 
     public sealed partial class BasketForm
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void UstLng()
         {
             if (LanguageForm == null)

@@ -24,8 +24,6 @@ using System.Drawing.Printing;
 using CrystalDecisions.Windows.Forms;
 
 using System.Timers;
-
-using System.Runtime.CompilerServices;
 using OrderReports.Resources;
 
 namespace OrderReports
@@ -33,7 +31,6 @@ namespace OrderReports
     #region BasketForm
     public sealed partial class BasketForm : Form
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         static void UpdateItemRow(object owner, long zamId, long lp, object towKod, object towInd, object towNaz, int quantity, int packageQuantity, double cenSpBr, double cenSpNet, double cenDetBr, double cenDetNet, object jm, object vatKod)
         {
             if (ItemsView == null

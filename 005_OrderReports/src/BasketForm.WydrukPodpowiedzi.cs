@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 
@@ -8,7 +7,6 @@ namespace OrderReports
 {
     public sealed partial class BasketForm : Form
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool SaveTableRows(string tableName, DataTable table, FbTransaction transaction)
         {
             if (table == null)
@@ -87,7 +85,6 @@ namespace OrderReports
             return true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void PrintOrder(long id)
         {
             this.Cursor = Cursors.WaitCursor;
@@ -115,7 +112,6 @@ namespace OrderReports
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IsUnsentSelected()
         {
             if (BasketGrid.CurrentRowIndex == -1)
@@ -134,7 +130,6 @@ namespace OrderReports
             return false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void HandleBasketMouseDown(object sender, MouseEventArgs e)
         {
             DataGrid.HitTestInfo hit = BasketGrid.HitTest(e.X, e.Y);
@@ -167,7 +162,6 @@ namespace OrderReports
             HintTip.Active = true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void HandleRealizationMouseDown(object sender, MouseEventArgs e)
         {
             DataGrid.HitTestInfo hit = RealizationGrid.HitTest(e.X, e.Y);
@@ -200,7 +194,6 @@ namespace OrderReports
             HintTip.Active = true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void HandleItemsMouseDown(object sender, MouseEventArgs e)
         {
             DataGrid.HitTestInfo hit = ItemsGrid.HitTest(e.X, e.Y);

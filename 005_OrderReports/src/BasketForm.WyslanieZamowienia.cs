@@ -13,7 +13,6 @@ namespace OrderReports
 {
 	public sealed partial class BasketForm : System.Windows.Forms.Form
 	{
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private bool SendOrderMail(string firstAttachment, string secondAttachment, string subject, string orderText)
 		{
 			bool result = true;
@@ -106,7 +105,6 @@ namespace OrderReports
 			return result;
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void SendOrderWeb(long orderId, int mode)
 		{
 			WriteLog(Log, Resources.StringTable.GetString(8808));
@@ -172,7 +170,6 @@ namespace OrderReports
 			WriteLog(Log, Resources.StringTable.GetString(9820));
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private bool FetchConfirmation(long orderId, object confirmationNumber, object orderNumber, int mode)
 		{
 			System.Data.DataSet rows = new System.Data.DataSet();

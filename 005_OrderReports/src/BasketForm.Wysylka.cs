@@ -8,7 +8,6 @@ namespace OrderReports
 	{
 		// Zamówienie wysłane przez serwis: numer nadany przez dostawcę (DOK_ZA, według niego pobiera się potwierdzenie)
 		// i wpis w dzienniku (wyzwalacz ZAM_LOG ustawia datę wysłania).
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void FillOrderHeader(long zamId, object nrDost, object dokZa)
 		{
 			FbCommand cmd = new FbCommand("UPDATE ZAM SET DOK_ZA = @DOK_ZA " + Resources.StringTable.GetString(5374) + zamId.ToString(), Connection);
@@ -18,7 +17,6 @@ namespace OrderReports
 		}
 
 		// Pozycje wysłanego zamówienia to pozycje koszyka (ZAM_POZ) - ilości wysłane zapisuje się w nich.
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void FillOrderItems(long zamId, DataView pozycje)
 		{
 			for (int i = 0; pozycje != null && i < pozycje.Count; i++)
@@ -35,7 +33,6 @@ namespace OrderReports
 		}
 
 		// Nagłówek potwierdzenia z serwisu: data potwierdzenia zamówienia.
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void UpdateConfirmationDate(long zamId, DataView naglowek)
 		{
 			if (naglowek == null || naglowek.Count == 0)

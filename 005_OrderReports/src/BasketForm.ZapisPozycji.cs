@@ -32,7 +32,6 @@ namespace OrderReports
     }
     
     #region Procedury ETAP 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void UpdateRowPrices(object owner, long zamId, object towKod, object towInd, object towNaz,
       int quantity, int packageQuantity, double cenSpBr, double cenSpNet, double cenDetBr, double cenDetNet,
       object jm, object walKod, object vatKod, short extraFlag, object extraObject,
@@ -85,7 +84,6 @@ namespace OrderReports
     }
     #endregion
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     static void SaveItem(object owner, long zamId, long lp, object towKod, object towInd, object towNaz, int quantity, int packageQuantity,
       double cenSpBr, double cenSpNet, double cenDetBr, double cenDetNet, object jm, object vatKod)
     {

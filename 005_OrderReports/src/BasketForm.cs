@@ -89,7 +89,6 @@ namespace OrderReports
 		internal static FenleTor.clsLngForm LanguageForm;
 		internal static prisanex.cendb Database;
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public BasketForm(FbConnection connKosz, ref sellarex.sellarex cCennik, FenleTor.clsLngForm cLng, cendb cendb)
 		{
 			InitializeComponent();

@@ -11,7 +11,6 @@ namespace OrderReports {
         public partial class FIRDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal FIRDataTable(global::System.Data.DataTable table) {
                 this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
@@ -28,7 +27,6 @@ namespace OrderReports {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             protected FIRDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
                     base(info, context) {
                 this.InitColumns();
@@ -36,7 +34,6 @@ namespace OrderReports {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public System.Data.DataColumn KODColumn {
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return this.codeColumn;
                 }
@@ -44,7 +41,6 @@ namespace OrderReports {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public System.Data.DataColumn NAZColumn {
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return this.nameColumn;
                 }
@@ -52,7 +48,6 @@ namespace OrderReports {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public System.Data.DataColumn NAZ_2Column {
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return this.name2Column;
                 }
@@ -60,7 +55,6 @@ namespace OrderReports {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public System.Data.DataColumn ADR_MColumn {
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return this.addressLine1Column;
                 }
@@ -68,7 +62,6 @@ namespace OrderReports {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public System.Data.DataColumn ADR_KColumn {
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return this.addressLine2Column;
                 }
@@ -76,7 +69,6 @@ namespace OrderReports {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public System.Data.DataColumn ADR_UColumn {
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return this.addressLine3Column;
                 }
@@ -84,7 +76,6 @@ namespace OrderReports {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public System.Data.DataColumn TELColumn {
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return this.phoneColumn;
                 }
@@ -92,7 +83,6 @@ namespace OrderReports {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public System.Data.DataColumn FAXColumn {
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return this.faxColumn;
                 }
@@ -100,7 +90,6 @@ namespace OrderReports {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public System.Data.DataColumn MAILColumn {
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return this.emailColumn;
                 }
@@ -108,7 +97,6 @@ namespace OrderReports {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public System.Data.DataColumn WWWColumn {
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return this.websiteColumn;
                 }
@@ -117,7 +105,6 @@ namespace OrderReports {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return this.Rows.Count;
                 }
@@ -125,7 +112,6 @@ namespace OrderReports {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public FIRRow this[int index] {
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return ((FIRRow)(this.Rows[index]));
                 }
@@ -176,13 +162,11 @@ namespace OrderReports {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public void AddFIRRow(FIRRow row) {
                 this.Rows.Add(row);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public FIRRow AddFIRRow(string KOD, string NAZ, string NAZ_2, string ADR_M, string ADR_K, string ADR_U, string TEL, string FAX, string MAIL, string WWW) {
                 FIRRow rowFIRRow = ((FIRRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
@@ -202,13 +186,11 @@ namespace OrderReports {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override global::System.Data.DataTable Clone() {
                 FIRDataTable cln = ((FIRDataTable)(base.Clone()));
                 cln.InitColumns();
@@ -216,13 +198,11 @@ namespace OrderReports {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             protected override global::System.Data.DataTable CreateInstance() {
                 return new FIRDataTable();
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal void InitColumns() {
                 this.codeColumn = ((global::System.Data.DataColumn)(base.Columns["KOD"]));
                 this.nameColumn = ((global::System.Data.DataColumn)(base.Columns["NAZ"]));
@@ -237,7 +217,6 @@ namespace OrderReports {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private void CreateColumns() {
                 this.codeColumn = new global::System.Data.DataColumn("KOD", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.codeColumn);
@@ -262,25 +241,21 @@ namespace OrderReports {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public FIRRow NewFIRRow() {
                 return ((FIRRow)(this.NewRow()));
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
                 return new FIRRow(builder);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             protected override global::System.Type GetRowType() {
                 return typeof(FIRRow);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
                 if ((this.rowChangedHandler != null)) {
@@ -289,7 +264,6 @@ namespace OrderReports {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
                 if ((this.rowChangingHandler != null)) {

@@ -36,7 +36,6 @@ namespace OrderReports {
             private ZAMRowChangeEventHandler rowDeletedHandler;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public ZAMDataTable() {
                 this.TableName = "ZAM";
                 this.BeginInit();
@@ -45,7 +44,6 @@ namespace OrderReports {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal ZAMDataTable(global::System.Data.DataTable table) {
                 this.TableName = table.TableName;
                 if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
@@ -62,14 +60,12 @@ namespace OrderReports {
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             protected ZAMDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
                     base(info, context) {
                 this.InitColumns();
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal void InitColumns() {
                 this.columnZamId = base.Columns["ZAM_ID"];
                 this.columnWalKod = base.Columns["WAL_KOD"];
@@ -86,7 +82,6 @@ namespace OrderReports {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn ZAM_IDColumn {
-                [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return this.columnZamId;
                 }
@@ -94,7 +89,6 @@ namespace OrderReports {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn WAL_KODColumn {
-                [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return this.columnWalKod;
                 }
@@ -102,7 +96,6 @@ namespace OrderReports {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn NR_ODBColumn {
-                [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return this.columnNrOdb;
                 }
@@ -110,7 +103,6 @@ namespace OrderReports {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn NR_DOSTColumn {
-                [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return this.columnNrDost;
                 }
@@ -118,7 +110,6 @@ namespace OrderReports {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn DAT_UTWColumn {
-                [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return this.columnDatUtw;
                 }
@@ -126,7 +117,6 @@ namespace OrderReports {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn DAT_WYSColumn {
-                [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return this.columnDatWys;
                 }
@@ -134,7 +124,6 @@ namespace OrderReports {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn KH_ODBColumn {
-                [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return this.columnKhOdb;
                 }
@@ -142,7 +131,6 @@ namespace OrderReports {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn DOK_ZAColumn {
-                [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return this.columnDokZa;
                 }
@@ -150,7 +138,6 @@ namespace OrderReports {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn WAR_DETColumn {
-                [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return this.columnWarDet;
                 }
@@ -158,7 +145,6 @@ namespace OrderReports {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn WAR_SPColumn {
-                [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return this.columnWarSp;
                 }
@@ -166,7 +152,6 @@ namespace OrderReports {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn POZColumn {
-                [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return this.columnPoz;
                 }
@@ -175,7 +160,6 @@ namespace OrderReports {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
-                [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return this.Rows.Count;
                 }
@@ -183,7 +167,6 @@ namespace OrderReports {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public ZAMRow this[int index] {
-                [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
                     return ((ZAMRow)(this.Rows[index]));
                 }
@@ -234,13 +217,11 @@ namespace OrderReports {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public void AddZAMRow(ZAMRow row) {
                 this.Rows.Add(row);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public ZAMRow AddZAMRow(int ZAM_ID, string WAL_KOD, string NR_ODB, string NR_DOST, System.DateTime DAT_UTW, System.DateTime DAT_WYS, string KH_ODB, string DOK_ZA, float WAR_DET, float WAR_SP, int POZ) {
                 ZAMRow rowZAMRow = ((ZAMRow)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
@@ -261,20 +242,17 @@ namespace OrderReports {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public ZAMRow FindByZAM_ID(int ZAM_ID) {
                 return ((ZAMRow)(this.Rows.Find(new object[] {
                             ZAM_ID})));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override global::System.Data.DataTable Clone() {
                 ZAMDataTable cln = ((ZAMDataTable)(base.Clone()));
                 cln.InitColumns();
@@ -282,7 +260,6 @@ namespace OrderReports {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             protected override global::System.Data.DataTable CreateInstance() {
                 return new ZAMDataTable();
             }
