@@ -144,6 +144,14 @@ namespace EVLEVIAKatalog.Tests
 			Assert.Equal(CSDataGridColumnFlags.FontBold, CSDataGridLabelColumn.GetRowFlags(cm, 0));
 			Assert.Equal(CSDataGridColumnFlags.None, CSDataGridLabelColumn.GetRowFlags(cm, 1));
 
+			// klawisze w pustej liście siatki tylko do odczytu (jak w oknie głównym: Escape, Tab, End) nic nie robią
+			grid.ReadOnly = true;
+			f.Show();
+			dt.Rows.Clear();
+			MethodInfo klawisz = typeof(CSDataGrid).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance);
+			foreach (Keys k in new[] { Keys.Escape, Keys.Tab, Keys.End })
+				Assert.True((bool)klawisz.Invoke(grid, new object[] { k }));
+
 			ikona.ImageList = new ImageList();
 			ikona.Resizable = false;
 			ikona.Width = 100;

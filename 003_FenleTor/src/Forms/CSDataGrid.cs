@@ -37,6 +37,15 @@ namespace FenleTor.Forms
         }
 
         /// <summary>
+        /// Pod Mono klawisz w pustej liście (Escape, Tab, End …) prowadzi w DataGrid.Edit poza wiersze: pusta lista nie obsługuje klawiszy.
+        /// </summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (DataSource == null || BindingContext[DataSource, DataMember].Count == 0) return true;
+            return base.ProcessDialogKey(keyData);
+        }
+
+        /// <summary>
         /// Pod Mono wyjątek w DataGrid przy zmianie listy zostawia ustawioną flagę setting_current_cell i kliknięcia
         /// nie zmieniają już bieżącego wiersza: siatka wiązana od nowa zaczyna bez niej.
         /// </summary>
