@@ -67,6 +67,7 @@ namespace OrderReports
             //
             // BasketGrid
             //
+            this.BasketGrid.AllowSorting = false;
             this.BasketGrid.AlternatingBackColor = System.Drawing.Color.Lavender;
             this.BasketGrid.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                 | System.Windows.Forms.AnchorStyles.Right)));
@@ -139,6 +140,7 @@ namespace OrderReports
             //
             // ItemsGrid
             //
+            this.ItemsGrid.AllowSorting = false;
             this.ItemsGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                 | System.Windows.Forms.AnchorStyles.Left)
                 | System.Windows.Forms.AnchorStyles.Right)));
