@@ -68,6 +68,7 @@ namespace sellarex
 			naglowek.NUMER_PELNY = aHead[0]["NUMER1"].ToString();
 			naglowek.DATA_DOKUMENTU = Convert.ToDateTime(aHead[0]["DATA"]);
 			naglowek.DATA_DOKUMENTUSpecified = true;
+			naglowek.DATA_WYSTAWIENIA = Convert.ToDateTime(aHead[0]["DATA"]);
 			naglowek.DATA_OPERACJI = Convert.ToDateTime(aHead[0]["DATA"]);
 
 			naglowek.KWOTY = new DOKUMENTTypeNAGLOWEKKWOTY();

@@ -240,18 +240,23 @@ namespace EVLEVIAKatalog.Tests
 			using (Okna okna = new Okna())
 			using (sellarex.frmFaktury frm = Okno(okna, kat))
 			{
+				// nowa baza (db/create.sh): pusty wiersz ustawień ze schematu wystarcza do zapisu pliku
+				typeof(sellarex.frmFaktury).GetField("polaczenie", BF).SetValue(null, c);
+				Kliknij(frm, 1);
+				okna.Plik = Path.Combine(kat, "optima0.xml");
+				Pole<Button>(frm, "buttonEksportOptima").PerformClick();
+				Assert.Contains("<DATA_WYSTAWIENIA>2024-01-10</DATA_WYSTAWIENIA>", File.ReadAllText(okna.Plik));
+
 				Program.Sql(c, "DELETE FROM EKSPORT_OPTIMA");
 				Program.Sql(c, "INSERT INTO EKSPORT_OPTIMA VALUES ('Hurtownia Test', '1112223344', 'ul. Polna 1', '00-001 Warszawa', 'Sklep Odbiorca', 'ul. Leśna 2', '31-000 Kraków Nowa Huta')");
 				try
 				{
-					typeof(sellarex.frmFaktury).GetField("polaczenie", BF).SetValue(null, c);
-					Kliknij(frm, 1);
 					okna.Plik = Path.Combine(kat, "optima.xml");
 					Pole<Button>(frm, "buttonEksportOptima").PerformClick();
 				}
 				finally
 				{
-					Program.Sql(c, "DELETE FROM EKSPORT_OPTIMA");
+					Program.Sql(c, "DELETE FROM EKSPORT_OPTIMA", "INSERT INTO EKSPORT_OPTIMA VALUES ('', '', '', '', '', '', '')");
 				}
 				ROOT root;
 				using (FileStream fs = File.OpenRead(okna.Plik)) root = (ROOT)new XmlSerializer(typeof(ROOT)).Deserialize(fs);
@@ -276,6 +281,7 @@ namespace EVLEVIAKatalog.Tests
 				Assert.Equal(23m, p.STAWKA_VAT.STAWKA);
 
 				// kod pocztowy i miasto bez spacji: pusty kod, całość to miasto
+				Program.Sql(c, "DELETE FROM EKSPORT_OPTIMA");
 				Program.Sql(c, "INSERT INTO EKSPORT_OPTIMA VALUES ('Hurtownia Test', '1112223344', 'ul. Polna 1', 'Warszawa', 'Sklep Odbiorca', 'ul. Leśna 2', 'Kraków')");
 				try
 				{
@@ -284,7 +290,7 @@ namespace EVLEVIAKatalog.Tests
 				}
 				finally
 				{
-					Program.Sql(c, "DELETE FROM EKSPORT_OPTIMA");
+					Program.Sql(c, "DELETE FROM EKSPORT_OPTIMA", "INSERT INTO EKSPORT_OPTIMA VALUES ('', '', '', '', '', '', '')");
 				}
 				using (FileStream fs = File.OpenRead(okna.Plik)) n = ((ROOT)new XmlSerializer(typeof(ROOT)).Deserialize(fs)).DOKUMENT.NAGLOWEK;
 				Assert.Equal(new[] { "", "Warszawa", "", "Kraków" }, new[] { n.PLATNIK.KONTRAHENT.ADRES.KOD_POCZTOWY, n.PLATNIK.KONTRAHENT.ADRES.MIASTO, n.ODBIORCA.KONTRAHENT.ADRES.KOD_POCZTOWY, n.ODBIORCA.KONTRAHENT.ADRES.MIASTO });
