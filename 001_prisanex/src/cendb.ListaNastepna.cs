@@ -32,7 +32,7 @@ namespace prisanex
                     row.CENA = 0f;
                     if (!Convert.IsDBNull(CennikField(3042)))
                     {
-                        row.JM = CennikField(3042).ToString();
+                        row.JEDNOSTKA = CennikField(3042).ToString();
                     }
                     row.CENA_R = 0f;
                     row.CENA_M = 0f;
@@ -64,7 +64,7 @@ namespace prisanex
                     }
                     if (!Convert.IsDBNull(CennikField(3120)))
                     {
-                        row.DOSTAWCA = CennikField(3120).ToString();
+                        row.FIRMA = CennikField(3120).ToString();
                     }
                     if (!Convert.IsDBNull(CennikField(344)))
                     {
@@ -137,6 +137,14 @@ namespace prisanex
                     if (!Convert.IsDBNull(CennikField(3304)))
                     {
                         row.ZRODLO = CennikField(3304).ToString();
+                    }
+                    if (!Convert.IsDBNull(cennikReader["GRUPACENNOWA"]))
+                    {
+                        row.GRUPACENNOWA = cennikReader["GRUPACENNOWA"].ToString();
+                    }
+                    if (!Convert.IsDBNull(cennikReader["ILOSC_OPAK"]))
+                    {
+                        row.ILOSC_OPAK = cennikReader["ILOSC_OPAK"].ToString();
                     }
 
                     CennikCenaSet(row);

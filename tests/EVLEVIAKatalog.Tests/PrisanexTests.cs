@@ -118,8 +118,8 @@ namespace EVLEVIAKatalog.Tests
 		public void J3_StronicowanieBezGubieniaWierszy()
 		{
 			for (int i = 0; i < 250; i++)
-				Sql(string.Format("INSERT INTO TOWAR (ID, KODTOW, NAZWA, VAT) VALUES ({0}, 'PXS{1:000}', 'Strona {1}', 23)", 99100 + i, i),
-					string.Format("INSERT INTO CENNIK (CN_ID, CN_FIRKOD, CN_TOWID) VALUES ({0}, 'PXF', {0})", 99100 + i));
+				Sql(string.Format("INSERT INTO TOWAR (ID, KODTOW, NAZWA, VAT, JM, ILOSC_OPAK) VALUES ({0}, 'PXS{1:000}', 'Strona {1}', 23, 'szt', '10')", 99100 + i, i),
+					string.Format("INSERT INTO CENNIK (CN_ID, CN_FIRKOD, CN_TOWID, CN_INDIWGR) VALUES ({0}, 'PXF', {0}, 'GC1')", 99100 + i));
 			prisanex.cendb c = Cennik();
 			c.pKodNr = "PXS";
 			DataView v = c.CennikListaGetReader(-1, "PXF", null);
@@ -130,6 +130,8 @@ namespace EVLEVIAKatalog.Tests
 			Assert.Equal(50, v.Count);
 			Assert.Equal("PXS200", v[0]["INDEKS"]);
 			Assert.Equal("PXS200", v[0]["SYMBOL"]);
+			// strona 2 wypełnia kolumny siatki jak strona 1: J.m., Firma, Grupa cenowa, Opak.
+			Assert.Equal(new object[] { "szt", "PXF", "GC1", "10" }, new[] { v[0]["JEDNOSTKA"], v[0]["FIRMA"], v[0]["GRUPACENNOWA"], v[0]["ILOSC_OPAK"] });
 			c.CennikListaGetReaderNext(null);
 			Assert.Equal(0, c.GetView().Count);
 			int ile = 0;
