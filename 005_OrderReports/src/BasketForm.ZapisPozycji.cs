@@ -167,7 +167,7 @@ namespace OrderReports
 
         command = new FbCommand(strCommand, Connection);
         command.Parameters.Add(StringTable.GetString(3838), FbDbType.Integer).Value = zamId;
-        command.Parameters.Add(StringTable.GetString(5212), FbDbType.VarChar, 6).Value = towKod;
+        command.Parameters.Add(StringTable.GetString(5212), FbDbType.VarChar, 20).Value = towKod;
         command.Parameters.Add(StringTable.GetString(5232), FbDbType.VarChar, 30).Value = towInd;
         command.Parameters.Add(StringTable.GetString(5252), FbDbType.VarChar, 200).Value = LanguageForm.GetText(Convert.ToString(towNaz), Convert.ToString(towNaz));
         UpdateItemRow(owner, zamId, lp, towKod, towInd, towNaz, quantity, packageQuantity,
