@@ -201,7 +201,8 @@ namespace EVLEVIAKatalog.Tests
 			Assert.Equal(0, Convert.ToInt32(Skalar("SELECT COUNT(*) FROM ZAM_POZ WHERE ZAM_ID = " + id)));
 		}
 
-		// J27: trzy pozycje (jedna dwa razy -> pytanie o duplikat i nowa ilość), zmiana ilości, usunięcie pozycji, sumy.
+		// J27: trzy pozycje (jedna dwa razy -> pytanie o duplikat i nowa ilość), zmiana ilości, usunięcie pozycji, sumy;
+		// kody towarów ze wspólnym przedrostkiem zapisane w całości.
 		// T1: 3 szt. x 12,30 brutto (det. 24,60); T2: 1 + 3 op. x 5,00 (det. 6,00); T3: 2 x 1,50 (det. 2,00).
 		[Fact]
 		public void PozycjeIlosciISumy()
@@ -210,14 +211,14 @@ namespace EVLEVIAKatalog.Tests
 			Okno(f =>
 			{
 				f.pCurrKosz = id;
-				f.AddPoz("T1", 2, 0, "IND1", "Towar 1", 12.3, 10, 24.6, 20, "szt", true, "PLN", "23", 0, 0);
-				f.AddPoz("T2", 1, 3, "IND2", "Towar 2", 5, 4, 6, 5, "szt", true, "PLN", "23", 0, 0);
-				f.AddPoz("T3", 2, 0, "IND3", "Towar 3", 1.5, 1.2, 2, 1.6, "szt", true, "PLN", "8", 0, 0);
+				f.AddPoz("TKOD-0001", 2, 0, "IND1", "Towar 1", 12.3, 10, 24.6, 20, "szt", true, "PLN", "23", 0, 0);
+				f.AddPoz("TKOD-0002", 1, 3, "IND2", "Towar 2", 5, 4, 6, 5, "szt", true, "PLN", "23", 0, 0);
+				f.AddPoz("TKOD-0003", 2, 0, "IND3", "Towar 3", 1.5, 1.2, 2, 1.6, "szt", true, "PLN", "8", 0, 0);
 				odpowiedzi.Enqueue(Odpowiedz(DialogResult.Yes));
-				f.AddPoz("T1", 3, 0, "IND1", "Towar 1", 12.3, 10, 24.6, 20, "szt", true, "PLN", "23", 0, 0);
+				f.AddPoz("TKOD-0001", 3, 0, "IND1", "Towar 1", 12.3, 10, 24.6, 20, "szt", true, "PLN", "23", 0, 0);
 				Assert.Contains("IND1", komunikaty.Last());
 				Assert.Equal(3, Convert.ToInt32(Skalar("SELECT COUNT(*) FROM ZAM_POZ WHERE ZAM_ID = " + id)));
-				Assert.Equal(3, Convert.ToInt32(Skalar("SELECT ILE FROM ZAM_POZ WHERE ZAM_ID = " + id + " AND TOWKOD = 'T1'")));
+				Assert.Equal(3, Convert.ToInt32(Skalar("SELECT ILE FROM ZAM_POZ WHERE ZAM_ID = " + id + " AND TOWKOD = 'TKOD-0001'")));
 
 				int ile = 0; double det = 0, sp = 0;
 				f.GetKoszWart(id, "B", "PLN", ref ile, ref det, ref sp);
@@ -230,14 +231,14 @@ namespace EVLEVIAKatalog.Tests
 				f.BasketGrid.CurrentRowIndex = lista.Find(id);
 				DataGrid poz = (DataGrid)Pole(f, "ItemsGrid");
 				DataView pozycje = (DataView)Pole(f, "ItemsView");
-				poz.CurrentRowIndex = Wiersz(pozycje, "TOWKOD", "T2");
+				poz.CurrentRowIndex = Wiersz(pozycje, "TOWKOD", "TKOD-0002");
 				Wolaj(f, "OnDeleteItemClick", null, EventArgs.Empty);
-				Assert.Equal(0, Convert.ToInt32(Skalar("SELECT COUNT(*) FROM ZAM_POZ WHERE ZAM_ID = " + id + " AND TOWKOD = 'T2'")));
+				Assert.Equal(0, Convert.ToInt32(Skalar("SELECT COUNT(*) FROM ZAM_POZ WHERE ZAM_ID = " + id + " AND TOWKOD = 'TKOD-0002'")));
 
-				poz.CurrentRowIndex = Wiersz(pozycje, "TOWKOD", "T3");
+				poz.CurrentRowIndex = Wiersz(pozycje, "TOWKOD", "TKOD-0003");
 				odpowiedzi.Enqueue(Ilosc("6"));
 				Wolaj(f, "OnEditItemClick", null, EventArgs.Empty);
-				Assert.Equal(6, Convert.ToInt32(Skalar("SELECT ILE FROM ZAM_POZ WHERE ZAM_ID = " + id + " AND TOWKOD = 'T3'")));
+				Assert.Equal(6, Convert.ToInt32(Skalar("SELECT ILE FROM ZAM_POZ WHERE ZAM_ID = " + id + " AND TOWKOD = 'TKOD-0003'")));
 				f.GetKoszWart(id, "B", "PLN", ref ile, ref det, ref sp);
 				Assert.Equal(2, ile);
 				Assert.Equal(3 * 12.3 + 6 * 1.5, sp, 6);
@@ -311,20 +312,29 @@ namespace EVLEVIAKatalog.Tests
 		{
 			File.WriteAllLines(Path.Combine(dir, "lng", "English.lng"), new[] { "FrmKosz=Orders", "FrmKosztbbNowyKz=New",
 				"FrmKoszdgKosz2=Currency", "[Podpowiedzi]", "FrmKosztbbNowyKz=Add a new order" });
-			NowyKoszyk("Teksty");
+			long id = NowyKoszyk("Teksty");
 			Okno(f =>
 			{
+				f.pCurrKosz = id;
+				f.AddPoz("T1", 1, 0, "IND1", "Towar 1", 10, 8, 20, 16, "szt", false, "PLN", "23", 0, 0);
+				Wolaj(f, "RefreshAll");
 				f.UstLng();
 				Assert.Equal("Orders", f.Text);
 				ToolBar tb = (ToolBar)Pole(f, "MainToolBar");
 				Assert.Equal("New", tb.Buttons[0].Text);
 				Assert.Equal("Add a new order", tb.Buttons[0].ToolTipText);
 				Assert.Equal("Usuń", tb.Buttons[2].Text);
+				// kliknięcie nagłówka idzie przez DataGrid.OnMouseDown (sortowanie) do podpowiedzi okna
+				MethodInfo mysz = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
 				DataGrid g = f.BasketGrid;
 				System.Drawing.Rectangle r = g.GetCellBounds(0, 2);
-				Wolaj(f, "HandleBasketMouseDown", g, new MouseEventArgs(MouseButtons.Left, 1, r.X + 3, r.Y - 5, 0));
+				mysz.Invoke(g, new object[] { new MouseEventArgs(MouseButtons.Left, 1, r.X + 3, r.Y - 5, 0) });
 				ToolTip tip = (ToolTip)Pole(f, "HintTip");
 				Assert.Equal("Currency", tip.GetToolTip(g));
+				DataGrid poz = (DataGrid)Pole(f, "ItemsGrid");
+				r = poz.GetCellBounds(0, 3);
+				mysz.Invoke(poz, new object[] { new MouseEventArgs(MouseButtons.Left, 1, r.X + 3, r.Y - 5, 0) });
+				Assert.Equal("Kod", tip.GetToolTip(poz));
 			}, new clsLngForm(Lng.English, dir));
 		}
 	}
