@@ -185,10 +185,12 @@ namespace katsam
 			Lista(cbAsort, cdb.CennikAsortymentGet(), "J");
 		}
 
-		/// <summary>Widok cennika do siatki (cendb oddaje ciągle ten sam widok: siatka wiąże się od nowa).</summary>
+		/// <summary>Widok cennika do siatki (cendb oddaje ciągle ten sam widok: siatka wiąże się od nowa, a pozycja
+		/// z poprzedniej strony wraca w granice nowej: pierwszy wiersz, na pustej stronie żaden).</summary>
 		private void Siatka(DataView dv)
 		{
 			grid.DataSource = null;
+			if (dv != null) { ((CurrencyManager)BindingContext[dv]).Refresh(); BindingContext[dv].Position = 0; }
 			grid.DataSource = dv;
 		}
 

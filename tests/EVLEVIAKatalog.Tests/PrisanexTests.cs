@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using FenleTor;
 using FirebirdSql.Data.FirebirdClient;
@@ -137,6 +138,23 @@ namespace EVLEVIAKatalog.Tests
 			int ile = 0;
 			Assert.NotNull(c.CennikListaRead(ref ile, "PXF"));
 			Assert.Equal(250, ile);
+			// okno główne: wiersz dalej, niż ma następna strona, potem "Dalej >>": zaznaczony jest wiersz nowej strony
+			katsam.katalog k = Program.Start("FIRMA=PXF");
+			try {
+				k.Show();
+				k.cdb.pKodNr = "PXS";
+				k.Menu.MenuItems.Cast<MenuItem>().SelectMany(m => m.MenuItems.Cast<MenuItem>()).First(m => m.Text == "Odśwież cennik").PerformClick();
+				BindingFlags bf = BindingFlags.NonPublic | BindingFlags.Instance;
+				DataGrid g = (DataGrid)typeof(katsam.katalog).GetField("grid", bf).GetValue(k);
+				Button dalej = ((Control)typeof(katsam.katalog).GetField("panelFiltr", bf).GetValue(k)).Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().First(b => b.Text == "Dalej >>");
+				k.BindingContext[g.DataSource].Position = 150;
+				dalej.PerformClick();
+				Assert.Equal("PXS200", k.Wybrany("INDEKS"));
+				dalej.PerformClick();
+				Assert.Equal(-1, k.BindingContext[g.DataSource].Position);
+			} finally {
+				k.Dispose();
+			}
 		}
 
 		[Fact]
